@@ -1,0 +1,68 @@
+using System.Collections;
+using System.Data.SqlClient;
+using BriraFen.Framework.Utility;
+using BriraFen.Dallelio.BusinessObjects.DataLayer;
+
+namespace BriraFen.Dallelio.BusinessObjects.Initializers
+{
+	/// <summary>
+	/// Status DALLELIO2
+	/// </summary>
+	public class DieQuickListBasen
+	{
+		public DieQuickListBasen(DallelioFactory factory)
+		{
+			DieQuickListBasen.factory = factory;
+		}
+
+		public static string DefaultValue
+		{
+			get
+			{
+				return "E";
+			}
+		}
+		public static void Clear()
+		{
+			list.Clear();
+			list = null;
+		}
+
+		public static ArrayList List
+		{
+			get
+			{
+				if(list == null)
+					load();
+
+				return list;
+			}
+		}
+		public static string GetBezeichnung(string statusID)
+		{
+			string bezeichnung = "<undefiniert>";
+			foreach(ListItem statusItem in List)
+			{
+				if((string)statusItem.Value == statusID)
+				{
+					bezeichnung = statusItem.TextValue;
+					break;
+				}
+			}
+			return bezeichnung;
+		}
+
+		private static void load()
+		{
+			ArrayList tempList = new ArrayList();
+
+			tempList.Add(new ListItem("Basis Kontoeröffnung", "E"));
+			tempList.Add(new ListItem("Basis letzter Rollover", "R"));
+
+			list = tempList;
+		}
+
+		private static DallelioFactory factory = null;
+		private static ArrayList list = null;
+	}
+}

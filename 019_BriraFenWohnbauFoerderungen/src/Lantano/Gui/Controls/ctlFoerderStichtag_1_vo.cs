@@ -1,0 +1,227 @@
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+
+using BriraFen.Wohnbau.Client.Common.Controls;
+using BriraFen.Wohnbau.Utility.Windows.Gui;
+
+namespace BriraFen.Wohnbau.Foerderungen.Lantano.Gui.Controls
+{
+	public class ctlFoerderStichtag_1_vo : BriraFen.Wohnbau.Client.Common.Controls.ctlBaseClass
+	{
+		#region Designercode-Controls
+		protected BriraFen.Wohnbau.Utility.Windows.Gui.XGroupBox gbStammdaten;
+		protected BriraFen.Wohnbau.Utility.Windows.Gui.XNumericTextBox tbKinder;
+		protected BriraFen.Wohnbau.Utility.Windows.Gui.XLabel lbKinder;
+		protected BriraFen.Wohnbau.Utility.Windows.Gui.XNumericTextBox tbPersonen;
+		protected BriraFen.Wohnbau.Utility.Windows.Gui.XLabel Personen;
+		protected BriraFen.Wohnbau.Utility.Windows.Gui.XNumericTextBox tbNutzflaeche;
+		protected BriraFen.Wohnbau.Utility.Windows.Gui.XLabel lbNutzflaeche;
+		protected BriraFen.Wohnbau.Utility.Windows.Gui.XNumericTextBox tbEinkommen;
+		protected BriraFen.Wohnbau.Utility.Windows.Gui.XLabel lbEinkommen;
+		private System.ComponentModel.Container components = null;
+		#endregion
+
+		public ctlFoerderStichtag_1_vo()
+		{
+			// Dieser Aufruf ist für den Windows.Forms-Formular-Designer erforderlich.
+			InitializeComponent();
+		}
+
+		/// <summary> 
+		/// Die verwendeten Ressources bereinigen.
+		/// </summary>
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing)
+			{
+				if(components != null)
+				{
+					components.Dispose();
+				}
+			}
+			base.Dispose(disposing);
+		}
+
+
+		#region Vom Windows Form-Designer generierter Code
+		/// <summary> 
+		/// Erforderliche Methode für die Designerunterstützung. 
+		/// Der Inhalt der Methode darf nicht mit dem Code-Editor geändert werden.
+		/// </summary>
+		private void InitializeComponent()
+		{
+			this.gbStammdaten = new BriraFen.Wohnbau.Utility.Windows.Gui.XGroupBox();
+			this.tbKinder = new BriraFen.Wohnbau.Utility.Windows.Gui.XNumericTextBox();
+			this.lbKinder = new BriraFen.Wohnbau.Utility.Windows.Gui.XLabel();
+			this.tbPersonen = new BriraFen.Wohnbau.Utility.Windows.Gui.XNumericTextBox();
+			this.Personen = new BriraFen.Wohnbau.Utility.Windows.Gui.XLabel();
+			this.tbNutzflaeche = new BriraFen.Wohnbau.Utility.Windows.Gui.XNumericTextBox();
+			this.lbNutzflaeche = new BriraFen.Wohnbau.Utility.Windows.Gui.XLabel();
+			this.tbEinkommen = new BriraFen.Wohnbau.Utility.Windows.Gui.XNumericTextBox();
+			this.lbEinkommen = new BriraFen.Wohnbau.Utility.Windows.Gui.XLabel();
+			this.gbStammdaten.SuspendLayout();
+			this.SuspendLayout();
+			// 
+			// gbStammdaten
+			// 
+			this.gbStammdaten.BackColor = System.Drawing.SystemColors.Control;
+			this.gbStammdaten.Controls.Add(this.tbKinder);
+			this.gbStammdaten.Controls.Add(this.lbKinder);
+			this.gbStammdaten.Controls.Add(this.tbPersonen);
+			this.gbStammdaten.Controls.Add(this.Personen);
+			this.gbStammdaten.Controls.Add(this.tbNutzflaeche);
+			this.gbStammdaten.Controls.Add(this.lbNutzflaeche);
+			this.gbStammdaten.Controls.Add(this.tbEinkommen);
+			this.gbStammdaten.Controls.Add(this.lbEinkommen);
+			this.gbStammdaten.Location = new System.Drawing.Point(2, 2);
+			this.gbStammdaten.Name = "gbStammdaten";
+			this.gbStammdaten.Size = new System.Drawing.Size(342, 150);
+			this.gbStammdaten.TabIndex = 1;
+			this.gbStammdaten.TabStop = false;
+			// 
+			// tbKinder
+			// 
+			this.tbKinder.AllowNegativNumbers = false;
+			this.tbKinder.CurrencyDecimalDigits = 0;
+			this.tbKinder.CurrencyDecimalSeparator = ",";
+			this.tbKinder.CurrencyGroupSeparator = ".";
+			this.tbKinder.CurrencyGroupSizes = new int[] {3};
+			this.tbKinder.ForeColor = System.Drawing.Color.Black;
+			this.tbKinder.Location = new System.Drawing.Point(234, 78);
+			this.tbKinder.MaxLength = 3;
+			this.tbKinder.Name = "tbKinder";
+			this.tbKinder.NegativeColor = System.Drawing.Color.Red;
+			this.tbKinder.NumberDigits = 9;
+			this.tbKinder.PositiveColor = System.Drawing.Color.Black;
+			this.tbKinder.Size = new System.Drawing.Size(26, 20);
+			this.tbKinder.TabIndex = 9;
+			this.tbKinder.Text = "0";
+			this.tbKinder.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+			this.tbKinder.Value = new System.Decimal(new int[] {
+															   0,
+															   0,
+															   0,
+															   0});
+			// 
+			// lbKinder
+			// 
+			this.lbKinder.Location = new System.Drawing.Point(150, 72);
+			this.lbKinder.Name = "lbKinder";
+			this.lbKinder.Size = new System.Drawing.Size(76, 23);
+			this.lbKinder.TabIndex = 8;
+			this.lbKinder.Text = "davon Kinder";
+			this.lbKinder.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			// 
+			// tbPersonen
+			// 
+			this.tbPersonen.AllowNegativNumbers = false;
+			this.tbPersonen.CurrencyDecimalDigits = 0;
+			this.tbPersonen.CurrencyDecimalSeparator = ",";
+			this.tbPersonen.CurrencyGroupSeparator = ".";
+			this.tbPersonen.CurrencyGroupSizes = new int[] {3};
+			this.tbPersonen.ForeColor = System.Drawing.Color.Black;
+			this.tbPersonen.Location = new System.Drawing.Point(118, 74);
+			this.tbPersonen.MaxLength = 3;
+			this.tbPersonen.Name = "tbPersonen";
+			this.tbPersonen.NegativeColor = System.Drawing.Color.Red;
+			this.tbPersonen.NumberDigits = 9;
+			this.tbPersonen.PositiveColor = System.Drawing.Color.Black;
+			this.tbPersonen.Size = new System.Drawing.Size(26, 20);
+			this.tbPersonen.TabIndex = 7;
+			this.tbPersonen.Text = "0";
+			this.tbPersonen.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+			this.tbPersonen.Value = new System.Decimal(new int[] {
+																 0,
+																 0,
+																 0,
+																 0});
+			// 
+			// Personen
+			// 
+			this.Personen.Location = new System.Drawing.Point(14, 72);
+			this.Personen.Name = "Personen";
+			this.Personen.Size = new System.Drawing.Size(76, 23);
+			this.Personen.TabIndex = 6;
+			this.Personen.Text = "Personen";
+			this.Personen.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			// 
+			// tbNutzflaeche
+			// 
+			this.tbNutzflaeche.AllowNegativNumbers = false;
+			this.tbNutzflaeche.CurrencyDecimalDigits = 2;
+			this.tbNutzflaeche.CurrencyDecimalSeparator = ",";
+			this.tbNutzflaeche.CurrencyGroupSeparator = ".";
+			this.tbNutzflaeche.CurrencyGroupSizes = new int[] {3};
+			this.tbNutzflaeche.ForeColor = System.Drawing.Color.Black;
+			this.tbNutzflaeche.Location = new System.Drawing.Point(118, 50);
+			this.tbNutzflaeche.MaxLength = 3;
+			this.tbNutzflaeche.Name = "tbNutzflaeche";
+			this.tbNutzflaeche.NegativeColor = System.Drawing.Color.Red;
+			this.tbNutzflaeche.NumberDigits = 9;
+			this.tbNutzflaeche.PositiveColor = System.Drawing.Color.Black;
+			this.tbNutzflaeche.Size = new System.Drawing.Size(50, 20);
+			this.tbNutzflaeche.TabIndex = 3;
+			this.tbNutzflaeche.Text = "0,00";
+			this.tbNutzflaeche.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+			this.tbNutzflaeche.Value = new System.Decimal(new int[] {
+																	0,
+																	0,
+																	0,
+																	0});
+			// 
+			// lbNutzflaeche
+			// 
+			this.lbNutzflaeche.Location = new System.Drawing.Point(14, 48);
+			this.lbNutzflaeche.Name = "lbNutzflaeche";
+			this.lbNutzflaeche.Size = new System.Drawing.Size(104, 23);
+			this.lbNutzflaeche.TabIndex = 2;
+			this.lbNutzflaeche.Text = "Wohnnutzfläche";
+			this.lbNutzflaeche.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			// 
+			// tbEinkommen
+			// 
+			this.tbEinkommen.CurrencyDecimalDigits = 2;
+			this.tbEinkommen.CurrencyDecimalSeparator = ",";
+			this.tbEinkommen.CurrencyGroupSeparator = ".";
+			this.tbEinkommen.CurrencyGroupSizes = new int[] {3};
+			this.tbEinkommen.ForeColor = System.Drawing.Color.Black;
+			this.tbEinkommen.Location = new System.Drawing.Point(118, 26);
+			this.tbEinkommen.MaxLength = 9;
+			this.tbEinkommen.Name = "tbEinkommen";
+			this.tbEinkommen.NegativeColor = System.Drawing.Color.Red;
+			this.tbEinkommen.NumberDigits = 9;
+			this.tbEinkommen.PositiveColor = System.Drawing.Color.Black;
+			this.tbEinkommen.ReadOnly = true;
+			this.tbEinkommen.TabIndex = 1;
+			this.tbEinkommen.Text = "0,00";
+			this.tbEinkommen.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+			this.tbEinkommen.Value = new System.Decimal(new int[] {
+																  0,
+																  0,
+																  0,
+																  0});
+			// 
+			// lbEinkommen
+			// 
+			this.lbEinkommen.Location = new System.Drawing.Point(14, 24);
+			this.lbEinkommen.Name = "lbEinkommen";
+			this.lbEinkommen.Size = new System.Drawing.Size(102, 23);
+			this.lbEinkommen.TabIndex = 0;
+			this.lbEinkommen.Text = "Monatseinkommen";
+			this.lbEinkommen.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			// 
+			// ctlFoerderStichtag_1_vo
+			// 
+			this.Controls.Add(this.gbStammdaten);
+			this.Name = "ctlFoerderStichtag_1_vo";
+			this.Size = new System.Drawing.Size(352, 160);
+			this.gbStammdaten.ResumeLayout(false);
+			this.ResumeLayout(false);
+
+		}
+		#endregion
+
+	}
+}

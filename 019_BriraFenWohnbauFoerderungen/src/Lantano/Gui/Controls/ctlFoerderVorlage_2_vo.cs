@@ -1,0 +1,549 @@
+using System;
+using System.Drawing;
+using System.ComponentModel;
+using System.Windows.Forms;
+using BriraFen.Wohnbau.Utility.Windows.Gui;
+using BriraFen.Wohnbau.Bll;
+using BriraFen.Wohnbau.Client.Common;
+using BriraFen.Wohnbau.Client.Common.Controls;
+using BriraFen.Wohnbau.Utility;
+using BriraFen.Wohnbau.Report.Common.Binder;
+
+namespace BriraFen.Wohnbau.Foerderungen.Lantano.Gui.Controls
+{
+	/// <summary>
+	/// Summary description for ctlFoerderVorlage_2_vo.
+	/// </summary>
+	public class ctlFoerderVorlage_2_vo : ctlBaseClass
+	{
+		#region Member (Kapitel 1)
+		protected System.Windows.Forms.GroupBox gbDarlehen;
+		protected BriraFen.Wohnbau.Utility.Windows.Gui.XLabel lbJahre;
+		protected BriraFen.Wohnbau.Utility.Windows.Gui.XNumericTextBox tbJahre;
+		protected BriraFen.Wohnbau.Utility.Windows.Gui.XNumericTextBox tbRate;
+		protected BriraFen.Wohnbau.Utility.Windows.Gui.XLabel lbRate;
+		protected BriraFen.Wohnbau.Utility.Windows.Gui.XNumericTextBox tbHoehe;
+		protected BriraFen.Wohnbau.Utility.Windows.Gui.XComboBox cboDarlehenZuschuss;
+		protected BriraFen.Wohnbau.Utility.Windows.Gui.XLabel lbGrundverbrauch;
+		protected BriraFen.Wohnbau.Utility.Windows.Gui.XComboBox cboGrundverbrauch;
+		private BriraFen.Wohnbau.Utility.Windows.Gui.XGroupBox gbZusatz;
+		private BriraFen.Wohnbau.Utility.Windows.Gui.XLabel lbOeko;
+		protected BriraFen.Wohnbau.Utility.Windows.Gui.XNumericTextBox tbOeko;
+		protected BriraFen.Wohnbau.Utility.Windows.Gui.XButton pb_Oeko;
+		private BriraFen.Wohnbau.Utility.Windows.Gui.XLabel lbBehinderung;
+		protected BriraFen.Wohnbau.Utility.Windows.Gui.XNumericTextBox tbBehinderteneinrichtung;
+		protected BriraFen.Wohnbau.Utility.Windows.Gui.XButton pb_Wohnstarthilfe;
+		protected BriraFen.Wohnbau.Utility.Windows.Gui.XNumericTextBox tbWohnstarthilfe;
+		private BriraFen.Wohnbau.Utility.Windows.Gui.XLabel lbWohnstarthilfe;
+		private BriraFen.Wohnbau.Utility.Windows.Gui.XLabel lbSummeZusatzfoerderungen;
+		protected BriraFen.Wohnbau.Utility.Windows.Gui.XNumericTextBox tbSummeZusatzfoerderungen;
+		protected BriraFen.Wohnbau.Utility.Windows.Gui.XLabel xLabel1;
+		protected BriraFen.Wohnbau.Utility.Windows.Gui.XNumericTextBox tbFoerderbareNutzflaeche;
+		protected BriraFen.Wohnbau.Utility.Windows.Gui.XLabel xLabel2;
+		protected BriraFen.Wohnbau.Utility.Windows.Gui.XLabel xLabel3;
+		protected BriraFen.Wohnbau.Utility.Windows.Gui.XLabel xLabel4;
+		protected BriraFen.Wohnbau.Utility.Windows.Gui.XNumericTextBox tbTatsaechlicheNutzflaeche;
+		protected System.Windows.Forms.Label lbHinweisEinkommen;
+
+		/// <summary> 
+		/// Required designer variable.
+		/// </summary>
+		private System.ComponentModel.Container components = null;
+		#endregion
+
+		#region Konstruktoren, Ereignishandler (Kapitel 2)
+		public ctlFoerderVorlage_2_vo()
+		{
+			// This call is required by the Windows.Forms Designer.
+			InitializeComponent();
+		}
+
+		/// <summary> 
+		/// Clean up any resources being used.
+		/// </summary>
+		protected override void Dispose( bool disposing )
+		{
+			if( disposing )
+			{
+				if (components != null) 
+				{
+					components.Dispose();
+				}
+			}
+			base.Dispose( disposing );
+		}
+		#endregion
+
+		#region Component Designer generated code
+		/// <summary> 
+		/// Required method for Designer support - do not modify 
+		/// the contents of this method with the code editor.
+		/// </summary>
+		private void InitializeComponent()
+		{
+			this.gbDarlehen = new System.Windows.Forms.GroupBox();
+			this.xLabel4 = new BriraFen.Wohnbau.Utility.Windows.Gui.XLabel();
+			this.xLabel3 = new BriraFen.Wohnbau.Utility.Windows.Gui.XLabel();
+			this.tbFoerderbareNutzflaeche = new BriraFen.Wohnbau.Utility.Windows.Gui.XNumericTextBox();
+			this.xLabel2 = new BriraFen.Wohnbau.Utility.Windows.Gui.XLabel();
+			this.tbTatsaechlicheNutzflaeche = new BriraFen.Wohnbau.Utility.Windows.Gui.XNumericTextBox();
+			this.xLabel1 = new BriraFen.Wohnbau.Utility.Windows.Gui.XLabel();
+			this.cboGrundverbrauch = new BriraFen.Wohnbau.Utility.Windows.Gui.XComboBox();
+			this.lbGrundverbrauch = new BriraFen.Wohnbau.Utility.Windows.Gui.XLabel();
+			this.lbJahre = new BriraFen.Wohnbau.Utility.Windows.Gui.XLabel();
+			this.tbJahre = new BriraFen.Wohnbau.Utility.Windows.Gui.XNumericTextBox();
+			this.tbRate = new BriraFen.Wohnbau.Utility.Windows.Gui.XNumericTextBox();
+			this.lbRate = new BriraFen.Wohnbau.Utility.Windows.Gui.XLabel();
+			this.tbHoehe = new BriraFen.Wohnbau.Utility.Windows.Gui.XNumericTextBox();
+			this.cboDarlehenZuschuss = new BriraFen.Wohnbau.Utility.Windows.Gui.XComboBox();
+			this.gbZusatz = new BriraFen.Wohnbau.Utility.Windows.Gui.XGroupBox();
+			this.tbSummeZusatzfoerderungen = new BriraFen.Wohnbau.Utility.Windows.Gui.XNumericTextBox();
+			this.lbSummeZusatzfoerderungen = new BriraFen.Wohnbau.Utility.Windows.Gui.XLabel();
+			this.pb_Wohnstarthilfe = new BriraFen.Wohnbau.Utility.Windows.Gui.XButton();
+			this.tbWohnstarthilfe = new BriraFen.Wohnbau.Utility.Windows.Gui.XNumericTextBox();
+			this.lbWohnstarthilfe = new BriraFen.Wohnbau.Utility.Windows.Gui.XLabel();
+			this.tbBehinderteneinrichtung = new BriraFen.Wohnbau.Utility.Windows.Gui.XNumericTextBox();
+			this.lbBehinderung = new BriraFen.Wohnbau.Utility.Windows.Gui.XLabel();
+			this.pb_Oeko = new BriraFen.Wohnbau.Utility.Windows.Gui.XButton();
+			this.tbOeko = new BriraFen.Wohnbau.Utility.Windows.Gui.XNumericTextBox();
+			this.lbOeko = new BriraFen.Wohnbau.Utility.Windows.Gui.XLabel();
+			this.lbHinweisEinkommen = new System.Windows.Forms.Label();
+			this.gbDarlehen.SuspendLayout();
+			this.gbZusatz.SuspendLayout();
+			this.SuspendLayout();
+			// 
+			// gbDarlehen
+			// 
+			this.gbDarlehen.Controls.Add(this.xLabel4);
+			this.gbDarlehen.Controls.Add(this.xLabel3);
+			this.gbDarlehen.Controls.Add(this.tbFoerderbareNutzflaeche);
+			this.gbDarlehen.Controls.Add(this.xLabel2);
+			this.gbDarlehen.Controls.Add(this.tbTatsaechlicheNutzflaeche);
+			this.gbDarlehen.Controls.Add(this.xLabel1);
+			this.gbDarlehen.Controls.Add(this.cboGrundverbrauch);
+			this.gbDarlehen.Controls.Add(this.lbGrundverbrauch);
+			this.gbDarlehen.Controls.Add(this.lbJahre);
+			this.gbDarlehen.Controls.Add(this.tbJahre);
+			this.gbDarlehen.Controls.Add(this.tbRate);
+			this.gbDarlehen.Controls.Add(this.lbRate);
+			this.gbDarlehen.Controls.Add(this.tbHoehe);
+			this.gbDarlehen.Controls.Add(this.cboDarlehenZuschuss);
+			this.gbDarlehen.Location = new System.Drawing.Point(2, 4);
+			this.gbDarlehen.Name = "gbDarlehen";
+			this.gbDarlehen.Size = new System.Drawing.Size(364, 142);
+			this.gbDarlehen.TabIndex = 1;
+			this.gbDarlehen.TabStop = false;
+			this.gbDarlehen.Text = "Darlehen / Wohnbauscheck";
+			// 
+			// xLabel4
+			// 
+			this.xLabel4.Location = new System.Drawing.Point(190, 44);
+			this.xLabel4.Name = "xLabel4";
+			this.xLabel4.Size = new System.Drawing.Size(24, 23);
+			this.xLabel4.TabIndex = 14;
+			this.xLabel4.Text = "m²";
+			this.xLabel4.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			// 
+			// xLabel3
+			// 
+			this.xLabel3.Location = new System.Drawing.Point(190, 18);
+			this.xLabel3.Name = "xLabel3";
+			this.xLabel3.Size = new System.Drawing.Size(24, 23);
+			this.xLabel3.TabIndex = 13;
+			this.xLabel3.Text = "m²";
+			this.xLabel3.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			// 
+			// tbFoerderbareNutzflaeche
+			// 
+			this.tbFoerderbareNutzflaeche.AllowNegativNumbers = false;
+			this.tbFoerderbareNutzflaeche.CurrencyDecimalDigits = 2;
+			this.tbFoerderbareNutzflaeche.CurrencyDecimalSeparator = ",";
+			this.tbFoerderbareNutzflaeche.CurrencyGroupSeparator = ".";
+			this.tbFoerderbareNutzflaeche.CurrencyGroupSizes = new int[] {
+                                                                             3};
+			this.tbFoerderbareNutzflaeche.ForeColor = System.Drawing.Color.Black;
+			this.tbFoerderbareNutzflaeche.Location = new System.Drawing.Point(136, 46);
+			this.tbFoerderbareNutzflaeche.MaxLength = 9;
+			this.tbFoerderbareNutzflaeche.Name = "tbFoerderbareNutzflaeche";
+			this.tbFoerderbareNutzflaeche.NegativeColor = System.Drawing.Color.Red;
+			this.tbFoerderbareNutzflaeche.NumberDigits = 9;
+			this.tbFoerderbareNutzflaeche.PositiveColor = System.Drawing.Color.Black;
+			this.tbFoerderbareNutzflaeche.ReadOnly = true;
+			this.tbFoerderbareNutzflaeche.Size = new System.Drawing.Size(52, 20);
+			this.tbFoerderbareNutzflaeche.TabIndex = 12;
+			this.tbFoerderbareNutzflaeche.Text = "0,00";
+			this.tbFoerderbareNutzflaeche.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+			this.tbFoerderbareNutzflaeche.Value = new System.Decimal(new int[] {
+                                                                                   0,
+                                                                                   0,
+                                                                                   0,
+                                                                                   131072});
+			// 
+			// xLabel2
+			// 
+			this.xLabel2.Location = new System.Drawing.Point(10, 44);
+			this.xLabel2.Name = "xLabel2";
+			this.xLabel2.Size = new System.Drawing.Size(124, 23);
+			this.xLabel2.TabIndex = 11;
+			this.xLabel2.Text = "förderbare Nutzfläche";
+			this.xLabel2.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			// 
+			// tbTatsaechlicheNutzflaeche
+			// 
+			this.tbTatsaechlicheNutzflaeche.AllowNegativNumbers = false;
+			this.tbTatsaechlicheNutzflaeche.CurrencyDecimalDigits = 2;
+			this.tbTatsaechlicheNutzflaeche.CurrencyDecimalSeparator = ",";
+			this.tbTatsaechlicheNutzflaeche.CurrencyGroupSeparator = ".";
+			this.tbTatsaechlicheNutzflaeche.CurrencyGroupSizes = new int[] {
+                                                                               3};
+			this.tbTatsaechlicheNutzflaeche.ForeColor = System.Drawing.Color.Black;
+			this.tbTatsaechlicheNutzflaeche.Location = new System.Drawing.Point(136, 20);
+			this.tbTatsaechlicheNutzflaeche.MaxLength = 9;
+			this.tbTatsaechlicheNutzflaeche.Name = "tbTatsaechlicheNutzflaeche";
+			this.tbTatsaechlicheNutzflaeche.NegativeColor = System.Drawing.Color.Red;
+			this.tbTatsaechlicheNutzflaeche.NumberDigits = 9;
+			this.tbTatsaechlicheNutzflaeche.PositiveColor = System.Drawing.Color.Black;
+			this.tbTatsaechlicheNutzflaeche.ReadOnly = true;
+			this.tbTatsaechlicheNutzflaeche.Size = new System.Drawing.Size(52, 20);
+			this.tbTatsaechlicheNutzflaeche.TabIndex = 10;
+			this.tbTatsaechlicheNutzflaeche.Text = "0,00";
+			this.tbTatsaechlicheNutzflaeche.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+			this.tbTatsaechlicheNutzflaeche.Value = new System.Decimal(new int[] {
+                                                                                    0,
+                                                                                    0,
+                                                                                    0,
+                                                                                    131072});
+			// 
+			// xLabel1
+			// 
+			this.xLabel1.Location = new System.Drawing.Point(10, 18);
+			this.xLabel1.Name = "xLabel1";
+			this.xLabel1.Size = new System.Drawing.Size(124, 23);
+			this.xLabel1.TabIndex = 9;
+			this.xLabel1.Text = "tatsächliche Nutzfläche";
+			this.xLabel1.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			// 
+			// cboGrundverbrauch
+			// 
+			this.cboGrundverbrauch.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+			this.cboGrundverbrauch.Location = new System.Drawing.Point(136, 70);
+			this.cboGrundverbrauch.Name = "cboGrundverbrauch";
+			this.cboGrundverbrauch.Size = new System.Drawing.Size(212, 21);
+			this.cboGrundverbrauch.TabIndex = 8;
+			// 
+			// lbGrundverbrauch
+			// 
+			this.lbGrundverbrauch.Location = new System.Drawing.Point(10, 70);
+			this.lbGrundverbrauch.Name = "lbGrundverbrauch";
+			this.lbGrundverbrauch.Size = new System.Drawing.Size(90, 23);
+			this.lbGrundverbrauch.TabIndex = 7;
+			this.lbGrundverbrauch.Text = "Grundverbrauch";
+			this.lbGrundverbrauch.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			// 
+			// lbJahre
+			// 
+			this.lbJahre.Location = new System.Drawing.Point(166, 94);
+			this.lbJahre.Name = "lbJahre";
+			this.lbJahre.Size = new System.Drawing.Size(78, 23);
+			this.lbJahre.TabIndex = 6;
+			this.lbJahre.Text = "Jahre Laufzeit";
+			this.lbJahre.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			// 
+			// tbJahre
+			// 
+			this.tbJahre.AllowNegativNumbers = false;
+			this.tbJahre.CurrencyDecimalDigits = 0;
+			this.tbJahre.CurrencyDecimalSeparator = ",";
+			this.tbJahre.CurrencyGroupSeparator = ".";
+			this.tbJahre.CurrencyGroupSizes = new int[] {
+                                                            3};
+			this.tbJahre.ForeColor = System.Drawing.Color.Black;
+			this.tbJahre.Location = new System.Drawing.Point(136, 96);
+			this.tbJahre.MaxLength = 9;
+			this.tbJahre.Name = "tbJahre";
+			this.tbJahre.NegativeColor = System.Drawing.Color.Red;
+			this.tbJahre.NumberDigits = 9;
+			this.tbJahre.PositiveColor = System.Drawing.Color.Black;
+			this.tbJahre.ReadOnly = true;
+			this.tbJahre.Size = new System.Drawing.Size(26, 20);
+			this.tbJahre.TabIndex = 5;
+			this.tbJahre.Text = "0";
+			this.tbJahre.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+			this.tbJahre.Value = new System.Decimal(new int[] {
+                                                              0,
+                                                              0,
+                                                              0,
+                                                              0});
+			// 
+			// tbRate
+			// 
+			this.tbRate.AllowNegativNumbers = false;
+			this.tbRate.CurrencyDecimalDigits = 2;
+			this.tbRate.CurrencyDecimalSeparator = ",";
+			this.tbRate.CurrencyGroupSeparator = ".";
+			this.tbRate.CurrencyGroupSizes = new int[] {
+                                                           3};
+			this.tbRate.ForeColor = System.Drawing.Color.Black;
+			this.tbRate.Location = new System.Drawing.Point(136, 118);
+			this.tbRate.MaxLength = 9;
+			this.tbRate.Name = "tbRate";
+			this.tbRate.NegativeColor = System.Drawing.Color.Red;
+			this.tbRate.NumberDigits = 9;
+			this.tbRate.PositiveColor = System.Drawing.Color.Black;
+			this.tbRate.ReadOnly = true;
+			this.tbRate.Size = new System.Drawing.Size(74, 20);
+			this.tbRate.TabIndex = 3;
+			this.tbRate.Text = "0,00";
+			this.tbRate.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+			this.tbRate.Value = new System.Decimal(new int[] {
+                                                             0,
+                                                             0,
+                                                             0,
+                                                             131072});
+			this.tbRate.Visible = false;
+			// 
+			// lbRate
+			// 
+			this.lbRate.Location = new System.Drawing.Point(10, 116);
+			this.lbRate.Name = "lbRate";
+			this.lbRate.Size = new System.Drawing.Size(124, 23);
+			this.lbRate.TabIndex = 2;
+			this.lbRate.Text = "monatliche Anfangsrate";
+			this.lbRate.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			// 
+			// tbHoehe
+			// 
+			this.tbHoehe.AllowNegativNumbers = false;
+			this.tbHoehe.CurrencyDecimalDigits = 2;
+			this.tbHoehe.CurrencyDecimalSeparator = ",";
+			this.tbHoehe.CurrencyGroupSeparator = ".";
+			this.tbHoehe.CurrencyGroupSizes = new int[] {
+                                                            3};
+			this.tbHoehe.ForeColor = System.Drawing.Color.Black;
+			this.tbHoehe.Location = new System.Drawing.Point(246, 94);
+			this.tbHoehe.MaxLength = 9;
+			this.tbHoehe.Name = "tbHoehe";
+			this.tbHoehe.NegativeColor = System.Drawing.Color.Red;
+			this.tbHoehe.NumberDigits = 9;
+			this.tbHoehe.PositiveColor = System.Drawing.Color.Black;
+			this.tbHoehe.ReadOnly = true;
+			this.tbHoehe.Size = new System.Drawing.Size(100, 20);
+			this.tbHoehe.TabIndex = 1;
+			this.tbHoehe.Text = "0,00";
+			this.tbHoehe.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+			this.tbHoehe.Value = new System.Decimal(new int[] {
+                                                              0,
+                                                              0,
+                                                              0,
+                                                              131072});
+			// 
+			// cboDarlehenZuschuss
+			// 
+			this.cboDarlehenZuschuss.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+			this.cboDarlehenZuschuss.Location = new System.Drawing.Point(8, 94);
+			this.cboDarlehenZuschuss.Name = "cboDarlehenZuschuss";
+			this.cboDarlehenZuschuss.Size = new System.Drawing.Size(126, 21);
+			this.cboDarlehenZuschuss.TabIndex = 0;
+			// 
+			// gbZusatz
+			// 
+			this.gbZusatz.Controls.Add(this.tbSummeZusatzfoerderungen);
+			this.gbZusatz.Controls.Add(this.lbSummeZusatzfoerderungen);
+			this.gbZusatz.Controls.Add(this.pb_Wohnstarthilfe);
+			this.gbZusatz.Controls.Add(this.tbWohnstarthilfe);
+			this.gbZusatz.Controls.Add(this.lbWohnstarthilfe);
+			this.gbZusatz.Controls.Add(this.tbBehinderteneinrichtung);
+			this.gbZusatz.Controls.Add(this.lbBehinderung);
+			this.gbZusatz.Controls.Add(this.pb_Oeko);
+			this.gbZusatz.Controls.Add(this.tbOeko);
+			this.gbZusatz.Controls.Add(this.lbOeko);
+			this.gbZusatz.Location = new System.Drawing.Point(2, 148);
+			this.gbZusatz.Name = "gbZusatz";
+			this.gbZusatz.Size = new System.Drawing.Size(364, 120);
+			this.gbZusatz.TabIndex = 2;
+			this.gbZusatz.TabStop = false;
+			this.gbZusatz.Text = "Zusatzförderungen - einmaliger Förderungszuschuss";
+			// 
+			// tbSummeZusatzfoerderungen
+			// 
+			this.tbSummeZusatzfoerderungen.AllowNegativNumbers = false;
+			this.tbSummeZusatzfoerderungen.CurrencyDecimalDigits = 2;
+			this.tbSummeZusatzfoerderungen.CurrencyDecimalSeparator = ",";
+			this.tbSummeZusatzfoerderungen.CurrencyGroupSeparator = ".";
+			this.tbSummeZusatzfoerderungen.CurrencyGroupSizes = new int[] {
+                                                                          3};
+			this.tbSummeZusatzfoerderungen.ForeColor = System.Drawing.Color.Black;
+			this.tbSummeZusatzfoerderungen.Location = new System.Drawing.Point(252, 94);
+			this.tbSummeZusatzfoerderungen.MaxLength = 9;
+			this.tbSummeZusatzfoerderungen.Name = "tbSummeZusatzfoerderungen";
+			this.tbSummeZusatzfoerderungen.NegativeColor = System.Drawing.Color.Red;
+			this.tbSummeZusatzfoerderungen.NumberDigits = 9;
+			this.tbSummeZusatzfoerderungen.PositiveColor = System.Drawing.Color.Black;
+			this.tbSummeZusatzfoerderungen.ReadOnly = true;
+			this.tbSummeZusatzfoerderungen.Size = new System.Drawing.Size(100, 20);
+			this.tbSummeZusatzfoerderungen.TabIndex = 11;
+			this.tbSummeZusatzfoerderungen.Text = "0,00";
+			this.tbSummeZusatzfoerderungen.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+			this.tbSummeZusatzfoerderungen.Value = new System.Decimal(new int[] {
+                                                                                0,
+                                                                                0,
+                                                                                0,
+                                                                                131072});
+			// 
+			// lbSummeZusatzfoerderungen
+			// 
+			this.lbSummeZusatzfoerderungen.Location = new System.Drawing.Point(14, 92);
+			this.lbSummeZusatzfoerderungen.Name = "lbSummeZusatzfoerderungen";
+			this.lbSummeZusatzfoerderungen.Size = new System.Drawing.Size(146, 23);
+			this.lbSummeZusatzfoerderungen.TabIndex = 10;
+			this.lbSummeZusatzfoerderungen.Text = "Summe Zusatzförderungen";
+			this.lbSummeZusatzfoerderungen.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			// 
+			// pb_Wohnstarthilfe
+			// 
+			this.pb_Wohnstarthilfe.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
+			this.pb_Wohnstarthilfe.Location = new System.Drawing.Point(250, 64);
+			this.pb_Wohnstarthilfe.Name = "pb_Wohnstarthilfe";
+			this.pb_Wohnstarthilfe.Size = new System.Drawing.Size(20, 23);
+			this.pb_Wohnstarthilfe.TabIndex = 9;
+			this.pb_Wohnstarthilfe.Text = "<";
+			// 
+			// tbWohnstarthilfe
+			// 
+			this.tbWohnstarthilfe.AllowNegativNumbers = false;
+			this.tbWohnstarthilfe.CurrencyDecimalDigits = 2;
+			this.tbWohnstarthilfe.CurrencyDecimalSeparator = ",";
+			this.tbWohnstarthilfe.CurrencyGroupSeparator = ".";
+			this.tbWohnstarthilfe.CurrencyGroupSizes = new int[] {
+                                                            3};
+			this.tbWohnstarthilfe.ForeColor = System.Drawing.Color.Black;
+			this.tbWohnstarthilfe.Location = new System.Drawing.Point(142, 66);
+			this.tbWohnstarthilfe.MaxLength = 9;
+			this.tbWohnstarthilfe.Name = "tbWohnstarthilfe";
+			this.tbWohnstarthilfe.NegativeColor = System.Drawing.Color.Red;
+			this.tbWohnstarthilfe.NumberDigits = 9;
+			this.tbWohnstarthilfe.PositiveColor = System.Drawing.Color.Black;
+			this.tbWohnstarthilfe.Size = new System.Drawing.Size(106, 20);
+			this.tbWohnstarthilfe.TabIndex = 8;
+			this.tbWohnstarthilfe.Text = "0,00";
+			this.tbWohnstarthilfe.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+			this.tbWohnstarthilfe.Value = new System.Decimal(new int[] {
+                                                               0,
+                                                               0,
+                                                               0,
+                                                               131072});
+			// 
+			// lbWohnstarthilfe
+			// 
+			this.lbWohnstarthilfe.Location = new System.Drawing.Point(14, 68);
+			this.lbWohnstarthilfe.Name = "lbWohnstarthilfe";
+			this.lbWohnstarthilfe.Size = new System.Drawing.Size(78, 23);
+			this.lbWohnstarthilfe.TabIndex = 7;
+			this.lbWohnstarthilfe.Text = "Wohnstarthilfe";
+			this.lbWohnstarthilfe.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			// 
+			// tbBehinderteneinrichtung
+			// 
+			this.tbBehinderteneinrichtung.AllowNegativNumbers = false;
+			this.tbBehinderteneinrichtung.CurrencyDecimalDigits = 2;
+			this.tbBehinderteneinrichtung.CurrencyDecimalSeparator = ",";
+			this.tbBehinderteneinrichtung.CurrencyGroupSeparator = ".";
+			this.tbBehinderteneinrichtung.CurrencyGroupSizes = new int[] {
+                                                            3};
+			this.tbBehinderteneinrichtung.ForeColor = System.Drawing.Color.Black;
+			this.tbBehinderteneinrichtung.Location = new System.Drawing.Point(142, 44);
+			this.tbBehinderteneinrichtung.MaxLength = 9;
+			this.tbBehinderteneinrichtung.Name = "tbBehinderteneinrichtung";
+			this.tbBehinderteneinrichtung.NegativeColor = System.Drawing.Color.Red;
+			this.tbBehinderteneinrichtung.NumberDigits = 9;
+			this.tbBehinderteneinrichtung.PositiveColor = System.Drawing.Color.Black;
+			this.tbBehinderteneinrichtung.Size = new System.Drawing.Size(106, 20);
+			this.tbBehinderteneinrichtung.TabIndex = 4;
+			this.tbBehinderteneinrichtung.Text = "0,00";
+			this.tbBehinderteneinrichtung.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+			this.tbBehinderteneinrichtung.Value = new System.Decimal(new int[] {
+                                                                               0,
+                                                                               0,
+                                                                               0,
+                                                                               131072});
+			// 
+			// lbBehinderung
+			// 
+			this.lbBehinderung.Location = new System.Drawing.Point(14, 44);
+			this.lbBehinderung.Name = "lbBehinderung";
+			this.lbBehinderung.Size = new System.Drawing.Size(122, 23);
+			this.lbBehinderung.TabIndex = 3;
+			this.lbBehinderung.Text = "Behinderteneinrichtung";
+			this.lbBehinderung.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			// 
+			// pb_Oeko
+			// 
+			this.pb_Oeko.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
+			this.pb_Oeko.Location = new System.Drawing.Point(250, 20);
+			this.pb_Oeko.Name = "pb_Oeko";
+			this.pb_Oeko.Size = new System.Drawing.Size(20, 23);
+			this.pb_Oeko.TabIndex = 2;
+			this.pb_Oeko.Text = "<";
+			// 
+			// tbOeko
+			// 
+			this.tbOeko.AllowNegativNumbers = false;
+			this.tbOeko.CurrencyDecimalDigits = 2;
+			this.tbOeko.CurrencyDecimalSeparator = ",";
+			this.tbOeko.CurrencyGroupSeparator = ".";
+			this.tbOeko.CurrencyGroupSizes = new int[] {
+                                                       3};
+			this.tbOeko.ForeColor = System.Drawing.Color.Black;
+			this.tbOeko.Location = new System.Drawing.Point(142, 22);
+			this.tbOeko.MaxLength = 9;
+			this.tbOeko.Name = "tbOeko";
+			this.tbOeko.NegativeColor = System.Drawing.Color.Red;
+			this.tbOeko.NumberDigits = 9;
+			this.tbOeko.PositiveColor = System.Drawing.Color.Black;
+			this.tbOeko.Size = new System.Drawing.Size(106, 20);
+			this.tbOeko.TabIndex = 1;
+			this.tbOeko.Text = "0,00";
+			this.tbOeko.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+			this.tbOeko.Value = new System.Decimal(new int[] {
+                                                         0,
+                                                         0,
+                                                         0,
+                                                         131072});
+			// 
+			// lbOeko
+			// 
+			this.lbOeko.Location = new System.Drawing.Point(14, 20);
+			this.lbOeko.Name = "lbOeko";
+			this.lbOeko.Size = new System.Drawing.Size(84, 23);
+			this.lbOeko.TabIndex = 0;
+			this.lbOeko.Text = "Öko-Förderung";
+			this.lbOeko.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			// 
+			// lbHinweisEinkommen
+			// 
+			this.lbHinweisEinkommen.AutoSize = true;
+			this.lbHinweisEinkommen.ForeColor = System.Drawing.Color.Red;
+			this.lbHinweisEinkommen.Location = new System.Drawing.Point(4, 271);
+			this.lbHinweisEinkommen.Name = "lbHinweisEinkommen";
+			this.lbHinweisEinkommen.Size = new System.Drawing.Size(0, 13);
+			this.lbHinweisEinkommen.TabIndex = 3;
+			this.lbHinweisEinkommen.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			// 
+			// ctlFoerderVorlage_2_vo
+			// 
+			this.Controls.Add(this.lbHinweisEinkommen);
+			this.Controls.Add(this.gbZusatz);
+			this.Controls.Add(this.gbDarlehen);
+			this.Name = "ctlFoerderVorlage_2_vo";
+			this.Size = new System.Drawing.Size(372, 303);
+			this.gbDarlehen.ResumeLayout(false);
+			this.gbDarlehen.PerformLayout();
+			this.gbZusatz.ResumeLayout(false);
+			this.gbZusatz.PerformLayout();
+			this.ResumeLayout(false);
+			this.PerformLayout();
+
+		}
+		#endregion
+	}
+}

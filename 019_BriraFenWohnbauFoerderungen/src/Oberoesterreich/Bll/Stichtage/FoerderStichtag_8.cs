@@ -1,0 +1,33 @@
+using System;
+using BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Gui.Controls;
+using BriraFen.Wohnbau.Bll;
+
+namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Bll.Stichtage
+{
+	public class FoerderStichtag_8 : FoerderStichtag_7
+	{
+        public FoerderStichtag_8()
+		{
+            this.Bezeichnung = "Oberösterreich, ab 01.01.2011"; 
+		}
+
+		/// <summary>
+        /// Gibt die Beratung zu diesem Stichtag zurück.
+        /// </summary>
+        public Beratung Beratung
+        {
+            get
+            {
+                return this.Context as Beratung;
+            }
+        }
+		
+		public override Type ViewerType
+        {
+            get
+            {
+                return typeof(ctlFoerderStichtag_6);
+            }
+        }
+	}
+}

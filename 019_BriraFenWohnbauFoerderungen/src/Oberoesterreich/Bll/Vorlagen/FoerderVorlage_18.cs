@@ -1,0 +1,38 @@
+using System;
+
+using BriraFen.Wohnbau.Bll;
+
+using Gui = BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Gui;
+
+namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Bll.Vorlagen {
+
+	/// <summary>
+	/// Einfmilienhäuser (120-200m²)
+	/// Nachbemessungsantrag: Rücksiedlung bzw. Ersatz des Altbaus
+	///   <remarks>
+	/// Plus 10.000,- Euro pro zusätzlichem Kindes
+	/// </remarks>
+	/// </summary>
+	public class FoerderVorlage_18 : FoerderVorlage_14 {
+
+		public FoerderVorlage_18 () {
+		}
+
+		protected override Bll.Stichtage.EinkommenItemCollection EinkommenCol {
+			get {
+				if (einkommenCol == null) {
+					einkommenCol = new Bll.Stichtage.EinkommenItemCollection1 ();
+				}
+				return einkommenCol;
+			}
+		}
+
+		private Bll.Stichtage.FoerderStichtag_4 Stichtag {
+			get {return (this.FoerderStichtag as Bll.Stichtage.FoerderStichtag_4);}
+		}
+
+		public override Type ViewerType {
+			get {return typeof (Gui.Controls.ctlFoerderVorlage_18);}
+		}
+	}
+}

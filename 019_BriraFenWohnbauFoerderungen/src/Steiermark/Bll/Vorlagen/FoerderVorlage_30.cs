@@ -1,0 +1,175 @@
+using System;
+using System.Text;
+using BriraFen.Wohnbau.Bll;
+using BriraFen.Wohnbau.Bll.Interfaces;
+using BriraFen.Wohnbau.Client.Common;
+using BriraFen.Wohnbau.Core;
+using BriraFen.Wohnbau.Report.Common;
+using BriraFen.Wohnbau.Utility;
+using BriraFen.Wohnbau.Foerderungen.Steiermark.Bll.Stichtage;
+using BriraFen.Wohnbau.Foerderungen.Utility;
+
+namespace BriraFen.Wohnbau.Foerderungen.Steiermark.Bll.Vorlagen
+{
+	public class FoerderVorlage_30 : FoerderVorlage_24
+	{
+		public FoerderVorlage_30()
+		{
+		}
+
+		public override EinkommenCollection EinkommenCollection
+		{
+			get
+			{
+				if (einkommenCollection == null)
+				{
+					einkommenCollection = new EinkommenCollection(4500m);
+					einkommenCollection.Add(new EinkommenItem(1, 38600m));
+					einkommenCollection.Add(new EinkommenItem(2, 57900m));
+				}
+				return einkommenCollection;
+			}
+		}
+				
+
+		public override IPrintableItem[] Raten
+		{
+			get
+			{
+				IPrintableItem[] raten = null;
+				PrintableItem rate = null;
+				StringBuilder raten_str = null;
+
+				raten_str = new StringBuilder();
+				raten_str.Append(string.Format
+					("\t{0} Rückzahlung {2}. bis {3}. Jahr, {1} Rückzahlung {4}. bis {5}. Jahr",
+					Wohnbau.Bll.Format.Betrag(RueckzahlungDirektdarlehenBetraege[0], 2),
+					Wohnbau.Bll.Format.Betrag(RueckzahlungDirektdarlehenBetraege[1], 2),
+					1, 5, 6, 10));
+
+				raten_str.Append(string.Format
+					("\n\t{0} Rückzahlung {2}. bis {3}. Jahr, {1} Rückzahlung {4}. bis {5}. Jahr",
+					Wohnbau.Bll.Format.Betrag(RueckzahlungDirektdarlehenBetraege[2], 2),
+					Wohnbau.Bll.Format.Betrag(RueckzahlungDirektdarlehenBetraege[3], 2),
+					11, 15, 16, 20));
+
+				raten_str.Append(string.Format
+					("\n\t{0} Rückzahlung {2}. bis {3}. Jahr, {1} Rückzahlung im 26.Jahr",
+					Wohnbau.Bll.Format.Betrag(RueckzahlungDirektdarlehenBetraege[4], 2),
+					Wohnbau.Bll.Format.Betrag(RueckzahlungDirektdarlehenBetraege[5], 2),21, 25, 3));
+
+				raten = new IPrintableItem[1];
+				rate = new PrintableItem(Bezeichnung,
+					raten_str.ToString(), GetRate());
+				raten[0] = rate;
+				return raten;
+			}
+		}
+
+		public FoerderStichtag_5 Stichtag
+		{
+			get
+			{
+				return this.FoerderStichtag as FoerderStichtag_5;
+			}
+		}
+
+		public override Type ViewerType
+		{
+			get
+			{
+				return typeof(Gui.Controls.ctlFoerderVorlage_24_100101);
+			}
+		}
+
+		public override decimal GetDarlehen()
+		{
+			decimal retval = 0m;			// NS-Darlehen
+			decimal m2 = 0m;		// Foerderrelevante Nutzflaeche
+			decimal einkommensGrenze = 0m;
+			decimal tilgungsnachlassProzent = 100m;
+
+			if (Stichtag.Personen > 0 &&
+				Stichtag.Nutzflaeche >= Stichtag.FoerderNutzflaecheMin &&
+				Stichtag.Nutzflaeche <= 150m)
+			{
+				einkommensGrenze = EinkommenCollection[Stichtag.Personen].Grenze;
+				
+				if (Stichtag.Beratung.Einkommen.FoerderbareSummeJahr <= einkommensGrenze + 3600m)
+				{
+					
+					// Nutzflaeche fuer Darlehen feststellen
+					if (Stichtag.Personen <= 4)
+						m2 = 90m;
+					else
+					{
+						m2 = 90m + (10m * (Stichtag.Personen - 4));
+						if (Stichtag.Nutzflaeche <= Stichtag.FoerderNutzflaecheMax)
+							m2 = Stichtag.FoerderNutzflaecheMax;
+					}
+
+					// Foerderrelevante Nutzflaeche darf nicht mehr betragen als
+					// die tatsaechliche Nutzflaeche
+					if (Stichtag.Nutzflaeche < m2)
+						m2 = Stichtag.Nutzflaeche;
+
+					
+					// Darlehen feststellen
+					if (CurrentFoerderArt == (int)FoerderArt.Neubau)
+					{
+						retval = 1017m * m2;
+						if (retval > 87207)
+							retval = 87207;
+					}
+					else
+					{
+						retval = 750m * m2;
+					}
+				
+					// Kompensationsbeitrag feststellen
+					if (CurrentFoerderArt == (int)FoerderArt.Kauf && m2 > 0 && Oeko > 0 && Oeko <= 150m)
+					{
+						// Einfluss eines Kompensationsbeitrages auf das Gesamtdarlehen
+						retval = retval + (m2 * Oeko);
+					}
+				
+				}
+
+
+				// Tilgungsnachlass feststellen
+				if (Stichtag.Kinder == 2)
+					retval = retval + 3700m;
+				else if (Stichtag.Kinder >= 3)
+					retval = retval + 7400m;
+
+				if (Stichtag.Beratung.Einkommen.FoerderbareSummeJahr <= einkommensGrenze)
+				{
+					tilgungsnachlassProzent = 100m;
+				}
+				else if (Stichtag.Beratung.Einkommen.FoerderbareSummeJahr <= einkommensGrenze + 900m)
+				{
+					tilgungsnachlassProzent = 80m;
+				}
+				else if (Stichtag.Beratung.Einkommen.FoerderbareSummeJahr <= einkommensGrenze + 1800m)
+				{
+					tilgungsnachlassProzent = 60m;
+				}
+				else if (Stichtag.Beratung.Einkommen.FoerderbareSummeJahr <= einkommensGrenze + 2700m)
+				{
+					tilgungsnachlassProzent = 40m;
+				}
+				else
+				{
+					tilgungsnachlassProzent = 20m;
+				}
+
+			} // if(Stichtag.Personen > 0...)
+							
+
+			retval = retval * tilgungsnachlassProzent / 100;
+			return retval;
+		}
+
+		
+	}
+}

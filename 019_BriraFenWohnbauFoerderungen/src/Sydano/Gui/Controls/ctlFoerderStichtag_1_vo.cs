@@ -1,0 +1,220 @@
+/*
+ * Builds a 250 by 114 panel holding one group box with three labelled numeric fields in rows. All
+ * setup happens once, in InitializeComponent, called from the constructor. The fields are
+ * protected, so derived classes can read and fill them.
+ */
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+
+using BriraFen.Wohnbau.Utility;
+using BriraFen.Wohnbau.Utility.Windows.Gui;
+using BriraFen.Wohnbau.Core;
+using BriraFen.Wohnbau.Core.Tables;
+using BriraFen.Wohnbau.Client.Common.Controls;
+using BriraFen.Wohnbau.Foerderungen.Sydano.Bll.Data;
+using BriraFen.Wohnbau.Report.Common;
+
+
+namespace BriraFen.Wohnbau.Foerderungen.Sydano.Gui.Controls
+{
+	public class ctlFoerderStichtag_1_vo : ctlBaseClass
+	{
+		/// <summary>
+		/// All labels and fields are added to this box rather than the control, so their locations
+		/// are relative to it.
+		/// </summary>
+		protected BriraFen.Wohnbau.Utility.Windows.Gui.XGroupBox gbStammdaten;
+		protected BriraFen.Wohnbau.Utility.Windows.Gui.XLabel lbm2;
+		/// <summary>
+		/// Whole numbers only: zero decimal digits, negatives refused, at most three characters.
+		/// </summary>
+		protected BriraFen.Wohnbau.Utility.Windows.Gui.XNumericTextBox tbPersonen;
+		protected BriraFen.Wohnbau.Utility.Windows.Gui.XLabel Personen;
+		/// <summary>
+		/// Shows two decimal digits and refuses negatives.
+		/// </summary>
+		protected BriraFen.Wohnbau.Utility.Windows.Gui.XNumericTextBox tbNutzflaeche;
+		protected BriraFen.Wohnbau.Utility.Windows.Gui.XLabel lbNutzflaeche;
+		/// <summary>
+		/// ReadOnly, so users cannot edit it; two decimals, up to nine characters.
+		/// </summary>
+		protected BriraFen.Wohnbau.Utility.Windows.Gui.XNumericTextBox tbEinkommen;
+		protected BriraFen.Wohnbau.Utility.Windows.Gui.XLabel lbEinkommen;
+		private System.ComponentModel.Container components = null;
+
+		public ctlFoerderStichtag_1_vo()
+		{
+			InitializeComponent();
+		}
+
+		/// <summary>
+		/// Disposes the container only when disposing is true, then always calls the base class.
+		/// </summary>
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing && components != null)
+			{
+				components.Dispose();
+			}
+			base.Dispose(disposing);
+		}
+
+		#region Component Designer generated code
+		/// <summary>
+		/// Required method for Designer support - do not modify
+		/// the contents of this method with the code editor.
+		/// </summary>
+		private void InitializeComponent()
+		{
+			this.gbStammdaten = new BriraFen.Wohnbau.Utility.Windows.Gui.XGroupBox();
+			this.lbm2 = new BriraFen.Wohnbau.Utility.Windows.Gui.XLabel();
+			this.tbPersonen = new BriraFen.Wohnbau.Utility.Windows.Gui.XNumericTextBox();
+			this.Personen = new BriraFen.Wohnbau.Utility.Windows.Gui.XLabel();
+			this.tbNutzflaeche = new BriraFen.Wohnbau.Utility.Windows.Gui.XNumericTextBox();
+			this.lbNutzflaeche = new BriraFen.Wohnbau.Utility.Windows.Gui.XLabel();
+			this.tbEinkommen = new BriraFen.Wohnbau.Utility.Windows.Gui.XNumericTextBox();
+			this.lbEinkommen = new BriraFen.Wohnbau.Utility.Windows.Gui.XLabel();
+			this.gbStammdaten.SuspendLayout();
+			this.SuspendLayout();
+			// 
+			// gbStammdaten
+			// 
+			this.gbStammdaten.BackColor = System.Drawing.SystemColors.Control;
+			this.gbStammdaten.Controls.Add(this.lbm2);
+			this.gbStammdaten.Controls.Add(this.tbPersonen);
+			this.gbStammdaten.Controls.Add(this.Personen);
+			this.gbStammdaten.Controls.Add(this.tbNutzflaeche);
+			this.gbStammdaten.Controls.Add(this.lbNutzflaeche);
+			this.gbStammdaten.Controls.Add(this.tbEinkommen);
+			this.gbStammdaten.Controls.Add(this.lbEinkommen);
+			this.gbStammdaten.Location = new System.Drawing.Point(2, 2);
+			this.gbStammdaten.Name = "gbStammdaten";
+			this.gbStammdaten.Size = new System.Drawing.Size(242, 104);
+			this.gbStammdaten.TabIndex = 3;
+			this.gbStammdaten.TabStop = false;
+			this.gbStammdaten.Text = "Stammdaten";
+			// 
+			// lbm2
+			// 
+			this.lbm2.Location = new System.Drawing.Point(170, 48);
+			this.lbm2.Name = "lbm2";
+			this.lbm2.Size = new System.Drawing.Size(20, 23);
+			this.lbm2.TabIndex = 12;
+			this.lbm2.Text = "m²";
+			this.lbm2.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			// 
+			// tbPersonen
+			// 
+			this.tbPersonen.AllowNegativNumbers = false;
+			this.tbPersonen.CurrencyDecimalDigits = 0;
+			this.tbPersonen.CurrencyDecimalSeparator = ",";
+			this.tbPersonen.CurrencyGroupSeparator = ".";
+			this.tbPersonen.CurrencyGroupSizes = new int[] {
+																											 3};
+			this.tbPersonen.ForeColor = System.Drawing.Color.Black;
+			this.tbPersonen.Location = new System.Drawing.Point(116, 74);
+			this.tbPersonen.MaxLength = 3;
+			this.tbPersonen.Name = "tbPersonen";
+			this.tbPersonen.NegativeColor = System.Drawing.Color.Red;
+			this.tbPersonen.NumberDigits = 9;
+			this.tbPersonen.PositiveColor = System.Drawing.Color.Black;
+			this.tbPersonen.Size = new System.Drawing.Size(26, 20);
+			this.tbPersonen.TabIndex = 7;
+			this.tbPersonen.Text = "0";
+			this.tbPersonen.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+			this.tbPersonen.Value = new System.Decimal(new int[] {
+																													0,
+																													0,
+																													0,
+																													0});
+			// 
+			// Personen
+			// 
+			this.Personen.Location = new System.Drawing.Point(14, 72);
+			this.Personen.Name = "Personen";
+			this.Personen.Size = new System.Drawing.Size(76, 23);
+			this.Personen.TabIndex = 6;
+			this.Personen.Text = "Personen";
+			this.Personen.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			// 
+			// tbNutzflaeche
+			// 
+			this.tbNutzflaeche.AllowNegativNumbers = false;
+			this.tbNutzflaeche.CurrencyDecimalDigits = 2;
+			this.tbNutzflaeche.CurrencyDecimalSeparator = ",";
+			this.tbNutzflaeche.CurrencyGroupSeparator = ".";
+			this.tbNutzflaeche.CurrencyGroupSizes = new int[] {
+																													3};
+			this.tbNutzflaeche.ForeColor = System.Drawing.Color.Black;
+			this.tbNutzflaeche.Location = new System.Drawing.Point(116, 50);
+			this.tbNutzflaeche.MaxLength = 3;
+			this.tbNutzflaeche.Name = "tbNutzflaeche";
+			this.tbNutzflaeche.NegativeColor = System.Drawing.Color.Red;
+			this.tbNutzflaeche.NumberDigits = 9;
+			this.tbNutzflaeche.PositiveColor = System.Drawing.Color.Black;
+			this.tbNutzflaeche.Size = new System.Drawing.Size(50, 20);
+			this.tbNutzflaeche.TabIndex = 3;
+			this.tbNutzflaeche.Text = "0,00";
+			this.tbNutzflaeche.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+			this.tbNutzflaeche.Value = new System.Decimal(new int[] {
+																														 0,
+																														 0,
+																														 0,
+																														 0});
+			// 
+			// lbNutzflaeche
+			// 
+			this.lbNutzflaeche.Location = new System.Drawing.Point(14, 48);
+			this.lbNutzflaeche.Name = "lbNutzflaeche";
+			this.lbNutzflaeche.Size = new System.Drawing.Size(76, 23);
+			this.lbNutzflaeche.TabIndex = 2;
+			this.lbNutzflaeche.Text = "Nutzfläche";
+			this.lbNutzflaeche.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			// 
+			// tbEinkommen
+			// 
+			this.tbEinkommen.CurrencyDecimalDigits = 2;
+			this.tbEinkommen.CurrencyDecimalSeparator = ",";
+			this.tbEinkommen.CurrencyGroupSeparator = ".";
+			this.tbEinkommen.CurrencyGroupSizes = new int[] {
+																												 3};
+			this.tbEinkommen.ForeColor = System.Drawing.Color.Black;
+			this.tbEinkommen.Location = new System.Drawing.Point(116, 26);
+			this.tbEinkommen.MaxLength = 9;
+			this.tbEinkommen.Name = "tbEinkommen";
+			this.tbEinkommen.NegativeColor = System.Drawing.Color.Red;
+			this.tbEinkommen.NumberDigits = 9;
+			this.tbEinkommen.PositiveColor = System.Drawing.Color.Black;
+			this.tbEinkommen.ReadOnly = true;
+			this.tbEinkommen.TabIndex = 1;
+			this.tbEinkommen.Text = "0,00";
+			this.tbEinkommen.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+			this.tbEinkommen.Value = new System.Decimal(new int[] {
+																													 0,
+																													 0,
+																													 0,
+																													 0});
+			// 
+			// lbEinkommen
+			// 
+			this.lbEinkommen.Location = new System.Drawing.Point(14, 24);
+			this.lbEinkommen.Name = "lbEinkommen";
+			this.lbEinkommen.Size = new System.Drawing.Size(98, 23);
+			this.lbEinkommen.TabIndex = 0;
+			this.lbEinkommen.Text = "Jahreseinkommen";
+			this.lbEinkommen.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			// 
+			// ctlFoerderStichtag_1_vo
+			// 
+			this.Controls.Add(this.gbStammdaten);
+			this.Name = "ctlFoerderStichtag_1_vo";
+			this.Size = new System.Drawing.Size(250, 114);
+			this.gbStammdaten.ResumeLayout(false);
+			this.ResumeLayout(false);
+		}
+		#endregion
+
+	}
+}

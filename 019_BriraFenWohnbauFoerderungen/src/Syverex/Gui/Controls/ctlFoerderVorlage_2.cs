@@ -1,0 +1,16 @@
+using System.Windows.Forms;
+
+using Wohnbau.Classes;
+using Wohnbau.Controls.Dialog;
+using BriraFen.Wohnbau.Bll;
+
+namespace BriraFen.Wohnbau.Foerderungen.Syverex.Gui.Controls
+{
+	public class ctlFoerderVorlage_2 : ctlFoerderVorlage_1_vo
+	{
+		public ctlFoerderVorlage_2()
+			: base()
+		{
+		}
+	}
+}

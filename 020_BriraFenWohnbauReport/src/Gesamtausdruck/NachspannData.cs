@@ -1,0 +1,138 @@
+using System;
+using  System.Collections;
+using BriraFen.Wohnbau.Bll;
+using BriraFen.Wohnbau.Report.Common;
+
+
+namespace BriraFen.Wohnbau.Report.Gesamtausdruck
+{
+    public class NachspannData : ReportItem
+    {
+        #region constructors
+
+        public NachspannData(ReportAbstract r)
+            : base(r)
+        {
+
+        }
+
+        #endregion constructors
+
+        #region public properties
+
+        private string description = "Nachspann";
+        public string Description
+        {
+            get
+            {
+                return description;
+            }
+            set
+            {
+                description = value;
+            }
+        }
+
+        private object tag = null;
+        public override object Tag
+        {
+            get
+            {
+                if (tag == null)
+                    throw new NullReferenceException("Gesamtausdruck.NachspannData.Tag nicht initialisiert!");
+                return tag;
+            }
+            set
+            {
+                tag = value;
+            }
+        }
+
+        public override string ToString()
+        {
+            return Description;
+        }
+
+        private Beratung Beratung
+        {
+            get
+            {
+                return Report.Adam.CurrentBeratung;
+            }
+        }
+
+
+        #endregion public properties
+
+
+        #region public methods
+
+        public override void Prepare()
+        {
+        }
+
+        /// <summary>
+        /// ReportModul rendern
+        /// </summary>
+        public override void Render()
+        {
+            if (!Report.IsEmptyRtf(Beratung.Nachspann))
+            {
+                WriteNachspann();
+            }
+        }
+        #endregion
+
+        #region private methods
+
+        private void WriteNachspann()
+        {
+            try
+            {
+                Doc.Selection.Text = "\f";
+                Doc.Select(-1, 0);
+                SetStyleNormal(Doc.Selection.Start);
+                Doc.Select(-1, 0);
+                SetStyleNormal(Doc.Selection.Start);
+                FormatSelectionNormal();
+
+                Doc.SavePosition();
+                if (Beratung.Nachspann != string.Empty)
+                {
+                    ParseMakros();
+                    Doc.Selection.Load(Beratung.Nachspann, TXTextControl.StringStreamType.RichTextFormat);
+                    Doc.Select(-1, 0);
+                    SetStyleNormal(Doc.Selection.Start);
+                }
+
+            }
+            catch (Exception ex)
+            {
+                throw new WohnbauException("BL_Data.WriteBelastungsrechner", ex);
+            }
+        }
+
+        private void ParseMakros()
+        {
+            ArrayList makros = new ArrayList();
+
+            try
+            {
+                makros = Report.GetAllMakros();
+                foreach (Makro m in makros)
+                {
+                    while (Beratung.Nachspann.IndexOf(m.Id) > -1)
+                        Beratung.Nachspann = Beratung.Nachspann.Replace(m.Id, m.Value);
+                }
+
+            }
+            catch (Exception ex)
+            {
+                throw new WohnbauException("VorspannData.ParseMakros", ex);
+            }
+
+        }
+
+        #endregion
+    }
+}

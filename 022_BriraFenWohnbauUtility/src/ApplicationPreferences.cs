@@ -1,0 +1,4 @@
+namespace BriraFen.Wohnbau.Utility
+{
+	public delegate void PreferencePropertyChanged(object sender, PreferencePropertyChangedEventArgs e);
+}

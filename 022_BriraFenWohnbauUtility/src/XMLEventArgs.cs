@@ -1,0 +1,22 @@
+using System;
+
+namespace BriraFen.Wohnbau.Utility
+{
+	public	delegate void	XEventHandler(object sender, XEventArgs e);
+	
+	/// <summary>
+	/// Summary description for XMLEventArgs.
+	/// </summary>
+	public class XEventArgs : System.EventArgs
+	{
+		#region Konstruktor / Destructor
+		public XEventArgs()
+		{
+		}
+
+		~XEventArgs()
+		{
+		}
+		#endregion
+	}
+}

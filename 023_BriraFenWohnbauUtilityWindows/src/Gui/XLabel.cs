@@ -1,0 +1,14 @@
+/*
+ * Subclasses Label without adding any behavior; the constructor is empty.
+ */
+using System.Windows.Forms;
+
+namespace BriraFen.Wohnbau.Utility.Windows.Gui
+{
+	public class XLabel : Label
+	{
+		public XLabel()
+		{
+		}
+	}
+}

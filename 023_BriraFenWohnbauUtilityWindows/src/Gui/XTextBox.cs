@@ -1,0 +1,10 @@
+using System.Windows.Forms;
+
+namespace BriraFen.Wohnbau.Utility.Windows.Gui {
+	public class XTextBox : TextBox
+	{	
+		public XTextBox() : base()
+		{
+		}
+	}
+}
