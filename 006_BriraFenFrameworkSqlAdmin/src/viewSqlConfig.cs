@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.Diagnostics;
 using BriraFen.Framework.UI.Controls;
 using BriraFen.Framework.Utility;
-using BriraFen.Framework.File;
 using BriraFen.Framework.Interfaces;
 using BriraFen.Framework.Java;
 using System.Collections.Specialized;

@@ -8,7 +8,6 @@ using BriraFen.Framework.UI.Controls;
 using BriraFen.Framework.UI.Core;
 using BriraFen.Framework.Interfaces;
 using BriraFen.Framework.Utility;
-using BriraFen.Framework.File;
 
 namespace BriraFen.Framework.SqlAdmin
 {

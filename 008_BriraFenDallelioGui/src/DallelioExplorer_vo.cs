@@ -10,8 +10,6 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using BriraFen.Framework;
-using BriraFen.Framework.General;
-using BriraFen.Framework.Definition;
 using BriraFen.Framework.XTended;
 using dialogs = BriraFen.Framework.UI.General.MsgBox;
 using BriraFen.Dallelio.BusinessObjects;

@@ -13,14 +13,9 @@ namespace BriraFen.Dallelio.Gui
 
 
 	using BriraFen.Framework.UI.Controls ;
-	using BriraFen.Framework.Util ;
-	using BriraFen.Framework.UI.Util ;
-	using BriraFen.Framework.BusinessLogic;
 	using BriraFen.Dallelio.BusinessObjects;
-	using BriraFen.Dallelio.BusinessContainer;
 	using BriraFen.Dallelio.Gui.Core;
 	using BriraFen.Framework.Data ;
-	using BriraFen.Dallelio.Gui.Common;
 	using System.Web.Mail; 
 
 

@@ -6,10 +6,8 @@ namespace BriraFen.Dallelio.Gui {
 	using BriraFen.Framework.Interfaces ;
 	using BriraFen.Framework.Persistence;
 	using BriraFen.Framework.Common;
-	using BriraFen.Framework.Remoting;
 	using BriraFen.Framework.Java;
 	using BriraFen.Dallelio.BusinessObjects;
-	using BriraFen.Management.RuntimeData;
 
 	public class DlgEditBanken : DlgEditBanken_vo, IViewer, IObserver {
 		private object editObject= null;

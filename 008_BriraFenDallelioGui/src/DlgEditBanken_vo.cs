@@ -6,7 +6,6 @@
 using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
-using BriraFen.Framework.Utils;
 using BriraFen.Framework.UI.Controls;
 
 namespace BriraFen.Dallelio.Gui 

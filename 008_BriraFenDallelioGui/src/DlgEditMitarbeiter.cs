@@ -7,7 +7,6 @@ using BriraFen.Framework;
 using BriraFen.Framework.Interfaces;
 using BriraFen.Framework.Java;
 using BriraFen.Dallelio.BusinessObjects;
-using BriraFen.Management.Backup;
 
 namespace BriraFen.Dallelio.Gui
 {

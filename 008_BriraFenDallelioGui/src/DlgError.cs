@@ -10,7 +10,6 @@ using BriraFen.Framework;
 using BriraFen.Framework.Java;
 using BriraFen.Framework.Utility;
 using BriraFen.Dallelio.BusinessObjects;
-using BriraFen.Management.Backup;
 
 
 namespace BriraFen.Dallelio.Gui

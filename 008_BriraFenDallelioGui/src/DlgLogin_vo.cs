@@ -11,7 +11,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 
 using BriraFen.Framework.UI.Controls;
-using BriraFen.Framework.Components;
 
 namespace BriraFen.Dallelio.Gui
 {

@@ -8,7 +8,6 @@ using BriraFen.Framework.Interfaces;
 using BriraFen.Framework.Persistence;
 using BriraFen.Framework.Java;
 using BriraFen.Dallelio.BusinessObjects;
-using BriraFen.Dallelio.BusinessObjects.Event;
 using BriraFen.Dallelio.BusinessObjects.DataLayer;
 
 namespace BriraFen.Dallelio.Gui

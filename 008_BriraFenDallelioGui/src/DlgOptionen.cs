@@ -6,7 +6,6 @@ using BriraFen.Framework.Persistence;
 using BriraFen.Framework.Utility; 
 using BriraFen.Framework.Java;
 using BriraFen.Framework.XTended;
-using BriraFen.Framework.HyperForms.Serializer;
 
 using BriraFen.Dallelio.BusinessObjects;
 

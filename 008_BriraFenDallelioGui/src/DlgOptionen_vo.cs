@@ -6,8 +6,6 @@
  */
 using BriraFen.Dallelio.BusinessObjects;
 using BriraFen.Dallelio.Gui.Core;
-using BriraFen.Framework.Core;
-using BriraFen.Dallelio.BusinessObjects.Services;
 
 namespace BriraFen.Dallelio.Gui
 {

@@ -3,10 +3,8 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 
-using BriraFen.Framework.Java.Utillib;
 using BriraFen.Framework.Utility;
 using BriraFen.Framework.Interfaces;
-using BriraFen.Framework.Utility.Shared;
 using BriraFen.Dallelio.BusinessObjects;
 using BriraFen.Dallelio.BusinessObjects.DataLayer;
 using BriraFen.Framework.Java;

@@ -8,9 +8,6 @@ using BriraFen.Dallelio.BusinessObjects;
 using System.Windows.Forms;
 using BriraFen.Dallelio.Gui.Core;
 using BriraFen.Framework.UI;
-using BriraFen.Framework.Mapping;
-using BriraFen.Framework.Core;
-using BriraFen.Dallelio.BusinessObjects.Services;
 
 namespace BriraFen.Dallelio.Gui
 {

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Web.Services;
 using System.Xml.Serialization;
 using System.Windows.Forms;
-using BriraFen.Dallelio.Gui.Config;
 using BriraFen.Dallelio.Gui.Core;
 
 namespace BriraFen.Dallelio.Gui

@@ -3,8 +3,6 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 
-using BriraFen.Framework.Trace;
-using BriraFen.Framework.Globalization;
 using BriraFen.Dallelio.BusinessObjects;
 
 namespace BriraFen.Dallelio.Gui

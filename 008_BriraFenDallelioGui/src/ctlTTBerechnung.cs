@@ -12,13 +12,7 @@ namespace BriraFen.Dallelio.Gui
 	using System.Windows.Forms;
 	using System;
 
-	using BriraFen.Management.Ads;
-	using BriraFen.Framework.Core;
-	using BriraFen.Framework.DataBinding;
 	using BriraFen.Framework.UI;
-	using BriraFen.Framework.UI.DataBinding;
-	using BriraFen.Framework.UI.Java;
-	using BriraFen.Framework.Globalization;
 	using BriraFen.Framework.UI.Controls;
 
     

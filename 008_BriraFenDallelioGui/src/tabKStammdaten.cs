@@ -13,7 +13,6 @@ using BriraFen.Framework.Interfaces;
 using BriraFen.Dallelio.BusinessObjects;
 using BriraFen.Dallelio.BusinessObjects.Initializers;
 
-using BriraFen.Dallelio.Resources;
 
 using BriraFen.Dallelio.Gui.Core;
 

@@ -8,7 +8,6 @@ using BriraFen.Framework.UI;
 using BriraFen.Framework.UI.Controls;
 
 using BriraFen.Dallelio.BusinessObjects;
-using BriraFen.Dallelio.Reports.Statistik;
 
 namespace BriraFen.Dallelio.Gui
 {

@@ -3,7 +3,6 @@ using System.Collections.Specialized;
 
 using System.Windows.Forms;
 
-using BriraFen.Framework.Structs;
 
 using BriraFen.Framework.Persistence;
 using BriraFen.Framework.UI.Controls;

@@ -4,7 +4,6 @@ using System.Collections.Specialized;
 using System.Drawing;
 using System.Windows.Forms;
 
-using BriraFen.Framework.Structs;
 
 using BriraFen.Framework.Persistence;
 using BriraFen.Framework.UI.Controls;

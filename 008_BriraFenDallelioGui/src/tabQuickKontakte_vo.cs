@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using BriraFen.Framework;
 using BriraFen.Framework.UI.Controls;
 using BriraFen.Framework.Utility;
-using BriraFen.Dallelio.Resources;
 using BriraFen.Dallelio.BusinessObjects;
 
 using BriraFen.Dallelio.Gui.Core;

@@ -6,7 +6,6 @@ using BriraFen.Framework;
 using BriraFen.Framework.UI;
 using BriraFen.Framework.UI.Controls;
 using BriraFen.Framework.Utility;
-using BriraFen.Dallelio.Resources;
 using BriraFen.Dallelio.BusinessObjects;
 using BriraFen.Dallelio.Gui.Core;
 

@@ -2,10 +2,7 @@ namespace BriraFen.Dallelio.Gui
 {
     using BriraFen.Dallelio.BusinessObjects;
     using BriraFen.Dallelio.BusinessObjects.DataLayer;
-    using BriraFen.Dallelio.BusinessObjects.Reports;
-    using BriraFen.Dallelio.BusinessObjects.Reports.UserDefinedReports;
     using BriraFen.Dallelio.Gui.Core;
-    using BriraFen.Dallelio.Gui.Startup;
     using BriraFen.Framework.Interfaces;
     using BriraFen.Framework.Java;
     using BriraFen.Framework.Persistence;

@@ -4,7 +4,6 @@ namespace BriraFen.Dallelio.Gui
     using BriraFen.Dallelio.BusinessObjects.DataLayer;
     using BriraFen.Dallelio.BusinessObjects.Initializers;
     using BriraFen.Dallelio.Gui.Core;
-    using BriraFen.Dallelio.Gui.Startup;
     using BriraFen.Framework.Interfaces;
     using BriraFen.Framework.Java;
     using BriraFen.Framework.Persistence;

@@ -4,18 +4,13 @@ using System.Windows.Forms;
 using System.Data;
 using System.Collections;
 using System.Collections.Specialized;
-using BriraFen.Framework.Logging;
 using BriraFen.Framework.Utility;
-using BriraFen.Framework.Utility.ConfigConnection;
 using BriraFen.Framework.UI.Controls;
-using BriraFen.Framework.ExceptionHandling;
 using BriraFen.Framework.Interfaces;
 using BriraFen.Framework.Java;
 using BriraFen.Dallelio.Reports;
 using BriraFen.Dallelio.BusinessObjects;
 using BriraFen.Dallelio.BusinessObjects.DataLayer;
-using BriraFen.Dallelio.BusinessObjects.Benutzerverwaltung;
-using BriraFen.Dallelio.BusinessObjects.Synchronization;
 
 namespace BriraFen.Dallelio.Gui
 {

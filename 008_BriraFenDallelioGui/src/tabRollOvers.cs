@@ -6,7 +6,6 @@ using System.Windows.Forms;
 
 using BriraFen.Framework.Persistence;
 using BriraFen.Framework.XTended;
-using BriraFen.Framework.XTended.Controls;
 using BriraFen.Framework.Utility;
 using BriraFen.Framework.IO;
 using BriraFen.Framework.Interfaces;

@@ -1,14 +1,9 @@
-using BriraFen.Framework.Logging;
 using BriraFen.Framework.Utility;
-using BriraFen.Framework.Utility.ConfigConnection;
 using BriraFen.Framework.UI.Controls;
-using BriraFen.Framework.ExceptionHandling;
 using BriraFen.Framework.Interfaces;
 using BriraFen.Framework.Java;
-using BriraFen.Framework.Security;
 using BriraFen.Dallelio.Gui.Core;
 using BriraFen.Dallelio.BusinessObjects;
-using BriraFen.Dallelio.BusinessObjects.Benutzerverwaltung;
 using BriraFen.Dallelio.BusinessObjects.DataLayer;
 
 

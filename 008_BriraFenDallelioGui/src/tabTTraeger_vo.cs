@@ -4,14 +4,12 @@ using System.Windows.Forms;
 
 using BriraFen.Framework.Persistence;
 using BriraFen.Framework.Utility;
-using BriraFen.Framework.ErrorHandling;
 using BriraFen.Framework.Data;
 using BriraFen.Framework.XTended;
 using BriraFen.Framework.UI;
 using BriraFen.Framework.UI.Controls;
 
 using BriraFen.Framework.Interfaces;
-using BriraFen.Framework.Management;
 using BriraFen.Framework.Java;
 
 using BriraFen.Dallelio.BusinessObjects;

@@ -13,7 +13,6 @@ using System.Collections;
 using System.Text;
 using System.Xml.Schema;
 
-using BriraFen.Wohnbau.Bll.Entity;
 using BriraFen.Wohnbau.Bll.Collections;
 using BriraFen.Wohnbau.Bll.Mapper;
 using BriraFen.Wohnbau.Bll.Interfaces;

@@ -4,7 +4,6 @@ using System.Collections;
 using System.Collections.Generic;
 
 using BriraFen.Wohnbau.Bll.Interfaces;
-using BriraFen.Wohnbau.Bll.DTO;
 using BriraFen.Wohnbau.Core.Bll;
 
 namespace BriraFen.Wohnbau.Bll

@@ -4,8 +4,6 @@ using System.Collections.Generic;
 
 using BriraFen.Wohnbau.Core;
 using BriraFen.Wohnbau.Core.Bll;
-using BriraFen.Wohnbau.Core.Bll.Collections;
-using BriraFen.Wohnbau.Core.Bll.Mapper;
 using BriraFen.Wohnbau.Bll.Mapper;
 using BriraFen.Wohnbau.Bll.Collections;
 using BriraFen.Wohnbau.Utility;

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 
 using BriraFen.Wohnbau.Core.Bll;
 using BriraFen.Wohnbau.Utility;
-using BriraFen.Wohnbau.Core.Dao;
 
 namespace BriraFen.Wohnbau.Bll {
 	/// <summary>

@@ -9,7 +9,7 @@ using BriraFen.Wohnbau.Report.GUI.Interfaces;
 using BriraFen.Wohnbau.Utility;
 using BriraFen.Wohnbau.Utility.Windows.Interfaces;
 using BriraFen.Wohnbau.Bll;
-using BriraFen.Wohnbau.Bll.Bausparkasse.TarifVorlage;
+using static BriraFen.Wohnbau.Bll.Bausparkasse.TarifVorlage;
 using BriraFen.Wohnbau.Report;
 using BriraFen.Wohnbau.Report.Common;
 using BriraFen.Wohnbau.Report.XmlUtility;

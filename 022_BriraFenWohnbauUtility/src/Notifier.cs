@@ -14,9 +14,8 @@ namespace BriraFen.Wohnbau.Utility
 		}
 	}
 
-	public class NotifyEventArgs
+	public partial class NotifyEventArgs
 	{
-		private NotifyEventId id;
 		private object tag;
 
 		public NotifyEventArgs(NotifyEventId id, object tag)
@@ -25,13 +24,6 @@ namespace BriraFen.Wohnbau.Utility
 			this.tag = tag;
 		}
 
-		public NotifyEventId Id
-		{
-			get
-			{
-				return id;
-			}
-		}
 
 		public object Tag
 		{

@@ -25,7 +25,7 @@ namespace BriraFen.Wohnbau.Utility
 	/// <summary>
 	/// Summary description for NotifyEventArgs.
 	/// </summary>
-	public class NotifyEventArgs : EventArgs
+	public partial class NotifyEventArgs : EventArgs
 	{
 		#region constructor
 		public NotifyEventArgs() : base()

@@ -5,7 +5,7 @@ namespace BriraFen.Wohnbau.Utility
 	/// <summary>
 	/// Summary description for PreferencePropertyChangedEventArgs.
 	/// </summary>
-	public class PreferencePropertyChangedEventArgs : EventArgs
+	public partial class PreferencePropertyChangedEventArgs : EventArgs
 	{
 		#region constructor
 		public PreferencePropertyChangedEventArgs(string propertyName, object propertyValue) : base()

@@ -2,7 +2,7 @@ using System;
 
 namespace BriraFen.Wohnbau.Utility
 {
-	public class PreferencePropertyChangedEventArgs: EventArgs
+	public partial class PreferencePropertyChangedEventArgs: EventArgs
 	{
 		private string section = string.Empty;
 		private string property = string.Empty;

@@ -5,7 +5,7 @@ namespace BriraFen.Wohnbau.Utility
 	/// <summary>
 	/// Enthält Zusatzinformationen zu einem Event
 	/// </summary>
-	public class XEventArgs : EventArgs
+	public partial class XEventArgs : EventArgs
 	{
 		private object tag = null;
 		

@@ -7,13 +7,9 @@ namespace BriraFen.Wohnbau.Utility
 	/// <summary>
 	/// Summary description for XMLEventArgs.
 	/// </summary>
-	public class XEventArgs : System.EventArgs
+	public partial class XEventArgs : System.EventArgs
 	{
 		#region Konstruktor / Destructor
-		public XEventArgs()
-		{
-		}
-
 		~XEventArgs()
 		{
 		}

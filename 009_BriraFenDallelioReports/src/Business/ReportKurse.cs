@@ -10,7 +10,6 @@ namespace BriraFen.Dallelio.Reports.Business {
 	using BriraFen.Dallelio.Reports.Workspaces;
 	using BriraFen.Dallelio.Reports.Interface;
 	using BriraFen.Dallelio.Reports.Charting;
-	using BriraFen.Dallelio.Reports.Crystal;
 	using TXTextControl;
 
 	/// <summary>

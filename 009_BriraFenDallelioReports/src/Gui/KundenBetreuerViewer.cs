@@ -11,7 +11,6 @@ using BriraFen.Framework.Java;
 using BriraFen.Framework.Utility;
 using BriraFen.Framework.UI;
 using BriraFen.Framework.UI.Controls;
-using BriraFen.Framework.UI.LayoutEngine;
 using BriraFen.Dallelio.Reports.Business;
 using BriraFen.Dallelio.Reports.Gui.Core;
 

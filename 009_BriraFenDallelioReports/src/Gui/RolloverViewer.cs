@@ -5,12 +5,9 @@ using System.Collections.Specialized;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.Data;
-using BriraFen.Dallelio.Admin;
 using BriraFen.Dallelio.BusinessObjects;
 using BriraFen.Dallelio.BusinessObjects.Initializers;
 using BriraFen.Dallelio.Reports.Business;
-using BriraFen.Dallelio.Reports.Gui.Common.Utilities;
-using BriraFen.Dallelio.Utility;
 using BriraFen.Framework;
 using BriraFen.Framework.Persistence;
 using BriraFen.Framework.Exceptions;
@@ -20,7 +17,6 @@ using BriraFen.Framework.Utility;
 using BriraFen.Framework.Interfaces;
 using BriraFen.Framework.Java;
 using BriraFen.Framework.XTended;
-using BriraFen.Framework.Factory;
 
 namespace BriraFen.Dallelio.Reports.Gui
 {

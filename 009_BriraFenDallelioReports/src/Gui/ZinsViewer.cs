@@ -9,7 +9,6 @@ using BriraFen.Dallelio.Reports.Business;
 using BriraFen.Framework.Interfaces;
 using BriraFen.Framework.Java;
 using BriraFen.Dallelio.BusinessObjects;
-using BriraFen.Dallelio.BusinessObjects.Context;
 using BriraFen.Dallelio.BusinessObjects.Initializers;
 using BriraFen.Dallelio.Reports.Gui.Core;
 

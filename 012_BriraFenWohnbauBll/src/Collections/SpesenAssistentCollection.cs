@@ -1,5 +1,5 @@
 using System;
-using BriraFen.Wohnbau.Bll.Kredit;
+using static BriraFen.Wohnbau.Bll.Kredit;
 using BriraFen.Wohnbau.Core.Bll;
 
 namespace BriraFen.Wohnbau.Bll.Collections

@@ -3,7 +3,6 @@ using System.Data;
 using System.Data.SqlClient;
 
 using BriraFen.Wohnbau.Core.Bll;
-using Kodex;
 
 namespace BriraFen.Wohnbau.Bll.Mapper
 {

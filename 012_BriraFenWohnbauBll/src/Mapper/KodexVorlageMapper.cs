@@ -3,8 +3,6 @@ using System.Data;
 using System.Data.SqlClient;
 
 using BriraFen.Wohnbau.Core.Bll;
-using Kodex;
-using Kredit;
 
 namespace BriraFen.Wohnbau.Bll.Mapper
 {

@@ -8,11 +8,9 @@ using System.Data.SqlClient;
 
 
 
-using BriraFen.Wohnbau.Bll.Mapper.Kredit;
 
 using BriraFen.Wohnbau.Core.Bll;
 
-using BriraFen.Wohnbau.Utility.Data;
 
 
 

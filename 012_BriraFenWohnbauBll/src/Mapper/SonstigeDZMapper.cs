@@ -5,7 +5,6 @@ using System.Data.SqlClient;
 using BriraFen.Wohnbau.Core.Bll;
 using BriraFen.Wohnbau.Core.Data;
 using BriraFen.Wohnbau.Utility;
-using BriraFen.Wohnbau.Utility.Logging;
 using BriraFen.Wohnbau.Bll.Collections;
 
 namespace BriraFen.Wohnbau.Bll.Mapper

@@ -6,7 +6,7 @@ using System.Data;
 using System.Windows.Forms;
 using System.Reflection;
 
-using BriraFen.Wohnbau.Bll.VerbraucherkreditInformation;
+using static BriraFen.Wohnbau.Bll.VerbraucherkreditInformation;
 using BriraFen.Wohnbau.Utility;
 
 

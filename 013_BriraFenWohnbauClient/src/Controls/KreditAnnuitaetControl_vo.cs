@@ -16,7 +16,6 @@ namespace BriraFen.Wohnbau.Client.Controls
     using System.Text;
     using System.Windows.Forms;
     using BriraFen.Wohnbau.Core;
-    using BriraFen.Wohnbau.Utility.Windows.Gui.MsgBox;
 
     public class KreditAnnuitaetControl_vo : ctlBaseClass
     {

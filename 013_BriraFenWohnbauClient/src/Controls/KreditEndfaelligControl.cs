@@ -2,13 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 
-using BriraFen.Wohnbau.Controls;
-using BriraFen.Wohnbau.Doql;
-using BriraFen.Wohnbau.Schema;
 using BriraFen.Wohnbau.Bll;
 using BriraFen.Wohnbau.Client.Dialogs;
 using BriraFen.Wohnbau.Client.Interfaces;
-using BriraFen.Wohnbau.Bll.Registry;
+using static BriraFen.Wohnbau.Bll.Registry;
 
 namespace BriraFen.Wohnbau.Client.Controls
 {

@@ -4,8 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using BriraFen.Wohnbau.Client.Helpers;
-using BriraFen.Wohnbau.Bll.Kredit;
-using BriraFen.Wohnbau.Core.Kredit;
+using static BriraFen.Wohnbau.Bll.Kredit;
 using BriraFen.Wohnbau.Client.Common.Controls;
 
 namespace BriraFen.Wohnbau.Client.Controls

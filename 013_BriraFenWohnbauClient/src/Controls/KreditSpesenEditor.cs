@@ -8,7 +8,6 @@ using BriraFen.Wohnbau.Core.Bll;
 using BriraFen.Wohnbau.Bll;
 using BriraFen.Wohnbau.Bll.Collections;
 
-using BriraFen.Wohnbau.Utility.Windows.Gui.ComboBoxHelper;
 
 namespace BriraFen.Wohnbau.Client.Controls
 {

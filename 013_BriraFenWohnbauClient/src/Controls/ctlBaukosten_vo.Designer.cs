@@ -6,7 +6,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 
 using BriraFen.Wohnbau.Utility.Windows;
-using BriraFen.Wohnbau.Utility.Windows.Data;
 using BriraFen.Wohnbau.Utility.Windows.Gui;
 using BriraFen.ER.WF;
 using BriraFen.Wohnbau.Client.Helpers;

@@ -11,12 +11,12 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using BriraFen.Wohnbau.Bll;
-using BriraFen.Wohnbau.Bll.Bausparkasse.TarifVorlage;
+using static BriraFen.Wohnbau.Bll.Bausparkasse.TarifVorlage;
 using BriraFen.Wohnbau.Client.Dialogs;
 using BriraFen.Wohnbau.Core;
 using BriraFen.Wohnbau.Utility;
 using BriraFen.Wohnbau.Utility.Windows.Gui;
-using BriraFen.Wohnbau.Bll.Bausparkasse;
+using static BriraFen.Wohnbau.Bll.Bausparkasse;
 
 namespace BriraFen.Wohnbau.Client.Controls {
 	public partial class ctlBauspardarlehenABV : UserControl {

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using BriraFen.Wohnbau.Bll;
 using BriraFen.Wohnbau.Bll.Events;
 using BriraFen.Wohnbau.Client.Common;
-using BriraFen.Wohnbau.Client.Common.Events;
 using BriraFen.Wohnbau.Client.Helpers;
 using BriraFen.Wohnbau.Utility;
 using BriraFen.Wohnbau.Utility.Windows.Interfaces;

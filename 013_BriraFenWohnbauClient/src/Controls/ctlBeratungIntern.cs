@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using BriraFen.Wohnbau.Client.Common;
-using BriraFen.Wohnbau.Client.Common.Events;
 using BriraFen.Wohnbau.Client.Controls;
 using BriraFen.Wohnbau.Client.Helpers;
 using BriraFen.Wohnbau.Core.Bll;

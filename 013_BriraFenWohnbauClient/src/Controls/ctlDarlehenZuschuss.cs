@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using BriraFen.Wohnbau.Bll;
 using BriraFen.Wohnbau.Bll.Events;
-using BriraFen.Wohnbau.Client.Common.Events;
 using BriraFen.Wohnbau.Core.Bll;
 using BriraFen.Wohnbau.Utility;
 using BriraFen.Wohnbau.Utility.Windows.Interfaces;

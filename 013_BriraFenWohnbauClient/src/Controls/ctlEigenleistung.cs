@@ -10,7 +10,6 @@ namespace BriraFen.Wohnbau.Client.Controls
 	using BriraFen.Wohnbau.Utility;
 	using BriraFen.Wohnbau.Utility.Windows;
 	using BriraFen.Wohnbau.Utility.Windows.Interfaces;
-	using BriraFen.Wohnbau.Utility.Windows.WinControls;
 	using BriraFen.Wohnbau.Utility.Windows.Gui;
 	using BriraFen.Wohnbau.Client.Dialogs;
 

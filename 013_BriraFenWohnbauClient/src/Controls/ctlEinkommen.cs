@@ -6,7 +6,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using BriraFen.Wohnbau.Bll;
 using BriraFen.Wohnbau.Bll.Interfaces;
-using BriraFen.Wohnbau.Client.Reports;
 using BriraFen.Wohnbau.Client.Dialogs;
 using BriraFen.Wohnbau.Core.Bll;
 using BriraFen.Wohnbau.Utility;

@@ -4,14 +4,11 @@ using System.Windows.Forms;
 using System.Collections.Specialized;
 
 using BriraFen.Wohnbau.Bll;
-using BriraFen.Wohnbau.Common;
 using BriraFen.Wohnbau.Client.Common;
 using BriraFen.Wohnbau.Client.Helpers;
-using BriraFen.Wohnbau.Core.Application;
 using BriraFen.Wohnbau.Utility;
 using BriraFen.Wohnbau.Utility.Windows;
 using BriraFen.Wohnbau.Utility.Windows.Gui;
-using BriraFen.Wohnbau.Utility.Windows.Common;
 using BriraFen.Wohnbau.Utility.Windows.Interfaces;
 
 namespace BriraFen.Wohnbau.Client.Controls

@@ -15,14 +15,7 @@ using BriraFen.Wohnbau.Bll;
 using BriraFen.Wohnbau.Core;
 using BriraFen.Wohnbau.Client;
 using BriraFen.Wohnbau.Utility;
-using BriraFen.Wohnbau.Utility.CommandBus;
-using BriraFen.Wohnbau.Client.Helpers.Debug;
-using BriraFen.Wohnbau.Utility.Logging.Config;
 using BriraFen.Wohnbau.Client.Common.Controls;
-using BriraFen.Wohnbau.Utility.Windows.Process;
-using BriraFen.Wohnbau.Client.Common.BusinessClasses;
-using BriraFen.Wohnbau.Utility.Windows.Formatter;
-using BriraFen.Wohnbau.Utility.Windows.Validation;
 
 #endregion
 

@@ -2,13 +2,9 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using BriraFen.Wohnbau.Bll;
-using BriraFen.Wohnbau.Bll.DataSet;
-using BriraFen.Wohnbau.Client.Shells;
 using BriraFen.Wohnbau.Utility.Windows;
-using BriraFen.Wohnbau.Bll.Kreditreferat.Collection;
+using static BriraFen.Wohnbau.Bll.Kreditreferat.Collection;
 using BriraFen.Wohnbau.Client.Interfaces;
-using BriraFen.ER.WF.Interface;
-using BriraFen.UL.Logging;
 
 namespace BriraFen.Wohnbau.Client.Controls
 {

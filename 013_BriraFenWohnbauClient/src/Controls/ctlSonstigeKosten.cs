@@ -13,7 +13,6 @@ using BriraFen.Wohnbau.Client.Common;
 using BriraFen.Wohnbau.Client.Dialogs;
 using BriraFen.Wohnbau.Client.Controls;
 using BriraFen.Wohnbau.Client.Helpers;
-using BriraFen.Wohnbau.Client.Intranet;
 using BriraFen.Wohnbau.Report.Common;
 using BriraFen.Wohnbau.Utility.Windows.Interfaces;
 using BriraFen.Wohnbau.Report;

@@ -1,12 +1,8 @@
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using BriraFen.Wohnbau.Utility.Msg;
-using BriraFen.Wohnbau.Report.Components.Private;
 using BriraFen.Wohnbau.Utility.Windows.Gui;
 using BriraFen.Wohnbau.Client.Common.Helpers;
-using BriraFen.Wohnbau.Bll.VertraegeBastelt_vo;
-using BriraFen.Wohnbau.Bll.VoVertraege;
 
 namespace BriraFen.Wohnbau.Client.Controls
 {

@@ -12,7 +12,6 @@ using System.Windows.Forms;
 
 using BriraFen.Wohnbau.Utility;
 using BriraFen.Wohnbau.Utility.Windows.Gui;
-using BriraFen.Wohnbau.Utility.Windows.Resources;
 using BriraFen.Wohnbau.Utility.Windows.Interfaces;
 using BriraFen.Wohnbau.Core.Bll;
 using BriraFen.Wohnbau.Bll;

@@ -7,7 +7,6 @@
  */
 using System;
 using System.Windows.Forms;
-using BriraFen.Wohnbau.Utility.Windows.Resources;
 using BriraFen.Wohnbau.Utility.Windows.Interfaces;
 using BriraFen.Wohnbau.Bll;
 using TXTextControl;

@@ -5,9 +5,7 @@
 using System;
 using System.Windows.Forms;
 using BriraFen.Wohnbau.Client.Common;
-using BriraFen.Wohnbau.Core.Enum;
 using BriraFen.Wohnbau.Utility;
-using BriraFen.Wohnbau.Utility.Enum;
 using Resourcer=BriraFen.Wohnbau.Utility.Resourcer;
 using BriraFen.Wohnbau.Bll;
 

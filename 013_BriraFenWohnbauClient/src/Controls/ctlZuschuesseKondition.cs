@@ -9,7 +9,6 @@ using BriraFen.Wohnbau.Utility.Windows.Gui;
 using BriraFen.Wohnbau.Utility.Windows.Interfaces;
 
 using BriraFen.Wohnbau.Client.Dialogs;
-using BriraFen.Wohnbau.Client.Forms;
 using BriraFen.Wohnbau.Client.Helpers;
 using BriraFen.Wohnbau.Client.Interfaces;
 

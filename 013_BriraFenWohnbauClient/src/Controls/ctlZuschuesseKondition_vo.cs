@@ -11,10 +11,8 @@ using Core=BriraFen.Wohnbau.Core.Core;
 using BriraFen.Wohnbau.Core;
 using BriraFen.Wohnbau.Utility;
 using BriraFen.Wohnbau.Bll;
-using BriraFen.Wohnbau.Client.Masks;
 using BriraFen.Wohnbau.Client.Common;
 using BriraFen.Wohnbau.Client.Common.Controls;
-using BriraFen.Wohnbau.Client.Common.Utl;
 using BriraFen.Wohnbau.Utility.Windows;
 using BriraFen.Wohnbau.Client.Helpers;
 

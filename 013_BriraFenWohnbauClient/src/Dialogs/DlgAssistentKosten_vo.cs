@@ -7,12 +7,10 @@ using System.Data.SqlClient;
 using System.Drawing;
 using System.Windows.Forms;
 using System.ComponentModel;
-using BriraFen.Wohnbau.Utility.Windows.Gui.Extended;
 using BriraFen.Wohnbau.Core;
 using BriraFen.Wohnbau.Client.Common;
 using BriraFen.Wohnbau.Client.Common.Dialogs;
 using BriraFen.Wohnbau.Client.Common.Controls;
-using BriraFen.Wohnbau.Client.Common.Controls.Extended;
 using BriraFen.Wohnbau.Client.Helpers;
 
 namespace BriraFen.Wohnbau.Client.Dialogs

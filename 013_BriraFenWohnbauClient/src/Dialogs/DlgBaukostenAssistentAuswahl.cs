@@ -10,7 +10,6 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 using BriraFen.Wohnbau.Bll;
-using BriraFen.Wohnbau.Client.Common.Controls.Interface;
 using BriraFen.Wohnbau.Client.Common.Dialogs;
 using BriraFen.Wohnbau.Utility;
 

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using System.Drawing;
 using BriraFen.Wohnbau.Bll;
 using BriraFen.Wohnbau.Utility;
-using BriraFen.Wohnbau.Core.BaseLayer.Reflection;
 using BriraFen.Wohnbau.Utility.Windows;
 using BriraFen.Wohnbau.Client.Common;
 

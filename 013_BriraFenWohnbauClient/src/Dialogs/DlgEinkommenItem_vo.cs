@@ -9,8 +9,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using BriraFen.Wohnbau.Utility.Windows.Gui;
 using BriraFen.Wohnbau.Utility.Windows;
-using BriraFen.ER.WF.Utility;
-using BriraFen.ER.WF.Common.Constants;
 using BriraFen.Wohnbau.Client.Common.Dialogs;
 using BriraFen.Wohnbau.Core;
 

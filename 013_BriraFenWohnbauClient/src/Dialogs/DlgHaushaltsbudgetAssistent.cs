@@ -3,11 +3,10 @@ using System.Windows.Forms;
 using System.Drawing;
 
 using BriraFen.Wohnbau.Bll;
-using BriraFen.Wohnbau.Bll.Haushaltbudget;
+using static BriraFen.Wohnbau.Bll.Haushaltbudget;
 using BriraFen.Wohnbau.Client.Controls;
 using BriraFen.Wohnbau.Client.Common;
 using BriraFen.Wohnbau.Core;
-using BriraFen.Wohnbau.DTO_BO;
 using BriraFen.Wohnbau.Utility;
 
 using SH =  BriraFen.Wohnbau.Bll.StringHelperFuctions;

@@ -13,9 +13,6 @@ using System.Data.OleDb;
 using BriraFen.Wohnbau.Core;
 using BriraFen.Wohnbau.Bll;
 using BriraFen.Wohnbau.Utility;
-using BriraFen.Wohnbau.Utility.Sqlfactory;
-using BriraFen.Wohnbau.Utility.Diverses;
-using BriraFen.Wohnbau.Utility.Windows.Common.Forms;
 
 namespace BriraFen.Wohnbau.Client.Dialogs 
 {

@@ -12,7 +12,6 @@ using System.Windows.Forms;
 
 using BriraFen.Wohnbau.Bll;
 using BriraFen.Wohnbau.Utility.Windows.Gui;
-using BriraFen.Wohnbau.Utility.Windows.Client;
 
 using WClient  = BriraFen.Wohnbau.Client;
 using WBll     = BriraFen.Wohnbau.Bll;

@@ -2,10 +2,8 @@ using System;
 using System.Windows.Forms;
 
 using BriraFen.Wohnbau.Utility;
-using BriraFen.Wohnbau.Bll.Adam;
+using static BriraFen.Wohnbau.Bll.Adam;
 using BriraFen.Wohnbau.Utility.Windows.Gui;
-using BriraFen.Wohnbau.Utility.Windows.Gui.Toolbar;
-using BriraFen.Wohnbau.Bll.Systemtables;
 using BriraFen.Wohnbau.Core.Bll;
 using BriraFen.Wohnbau.Bll.Events;
 

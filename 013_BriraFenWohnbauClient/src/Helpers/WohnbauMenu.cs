@@ -7,7 +7,6 @@ using BriraFen.Wohnbau.Utility;
 using BriraFen.Wohnbau.Utility.Windows;
 using BriraFen.Wohnbau.Utility.Windows.Gui;
 using BriraFen.Wohnbau.Core;
-using BriraFen.Wohnbau.Core.Adam;
 using BriraFen.Wohnbau.Core.Bll;
 using BriraFen.Wohnbau.Bll;
 using BriraFen.Wohnbau.Client.Common;

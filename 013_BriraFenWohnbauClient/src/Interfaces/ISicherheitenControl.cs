@@ -1,4 +1,4 @@
-using BriraFen.Wohnbau.Bll.Kreditreferat.Collection;
+using static BriraFen.Wohnbau.Bll.Kreditreferat.Collection;
 
 namespace BriraFen.Wohnbau.Client.Interfaces
 {

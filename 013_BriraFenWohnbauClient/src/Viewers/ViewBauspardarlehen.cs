@@ -18,8 +18,8 @@ using BriraFen.Wohnbau.Core.Bll;
 
 using BriraFen.Wohnbau.Core.Ef;
 using BriraFen.Wohnbau.Bll;
-using BriraFen.Wohnbau.Bll.Bausparkasse;
-using BriraFen.Wohnbau.Bll.Bausparkasse.TarifVorlage;
+using static BriraFen.Wohnbau.Bll.Bausparkasse;
+using static BriraFen.Wohnbau.Bll.Bausparkasse.TarifVorlage;
 
 using BriraFen.Wohnbau.Report.Common.Collections;
 using BriraFen.Wohnbau.Report.Common.BusinessEntities;

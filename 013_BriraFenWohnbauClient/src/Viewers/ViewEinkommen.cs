@@ -4,7 +4,6 @@ using BriraFen.Wohnbau.Utility.Windows.Interfaces;
 using BriraFen.Wohnbau.Client.Helpers;
 using BriraFen.Wohnbau.Core;
 using BriraFen.Wohnbau.Bll;
-using BriraFen.Wohnbau.Core.BLL;
 
 namespace BriraFen.Wohnbau.Client.Viewers
 {

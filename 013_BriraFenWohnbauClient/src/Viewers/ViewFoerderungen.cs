@@ -1,9 +1,6 @@
 using System.Collections.Specialized;
 using BriraFen.Wohnbau.Utility.Windows.Interfaces;
 using BriraFen.Wohnbau.Client.Helpers;
-using BriraFen.Wohnbau.Core.BLL.Live;
-using BriraFen.Wohnbau.Client.Controls.Dialogs;
-using BriraFen.Wohnbau.Core.BLL;
 using BriraFen.Wohnbau.Core;
 
 namespace BriraFen.Wohnbau.Client.Viewers

@@ -4,11 +4,8 @@ using System.Windows.Forms;
 using BriraFen.Wohnbau.Bll;
 using BriraFen.Wohnbau.Utility.Windows;
 using BriraFen.Wohnbau.Utility.Windows.Interfaces;
-using BriraFen.Wohnbau.Client.Controls.Einkommen;
 using SW=System.Windows.Forms;
 using BriraFen.Wohnbau.Client.Helpers;
-using BriraFen.Wohnbau.Core.BLL;
-using BriraFen.Wohnbau.Core.BLL.Live;
 using BriraFen.Wohnbau.Core;
 
 namespace BriraFen.Wohnbau.Client.Viewers

@@ -2,8 +2,6 @@ using System;
 using System.Collections;
 using System.Windows.Forms;
 using BriraFen.Wohnbau.Bll;
-using BriraFen.Wohnbau.Core.BLL;
-using BriraFen.Wohnbau.Core.BLL.Live;
 using BriraFen.Wohnbau.Utility;
 using BriraFen.Wohnbau.Utility.Windows;
 using BriraFen.Wohnbau.Utility.Windows.Interfaces;

@@ -1,8 +1,6 @@
 using System;
 using BriraFen.Wohnbau.Utility.Windows.Interfaces;
 using BriraFen.Wohnbau.Bll;
-using BriraFen.Wohnbau.Core.BLL.Live;
-using BriraFen.Wohnbau.Client.Controls.Dialogs;
 using BriraFen.Wohnbau.Core;
 using SW=System.Windows.Forms;
 using BriraFen.Wohnbau.Client.Helpers;

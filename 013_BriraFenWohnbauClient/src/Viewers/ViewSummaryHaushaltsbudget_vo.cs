@@ -1,10 +1,7 @@
 using System.Windows.Forms;
 using BriraFen.Wohnbau.Client.Common.Viewers;
 using BriraFen.Wohnbau.Utility;
-using BriraFen.Wohnbau.Client.Common.DataTypes;
-using BriraFen.Wohnbau.Client.Common.Support;
 using BriraFen.Wohnbau.Core;
-using BriraFen.Wohnbau.Client.Common.Utility.Constants;
 
 namespace BriraFen.Wohnbau.Client.Viewers
 {

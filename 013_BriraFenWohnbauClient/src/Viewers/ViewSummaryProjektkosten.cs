@@ -9,10 +9,8 @@ namespace BriraFen.Wohnbau.Client.Viewers {
     using BriraFen.Wohnbau.Utility.Windows.Interfaces;
     using BriraFen.Wohnbau.Client;
     using BriraFen.Wohnbau.Bll;
-    using BriraFen.Wohnbau.Bll.Beratung;
+    using static BriraFen.Wohnbau.Bll.Beratung;
     using BriraFen.Wohnbau.Client.Helpers;
-    using BriraFen.Wohnbau.Bll.Reporting;
-    using BriraFen.Wohnbau.Bll.Exporting;
     using BriraFen.Wohnbau.Report;
     using BriraFen.Wohnbau.Bll.Charting;
 

@@ -8,7 +8,7 @@ namespace BriraFen.Wohnbau.Client.Viewers {
     using BriraFen.Wohnbau;
     using BriraFen.Wohnbau.Core;
     using BriraFen.Wohnbau.Bll;
-    using BriraFen.Wohnbau.Bll.Beratung;
+    using static BriraFen.Wohnbau.Bll.Beratung;
     using BriraFen.Wohnbau.Bll.Eingabe;
     using BriraFen.Wohnbau.Bll.Charting;
     using BriraFen.Wohnbau.Bll.Management;

@@ -5,14 +5,12 @@ namespace BriraFen.Wohnbau.Client.Viewers
 	using System.Drawing;
 	using System.Drawing.Drawing2D;
 	using System.Windows.Forms;
-	using BriraFen.Interfaces;
 	using BriraFen.Wohnbau.Bll;
 	using BriraFen.Wohnbau.Bll.Collections;
 	using BriraFen.Wohnbau.Bll.Events;
 	using BriraFen.Wohnbau.Client.Dialogs;
 	using BriraFen.Wohnbau.Client.Helpers;
 	using BriraFen.Wohnbau.Client.Viewers;
-	using BriraFen.Wohnbau.Client.Components;
 	using BriraFen.Wohnbau.Client.Controls;
 	using BriraFen.Wohnbau.Utility;
 	using BriraFen.Wohnbau.Utility.Windows;

@@ -12,7 +12,6 @@ namespace BriraFen.Wohnbau.Client.Viewers
 	using BriraFen.Wohnbau.Bll.Events;
 	using BriraFen.Wohnbau.Utility.Windows.Interfaces;
 	using BriraFen.Wohnbau.Client;
-	using BriraFen.Wohnbau.Client.Reports;
 	using BriraFen.Wohnbau.Client.Common;
 	using BriraFen.Wohnbau.Client.Helpers;
 	#endregion

@@ -11,7 +11,6 @@ namespace BriraFen.Wohnbau.Client.Viewers
 	using BriraFen.Wohnbau.Bll;
 	using BriraFen.Wohnbau.Bll.Collections;
 	using BriraFen.Wohnbau.Client;
-	using BriraFen.Wohnbau.Client.Reports;
 	using BriraFen.Wohnbau.Client.Common;
 	using BriraFen.Wohnbau.Utility.Windows.Interfaces;
 	using BriraFen.Wohnbau.Report.Common;

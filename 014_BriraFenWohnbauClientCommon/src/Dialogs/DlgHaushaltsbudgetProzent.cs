@@ -2,7 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 
-using BriraFen.Wohnbau.Bll.Haushaltbudget.Kategorie;
+using static BriraFen.Wohnbau.Bll.Haushaltbudget.Kategorie;
 using BriraFen.Wohnbau.Utility;
 
 namespace BriraFen.Wohnbau.Client.Common.Dialogs

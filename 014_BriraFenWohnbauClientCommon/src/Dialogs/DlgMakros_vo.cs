@@ -7,13 +7,9 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using BriraFen.Wohnbau.Bll;
-using BriraFen.Wohnbau.Core.Cache;
-using BriraFen.Wohnbau.Core.Model;
-using BriraFen.Wohnbau.Core.Commands;
 using BriraFen.Wohnbau.Utility;
 using BriraFen.Wohnbau.Utility.Windows;
 using BriraFen.Wohnbau.Utility.Windows.Gui;
-using BriraFen.Wohnbau.Utility.Windows.Gui.ViewModel;
 
 
 namespace BriraFen.Wohnbau.Client.Common.Dialogs

@@ -4,8 +4,7 @@ using System.Windows.Forms;
 
 using BriraFen.Wohnbau.Report.Common;
 using BriraFen.Wohnbau.Bll;
-using BriraFen.Wohnbau.Bll.Adam;
-using BriraFen.Wohnbau.Utility.Windows.Forms;
+using static BriraFen.Wohnbau.Bll.Adam;
 using BriraFen.Wohnbau.Report.GUI.Interfaces;
 using BriraFen.Wohnbau.Utility.Windows.Interfaces;
 

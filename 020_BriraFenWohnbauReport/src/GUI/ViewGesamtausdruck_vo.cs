@@ -6,8 +6,6 @@ using System.Windows.Forms;
 using BriraFen.Wohnbau.Utility.Windows.Gui;
 
 using BriraFen.Wohnbau.Report.GUI.Utility;
-using BriraFen.Wohnbau.Report.CustomObjects;
-using BriraFen.Wohnbau.Report.Core.GesamtausdruckUtility;
 
 
 namespace BriraFen.Wohnbau.Report.GUI {

@@ -5,11 +5,9 @@ using System.Collections;
 
 using BriraFen.Wohnbau.Report.Common;
 using BriraFen.Wohnbau.Bll;
-using BriraFen.Wohnbau.Bll.Adam;
+using static BriraFen.Wohnbau.Bll.Adam;
 using BriraFen.Wohnbau.Core.Bll;
 using BriraFen.Wohnbau.Utility;
-using BriraFen.Wohnbau.Report.GUI.Output;
-using BriraFen.Wohnbau.Utility.Windows.Forms;
 using BriraFen.Wohnbau.Report.GUI.Interfaces;
 using BriraFen.Wohnbau.Utility.Windows.Interfaces;
 

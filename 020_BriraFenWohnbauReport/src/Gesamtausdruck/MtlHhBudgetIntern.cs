@@ -1,5 +1,4 @@
 using BriraFen.Wohnbau.Bll;
-using BriraFen.Wohnbau.Bll.Persons;
 using BriraFen.Wohnbau.Report.Common;
 using TXTextControl;
 

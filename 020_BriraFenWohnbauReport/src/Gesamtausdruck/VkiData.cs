@@ -4,7 +4,7 @@ using BriraFen.Wohnbau.Report.Common;
 using BriraFen.Wohnbau.Report.Common.Bll;
 using BriraFen.Wohnbau.Utility;
 using BriraFen.Wohnbau.Bll;
-using BriraFen.Wohnbau.Bll.VerbraucherkreditInformation;
+using static BriraFen.Wohnbau.Bll.VerbraucherkreditInformation;
 
 namespace BriraFen.Wohnbau.Report.Gesamtausdruck
 {

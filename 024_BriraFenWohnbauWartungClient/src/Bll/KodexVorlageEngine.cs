@@ -5,7 +5,7 @@ using System.Text;
 
 using TXTextControl;
 
-using BriraFen.Wohnbau.Bll.Kodex;
+using static BriraFen.Wohnbau.Bll.Kodex;
 
 namespace BriraFen.Wohnbau.Wartung.Client.Bll
 {

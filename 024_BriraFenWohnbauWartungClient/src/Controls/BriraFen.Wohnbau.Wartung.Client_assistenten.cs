@@ -4,7 +4,6 @@ using System.Resources;
 using BriraFen.Wohnbau.Client.Common;
 using BriraFen.Wohnbau.Client.Common.Controls;
 using BriraFen.Wohnbau.Core;
-using BriraFen.Wohnbau.Core.Database;
 using BriraFen.Wohnbau.Bll;
 using BriraFen.Wohnbau.Wartung;
 using BriraFen.Wohnbau.Utility;

@@ -4,9 +4,7 @@ using System.Windows.Forms;
 using BriraFen.Wohnbau.Client.Common;
 using BriraFen.Wohnbau.Client.Common.Controls;
 using BriraFen.Wohnbau.Core;
-using BriraFen.Wohnbau.Core.Database;
 using BriraFen.Wohnbau.Bll;
-using BriraFen.Wohnbau.Bll.ProcTools.Bauspardaten;
 using BriraFen.Wohnbau.Utility;
 
 namespace BriraFen.Wohnbau.Wartung.Client.Controls

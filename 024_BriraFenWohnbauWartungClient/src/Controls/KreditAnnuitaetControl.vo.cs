@@ -3,7 +3,6 @@ using System.Windows.Forms;
 
 using BriraFen.Wohnbau.Client.Common.Controls;
 using BriraFen.Wohnbau.Bll;
-using BriraFen.Wohnbau.Bll.Factories.Kredite;
 using BriraFen.Wohnbau.Utility.Windows.Gui;
 
 namespace BriraFen.Wohnbau.Wartung.Client.Controls

@@ -7,9 +7,8 @@
 using System.Windows.Forms;
 using BriraFen.Wohnbau.Bll;
 using BriraFen.Wohnbau.Wartung.Client;
-using BriraFen.Wohnbau.Wartung.Client.Common;
 using BriraFen.Wohnbau.Client.Common.Controls;
-using BriraFen.Wohnbau.Wartung.Client.Viewers.ViewKrediteSonstiges;
+using static BriraFen.Wohnbau.Wartung.Client.Viewers.ViewKrediteSonstiges;
 
 namespace BriraFen.Wohnbau.Wartung.Client.Controls
 {

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using BriraFen.Wohnbau.Bll;
 
 using BriraFen.Wohnbau.Client.Common.Controls;
-using BriraFen.Wohnbau.Wartung.Client.Common;
 using BriraFen.Wohnbau.Wartung.Client;
 using BriraFen.Wohnbau.Wartung.Client.Helpers;
 

@@ -2,8 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 
-using BriraFen.Wohnbau.Wartung.Client.Viewers.ViewKrediteSonstiges;
-using BriraFen.Wohnbau.Bll.Registry.WaehrungStandards;
+using static BriraFen.Wohnbau.Wartung.Client.Viewers.ViewKrediteSonstiges;
+using static BriraFen.Wohnbau.Bll.Registry.WaehrungStandards;
 using BriraFen.Wohnbau.Bll;
 
 namespace BriraFen.Wohnbau.Wartung.Client.Controls

@@ -3,7 +3,7 @@ using System.Windows.Forms;
 
 using BriraFen.Wohnbau.Bll;
 using BriraFen.Wohnbau.Wartung.Client.Viewers;
-using BriraFen.Wohnbau.Wartung.Client.Viewers.ViewKrediteSonstiges;
+using static BriraFen.Wohnbau.Wartung.Client.Viewers.ViewKrediteSonstiges;
 
 namespace BriraFen.Wohnbau.Wartung.Client.Controls
 {

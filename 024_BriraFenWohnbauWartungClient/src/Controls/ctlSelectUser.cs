@@ -12,7 +12,6 @@ using System.Text;
 using System.Windows.Forms;
 using BriraFen.Wohnbau.Bll;
 using BriraFen.Wohnbau.Utility;
-using BriraFen.Wohnbau.Wartung.Client.Common;
 using BriraFen.Wohnbau.Wartung.Client.Helpers;
 
 namespace BriraFen.Wohnbau.Wartung.Client.Controls

@@ -6,8 +6,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using BriraFen.Wohnbau.Bll;
 using BriraFen.Wohnbau.Utility;
-using BriraFen.Wohnbau.Client.Common.Shared;
-using BriraFen.Wohnbau.Wartung.Client.Shared;
 using BriraFen.Wohnbau.Client.Common.Dialogs;
 using BriraFen.Wohnbau.Wartung.Client.Controls;
 

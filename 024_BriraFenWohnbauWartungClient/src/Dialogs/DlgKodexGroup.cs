@@ -8,8 +8,7 @@ using System.Windows.Forms;
 #region BriraFen.Wohnbau Imports
 using BriraFen.Wohnbau.Utility;
 using BriraFen.Wohnbau.Bll;
-using BriraFen.Wohnbau.Bll.Kodex;
-using BriraFen.Wohnbau.Bll.Report;
+using static BriraFen.Wohnbau.Bll.Kodex;
 #endregion BriraFen.Wohnbau Imports
 
 namespace BriraFen.Wohnbau.Wartung.Client.Dialogs

@@ -6,7 +6,7 @@ using System.Windows.Forms;
 
 using BriraFen.Wohnbau.Utility;
 
-using BriraFen.Wohnbau.Bll.Kodex;
+using static BriraFen.Wohnbau.Bll.Kodex;
 #endregion System Imports
 
 namespace BriraFen.Wohnbau.Wartung.Client.Dialogs

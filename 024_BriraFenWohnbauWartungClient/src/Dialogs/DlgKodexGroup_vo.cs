@@ -11,9 +11,7 @@ namespace BriraFen.Wohnbau.Wartung.Client.Dialogs
     using System.ComponentModel;
     using System.Drawing;
     using System.Windows.Forms;
-    using BriraFen.Wohnbau.Core.Validation;
     using BriraFen.Wohnbau.Utility;
-    using BriraFen.Wohnbau.Utility.Exceptions;
     using BriraFen.Wohnbau.Utility.Windows;
     using BriraFen.Wohnbau.Client.Common.Dialogs;
 

@@ -12,7 +12,7 @@ using TXTextControl;
 #region BriraFen.Wohnbau Imports
 using BriraFen.Wohnbau.Utility;
 using BriraFen.Wohnbau.Bll;
-using BriraFen.Wohnbau.Bll.Kodex;
+using static BriraFen.Wohnbau.Bll.Kodex;
 using BriraFen.Wohnbau.Utility.Windows.Gui;
 #endregion BriraFen.Wohnbau Imports
 

@@ -8,7 +8,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using BriraFen.Wohnbau.Core;
 using BriraFen.Wohnbau.Wartung.Client.Controls;
-using BriraFen.Wohnbau.Vo;
 
 namespace BriraFen.Wohnbau.Wartung.Client.Dialogs
 {

@@ -9,8 +9,6 @@ using System.Windows.Forms;
 using BriraFen.Wohnbau.Wartung.Client.Controls;
 using BriraFen.Wohnbau.Core;
 using BriraFen.Wohnbau.Utility;
-using BriraFen.Wohnbau.Vo;
-using BriraFen.Wohnbau.Client.Common.Converter;
 
 
 namespace BriraFen.Wohnbau.Wartung.Client.Dialogs

@@ -18,9 +18,9 @@ using BriraFen.Wohnbau.Utility.Windows;
 using BriraFen.Wohnbau.Utility.Windows.Gui;
 using BriraFen.Wohnbau.Client.Common.Dialogs;
 using BriraFen.Wohnbau.Wartung.Client.Controls;
-using BriraFen.Wohnbau.Bll.Kredit;
+using static BriraFen.Wohnbau.Bll.Kredit;
 using BriraFen.Wohnbau.Bll.Collections;
-using BriraFen.Wohnbau.Bll.Spesen;
+using static BriraFen.Wohnbau.Bll.Spesen;
 
 namespace BriraFen.Wohnbau.Wartung.Client.Dialogs
 {

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 
 using BriraFen.Wohnbau.Client.Common;
 using BriraFen.Wohnbau.Utility;
-using BriraFen.Wohnbau.Bll.Bausparkasse;
+using static BriraFen.Wohnbau.Bll.Bausparkasse;
 
 namespace BriraFen.Wohnbau.Wartung.Client.Dialogs
 {

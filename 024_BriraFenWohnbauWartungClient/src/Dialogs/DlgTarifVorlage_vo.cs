@@ -10,7 +10,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using BriraFen.Wohnbau.Client.Common.Dialogs;
-using BriraFen.Wohnbau.Utility.Exceptions;
 using BriraFen.Wohnbau.Utility.Windows.Gui;
 
 #endregion

@@ -15,7 +15,7 @@ using System.Collections;
 using BriraFen.Wohnbau.Utility;
 using BriraFen.Wohnbau.Client.Common.Dialogs;
 using BriraFen.Wohnbau.Bll;
-using BriraFen.Wohnbau.Bll.VerbraucherkreditInformation;
+using static BriraFen.Wohnbau.Bll.VerbraucherkreditInformation;
 using BriraFen.Wohnbau.Wartung.Client.Controls;
 
 

@@ -7,7 +7,7 @@ namespace BriraFen.Wohnbau.Wartung.Client.Dialogs
     using System.Windows.Forms;
     using BriraFen.Wohnbau.Utility;
     using BriraFen.Wohnbau.Bll;
-    using BriraFen.Wohnbau.Bll.VerbraucherkreditInformation;
+    using static BriraFen.Wohnbau.Bll.VerbraucherkreditInformation;
 
     public class DlgVkiVorlage : BriraFen.Wohnbau.Wartung.Client.Dialogs.DlgVkiVorlage_vo
     {

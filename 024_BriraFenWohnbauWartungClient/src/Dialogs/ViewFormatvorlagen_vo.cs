@@ -1,12 +1,9 @@
 using System;
 using System.Runtime.InteropServices;
-using BriraFen.Wohnbau.Utility.Windows.Templates;
 using BriraFen.Wohnbau.Wartung.Client;
 using BriraFen.Wohnbau.Client.Common.Viewers;
 using System.Windows.Forms;
-using BriraFen.Wohnbau.Utility.Windows.Gui.Grid;
 using BriraFen.Wohnbau.Wartung.Client.Helpers;
-using BriraFen.Wohnbau.Utility.Windows.TX;
 
 namespace BriraFen.Wohnbau.Wartung.Client.Dialogs
 {

@@ -9,7 +9,6 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using BriraFen.Wohnbau.Client.Common;
-using BriraFen.Wohnbau.Wartung.Client.Common;
 using BriraFen.Wohnbau.Wartung.Client.Interfaces;
 using BriraFen.Wohnbau.Utility.Windows.Interfaces;
 

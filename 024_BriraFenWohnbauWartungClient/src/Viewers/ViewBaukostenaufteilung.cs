@@ -1,7 +1,6 @@
 using System;
 
 using BriraFen.Wohnbau.Bll; 
-using BriraFen.Wohnbau.Utility.Xml;
 using BriraFen.Wohnbau.Utility.Windows.Gui;
 using BriraFen.Wohnbau.Utility.Windows.Interfaces;
 using BriraFen.Wohnbau.Wartung.Client.Controls;

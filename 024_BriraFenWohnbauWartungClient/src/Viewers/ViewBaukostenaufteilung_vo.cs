@@ -8,7 +8,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 
 using BriraFen.Wohnbau.Client.Common;
-using BriraFen.Wohnbau.Wartung.Client.Common;
 
 namespace BriraFen.Wohnbau.Wartung.Client.Viewers
 {

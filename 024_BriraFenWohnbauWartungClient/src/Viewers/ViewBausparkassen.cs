@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using BriraFen.Wohnbau.Bll; 
 using BriraFen.Wohnbau.Utility.Windows.Gui;
 using BriraFen.Wohnbau.Utility.Windows.Interfaces;
-using BriraFen.Wohnbau.Utility.Xml;
 using BriraFen.Wohnbau.Wartung.Client.Dialogs;
 using BriraFen.Wohnbau.Wartung.Client.Controls;
 using BriraFen.Wohnbau.Wartung.Client.Interfaces;

@@ -4,12 +4,9 @@ using System.Windows.Forms;
 
 using BriraFen.Wohnbau.Core;
 using BriraFen.Wohnbau.Utility;
-using BriraFen.Wohnbau.Utility.Logging;
 using BriraFen.Wohnbau.Client.Common;
 using BriraFen.Wohnbau.Client.Common.Viewers;
 using BriraFen.Wohnbau.Client.Common.Controls;
-using BriraFen.Wohnbau.Client.Common.Controls.ParitaetischeLastenverteilung;
-using BriraFen.Wohnbau.Client.Common.Queries;
 using BriraFen.Wohnbau.Utility.Windows.Gui;
 
 namespace BriraFen.Wohnbau.Wartung.Client.Viewers

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 
 using BriraFen.Wohnbau.Client.Common.Viewers;
 using BriraFen.Wohnbau.Utility.Windows.Gui;
-using BriraFen.Wohnbau.Core.Remote;
 using BriraFen.Wohnbau.Client.Common;
 using BriraFen.Wohnbau.Wartung.Client.Helpers;
 

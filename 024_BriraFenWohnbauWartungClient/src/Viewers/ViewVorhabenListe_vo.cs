@@ -3,10 +3,8 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using BriraFen.Wohnbau.Wartung.Client;
 using BriraFen.Wohnbau.Client.Common;
-using BriraFen.Wohnbau.Client.Common.Printing;
 using BriraFen.Wohnbau.Client.Common.Viewers;
 using BriraFen.Wohnbau.Client.Common.Gui;
-using BriraFen.Wohnbau.Client.Common.Interfaces;
 using BriraFen.Wohnbau.Wartung.Client.Controls;
 using BriraFen.Wohnbau.Bll;
 

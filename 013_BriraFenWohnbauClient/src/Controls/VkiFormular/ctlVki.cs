@@ -12,7 +12,7 @@ using System.Collections;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.Reflection;
-using BriraFen.Wohnbau.Bll.VerbraucherkreditInformation;
+using static BriraFen.Wohnbau.Bll.VerbraucherkreditInformation;
 
 namespace BriraFen.Wohnbau.Client.Controls.VkiFormular
 {

@@ -3,7 +3,7 @@ using System.Text;
 using System.Collections;
 using BriraFen.Wohnbau.Foerderungen.Belmetec.Bll.Stichtage;
 using BriraFen.Wohnbau.Bll;
-using BriraFen.Wohnbau.Bll.Kredit;
+using static BriraFen.Wohnbau.Bll.Kredit;
 using BriraFen.Wohnbau.Bll.Interfaces;
 using BriraFen.Wohnbau.Foerderungen.Utility;
 using BriraFen.Wohnbau.Foerderungen.Belmetec.Gui.Controls;

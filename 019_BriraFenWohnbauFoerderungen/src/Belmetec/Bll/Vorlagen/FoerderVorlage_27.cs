@@ -1,7 +1,6 @@
 using System;
 using BriraFen.Wohnbau.Utility;
 using BriraFen.Wohnbau.Core;
-using BriraFen.Wohnbau.Foerderungen.Belmetec.Bll.Gebaeude;
 using BriraFen.Wohnbau.Foerderungen.Belmetec.Bll.Stichtage;
 
 namespace BriraFen.Wohnbau.Foerderungen.Belmetec.Bll.Vorlagen

@@ -1,9 +1,6 @@
 using System;
 using BriraFen.Wohnbau.Utility;
 using BriraFen.Wohnbau.Core;
-using BriraFen.Wohnbau.Foerderungen.Belmetec.Bll.Generic;
-using BriraFen.Wohnbau.Foerderungen.Belmetec.Bll.Wohnungen;
-using BriraFen.Wohnbau.Foerderungen.Belmetec.Bll.Gebaeude;
 
 namespace BriraFen.Wohnbau.Foerderungen.Belmetec.Bll.Vorlagen
 {

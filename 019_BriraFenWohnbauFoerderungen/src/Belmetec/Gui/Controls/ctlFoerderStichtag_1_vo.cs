@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 
 
-using BriraFen.Wohnbau.Utility.Text;
 using BriraFen.Wohnbau.Utility.Windows.Gui;
 
 using BriraFen.Wohnbau.Client.Common.Controls;

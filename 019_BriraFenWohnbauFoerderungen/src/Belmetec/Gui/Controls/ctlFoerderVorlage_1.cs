@@ -6,7 +6,6 @@ using BriraFen.Wohnbau.Bll;
 using BriraFen.Wohnbau.Utility;
 using BriraFen.Wohnbau.Utility.Windows.Interfaces;
 using BriraFen.Wohnbau.Foerderungen.Belmetec.Bll.Vorlagen;
-using BriraFen.Wohnbau.Foerderungen.Belmetec.Bll.Common;
 using BriraFen.Wohnbau.Foerderungen.Belmetec.Gui.Dialogs;
 
 namespace BriraFen.Wohnbau.Foerderungen.Belmetec.Gui.Controls

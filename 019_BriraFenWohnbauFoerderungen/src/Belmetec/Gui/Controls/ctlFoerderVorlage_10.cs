@@ -7,15 +7,10 @@ using BriraFen.Wohnbau.Foerderungen.Belmetec.Bll;
 using BriraFen.Wohnbau.Foerderungen.Belmetec.Bll.Vorlagen;
 using BriraFen.Wohnbau.Utility;
 using BriraFen.Wohnbau.Utility.Windows;
-using BriraFen.Wohnbau.Utility.Windows.Db;
-using BriraFen.Wohnbau.Core.Bll.Beans;
 using BriraFen.Wohnbau.Client.Common;
 using BriraFen.Wohnbau.Report.Common;
 using BriraFen.Wohnbau.Report;
-using BriraFen.Wohnbau.Utility.Windows.Db.Controls;
 using BriraFen.Wohnbau.Utility.Windows.Interfaces;
-using BriraFen.Wohnbau.Utility.Windows.BasisControls;
-using BriraFen.Wohnbau.Utility.Windows.Db.Basedialogs;
 using BriraFen.Wohnbau.Foerderungen.Belmetec.Gui.Dialogs;
 
 namespace BriraFen.Wohnbau.Foerderungen.Belmetec.Gui.Controls

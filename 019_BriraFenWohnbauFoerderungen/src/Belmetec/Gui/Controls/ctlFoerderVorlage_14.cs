@@ -5,7 +5,6 @@ using BriraFen.Wohnbau.Bll;
 using BriraFen.Wohnbau.Utility;
 using BriraFen.Wohnbau.Foerderungen.Belmetec.Bll.Vorlagen;
 using BriraFen.Wohnbau.Utility.Windows.Interfaces;
-using BriraFen.Wohnbau.Foerderungen.Belmetec.Bll.Berechnungen;
 
 namespace BriraFen.Wohnbau.Foerderungen.Belmetec.Gui.Controls
 {

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 
 using BriraFen.Wohnbau.Foerderungen.Belmetec.Bll.Vorlagen;
-using BriraFen.Wohnbau.Foerderungen.Belmetec.Bll.Berechnungen;
 using BriraFen.Wohnbau.Utility.Windows.Interfaces;
 
 namespace BriraFen.Wohnbau.Foerderungen.Belmetec.Gui.Controls

@@ -12,7 +12,6 @@ using BriraFen.Wohnbau.Utility;
 using BriraFen.Wohnbau.Utility.Windows;
 using BriraFen.Wohnbau.Utility.Windows.Gui;
 using BriraFen.Wohnbau.Report.Common;
-using BriraFen.Wohnbau.Client.Common.Reports;
 #endregion
 
 

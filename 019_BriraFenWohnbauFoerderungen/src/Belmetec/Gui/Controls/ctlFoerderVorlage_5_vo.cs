@@ -2,8 +2,6 @@ namespace BriraFen.Wohnbau.Foerderungen.Belmetec.Gui.Controls{
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using BriraFen.Wohnbau.Client.Common.Text;
-using BriraFen.Wohnbau.Utility.Protokolle.Text;
 using BriraFen.Wohnbau.Utility.Windows.Gui;
 using BriraFen.Wohnbau.Client.Common;
 using BriraFen.Wohnbau.Client.Common.Controls;

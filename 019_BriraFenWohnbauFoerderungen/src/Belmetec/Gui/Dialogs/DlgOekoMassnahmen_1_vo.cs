@@ -11,7 +11,6 @@ using System.Windows.Forms;
 
 namespace BriraFen.Wohnbau.Foerderungen.Belmetec.Gui.Dialogs
 {
-    using Client.Common.Dialogs;
 
     public class DlgOekoMassnahmen_1_vo : DlgBaseClass
     {

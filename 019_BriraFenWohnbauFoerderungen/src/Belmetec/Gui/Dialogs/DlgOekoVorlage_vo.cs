@@ -10,7 +10,6 @@ using System.Windows.Forms;
 
 namespace BriraFen.Wohnbau.Foerderungen.Belmetec.Gui.Dialogs
 {
-    using Client.Common.Dialogs;
 
     public class DlgOekoVorlage_vo : DlgBaseClass
     {

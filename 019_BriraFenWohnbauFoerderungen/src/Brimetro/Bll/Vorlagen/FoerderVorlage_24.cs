@@ -3,16 +3,9 @@ using System.Collections;
 using System.Windows.Forms;
 
 using BriraFen.Wohnbau.Core;
-using BriraFen.Wohnbau.Core.Materials;
 using BriraFen.Wohnbau.Utility;
 using BriraFen.Wohnbau.Client.Common;
 
-using BriraFen.Wohnbau.Foerderungen.Brimetro.Bll.Mods.CodeMods;
-using BriraFen.Wohnbau.Foerderungen.Brimetro.Bll.Mods.CalcMods;
-using BriraFen.Wohnbau.Foerderungen.Brimetro.Bll.Mods.CheckMods;
-using BriraFen.Wohnbau.Foerderungen.Brimetro.Bll.Mods.EverySaveMods;
-using BriraFen.Wohnbau.Foerderungen.Brimetro.Bll.Mods.LoadMods;
-using BriraFen.Wohnbau.Foerderungen.Brimetro.Bll.Mods.SaveMods;
 
 namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Bll.Vorlagen
 {

@@ -7,7 +7,6 @@ using BriraFen.Wohnbau.Bll.Interfaces;
 using Utility=BriraFen.Wohnbau.Utility;
 using BriraFen.Wohnbau.Foerderungen.Brimetro.Bll.Stichtage;
 using BriraFen.Wohnbau.Foerderungen.Brimetro.Gui.Controls;
-using BriraFen.Wohnbau.Utility.Windows.Components.Shell.Controls;
 
 namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Bll.Vorlagen
 {

@@ -1,11 +1,7 @@
 using System;
 
-using BriraFen.Wohnbau.Core.Common;
 using BriraFen.Wohnbau.Bll;
 using BriraFen.Wohnbau.Bll.Interfaces;
-using BriraFen.Wohnbau.Gui;
-using BriraFen.Wohnbau.Gui.Controls;
-using BriraFen.Wohnbau.Gui.Validation;
 using BriraFen.Wohnbau.Utility;
 using BriraFen.Wohnbau.Foerderungen.Brimetro.Bll.Stichtage;
 using BriraFen.Wohnbau.Foerderungen.Brimetro.Gui.Controls;

@@ -2,7 +2,6 @@ using System;
 #region Namespaces
 
 using BriraFen.Wohnbau.Bll;
-using BriraFen.Wohnbau.Foerderungen.Utility.Anstimmung.Richtzahl;
 using BriraFen.Wohnbau.Foerderungen.Brimetro.Bll.Stichtage;
 using BriraFen.Wohnbau.Foerderungen.Brimetro.Gui.Controls;
 

@@ -1,12 +1,8 @@
 using System;
 using System.Data;
 
-using BriraFen.Wohnbau.Core.Common;
 using BriraFen.Wohnbau.Bll;
 using BriraFen.Wohnbau.Bll.Interfaces;
-using BriraFen.Wohnbau.Gui;
-using BriraFen.Wohnbau.Gui.Controls;
-using BriraFen.Wohnbau.Gui.Validation;
 using BriraFen.Wohnbau.Utility;
 using BriraFen.Wohnbau.Foerderungen.Brimetro.Bll.Stichtage;
 using BriraFen.Wohnbau.Foerderungen.Brimetro.Gui.Controls;

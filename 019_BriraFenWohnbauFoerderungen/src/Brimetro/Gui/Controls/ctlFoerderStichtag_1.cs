@@ -5,7 +5,6 @@ using BriraFen.Wohnbau.Bll;
 using BriraFen.Wohnbau.Utility;
 using BriraFen.Wohnbau.Utility.Windows.Interfaces;
 
-using BriraFen.Wohnbau.Core.Utility;
 
 using BriraFen.Wohnbau.Foerderungen.Brimetro.Bll.Stichtage;
 

@@ -2,7 +2,6 @@ using System.Windows.Forms;
 using BriraFen.Wohnbau.Foerderungen.Brimetro.Bll.Vorlagen;
 using BriraFen.Wohnbau.Utility;
 using BriraFen.Wohnbau.Utility.Windows.Interfaces;
-using BriraFen.Wohnbau.Client.Common.Interfaces;
 
 namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Gui.Controls
 {

@@ -1,11 +1,8 @@
 using System;
 using System.Collections;
 using System.Windows.Forms;
-using BriraFen.Wohnbau.Bll.Hilfsklassen;
-using BriraFen.Wohnbau.Client.Common.FoerderVorlagen;
 using BriraFen.Wohnbau.Foerderungen.Brimetro.Bll.Vorlagen;
 using BriraFen.Wohnbau.Utility;
-using BriraFen.Wohnbau.Utility.Vb;
 using BriraFen.Wohnbau.Utility.Windows.Interfaces;
 
 namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Gui.Controls

@@ -11,10 +11,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Gui.Controls
 	using System.Windows.Forms;
 	using BriraFen.Wohnbau.Utility;
 	using BriraFen.Wohnbau.Utility.Windows;
-	using BriraFen.Wohnbau.Utility.Constants;
 	using BriraFen.Wohnbau.Utility.Windows.Gui;
-	using BriraFen.Wohnbau.Utility.Constants.Windows;
-	using BriraFen.Wohnbau.Utility.Constants.Gui;
 
     public class ctlFoerderVorlage_15_vo : ctlBaseClass
 	{

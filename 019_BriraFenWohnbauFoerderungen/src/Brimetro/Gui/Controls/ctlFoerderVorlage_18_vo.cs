@@ -4,7 +4,6 @@ using System.Windows.Forms;
 
 using BriraFen.Wohnbau.Utility;
 using BriraFen.Wohnbau.Utility.Windows.Gui;
-using BriraFen.Wohnbau.Utility.Windows.Data;
 
 
 

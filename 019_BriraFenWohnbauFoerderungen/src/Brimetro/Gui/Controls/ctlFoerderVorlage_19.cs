@@ -1,10 +1,7 @@
 using System;
 using System.Collections;
 using System.Windows.Forms;
-using BriraFen.Wohnbau.Client.Bll;
 using BriraFen.Wohnbau.Foerderungen.Brimetro.Bll.Vorlagen;
-using BriraFen.Wohnbau.Report.Bll.Export;
-using BriraFen.Wohnbau.Utility.Bll.Entities.Components;
 
 namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Gui.Controls
 {

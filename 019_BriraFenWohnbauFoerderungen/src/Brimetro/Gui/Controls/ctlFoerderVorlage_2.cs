@@ -1,7 +1,6 @@
 using System;
 using BriraFen.Wohnbau.Utility;
 using BriraFen.Wohnbau.Utility.Windows.Interfaces;
-using BriraFen.Wohnbau.Core.Interfaces;
 using BriraFen.Wohnbau.Foerderungen.Brimetro.Bll.Vorlagen;
 
 namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Gui.Controls

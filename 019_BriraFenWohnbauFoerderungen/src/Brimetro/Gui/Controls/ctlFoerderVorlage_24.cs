@@ -12,7 +12,6 @@ using System.Drawing;
 using System.Collections;
 using System.ComponentModel;
 using System.Windows.Forms;
-using BriraFen.Wohnbau.Core.Interfaces;
 using BriraFen.Wohnbau.Foerderungen.Brimetro.Bll.Vorlagen;
 using BriraFen.Wohnbau.Utility.Windows.Gui;
 using BriraFen.Wohnbau.Utility.Windows.Interfaces;

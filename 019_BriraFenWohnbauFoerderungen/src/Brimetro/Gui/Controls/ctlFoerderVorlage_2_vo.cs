@@ -11,16 +11,11 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using BriraFen.Wohnbau.Bll.Common;
-using BriraFen.Wohnbau.Bll.FoerderVorlage.Vo;
-using BriraFen.Wohnbau.Core.Interfaces;
 using BriraFen.Wohnbau.Utility;
 using BriraFen.Wohnbau.Utility.Windows.Gui;
-using BriraFen.Wohnbau.Utility.Windows.Utility;
 
 using BriraFen.Wohnbau.Client.Common.Controls;
-using BriraFen.Wohnbau.Client.Common.Utilities;
 
-using BriraFen.Wohnbau.Report.Common.Summen;
 
 namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Gui.Controls
 {

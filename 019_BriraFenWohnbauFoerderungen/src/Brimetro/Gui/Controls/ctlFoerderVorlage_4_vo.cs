@@ -10,7 +10,6 @@ using System.Windows.Forms;
 
 using BriraFen.Wohnbau.Client.Common;
 using BriraFen.Wohnbau.Client.Common.Controls;
-using BriraFen.Wohnbau.Core.Foerderungen.Brimetro;
 using BriraFen.Wohnbau.Utility.Windows.Gui;
 
 namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Gui.Controls

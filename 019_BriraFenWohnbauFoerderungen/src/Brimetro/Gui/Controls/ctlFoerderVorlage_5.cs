@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using BriraFen.Wohnbau.Foerderungen.Brimetro.Bll.Vorlagen;
 using BriraFen.Wohnbau.Utility.Windows.Interfaces;
-using BriraFen.Wohnbau.Client.Common.Interfaces;
 using BriraFen.Wohnbau.Utility;
 
 namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Gui.Controls

@@ -2,17 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Collections;
 
-using BriraFen.Wohnbau.Bll.Cache;
-using BriraFen.Wohnbau.Bll.DAL;
-using BriraFen.Wohnbau.Entities;
-using BriraFen.Wohnbau.EL.Objekt;
-using BriraFen.Wohnbau.EL.Personen.Beteiligte;
-using BriraFen.Wohnbau.EL.Personen.Eigentuemer;
-using BriraFen.Wohnbau.EL.Institute;
-using BriraFen.Wohnbau.EL.Partner;
-using BriraFen.Wohnbau.Elster;
-using BriraFen.Wohnbau.Elster.Core;
-using BriraFen.Wohnbau.Elster.Components;
 using BriraFen.Wohnbau.Core;
 using BriraFen.Wohnbau.Foerderungen.Brimetro.Bll;
 using BriraFen.Wohnbau.Foerderungen.Brimetro.Bll.Vorlagen;

@@ -4,8 +4,6 @@ using System.Data;
 using BriraFen.Wohnbau.Bll;
 using BriraFen.Wohnbau.Bll.Interfaces;
 using BriraFen.Wohnbau.Utility;
-using BriraFen.Wohnbau.Utility.Storages;
-using BriraFen.Wohnbau.Utility.Storages.User;
 using BriraFen.Wohnbau.Foerderungen.Lantano.Bll.Stichtage;
 
 namespace BriraFen.Wohnbau.Foerderungen.Lantano.Bll.Vorlagen

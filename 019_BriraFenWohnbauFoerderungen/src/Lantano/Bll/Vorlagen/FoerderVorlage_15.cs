@@ -2,10 +2,8 @@ using System;
 
 using BriraFen.Wohnbau.Bll;
 using BriraFen.Wohnbau.Bll.Interfaces;
-using BriraFen.Wohnbau.Bll.Hints;
 using BriraFen.Wohnbau.Bll.Zeitlinie;
 using BriraFen.Wohnbau.Client.Common;
-using BriraFen.Wohnbau.Client.Library;
 using BriraFen.Wohnbau.Report.Common;
 using BriraFen.Wohnbau.Foerderungen.Lantano.Bll.Stichtage;
 using BriraFen.Wohnbau.Foerderungen.Utility;

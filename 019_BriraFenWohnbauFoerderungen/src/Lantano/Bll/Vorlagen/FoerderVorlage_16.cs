@@ -2,9 +2,7 @@ using System;
 using System.Text;
 using System.Windows.Forms;
 using BriraFen.Wohnbau.Bll;
-using BriraFen.Wohnbau.Bll.GenericCollection;
 using BriraFen.Wohnbau.Bll.Interfaces;
-using BriraFen.Wohnbau.Bll.IO.Logging;
 using BriraFen.Wohnbau.Bll.Zeitlinie;
 using BriraFen.Wohnbau.Core;
 using BriraFen.Wohnbau.Foerderungen.Lantano.Bll.Stichtage;
@@ -13,9 +11,6 @@ using BriraFen.Wohnbau.Foerderungen.Utility;
 using BriraFen.Wohnbau.Utility.Windows;
 using BriraFen.Wohnbau.Utility;
 using BriraFen.Wohnbau.Report.Common;
-using BriraFen.Wohnbau.Client.Common.Interfaces;
-using BriraFen.Wohnbau.Client.Common.CustomControls;
-using BriraFen.Wohnbau.Bll.Generics;
 
 namespace BriraFen.Wohnbau.Foerderungen.Lantano.Bll.Vorlagen
 {

@@ -4,7 +4,6 @@ using System.Collections;
 using BriraFen.Wohnbau.Bll;
 using BriraFen.Wohnbau.Bll.Interfaces;
 using BriraFen.Wohnbau.Foerderungen.Lantano.Bll;
-using BriraFen.Wohnbau.Bll.Exceptions;
 
 namespace BriraFen.Wohnbau.Foerderungen.Lantano.Bll.Vorlagen
 {

@@ -7,7 +7,6 @@ using BriraFen.Wohnbau.Bll;
 using BriraFen.Wohnbau.Utility;
 using BriraFen.Wohnbau.Bll.Interfaces;
 using BriraFen.Wohnbau.Foerderungen.Lantano.Gui.Controls;
-using BriraFen.Wohnbau.Foerderungen.Lantano.Gui.Reports;
 using BriraFen.Wohnbau.Foerderungen.Lantano.Bll.Stichtage;
 using BriraFen.Wohnbau.Report.Common;
 

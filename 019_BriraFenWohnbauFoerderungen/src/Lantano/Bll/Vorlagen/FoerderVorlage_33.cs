@@ -1,7 +1,7 @@
 using System;
 using System.Collections;
 using BriraFen.Wohnbau.Bll;
-using BriraFen.Wohnbau.Bll.Kredit;
+using static BriraFen.Wohnbau.Bll.Kredit;
 using BriraFen.Wohnbau.Bll.Interfaces;
 using BriraFen.Wohnbau.Foerderungen.Lantano.Bll.Stichtage;
 

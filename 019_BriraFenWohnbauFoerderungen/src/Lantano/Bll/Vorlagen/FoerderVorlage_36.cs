@@ -2,13 +2,9 @@ using System;
 using System.Text;
 
 using BriraFen.Wohnbau.Bll;
-using BriraFen.Wohnbau.Bll.Hints;
 using BriraFen.Wohnbau.Bll.Interfaces;
-using BriraFen.Wohnbau.Bll.ProzessEngine;
-using BriraFen.Wohnbau.Bll.Utility;
 using BriraFen.Wohnbau.Bll.Zeitlinie;
 using BriraFen.Wohnbau.Client.Common;
-using BriraFen.Wohnbau.Client.Library;
 using BriraFen.Wohnbau.Foerderungen.Utility;
 using BriraFen.Wohnbau.Report.Common;
 using BriraFen.Wohnbau.Foerderungen.Lantano.Bll.Stichtage;

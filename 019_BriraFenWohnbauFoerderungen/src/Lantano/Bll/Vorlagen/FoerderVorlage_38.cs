@@ -3,13 +3,9 @@ using System.Text;
 using System.Windows.Forms;
 using BriraFen.Wohnbau.Bll;
 using BriraFen.Wohnbau.Bll.Interfaces;
-using BriraFen.Wohnbau.Bll.Stichtage;
 using BriraFen.Wohnbau.Foerderungen.Lantano.Bll.Stichtage;
 using BriraFen.Wohnbau.Core;
 using BriraFen.Wohnbau.Foerderungen.Lantano.Gui.Controls;
-using BriraFen.Wohnbau.Foerderungen.Lantano.Gui.Utilities;
-using BriraFen.Wohnbau.Gui.Utility;
-using BriraFen.Wohnbau.Gui.Forms.Foerderung;
 using BriraFen.Wohnbau.Utility;
 
 namespace BriraFen.Wohnbau.Foerderungen.Lantano.Bll.Vorlagen

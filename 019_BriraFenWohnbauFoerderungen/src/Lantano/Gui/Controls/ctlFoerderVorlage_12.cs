@@ -2,7 +2,6 @@
 
 using System;
 using System.Collections.Generic;
-using BriraFen.Wohnbau.Utility.Windows.Controls;
 using BriraFen.Wohnbau.Foerderungen.Lantano.Bll.Vorlagen;
 using System.Windows.Forms;
 using BriraFen.Wohnbau.Utility.Windows.Interfaces;

@@ -6,7 +6,6 @@ using System.Data.SqlClient;
 using BriraFen.Wohnbau.Utility;
 using BriraFen.Wohnbau.Utility.Windows.Gui;
 using BriraFen.Wohnbau.Bll;
-using BriraFen.Wohnbau.Client.Common.Main;
 using BriraFen.Wohnbau.Client.Common;
 
 namespace BriraFen.Wohnbau.Foerderungen.Lantano.Gui.Controls

@@ -3,9 +3,7 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using BriraFen.Wohnbau.Core;
-using BriraFen.Wohnbau.Bll.Businesses;
 using BriraFen.Wohnbau.Utility;
-using BriraFen.Wohnbau.Utility.Windows.Exceptions;
 using BriraFen.Wohnbau.Utility.Windows.Interfaces;
 using BriraFen.Wohnbau.Utility.Windows.Gui;
 using BriraFen.Wohnbau.Client.Common.Controls;

@@ -5,7 +5,6 @@ using BriraFen.Wohnbau.Utility.Windows.Interfaces;
 using BriraFen.Wohnbau.Client.Common;
 using System.Windows.Forms;
 using BriraFen.Wohnbau.Core;
-using BriraFen.Wohnbau.Utility.DataSources;
 using BriraFen.Wohnbau.Foerderungen.Lantano.Bll.Vorlagen;
 
 namespace BriraFen.Wohnbau.Foerderungen.Lantano.Gui.Controls

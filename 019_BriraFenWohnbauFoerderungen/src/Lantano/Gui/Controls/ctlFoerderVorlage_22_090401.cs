@@ -15,7 +15,6 @@ using BriraFen.Wohnbau.Utility.Windows.Interfaces;
 
 using BriraFen.Wohnbau.Bll;
 using BriraFen.Wohnbau.Client.Common.Controls;
-using BriraFen.Wohnbau.Bll.Vorlagen;
 
 using BriraFen.Wohnbau.Foerderungen.Lantano.Bll.Vorlagen;
 

@@ -16,12 +16,7 @@ using BriraFen.Wohnbau.Utility.Windows.Interfaces;
 using BriraFen.Wohnbau.Utility;
 using BriraFen.Wohnbau.Utility.Windows.Gui;
 using BriraFen.Wohnbau.Bll;
-using BriraFen.Wohnbau.Core.BO;
-using BriraFen.Wohnbau.Client.Common.Bll.UI;
-using BriraFen.Wohnbau.Foerderungen.Lantano.Bll.Utility;
-using BriraFen.Wohnbau.Foerderungen.Lantano.Bll.Controls;
 using BriraFen.Wohnbau.Foerderungen.Lantano.Bll.Vorlagen;
-using BriraFen.Wohnbau.Foerderungen.Lantano.Core.Collections;
 using BriraFen.Wohnbau.Foerderungen.Lantano.Gui.Dialogs;
 
 namespace BriraFen.Wohnbau.Foerderungen.Lantano.Gui.Controls

@@ -7,7 +7,6 @@ using BriraFen.Wohnbau.Bll;
 using BriraFen.Wohnbau.Client.Common;
 using BriraFen.Wohnbau.Client.Common.Controls;
 using BriraFen.Wohnbau.Utility;
-using BriraFen.Wohnbau.Report.Common.Binder;
 
 namespace BriraFen.Wohnbau.Foerderungen.Lantano.Gui.Controls
 {

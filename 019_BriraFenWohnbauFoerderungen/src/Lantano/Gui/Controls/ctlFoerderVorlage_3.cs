@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using BriraFen.Wohnbau.Utility.Controls;
 using BriraFen.Wohnbau.Utility;
 using BriraFen.Wohnbau.Utility.Windows.Gui;
 using BriraFen.Wohnbau.Utility.Windows.Interfaces;

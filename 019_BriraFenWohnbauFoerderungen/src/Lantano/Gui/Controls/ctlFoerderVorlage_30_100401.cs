@@ -14,12 +14,9 @@ using System.Windows.Forms;
 using BriraFen.Wohnbau.Utility;
 using BriraFen.Wohnbau.Utility.Windows.Gui;
 using BriraFen.Wohnbau.Utility.Windows.Interfaces;
-using BriraFen.Wohnbau.Utility.Windows.Utility;
-using BriraFen.Wohnbau.Client.Common.Controls.Subcontrols;
 using BriraFen.Wohnbau.Client.Common.Controls;
 using BriraFen.Wohnbau.Core;
 using BriraFen.Wohnbau.Bll;
-using BriraFen.Wohnbau.Bll.Vorlagen;
 using BriraFen.Wohnbau.Foerderungen.Lantano.Bll.Vorlagen;
 
 

@@ -3,18 +3,12 @@ using System.Drawing ;
 using System.Windows.Forms ;
 using System.Data.SqlClient ;
 using System.Data.SqlTypes ;
-using BriraFen.IO ;
 using BriraFen.Wohnbau.Core ;
 using BriraFen.Wohnbau.Utility ;
 using BriraFen.Wohnbau.Utility.Windows ;
-using BriraFen.Wohnbau.Utility.Windows.Controls ;
-using BriraFen.Wohnbau.Utility.Windows.Controls.Binding ;
-using BriraFen.Wohnbau.Utility.Windows.Controls.Editors ;
 using BriraFen.Wohnbau.Utility.Windows.Interfaces ;
-using BriraFen.Wohnbau.Utility.Windows.Observer ;
 using BriraFen.Wohnbau.Report.Common ;
 using BriraFen.Wohnbau.Client.Common;
-using BriraFen.Wohnbau.Bll.Enums;
 using BriraFen.Wohnbau.Bll ;
 
 namespace BriraFen.Wohnbau.Foerderungen.Lantano.Gui.Controls {

@@ -4,7 +4,6 @@ using BriraFen.Wohnbau.Core;
 using BriraFen.Wohnbau.Utility.Windows.Interfaces;
 using BriraFen.Wohnbau.Foerderungen.Lantano.Gui.Dialogs;
 using BriraFen.Wohnbau.Foerderungen.Lantano.Bll.Vorlagen;
-using BriraFen.Wohnbau.Utility.Windows.Helpers;
 using BriraFen.Wohnbau.Report.Common;
 
 namespace BriraFen.Wohnbau.Foerderungen.Lantano.Gui.Controls

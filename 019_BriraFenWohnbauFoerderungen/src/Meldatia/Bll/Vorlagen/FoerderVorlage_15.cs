@@ -5,7 +5,6 @@ using BriraFen.Wohnbau.Bll;
 using BriraFen.Wohnbau.Bll.Interfaces;
 using BriraFen.Wohnbau.Bll.Zeitlinie;
 using BriraFen.Wohnbau.Foerderungen.Utility;
-using BriraFen.Wohnbau.Foerderungen.Bauvorhaben.ReportModule;
 using BriraFen.Wohnbau.Foerderungen.Meldatia.Gui.Controls;
 
 using BriraFen.Wohnbau.Foerderungen.Meldatia.Bll.Stichtage;

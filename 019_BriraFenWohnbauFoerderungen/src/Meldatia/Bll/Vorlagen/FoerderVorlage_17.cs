@@ -4,9 +4,6 @@ using System.Collections;
 using System.Windows.Forms;
 
 using BriraFen.Wohnbau.Bll;
-using BriraFen.Wohnbau.Bll.Utility;
-using BriraFen.Wohnbau.Bll.Attributes;
-using BriraFen.Wohnbau.Bll.Validation;
 using BriraFen.Wohnbau.Bll.Interfaces;
 using BriraFen.Wohnbau.Bll.Zeitlinie;
 

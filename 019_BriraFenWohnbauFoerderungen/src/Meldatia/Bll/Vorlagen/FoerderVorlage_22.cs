@@ -3,12 +3,10 @@ using System.Text;
 using System.Windows.Forms;
 
 using BriraFen.Wohnbau.Bll;
-using BriraFen.Wohnbau.Bll.Dispositionen;
 using BriraFen.Wohnbau.Bll.Interfaces;
 using BriraFen.Wohnbau.Bll.Zeitlinie;
 using BriraFen.Wohnbau.Utility.Windows;
 using BriraFen.Wohnbau.Utility;
-using BriraFen.Wohnbau.Client.Common.Interfaces;
 using BriraFen.Wohnbau.Report.Common;
 using BriraFen.Wohnbau.Core;
 using BriraFen.Wohnbau.Foerderungen.Meldatia.Gui.Controls;

@@ -5,8 +5,6 @@ using System.Windows.Forms;
 
 using BriraFen.Wohnbau.Bll;
 using BriraFen.Wohnbau.Bll.Interfaces;
-using BriraFen.Wohnbau.Bll.Vorlagen;
-using BriraFen.Wohnbau.Bll.StichtagProxyVisitors;
 using Monat = BriraFen.Wohnbau.Bll.Zeitlinie.Monat;
 using Parameter = BriraFen.Wohnbau.Bll.Zeitlinie.Parameter;
 using BriraFen.Wohnbau.Foerderungen.Utility;

@@ -4,7 +4,6 @@ using System.Text;
 using BriraFen.Wohnbau.Bll;
 using BriraFen.Wohnbau.Bll.Interfaces;
 using BriraFen.Wohnbau.Bll.Zeitlinie;
-using BriraFen.Wohnbau.Core.Attributes;
 using BriraFen.Wohnbau.Utility;
 using BriraFen.Wohnbau.Foerderungen.Utility;
 using BriraFen.Wohnbau.Foerderungen.Meldatia.Bll.Stichtage;

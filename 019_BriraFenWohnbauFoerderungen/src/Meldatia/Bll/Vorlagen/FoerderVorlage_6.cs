@@ -4,10 +4,7 @@ using System.Text;
 using BriraFen.Wohnbau.Bll;
 using BriraFen.Wohnbau.Bll.Interfaces;
 using BriraFen.Wohnbau.Bll.Collections;
-using BriraFen.Wohnbau.Sys.Bll;
-using BriraFen.Wohnbau.Bll.Formulars;
 using BriraFen.Wohnbau.Utility;
-using BriraFen.Wohnbau.Foerderungen.Meldatia.Bll.Calculations;
 using BriraFen.Wohnbau.Foerderungen.Meldatia.Bll.Stichtage;
 
 namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Bll.Vorlagen

@@ -1,5 +1,4 @@
 using BriraFen.Wohnbau.Bll;
-using BriraFen.Wohnbau.Bll.Formulars;
 using BriraFen.Wohnbau.Utility;
 
 namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Bll.Vorlagen

@@ -2,7 +2,6 @@ using System;
 using BriraFen.Wohnbau.Bll;
 using BriraFen.Wohnbau.Bll.Interfaces;
 using BriraFen.Wohnbau.Bll.Collections;
-using BriraFen.Wohnbau.Bll.Formulars;
 using BriraFen.Wohnbau.Utility;
 using BriraFen.Wohnbau.Foerderungen.Meldatia.Bll.Stichtage;
 

@@ -20,7 +20,6 @@ using BriraFen.Wohnbau.Foerderungen;
 using BriraFen.Wohnbau.Utility.Windows.Gui;
 using BriraFen.Wohnbau.Utility.Windows.Interfaces;
 
-using BriraFen.Wohnbau.Client.Common.Interfaces;
 
 using BriraFen.Wohnbau.Foerderungen.Meldatia.Bll.Vorlagen;
 

@@ -5,7 +5,6 @@ using BriraFen.Wohnbau.Foerderungen.Meldatia.Bll.Vorlagen;
 using BriraFen.Wohnbau.Foerderungen.Meldatia.Gui.Dialogs;
 using BriraFen.Wohnbau.Utility;
 using BriraFen.Wohnbau.Utility.Windows;
-using BriraFen.Wohnbau.Utility.Windows.Controls;
 using BriraFen.Wohnbau.Utility.Windows.Interfaces;
 using BriraFen.Wohnbau.Bll;
 

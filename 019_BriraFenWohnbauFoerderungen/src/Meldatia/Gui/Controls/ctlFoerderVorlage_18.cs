@@ -10,7 +10,6 @@ using System;
 using System.Windows.Forms;
 
 using BriraFen.Wohnbau.Bll;
-using BriraFen.Wohnbau.Bll.Vorlagen;
 using BriraFen.Wohnbau.Foerderungen;
 using BriraFen.Wohnbau.Foerderungen.Meldatia.Bll.Vorlagen;
 using BriraFen.Wohnbau.Foerderungen.Meldatia.Gui.Dialogs;

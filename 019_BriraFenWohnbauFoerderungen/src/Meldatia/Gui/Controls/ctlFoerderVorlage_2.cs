@@ -10,7 +10,6 @@ using BriraFen.Wohnbau.Foerderungen.Meldatia.Gui.Interfaces;
 using BriraFen.Wohnbau.Utility;
 using BriraFen.Wohnbau.Utility.Common;
 using BriraFen.Wohnbau.Utility.Windows;
-using BriraFen.Wohnbau.Utility.Windows.Controls;
 using BriraFen.Wohnbau.Utility.Windows.Interfaces;
 using System.Windows.Forms;
 

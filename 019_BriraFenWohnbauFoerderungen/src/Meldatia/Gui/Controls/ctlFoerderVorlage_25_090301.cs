@@ -14,11 +14,9 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using BriraFen.Wohnbau.Bll;
-using BriraFen.Wohnbau.Bll.Wartung;
 using BriraFen.Wohnbau.Utility.Windows.Interfaces;
 using BriraFen.Wohnbau.Core;
 using BriraFen.Wohnbau.Report.Common;
-using BriraFen.Wohnbau.Report.Common.Methods;
 using BriraFen.Wohnbau.Utility;
 #endregion
 

@@ -14,12 +14,10 @@ using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using BriraFen.Wohnbau.Utility;
 using BriraFen.Wohnbau.Utility.Windows;
-using BriraFen.Wohnbau.Utility.Windows.File;
 using BriraFen.Wohnbau.Utility.Windows.Gui;
 using BriraFen.Wohnbau.Utility.Windows.Interfaces;
 using Resourcer = BriraFen.Wohnbau.Utility.Resourcer;
 using Format = BriraFen.Wohnbau.Bll.Format;
-using BriraFen.Wohnbau.Report.Common.Dto;
 using BriraFen.Wohnbau.Foerderungen.Meldatia.Bll.Vorlagen;
 
 namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Gui.Controls

@@ -7,18 +7,10 @@
  * first and then call Calculate. Calculate reads only from the template's Stichtag and writes the
  * derived loan, bonus, amount, rate, grant and burden back into the boxes.
  */
-using BriraFen.Wohnbau.Foerderungen.Core;
-using BriraFen.Wohnbau.Foerderungen.Core.Enumerations;
-using BriraFen.Wohnbau.Foerderungen.Meldatia.Bll.Forderungsteile;
-using BriraFen.Wohnbau.Foerderungen.Meldatia.Bll.Foerderzeitpunkte;
-using BriraFen.Wohnbau.Foerderungen.Meldatia.Bll.Stammdatenbereiche;
 using BriraFen.Wohnbau.Foerderungen.Meldatia.Bll.Vorlagen;
-using BriraFen.Wohnbau.Foerderungen.Meldatia.Gui.Controls.Data;
 using BriraFen.Wohnbau.Foerderungen.Meldatia.Gui.Dialogs;
 using BriraFen.Wohnbau.Utility;
-using BriraFen.Wohnbau.Utility.DataObjects;
 using BriraFen.Wohnbau.Bll;
-using BriraFen.Wohnbau.Utility.Enumerations;
 using BriraFen.Wohnbau.Utility.Windows.Gui;
 using BriraFen.Wohnbau.Utility.Windows.Interfaces;
 using System;

@@ -12,7 +12,6 @@ using System.Windows.Forms;
 
 using BriraFen.Wohnbau.Utility;
 using BriraFen.Wohnbau.Utility.Windows;
-using BriraFen.Wohnbau.Utility.Windows.Data;
 using BriraFen.Wohnbau.Utility.Windows.Interfaces;
 using BriraFen.Wohnbau.Utility.Windows.Gui;
 

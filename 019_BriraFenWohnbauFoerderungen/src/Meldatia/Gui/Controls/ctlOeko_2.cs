@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using BriraFen.Wohnbau.Foerderungen.Meldatia.Bll.Vorlagen;
-using BriraFen.Wohnbau.Foerderungen.Meldatia.Bll.Lookups;
 
 namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Gui.Controls
 {

@@ -4,13 +4,9 @@ using System.Windows.Forms;
 using System.Drawing;
 
 using BriraFen.Wohnbau.Core;
-using BriraFen.Wohnbau.Client.Common.Utility;
 using BriraFen.Wohnbau.Client.Common.Controls;
-using BriraFen.Wohnbau.Foerdfaelle.Bll;
 using BriraFen.Wohnbau.Utility.Windows.Gui;
 using BriraFen.Wohnbau.Utility;
-using BriraFen.Wohnbau.Projekte.Bll;
-using BriraFen.Wohnbau.Foerderungen.Meldatia.Interfaces;
 
 namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Gui.Controls
 {

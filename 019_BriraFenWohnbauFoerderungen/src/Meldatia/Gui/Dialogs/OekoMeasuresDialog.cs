@@ -12,7 +12,6 @@ using System.Windows.Forms;
 using BriraFen.Wohnbau.Foerderungen.Meldatia.Bll.Vorlagen;
 using BriraFen.Wohnbau.Foerderungen.Meldatia.Gui.Controls;
 using BriraFen.Wohnbau.Utility;
-using BriraFen.Wohnbau.Utility.Windows.Controls;
 
 namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Gui.Dialogs
 {

@@ -3,7 +3,7 @@ using System.Collections;
 using System.Text;
 using BriraFen.Wohnbau.Bll;
 using BriraFen.Wohnbau.Bll.Interfaces;
-using BriraFen.Wohnbau.Bll.Kredit;
+using static BriraFen.Wohnbau.Bll.Kredit;
 using BriraFen.Wohnbau.Core.Bll;
 using BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Bll.Stichtage;
 using BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Bll.Vorlagen.Interfaces;

@@ -2,7 +2,7 @@
 
 using BriraFen.Wohnbau.Bll;
 using BriraFen.Wohnbau.Bll.Interfaces;
-using BriraFen.Wohnbau.Bll.Kredit;
+using static BriraFen.Wohnbau.Bll.Kredit;
 using BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Bll.Stichtage;
 using BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Bll.Vorlagen;
 using BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Controls;

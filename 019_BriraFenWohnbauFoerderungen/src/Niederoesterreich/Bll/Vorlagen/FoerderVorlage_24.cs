@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using BriraFen.Wohnbau.Bll;
 using BriraFen.Wohnbau.Bll.Interfaces;
 using BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Bll.Stichtage;
-using BriraFen.Wohnbau.Bll.Kredit;
+using static BriraFen.Wohnbau.Bll.Kredit;
 
 namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Bll.Vorlagen
 {

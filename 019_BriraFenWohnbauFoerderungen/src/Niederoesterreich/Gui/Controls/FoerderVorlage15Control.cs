@@ -15,9 +15,6 @@ using BriraFen.Wohnbau.Utility;
 using BriraFen.Wohnbau.Utility.Windows.Gui;
 using BriraFen.Wohnbau.Utility.Windows.Interfaces;
 
-using BriraFen.Wohnbau.Bll.Vorlagen;
-using BriraFen.Wohnbau.Client.Common.Interfaces;
-using BriraFen.Wohnbau.Report.Common.Interfaces;
 
 using BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Bll.Vorlagen;
 

@@ -5,7 +5,6 @@ using BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Bll;
 using BriraFen.Wohnbau.Bll;
 using BriraFen.Wohnbau.Client.Common;
 using BriraFen.Wohnbau.Utility.Windows.Interfaces;
-using BriraFen.Wohnbau.Core.Bry;
 using BriraFen.Wohnbau.Core.Bll;
 using BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Bll.Stichtage;
 

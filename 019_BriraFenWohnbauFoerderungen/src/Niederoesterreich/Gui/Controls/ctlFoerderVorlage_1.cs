@@ -9,7 +9,6 @@ using BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Bll.Vorlagen;
 using BriraFen.Wohnbau.Utility.Windows;
 using BriraFen.Wohnbau.Utility.Windows.Interfaces;
 using BriraFen.Wohnbau.Core.Bll;
-using BriraFen.Wohnbau.Report.Common.Interfaces;
 
 namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Controls
 {

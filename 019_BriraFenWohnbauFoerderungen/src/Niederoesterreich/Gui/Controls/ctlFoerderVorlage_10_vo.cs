@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using BriraFen.Wohnbau.Client.Common.Controls;
 using BriraFen.Wohnbau.Utility.Windows.Gui;
-using BriraFen.Wohnbau.Wbs.BO;
 using BriraFen.Wohnbau.Utility;
 
 namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Controls

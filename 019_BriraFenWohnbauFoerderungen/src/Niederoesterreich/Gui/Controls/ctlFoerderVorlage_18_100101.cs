@@ -13,26 +13,16 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Controls
 	using System.ComponentModel;
 	using System.Windows.Forms;
 
-	using BriraFen.Wohnbau.Utility.Annotations;
-	using BriraFen.Wohnbau.Utility.Reflection;
 	using BriraFen.Wohnbau.Utility.Windows;
-	using BriraFen.Wohnbau.Utility.Windows.Reflection;
 	using BriraFen.Wohnbau.Utility.Windows.Gui;
-	using BriraFen.Wohnbau.Utility.Windows.BaseControls;
 	using BriraFen.Wohnbau.Utility.Windows.Interfaces;
 
 	using BriraFen.Wohnbau.Core;
 	using BriraFen.Wohnbau.Client;
-	using BriraFen.Wohnbau.Client.Mvp;
 	using BriraFen.Wohnbau.Report;
 	using BriraFen.Wohnbau.Report.Common;
 
 	using BriraFen.Wohnbau.Bll;
-	using BriraFen.Wohnbau.Bll.Entities;
-	using BriraFen.Wohnbau.Bll.Root;
-	using BriraFen.Wohnbau.Bll.Entities.Common.Beratung;
-	using BriraFen.Wohnbau.Bll.Entities.Common.Foerderung;
-	using BriraFen.Wohnbau.Bll.Entities.Common;
 
     using BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Bll.Vorlagen;
 

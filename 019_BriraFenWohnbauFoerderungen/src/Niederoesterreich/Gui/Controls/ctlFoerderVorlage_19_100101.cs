@@ -15,7 +15,6 @@ using System.Windows.Forms;
 
 using BriraFen.Wohnbau.Utility.Windows.Gui;
 using BriraFen.Wohnbau.Utility.Windows.Interfaces;
-using BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Bll.Loader;
 using BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Bll.Vorlagen;
 #endregion
 

@@ -2,7 +2,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Drawing;
 using BriraFen.Wohnbau.Bll;
-using BriraFen.Wohnbau.Bll.Control;
 using BriraFen.Wohnbau.Core;
 using BriraFen.Wohnbau.Foerderungen;
 using BriraFen.Wohnbau.Utility;

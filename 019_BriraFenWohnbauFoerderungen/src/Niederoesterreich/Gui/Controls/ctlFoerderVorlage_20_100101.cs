@@ -13,7 +13,6 @@ using System.Windows.Forms;
 
 //----------Wohnbau Service Framework-----------
 
-using BriraFen.Wohnbau.Bll.Domain;
 
 //----------Vorlage spezifische Assemblies-----------
 

@@ -13,11 +13,7 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using BriraFen.Wohnbau;
-using BriraFen.Wohnbau.Bll.DomainEntities;
-using BriraFen.Wohnbau.Bll.DomainServices;
 using BriraFen.Wohnbau.Client.Common;
-using BriraFen.Wohnbau.Core.Decimal;
-using BriraFen.Wohnbau.Core.Enum;
 using BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Bll.Vorlagen;
 using BriraFen.Wohnbau.Report.Common;
 using BriraFen.Wohnbau.Utility;

@@ -9,7 +9,6 @@
 using System;
 using System.Windows.Forms;
 using BriraFen.Wohnbau.Utility.Windows;
-using BriraFen.Wohnbau.Client.Common.Application;
 using BriraFen.Wohnbau.Utility.Windows.Interfaces;
 
 namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Controls

@@ -4,9 +4,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using BriraFen.Wohnbau.Utility.Windows.Gui;
 
-using BriraFen.Wohnbau.Client.Common.Factories;
 using BriraFen.Wohnbau.Client.Common.Controls;
-using BriraFen.Wohnbau.Client.Common.Businesslogic.Common;
 
 namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Controls
 {

@@ -3,16 +3,9 @@ using System.Security.Permissions;
 using System.Windows.Forms;
 using BriraFen.Wohnbau.Bll;
 using BriraFen.Wohnbau.Utility.Windows.Interfaces;
-using BriraFen.Wohnbau.Core.Interfaces.BusinessObjects;
-using BriraFen.Wohnbau.Core.Database;
-using BriraFen.Wohnbau.Bll.Vorlagen;
 using BriraFen.Wohnbau.Client.Common;
 using BriraFen.Wohnbau.Utility;
 using BriraFen.Wohnbau.Report.Common;
-using BriraFen.Wohnbau.Bll.Manager;
-using BriraFen.Wohnbau.Core.Ziele;
-using BriraFen.Wohnbau.Utility.Windows.Dialogs;
-using BriraFen.Wohnbau.Utility.Controls;
 using BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Bll.Vorlagen;
 
 namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Controls

@@ -4,7 +4,6 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Controls
 	using System.Drawing;
 	using System.ComponentModel;
 	using System.Windows.Forms;
-	using BriraFen.Wohnbau.Utility.Windows.Collections;
 	using BriraFen.Wohnbau.Bll;
 	using BriraFen.Wohnbau.Utility;
 	using BriraFen.Wohnbau.Utility.Windows.Interfaces;

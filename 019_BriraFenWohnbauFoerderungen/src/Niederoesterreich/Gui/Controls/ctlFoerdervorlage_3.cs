@@ -3,7 +3,6 @@ using System.Windows.Forms;
 
 using BriraFen.Wohnbau.Utility.Windows.Interfaces;
 
-using BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Bll.Validation;
 using BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Bll.Vorlagen;
 
 namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Controls

@@ -6,11 +6,8 @@
  */
 namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Dialogs
 {
-    using Client.Common.Dialogs;
     using System.Drawing;
     using System.Windows.Forms;
-    using Foerderungen.Niederoesterreich.Opp;
-    using Utility.Windows.Util;
     using Utility.Windows.Gui;
     using Client.Common;
 

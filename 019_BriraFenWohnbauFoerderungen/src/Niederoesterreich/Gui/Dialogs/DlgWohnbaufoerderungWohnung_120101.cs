@@ -17,9 +17,7 @@ using System.Windows.Forms;
 using BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Bll;
 using BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Bll.Vorlagen;
 using BriraFen.Wohnbau.Utility;
-using BriraFen.Wohnbau.Utility.IO;
 using BriraFen.Wohnbau.Utility.Windows.Gui;
-using BriraFen.Wohnbau.Utility.Windows.Print;
 using BriraFen.Wohnbau.Core;
 using BriraFen.Wohnbau.Core.Data;
 

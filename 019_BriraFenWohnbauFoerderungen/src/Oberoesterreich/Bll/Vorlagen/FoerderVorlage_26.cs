@@ -3,7 +3,6 @@ using System.Text;
 
 using BriraFen.Wohnbau.Bll;
 using BriraFen.Wohnbau.Bll.Interfaces;
-using BriraFen.Wohnbau.Client.Common.DataProviders;
 using BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Gui.Controls;
 using BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Bll.Stichtage;
 using BriraFen.Wohnbau.Foerderungen.Utility;

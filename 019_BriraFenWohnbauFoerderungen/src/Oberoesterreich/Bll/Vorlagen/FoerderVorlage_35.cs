@@ -5,8 +5,6 @@ using System.Text;
 
 using BriraFen.Wohnbau.Bll;
 using BriraFen.Wohnbau.Bll.Interfaces;
-using BriraFen.Wohnbau.Bll.Reports.DataSets;
-using BriraFen.Wohnbau.Bll.Validation;
 using BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Bll.Stichtage;
 using BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Gui.Controls;
 using BriraFen.Wohnbau.Foerderungen.Utility;

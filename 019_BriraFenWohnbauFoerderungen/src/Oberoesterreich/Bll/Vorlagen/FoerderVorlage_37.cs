@@ -3,7 +3,6 @@ using BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Gui.Controls;
 using BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Bll.Stichtage;
 using BriraFen.Wohnbau.Bll;
 using BriraFen.Wohnbau.Bll.Interfaces;
-using BriraFen.Wohnbau.Foerderungen.Utility.Interfaces;
 using BriraFen.Wohnbau.Foerderungen.Utility;
 
 namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Bll.Vorlagen

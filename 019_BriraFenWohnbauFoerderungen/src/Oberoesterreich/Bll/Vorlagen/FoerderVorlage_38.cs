@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Bll.Stichtage;
 using BriraFen.Wohnbau.Bll;
 using BriraFen.Wohnbau.Bll.Interfaces;
-using BriraFen.Wohnbau.Foerderungen.Utility.Interfaces;
 using BriraFen.Wohnbau.Foerderungen.Utility;
 using BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Gui.Controls;
 

@@ -1,7 +1,6 @@
 using System;
 using System.Text;
 using System.Windows.Forms;
-using BriraFen.Wohnbau.Core.Windows.Forms;
 using BriraFen.Wohnbau.Utility.Windows;
 using BriraFen.Wohnbau.Bll;
 using BriraFen.Wohnbau.Bll.Interfaces;

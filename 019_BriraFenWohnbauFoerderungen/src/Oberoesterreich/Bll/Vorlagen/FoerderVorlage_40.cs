@@ -1,5 +1,4 @@
 using System;
-using BriraFen.Wohnbau.Core.Windows.Forms;
 using BriraFen.Wohnbau.Utility.Windows;
 using System.Windows.Forms;
 using BriraFen.Wohnbau.Bll;

@@ -6,14 +6,12 @@ using BriraFen.Wohnbau.Bll;
 using BriraFen.Wohnbau.Bll.Interfaces;
 using BriraFen.Wohnbau.Clients.Common;
 using BriraFen.Wohnbau.Core;
-using BriraFen.Wohnbau.Core.Collections.Generic;
 using BriraFen.Wohnbau.Core.Data;
 using BriraFen.Wohnbau.Core.Operations;
 using BriraFen.Wohnbau.Report.Bll;
 using BriraFen.Wohnbau.Utility;
 using BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Bll.Stichtage;
 using BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Gui.Controls;
-using BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Gui.Forms;
  
 namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Bll.Vorlagen
 {

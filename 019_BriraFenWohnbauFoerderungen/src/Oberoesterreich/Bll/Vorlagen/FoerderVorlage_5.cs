@@ -7,7 +7,6 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Bll.Vorlagen
 	using BriraFen.Wohnbau.Foerderungen.Utility;
 	using BriraFen.Wohnbau.Report.Common; 
 	using BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Bll.Stichtage;
-	using BriraFen.Wohnbau.Core.ReportInterfaces; //VV0025
 	
 	
 	public class FoerderVorlage_5 : FoerderVorlage, IZeitlinie, IPrintableRaten, IPrintableDarlehen

@@ -5,9 +5,8 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Bll.Vorlagen
 	using System.Text;
 	using BriraFen.Wohnbau.Bll;
 	using BriraFen.Wohnbau.Bll.Interfaces;
-	using BriraFen.Wohnbau.Bll.Kredit;
+	using static BriraFen.Wohnbau.Bll.Kredit;
 	using BriraFen.Wohnbau.Report.Common; 
-	using BriraFen.Wohnbau.Core.ReportInterfaces;  //VV0025
 	using BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Bll.Stichtage;
 	
 	

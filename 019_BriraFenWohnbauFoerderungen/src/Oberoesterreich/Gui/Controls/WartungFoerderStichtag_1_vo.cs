@@ -6,8 +6,6 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Gui.Controls
 {
     using BriraFen.Wohnbau;
     using BriraFen.Wohnbau.Client.Common.Controls;
-    using BriraFen.Wohnbau.Client.Common.Languages;
-    using BriraFen.Wohnbau.Client.Common.Sessions;
     using BriraFen.Wohnbau.Core;
     using BriraFen.Wohnbau.Report.Common;
     using System.Windows.Forms;

@@ -3,9 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using BriraFen.Wohnbau.Utility;
-using BriraFen.Wohnbau.Utility.Windows.Controls;
-using BriraFen.Wohnbau.Utility.Windows.Controls.FormWizzard;
-using BriraFen.Wohnbau.Utility.Windows.Controls.FormWizzard.Collections;
 using BriraFen.Wohnbau.Utility.Windows.Interfaces;
 
 

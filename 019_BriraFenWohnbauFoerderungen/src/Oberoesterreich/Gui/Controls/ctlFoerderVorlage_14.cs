@@ -2,13 +2,11 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 
-using BriraFen.Wohnbau.Utility.Windows.Forms;
 using BriraFen.Wohnbau.Utility.Windows.Gui;
 using BriraFen.Wohnbau.Utility.Windows.Interfaces;
 using BriraFen.Wohnbau.Utility;
 
 using BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Bll.Vorlagen;
-using BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Bll.Common;
 
 
 namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Gui.Controls

@@ -6,7 +6,6 @@ using System.Resources;
 using BriraFen.Wohnbau.Utility.Windows.Gui;
 using BriraFen.Wohnbau.Bll;
 using BriraFen.Wohnbau.Client.Common;
-using BriraFen.Wohnbau.Utility.Windows.CommonDialogs;
 using BriraFen.Wohnbau.Utility;
 using BriraFen.Wohnbau.Utility.Common;
 using BriraFen.Wohnbau.Core;

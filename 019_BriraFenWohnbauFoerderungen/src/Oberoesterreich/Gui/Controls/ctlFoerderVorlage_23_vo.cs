@@ -5,9 +5,6 @@ using BriraFen.Wohnbau.Utility;
 using BriraFen.Wohnbau.Utility.Windows;
 using BriraFen.Wohnbau.Utility.Windows.Gui;
 using BriraFen.Wohnbau.Client.Common;
-using BriraFen.Wohnbau.Bll.Base;
-using BriraFen.Wohnbau.Bll.Dto.Objekt;
-using BriraFen.Wohnbau.Bll.Dto.Lov;
 	
 
 namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Gui.Controls

@@ -8,12 +8,8 @@
  */
 using System;
 using System.Windows.Forms;
-using BriraFen.Wohnbau.Bll.Interfaces.Objektstammdaten.GebiederuendDienstbarkeiten;
 using BriraFen.Wohnbau.Client.Common.Controls;
-using BriraFen.Wohnbau.Client.Common.Model;
 using BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Bll.Vorlagen;
-using BriraFen.Wohnbau.Report.Common.Common;
-using BriraFen.Wohnbau.Report.Common.Initialisator;
 using BriraFen.Wohnbau.Utility;
 using BriraFen.Wohnbau.Utility.Windows;
 using BriraFen.Wohnbau.Utility.Windows.Gui;

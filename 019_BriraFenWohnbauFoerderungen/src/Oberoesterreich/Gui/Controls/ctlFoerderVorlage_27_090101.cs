@@ -8,7 +8,6 @@
  */
 namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Gui.Controls
 {
-	using BriraFen.Wohnbau.Utility.Windows.Controls;
 	using System;
 	using System.ComponentModel;
 	using System.Drawing;

@@ -8,7 +8,6 @@ using BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Bll.Vorlagen;
 using BriraFen.Wohnbau.Utility;
 using BriraFen.Wohnbau.Utility.Windows.Interfaces;
 using BriraFen.Wohnbau.Utility.Windows;
-using BriraFen.Wohnbau.Bll.Foerderungsformen;
 #endregion
 
 namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Gui.Controls {

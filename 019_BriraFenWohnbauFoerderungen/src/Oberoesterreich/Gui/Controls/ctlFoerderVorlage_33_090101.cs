@@ -13,7 +13,6 @@ using System.Resources;
 
 using BriraFen.Wohnbau.Utility;
 using BriraFen.Wohnbau.Utility.Windows.Gui;
-using BriraFen.Wohnbau.Utility.Collection;
 
 using BriraFen.Wohnbau.Client.Common.Controls;
 

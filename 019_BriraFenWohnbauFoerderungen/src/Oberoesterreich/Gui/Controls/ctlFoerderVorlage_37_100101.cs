@@ -15,14 +15,12 @@ using BriraFen.Wohnbau;
 using BriraFen.Wohnbau.Utility;
 using BriraFen.Wohnbau.Utility.Windows;
 using BriraFen.Wohnbau.Utility.Windows.Interfaces;
-using BriraFen.Wohnbau.Utility.Core;
 using BriraFen.Wohnbau.Core;
 using BriraFen.Wohnbau.Client.Common;
 using BriraFen.Wohnbau.Report.Common;
 
 using BriraFen.Wohnbau.Foerderungen.Oberoesterreich;
 using BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Bll.Vorlagen;
-using BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Bll.Collections;
 
 
 namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Gui.Controls {

@@ -7,9 +7,6 @@ using BriraFen.Wohnbau.Utility.Windows;
 using BriraFen.Wohnbau.Utility.Windows.Gui;
 using BriraFen.Wohnbau.Client.Common;
 using BriraFen.Wohnbau.Client.Common.Controls;
-using BriraFen.Wohnbau.Foerderungen.Common;
-using BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Utility;
-using BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Bll.Vo;
 
 namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Gui.Controls
 {

@@ -13,7 +13,6 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Gui.Controls
 	using System.Drawing;
 	using System.ComponentModel;
 	using System.Windows.Forms;
-	using BriraFen.Wohnbau.Core.Support;
 	using BriraFen.Wohnbau.Utility;
 	using BriraFen.Wohnbau.Utility.Windows.Interfaces;
 	using BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Bll.Vorlagen;

@@ -13,7 +13,6 @@ using System.Windows.Forms;
 using BriraFen.Wohnbau.Bll;
 using BriraFen.Wohnbau.Core;
 using BriraFen.Wohnbau.Utility;
-using BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Bll.ObjektManager;
 using BriraFen.Wohnbau.Utility.Windows.Interfaces;
 using BriraFen.Wohnbau.Client.Common;
 using BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Bll.Vorlagen;

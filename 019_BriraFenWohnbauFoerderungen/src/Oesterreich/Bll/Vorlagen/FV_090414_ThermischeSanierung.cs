@@ -6,7 +6,6 @@ using BriraFen.Wohnbau.Bll.Interfaces;
 
 using BriraFen.Wohnbau.Foerderungen.Oesterreich.Gui.Controls;
 using BriraFen.Wohnbau.Foerderungen.Oesterreich.Bll.Stichtage;
-using BriraFen.Wohnbau.Foerderungen.Oesterreich.Bll.Validierungen;
 
 namespace BriraFen.Wohnbau.Foerderungen.Oesterreich.Bll.Vorlagen
 {

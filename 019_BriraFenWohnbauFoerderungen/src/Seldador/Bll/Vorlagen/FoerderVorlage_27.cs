@@ -2,7 +2,7 @@ using System;
 
 using BriraFen.Wohnbau.Bll;
 using BriraFen.Wohnbau.Bll.Interfaces;
-using BriraFen.Wohnbau.Bll.Kredit;
+using static BriraFen.Wohnbau.Bll.Kredit;
 
 using BriraFen.Wohnbau.Foerderungen.Seldador.Bll.Stichtage;
 

@@ -17,8 +17,6 @@ using BriraFen.Wohnbau.Utility;
 using BriraFen.Wohnbau.Utility.Windows.Interfaces;
 using BriraFen.Wohnbau.Utility.Windows.Gui;
 
-using BriraFen.Wohnbau.Core.Table;
-using BriraFen.Wohnbau.Core.Entity;
 
 using BriraFen.Wohnbau.Foerderungen.Selrira.Bll.Vorlagen;
 

@@ -6,8 +6,6 @@ using BriraFen.Wohnbau.Utility;
 using BriraFen.Wohnbau.Client.Common;
 using BriraFen.Wohnbau.Client.Common.Controls;
 using BriraFen.Wohnbau.Bll;
-using BriraFen.Wohnbau.Core.Wohnbaufoerderung;
-using BriraFen.Wohnbau.Core.Basisdaten;
 using BriraFen.Wohnbau.Core;
 using BriraFen.Wohnbau.Utility.Windows;
 

@@ -3,7 +3,6 @@ using System.Text;
 using System.Collections;
 using System.Windows.Forms;
 using BriraFen.Wohnbau.Bll;
-using BriraFen.Wohnbau.Bll.Utils;
 using BriraFen.Wohnbau.Foerderungen.Steiermark.Gui.Controls;
 
 namespace	BriraFen.Wohnbau.Foerderungen.Steiermark.Bll.Stichtage

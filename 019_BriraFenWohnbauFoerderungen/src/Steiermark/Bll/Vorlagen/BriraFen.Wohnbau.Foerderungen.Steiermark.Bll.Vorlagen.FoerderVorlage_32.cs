@@ -7,7 +7,6 @@ using BriraFen.Wohnbau.Utility;
 using BriraFen.Wohnbau.Bll.Interfaces;
 using BriraFen.Wohnbau.Bll;
 
-using BriraFen.Wohnbau.Core.Interfaces;
 
 using BriraFen.Wohnbau.Foerderungen.Steiermark.Bll.Stichtage;
 using BriraFen.Wohnbau.Foerderungen.Steiermark.Gui.Controls;

@@ -11,11 +11,10 @@ using BriraFen.Wohnbau.Foerderungen.Utility;
 using BriraFen.Wohnbau.Foerderungen.Steiermark.Gui;
 using BriraFen.Wohnbau.Foerderungen.Steiermark.Gui.Controls;
 using BriraFen.Wohnbau.Report.Common;
-using BriraFen.Wohnbau.Bll.Kredit;
+using static BriraFen.Wohnbau.Bll.Kredit;
 using BriraFen.Wohnbau.Bll.Zeitlinie;
 using BriraFen.Wohnbau.Foerderungen.Steiermark.Bll.Stichtage;
 using BriraFen.Wohnbau.Utility;
-using BriraFen.Wohnbau.Foerderungen.Steiermark.Gui.Dialoge;
 using BriraFen.Wohnbau.Utility.Windows;
 
 namespace BriraFen.Wohnbau.Foerderungen.Steiermark.Bll.Vorlagen

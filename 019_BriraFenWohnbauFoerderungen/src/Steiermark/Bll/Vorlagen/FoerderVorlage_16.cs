@@ -4,9 +4,8 @@ using System.Text;
 
 using BriraFen.Wohnbau.Bll;
 using BriraFen.Wohnbau.Bll.Interfaces;
-using BriraFen.Wohnbau.Bll.Kredit;
+using static BriraFen.Wohnbau.Bll.Kredit;
 using BriraFen.Wohnbau.Foerderungen.Steiermark.Bll.Stichtage;
-using BriraFen.Wohnbau.Foerderungen.Steiermark.Bll.Common;
 using BriraFen.Wohnbau.Foerderungen.Steiermark.Gui.Controls;
 using BriraFen.Wohnbau.Utility;
 

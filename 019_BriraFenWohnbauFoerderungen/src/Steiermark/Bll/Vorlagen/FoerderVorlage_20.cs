@@ -7,7 +7,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Steiermark.Bll.Vorlagen
     using System.Text;
     using BriraFen.Wohnbau.Bll;
     using BriraFen.Wohnbau.Bll.Interfaces;
-    using BriraFen.Wohnbau.Bll.Kredit;
+    using static BriraFen.Wohnbau.Bll.Kredit;
     using BriraFen.Wohnbau.Utility;
     using BriraFen.Wohnbau.Foerderungen.Steiermark.Gui.Controls;
     using BriraFen.Wohnbau.Foerderungen.Steiermark.Bll.Stichtage;

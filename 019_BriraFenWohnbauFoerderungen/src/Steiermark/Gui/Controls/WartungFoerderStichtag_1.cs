@@ -4,9 +4,7 @@ using BriraFen.Wohnbau.Foerderungen.Steiermark.Bll.Stichtage;
 
 using BriraFen.Wohnbau.Utility;
 using BriraFen.Wohnbau.Utility.Windows;
-using BriraFen.Wohnbau.Utility.Windows.Controls.EditControls;
 
-using BriraFen.Wohnbau.Utility.Windows.Controls.Common;
 
 using BriraFen.Wohnbau.Utility.Windows.Interfaces;
 

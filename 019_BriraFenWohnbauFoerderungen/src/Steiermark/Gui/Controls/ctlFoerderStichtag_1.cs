@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 
 using BriraFen.Wohnbau.Utility.Windows.Interfaces;
-using BriraFen.Wohnbau.Utility.Windows.Controls.Interfaces;
 using BriraFen.Wohnbau.Bll;
 using BriraFen.Wohnbau.Foerderungen.Steiermark.Bll.Stichtage;
 

@@ -1,18 +1,12 @@
 using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
-using BriraFen.Wohnbau.Gui;
 using BriraFen.Wohnbau.Client.Common.Controls;
 using BriraFen.Wohnbau.Report.Common;
 using BriraFen.Wohnbau.Utility.Windows.Gui;
-using BriraFen.Wohnbau.Client.Common.Data;
-using BriraFen.Wohnbau.Common.Classes;
-using BriraFen.Wohnbau.Client.Common.Common;
-using BriraFen.Wohnbau.Client.Common.Modules;
 #if _USEGENERICXCEL
 using BriraFen.Wohnbau.Report.Common.Excel.XCelGenericControls;
 #endif
-using BriraFen.Wohnbau.Foerderungen.BaseClass.Common;
 using BriraFen.Wohnbau.Utility;
 using BriraFen.Wohnbau.Client.Common.Gui;
 

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 
 using BriraFen.Wohnbau;
 using BriraFen.Wohnbau.Core;
-using BriraFen.Wohnbau.Exceptions;
 using BriraFen.Wohnbau.Utility;
 using BriraFen.Wohnbau.Utility.Windows.Gui;
 

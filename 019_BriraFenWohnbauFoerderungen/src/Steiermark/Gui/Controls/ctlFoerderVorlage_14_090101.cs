@@ -7,7 +7,6 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using BriraFen.Wohnbau.Bll;
-using BriraFen.Wohnbau.Foerderungen.Client.Common.Vorlagen;
 using BriraFen.Wohnbau.Foerderungen.Steiermark.Bll.Vorlagen;
 
 namespace BriraFen.Wohnbau.Foerderungen.Steiermark.Gui.Controls

@@ -7,7 +7,6 @@ using BriraFen.Wohnbau.Foerderungen.Steiermark.Bll.Vorlagen;
 using BriraFen.Wohnbau.Utility.Windows;
 using BriraFen.Wohnbau.Utility;
 using BriraFen.Wohnbau.Core;
-using BriraFen.Wohnbau.Utility.Framework;
 using BriraFen.Wohnbau.Client.Common;
 
 namespace BriraFen.Wohnbau.Foerderungen.Steiermark.Gui.Controls

@@ -19,7 +19,6 @@ namespace BriraFen.Wohnbau.Foerderungen.Steiermark.Gui.Controls
 	using BriraFen.Wohnbau.Foerderungen.Steiermark.Bll.Vorlagen;
     using BriraFen.Wohnbau.Utility.Windows;
     using BriraFen.Wohnbau.Bll;
-    using BriraFen.Wohnbau.Client.Common.Interfaces;
 
 	/// <summary>
 	/// Viewer control for the funding template 20.

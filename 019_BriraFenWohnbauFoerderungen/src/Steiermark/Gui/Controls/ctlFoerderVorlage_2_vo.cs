@@ -9,8 +9,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 
 using BriraFen.Wohnbau.Client.Common.Controls;
-using BriraFen.Wohnbau.Foerderungen.Client.Common;
-using BriraFen.Wohnbau.Foerderungen.Client.Common.Vorlagen;
 using BriraFen.Wohnbau.Report.Common;
 using BriraFen.Wohnbau.Utility.Windows.Gui;
 using BriraFen.Wohnbau.Foerderungen.Steiermark.Bll.Vorlagen;

@@ -17,7 +17,6 @@ using System.Text;
 
 using BriraFen.Wohnbau.Utility;
 using BriraFen.Wohnbau.Utility.Windows.Interfaces;
-using BriraFen.Wohnbau.Utility.Windows.Forms;
 using BriraFen.Wohnbau.Utility.Windows.Gui;
 
 #endregion

@@ -14,7 +14,6 @@ using System.Windows.Forms;
 
 using BriraFen.Wohnbau.Bll;
 using BriraFen.Wohnbau.Bll.Interfaces;
-using BriraFen.Wohnbau.Bll.Foerderungen;
 using BriraFen.Wohnbau.Foerderungen.Steiermark.Bll;
 using BriraFen.Wohnbau.Foerderungen.Steiermark.Bll.Vorlagen;
 using BriraFen.Wohnbau.Utility;

@@ -1,8 +1,6 @@
 using System.Drawing;
 using System.Windows.Forms;
 
-using BriraFen.Wohnbau.Core.Entities.Arglist;
-using BriraFen.Wohnbau.Core.Enums;
 using BriraFen.Wohnbau.Utility.Windows.Gui;
 using BriraFen.Wohnbau.Client.Common.Controls;
 

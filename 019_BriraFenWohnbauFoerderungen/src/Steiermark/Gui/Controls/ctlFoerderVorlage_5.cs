@@ -2,7 +2,6 @@ using System;
 
 using BriraFen.Wohnbau.Utility;
 using BriraFen.Wohnbau.Utility.Windows.Interfaces;
-using BriraFen.Wohnbau.Utility.Windows.Controls;
 using BriraFen.Wohnbau.Bll;
 
 namespace BriraFen.Wohnbau.Foerderungen.Steiermark.Gui.Controls

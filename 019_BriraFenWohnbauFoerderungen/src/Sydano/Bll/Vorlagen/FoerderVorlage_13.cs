@@ -14,7 +14,6 @@ using BriraFen.Wohnbau.Utility;
 
 using BriraFen.Wohnbau.Foerderungen.Sydano.Bll.Stichtage;
 using BriraFen.Wohnbau.Foerderungen.Sydano.Gui.Controls;
-using BriraFen.Wohnbau.Foerderungen.Sydano.Gui.Forms;
  
 namespace BriraFen.Wohnbau.Foerderungen.Sydano.Bll.Vorlagen
 {

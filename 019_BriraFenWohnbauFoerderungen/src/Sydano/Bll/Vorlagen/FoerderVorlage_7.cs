@@ -8,7 +8,6 @@ namespace BriraFen.Wohnbau.Foerderungen.Sydano.Bll.Vorlagen
 	using BriraFen.Wohnbau.Bll.Interfaces;
 	using BriraFen.Wohnbau.Bll.Zeitlinie;
 	using BriraFen.Wohnbau.Core;
-	using BriraFen.Wohnbau.Core.Entities;
 	using BriraFen.Wohnbau.Foerderungen.Sydano.Bll.Stichtage;
 	using BriraFen.Wohnbau.Foerderungen.Sydano.Gui.Controls;
 	using BriraFen.Wohnbau.Foerderungen.Utility;

@@ -11,9 +11,7 @@ using System.Windows.Forms;
 using BriraFen.Wohnbau.Utility;
 using BriraFen.Wohnbau.Utility.Windows.Gui;
 using BriraFen.Wohnbau.Core;
-using BriraFen.Wohnbau.Core.Tables;
 using BriraFen.Wohnbau.Client.Common.Controls;
-using BriraFen.Wohnbau.Foerderungen.Sydano.Bll.Data;
 using BriraFen.Wohnbau.Report.Common;
 
 

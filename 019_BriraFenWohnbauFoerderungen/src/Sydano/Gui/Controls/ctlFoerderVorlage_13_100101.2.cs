@@ -1,12 +1,7 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using BriraFen.Wohnbau.Bll.Data;
 using BriraFen.Wohnbau.Utility;
-using BriraFen.Wohnbau.Service.Main.Params;
-using BriraFen.Wohnbau.Utility.MBox;
-using BriraFen.Wohnbau.Client.Common.Interfaces;
-using BriraFen.Wohnbau.Utility.Windows.Controls;
 using BriraFen.Wohnbau.Utility.Windows.Interfaces;
 
 namespace BriraFen.Wohnbau.Foerderungen.Sydano.Gui.Controls

@@ -1,11 +1,9 @@
 using System;
 using System.Windows.Forms;
 using BriraFen.Wohnbau.Core;
-using BriraFen.Wohnbau.Core.Interfaces;
 using BriraFen.Wohnbau.Foerderungen.Sydano.Bll.Vorlagen;
 using BriraFen.Wohnbau.Utility;
 using BriraFen.Wohnbau.Utility.Windows.Interfaces;
-using BriraFen.Wohnbau.Foerderungen.Sydano.Gui.Components;
 using BriraFen.Wohnbau.Foerderungen.Sydano.Gui.Dialogs;
 
 namespace BriraFen.Wohnbau.Foerderungen.Sydano.Gui.Controls

@@ -1,8 +1,6 @@
 using System;
 using System.Text;
 using BriraFen.Wohnbau.Bll.Interfaces;
-using BriraFen.Wohnbau.Foerderungen.Syverex.Bll.Sonstige;
-using BriraFen.Wohnbau.Foerderungen.Syverex.Bll.Validierungen;
 using BriraFen.Wohnbau.Foerderungen.Syverex.Bll.Stichtage;
 
 using BriraFen.Wohnbau.Bll ;

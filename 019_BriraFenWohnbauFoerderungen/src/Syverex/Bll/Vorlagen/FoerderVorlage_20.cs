@@ -8,7 +8,6 @@ using BriraFen.Wohnbau.Bll;
 using BriraFen.Wohnbau.Utility;
 using BriraFen.Wohnbau.Foerderungen.Syverex.Gui.Controls;
 using BriraFen.Wohnbau.Foerderungen.Syverex.Bll.Stichtage;
-using BriraFen.Wohnbau.Foerderungen.Syverex.Bll.Sonstige;
 
 namespace BriraFen.Wohnbau.Foerderungen.Syverex.Bll.Vorlagen
 {

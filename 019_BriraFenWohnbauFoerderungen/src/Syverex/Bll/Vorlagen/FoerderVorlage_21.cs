@@ -6,12 +6,10 @@ namespace BriraFen.Wohnbau.Foerderungen.Syverex.Bll.Vorlagen {
 	using System.Collections;
 
 	using BriraFen.Wohnbau.Core;
-	using BriraFen.Wohnbau.Utility.Assert;
 	using BriraFen.Wohnbau.Bll;
 	using BriraFen.Wohnbau.Bll.Collections;
 	using BriraFen.Wohnbau.Bll.Interfaces;
-	using BriraFen.Wohnbau.Bll.Kredit;
-	using BriraFen.Wohnbau.Bll.Validations;
+	using static BriraFen.Wohnbau.Bll.Kredit;
 	using BriraFen.Wohnbau.Foerderungen.Syverex.Bll.Stichtage;
 	using BriraFen.Wohnbau.Utility;
 

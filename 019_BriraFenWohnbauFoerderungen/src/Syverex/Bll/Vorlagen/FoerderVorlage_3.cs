@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using System.Drawing.Printing;
 using BriraFen.Wohnbau.Bll;
 using BriraFen.Wohnbau.Bll.Interfaces;
-using BriraFen.Wohnbau.Bll.Kredit;
+using static BriraFen.Wohnbau.Bll.Kredit;
 using BriraFen.Wohnbau.Foerderungen.Utility;
 
 using BriraFen.Wohnbau.Foerderungen.Syverex.Bll.Stichtage;

@@ -3,14 +3,12 @@ using System.Text;
 using System.Windows.Forms;
 using BriraFen.Wohnbau.Bll;
 using BriraFen.Wohnbau.Bll.Interfaces;
-using BriraFen.Wohnbau.Bll.Kredit;
+using static BriraFen.Wohnbau.Bll.Kredit;
 using BriraFen.Wohnbau.Bll.Zeitlinie;
 using BriraFen.Wohnbau.Core;
 using BriraFen.Wohnbau.Foerderungen.Syverex.Gui.Controls;
 using BriraFen.Wohnbau.Foerderungen.Utility;
-using BriraFen.Wohnbau.Foerderungen.Server;
 using BriraFen.Wohnbau.Foerderungen.Syverex.Bll.Stichtage;
-using BriraFen.Wohnbau.Foerderungen.Syverex.Server;
 using BriraFen.Wohnbau.Utility;
 
 namespace BriraFen.Wohnbau.Foerderungen.Syverex.Bll.Vorlagen

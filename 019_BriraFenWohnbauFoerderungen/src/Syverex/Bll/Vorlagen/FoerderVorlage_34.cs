@@ -1,13 +1,11 @@
 using System;
 using System.Windows.Forms;
 using BriraFen.Wohnbau.Bll;
-using BriraFen.Wohnbau.Bll.Kredit;
+using static BriraFen.Wohnbau.Bll.Kredit;
 using BriraFen.Wohnbau.Core;
 using BriraFen.Wohnbau.Foerderungen.Syverex.Gui.Controls;
-using BriraFen.Wohnbau.Foerderungen.Server;
 using BriraFen.Wohnbau.Foerderungen.Utility;
 using BriraFen.Wohnbau.Foerderungen.Syverex.Bll.Stichtage;
-using BriraFen.Wohnbau.Foerderungen.Syverex.Server;
 using BriraFen.Wohnbau.Utility;
 using BriraFen.Wohnbau.Bll.Zeitlinie;
 

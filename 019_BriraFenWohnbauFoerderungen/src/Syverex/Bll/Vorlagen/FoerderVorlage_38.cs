@@ -2,11 +2,8 @@ using System;
 using System.Data;
 
 using BriraFen.Wohnbau.Bll;
-using BriraFen.Wohnbau.Bll.Base;
-using BriraFen.Wohnbau.Bll.Expressions;
 using BriraFen.Wohnbau.Bll.Interfaces;
-using BriraFen.Wohnbau.Bll.IO;
-using BriraFen.Wohnbau.Bll.Kredit;
+using static BriraFen.Wohnbau.Bll.Kredit;
 using BriraFen.Wohnbau.Utility;
 using BriraFen.Wohnbau.Foerderungen.Utility;
 using BriraFen.Wohnbau.Foerderungen.Syverex.Bll.Stichtage;

@@ -3,9 +3,6 @@ using System.Data;
 
 using BriraFen.Wohnbau.Bll;
 using BriraFen.Wohnbau.Bll.Interfaces;
-using BriraFen.Wohnbau.Bll.IO;
-using BriraFen.Wohnbau.Bll.Base;
-using BriraFen.Wohnbau.Bll.Expressions;
 using BriraFen.Wohnbau.Utility;
 using BriraFen.Wohnbau.Foerderungen.Syverex.Bll.Stichtage;
 

@@ -1,14 +1,10 @@
 using System;
 using System.Collections;
 using BriraFen.Wohnbau.Bll;
-using BriraFen.Wohnbau.Bll.Sonstige;
-using BriraFen.Wohnbau.Bll.Validierungen;
 using BriraFen.Wohnbau.Bll.Interfaces;
 using BriraFen.Wohnbau.Utility;
 using BriraFen.Wohnbau.Foerderungen.Utility;
-using BriraFen.Wohnbau.Foerderungen.Syverex.Bll.Sonstige;
 using BriraFen.Wohnbau.Foerderungen.Syverex.Bll.Stichtage;
-using BriraFen.Wohnbau.Foerderungen.Syverex.Ressourcen;
 using BriraFen.Wohnbau.Foerderungen.Syverex.Gui.Controls;
 
 namespace BriraFen.Wohnbau.Foerderungen.Syverex.Bll.Vorlagen

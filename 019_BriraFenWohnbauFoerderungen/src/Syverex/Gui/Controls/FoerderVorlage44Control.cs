@@ -13,7 +13,6 @@ using System.Windows.Forms;
 using BriraFen.Wohnbau.Client.Common.Gui;
 using BriraFen.Wohnbau.Utility;
 using BriraFen.Wohnbau.Utility.Windows.Gui;
-using BriraFen.Wohnbau.Utility.Print;
 using BriraFen.Wohnbau.Utility.Windows.Interfaces;
 using BriraFen.Wohnbau.Foerderungen.Syverex.Bll.Vorlagen;
 

@@ -3,12 +3,7 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using BriraFen.Wohnbau.Client.Common.Controls;
-using BriraFen.Wohnbau.Client.Common.Misc;
-using BriraFen.Wohnbau.Client.Common.Logic;
-using BriraFen.Wohnbau.Core.DbClient;
 using BriraFen.Wohnbau.Utility;
-using BriraFen.Wohnbau.Utility.ComponentModel;
-using BriraFen.Wohnbau.Utility.Windows.ComponentModel;
 using BriraFen.Wohnbau.Utility.Windows.Gui;
 
 

@@ -19,17 +19,12 @@ using BriraFen.Wohnbau.Bll.Rules;
 using BriraFen.Wohnbau.Utility;
 using BriraFen.Wohnbau.Utility.Windows;
 using BriraFen.Wohnbau.Utility.Windows.Gui;
-using BriraFen.Wohnbau.Utility.Windows.Base;
-using BriraFen.Wohnbau.Utility.Windows.Helper;
 using BriraFen.Wohnbau.Utility.Windows.Interfaces;
 
 using BriraFen.Wohnbau.Client.Common.Gui;
-using BriraFen.Wohnbau.Client.Common.Base;
 
 using BriraFen.Wohnbau.Core;
-using BriraFen.Wohnbau.Core.Base;
 
-using BriraFen.Wohnbau.Report.Common.FO;
 
 using BriraFen.Wohnbau.Foerderungen.Syverex.Bll.Vorlagen;
 

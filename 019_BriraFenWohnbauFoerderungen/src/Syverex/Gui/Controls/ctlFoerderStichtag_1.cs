@@ -1,22 +1,15 @@
 using System;
 using System.Windows.Forms;
 
-using BriraFen.Wohnbau.Client.Common.Vo;
-using BriraFen.Wohnbau.Client.Common.Vo.Base;
 
 using BriraFen.Wohnbau.Utility.Windows.Interfaces;
-using BriraFen.Wohnbau.Utility.Windows.Controls.Base;
 
 using BriraFen.Wohnbau.Report.Common;
 
-using BriraFen.Wohnbau.Core.Utility.Logging;
-using BriraFen.Wohnbau.Core.Database.Storage;
 
-using BriraFen.Wohnbau.Utility.Helpers;
 
 using BriraFen.Wohnbau.Bll;
 using BriraFen.Wohnbau.Core.Bll;
-using BriraFen.Wohnbau.Core.Vo;
 
 using BriraFen.Wohnbau.Foerderungen.Syverex.Bll.Stichtage;
 

@@ -7,7 +7,6 @@ using BriraFen.Wohnbau.Client.Common;
 using BriraFen.Wohnbau.Client.Common.Controls;
 using BriraFen.Wohnbau.Core;
 using BriraFen.Wohnbau.Utility.Windows.Gui;
-using BriraFen.Wohnbau.Utility.Windows.Gui.Helper;
 using BriraFen.Wohnbau.Utility;
 using BriraFen.Wohnbau.Report.Common;
 

@@ -5,16 +5,13 @@ namespace BriraFen.Wohnbau.Foerderungen.Syverex.Gui.Controls
 	using System.Windows.Forms;
 	using System.Resources;
 
-	using BriraFen.Wohnbau.Utility.Logging;
 	using BriraFen.Wohnbau.Utility;
 	using BriraFen.Wohnbau.Utility.Windows.Gui;
 
 	using BriraFen.Wohnbau.Client.Common.Controls;
-	using BriraFen.Wohnbau.Client.Common.Services;
 
 	using BriraFen.Wohnbau;
 	using BriraFen.Wohnbau.Core;
-	using BriraFen.Wohnbau.Data;
 	using BriraFen.Wohnbau.Bll;
 
 	/// <summary>

@@ -1,7 +1,5 @@
 using System.Windows.Forms;
 
-using Wohnbau.Classes;
-using Wohnbau.Controls.Dialog;
 using BriraFen.Wohnbau.Bll;
 
 namespace BriraFen.Wohnbau.Foerderungen.Syverex.Gui.Controls

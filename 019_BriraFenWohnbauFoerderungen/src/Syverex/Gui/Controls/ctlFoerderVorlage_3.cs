@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using BriraFen.Wohnbau.Bll;
 using BriraFen.Wohnbau.Utility;
 using BriraFen.Wohnbau.Utility.Windows;
-using BriraFen.Wohnbau.Utility.Windows.Controls.RichRsSw;
 using BriraFen.Wohnbau.Utility.Windows.Interfaces;
 using BriraFen.Wohnbau.Foerderungen.Syverex.Bll;
 using BriraFen.Wohnbau.Foerderungen.Syverex.Bll.Vorlagen;

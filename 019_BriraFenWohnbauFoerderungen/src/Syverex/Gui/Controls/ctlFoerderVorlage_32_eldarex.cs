@@ -13,7 +13,6 @@ using System.Windows.Forms;
 
 using BriraFen.Wohnbau.Core;
 using BriraFen.Wohnbau.Utility.Windows.Interfaces;
-using BriraFen.Wohnbau.Utility.Windows.Controls;
 using BriraFen.Wohnbau.Foerderungen.Syverex.Bll.Vorlagen;
 
 namespace BriraFen.Wohnbau.Foerderungen.Syverex.Gui.Controls {

@@ -12,7 +12,6 @@ using System.Windows.Forms;
 using BriraFen.Wohnbau.Utility;
 using BriraFen.Wohnbau.Utility.Windows.Gui;
 using BriraFen.Wohnbau.Utility.Windows.Interfaces;
-using BriraFen.Wohnbau.Client.Common.Interfaces;
 using BriraFen.Wohnbau.Foerderungen.Syverex.Bll.Vorlagen;
 
 namespace BriraFen.Wohnbau.Foerderungen.Syverex.Gui.Controls

@@ -16,8 +16,6 @@ using BriraFen.Wohnbau.Core;
 using BriraFen.Wohnbau.Utility.Windows.Interfaces;
 using BriraFen.Wohnbau.Foerderungen.Syverex.Bll.Vorlagen;
 using BriraFen.Wohnbau.Utility;
-using BriraFen.Wohnbau.Utility.Resources;
-using BriraFen.Wohnbau.Utility.Windows.Binders;
 
 namespace BriraFen.Wohnbau.Foerderungen.Syverex.Gui.Controls
 {

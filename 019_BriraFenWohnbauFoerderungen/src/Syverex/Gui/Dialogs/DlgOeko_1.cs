@@ -2,8 +2,6 @@ using System;
 using System.Windows.Forms;
 using BriraFen.Wohnbau.Client.Common;
 using BriraFen.Wohnbau.Utility.Windows;
-using BriraFen.Wohnbau.Utility.Windows.Helpers;
-using BriraFen.Wohnbau.Model.Common;
 using BriraFen.Wohnbau.Utility;
 
 namespace BriraFen.Wohnbau.Foerderungen.Syverex.Gui.Dialogs

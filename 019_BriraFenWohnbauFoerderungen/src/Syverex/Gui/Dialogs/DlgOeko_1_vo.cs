@@ -8,11 +8,8 @@ using System;
 using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
-using BriraFen.Wohnbau.Utility.Gui;
 using BriraFen.Wohnbau.Utility.Windows.Gui;
 using BriraFen.Wohnbau.Client.Common.Gui;
-using BriraFen.Wohnbau.Client.Common.Constants;
-using BriraFen.Wohnbau.Client.Common.DataAccess;
 
 namespace BriraFen.Wohnbau.Foerderungen.Syverex.Gui.Dialogs
 {

@@ -4,15 +4,8 @@ using System.Windows.Forms;
 using ControlUtility = BriraFen.Wohnbau.Utility.ControlUtility;
 using Lang = BriraFen.Wohnbau.Client.Common.Lang.Lang;
 using BriraFen.Wohnbau.Bll;
-using BriraFen.Wohnbau.Bll.Forms.Antragsdaten;
 using BriraFen.Wohnbau.Client.Common.Gui;
-using BriraFen.Wohnbau.Bo.Mail;
-using BriraFen.Wohnbau.Bll.Forms.Mail;
-using BriraFen.Wohnbau.Report.Common.Beans;
-using BriraFen.Wohnbau.Report.Common.Reports;
 using BriraFen.Wohnbau.Utility;
-using BriraFen.Wohnbau.Core.Log;
-using BriraFen.Wohnbau.Bll.Forms.Stichtagsemailverwaltung;
 using BriraFen.Wohnbau.Foerderungen.Syverex.Bll.Vorlagen;
 using BriraFen.Wohnbau.Foerderungen.Syverex.Gui.Controls;
 
