@@ -256,7 +256,7 @@ namespace BriraFen.Wohnbau.Bll
                     }
                     else
                     {
-                        sb.Append(String.Format("Tarif: {0}, Laufzeit: {1}, Darlehen: {2}", Produkt, Laufzeit.ToString(), BriraFen.Wohnbau.Utility.Format.Betrag(Darlehen, 2)));
+                        sb.Append(String.Format("Tarif: {0}, Laufzeit: {1}, Darlehen: {2}", Produkt, Laufzeit.ToString(), BriraFen.Wohnbau.Bll.Format.Betrag(Darlehen, 2)));
                     }
 
                     return sb.ToString();

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 
 using BriraFen.Wohnbau.Bll.Collections;
 using BriraFen.Wohnbau.Bll.Mapper;
-using BriraFen.Wohnbau.Bll.Serializer;
 using BriraFen.Wohnbau.Bll.Interfaces;
 using BriraFen.Wohnbau.Core.Bll;
 using BriraFen.Wohnbau.Utility;

@@ -38,7 +38,7 @@ namespace BriraFen.Wohnbau.Bll
 			{
 				if (template == null)
 				{
-					IMapper mapper = Bundesland.ObjectFactory.MapperRegistry[typeof(FoerderStichtagTemplate)];
+					DomainObjectMapper mapper = Bundesland.ObjectFactory.MapperRegistry[typeof(FoerderStichtagTemplate)];
 					template = Mandant.GetFoerderStichtagTemplate(this);
 				}
 				return template;

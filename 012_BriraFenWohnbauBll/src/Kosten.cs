@@ -32,8 +32,8 @@ namespace BriraFen.Wohnbau.Bll
 					KostenItemAbsolutMapper kostenItemMapper=this.Beratung.ObjectFactory.MapperRegistry[typeof(BriraFen.Wohnbau.Bll.KostenItemAbsolut)] as KostenItemAbsolutMapper;
                     KostenItemProzentMapper kostenItemPrzMapper=this.Beratung.ObjectFactory.MapperRegistry[typeof(BriraFen.Wohnbau.Bll.KostenItemProzent)] as KostenItemProzentMapper;
 
-                    KostenItemAbsolutCollection absolute = kostenItemMapper.GetKostenItemsEinerBeratung(this.Beratung, this.kostenTyp);
-                    KostenItemProzentCollection prozent = kostenItemPrzMapper.GetKostenItemsEinerBeratung(this.Beratung, this.kostenTyp);
+                    KostenItemCollection absolute = kostenItemMapper.GetKostenItemsEinerBeratung(this.Beratung, this.kostenTyp);
+                    KostenItemCollection prozent = kostenItemPrzMapper.GetKostenItemsEinerBeratung(this.Beratung, this.kostenTyp);
                     this.items = absolute;
                     foreach (Bll.KostenItemProzent kip in prozent)
                     {

@@ -31,7 +31,7 @@ namespace BriraFen.Wohnbau.Bll
 			get
 			{
 				string s = "";
-				if (Verzinsung.Tag)
+				if (Verzinsung != null)
 					s = string.Format(" {0}", ZinsBezeichnung);
 				else
 					s = string.Format(" {0}", ZinsBezeichnung);

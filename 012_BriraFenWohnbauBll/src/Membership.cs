@@ -1,4 +1,5 @@
 using System;
+using BriraFen.Wohnbau.Core.Bll;
 
 namespace BriraFen.Wohnbau.Bll
 {

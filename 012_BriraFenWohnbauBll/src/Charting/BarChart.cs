@@ -48,7 +48,7 @@ namespace BriraFen.Wohnbau.Bll.Charting
 			{			
 				xlabels[i]= DataSource.Columns[i].ToString();	
 			}
-			myPane.XAxis.TextLabels = xlabels;
+			myPane.XAxis.Scale.TextLabels = xlabels;
 			
 			myPane.XAxis.Type = AxisType.Text;
 		}
@@ -58,27 +58,27 @@ namespace BriraFen.Wohnbau.Bll.Charting
 			myPane.YAxis.Type = AxisType.Linear;
 			if (MaxYValue == MinYValue)
 			{
-				myPane.YAxis.Step = MaxYValue / 10;
+				myPane.YAxis.Scale.MajorStep = MaxYValue / 10;
 			}
 			else
 			{
-				myPane.YAxis.Step = (MaxYValue - MinYValue) / 10 ;
+				myPane.YAxis.Scale.MajorStep = (MaxYValue - MinYValue) / 10 ;
 			}
-			myPane.YAxis.Step = GenialerYAxisStepAlgorithmus(myPane.YAxis.Step);
+			myPane.YAxis.Scale.MajorStep = GenialerYAxisStepAlgorithmus(myPane.YAxis.Scale.MajorStep);
 			myPane.IsFontsScaled = false ;//Font nicht skalieren beim Verkleinern
                                                     // This is important to avoid Font corruption.
 		    SetXLablels();
-            myPane.XAxis.IsMinorTic = false;
-            myPane.XAxis.MinorTicSize  = 0;
-            myPane.XAxis.MinorStep = 1; 
-            myPane.XAxis.Min = 0;
-            myPane.XAxis.Max = DataSource.Columns.Count + 1;
-            myPane.XAxis.Step = 1;
+            myPane.XAxis.MinorTic.IsAllTics = false;
+            myPane.XAxis.MinorTic.Size  = 0;
+            myPane.XAxis.Scale.MinorStep = 1; 
+            myPane.XAxis.Scale.Min = 0;
+            myPane.XAxis.Scale.Max = DataSource.Columns.Count + 1;
+            myPane.XAxis.Scale.MajorStep = 1;
             SetYAxisRange();
             
-            myPane.YAxis.MinorStep = myPane.YAxis.Step;
-            myPane.YAxis.IsShowGrid = true ;
-            myPane.BarType = BarType.SortedOverlay;
+            myPane.YAxis.Scale.MinorStep = myPane.YAxis.Scale.MajorStep;
+            myPane.YAxis.MajorGrid.IsVisible = true ;
+            myPane.BarSettings.Type = BarType.SortedOverlay;
 		}
 
 
@@ -109,12 +109,12 @@ namespace BriraFen.Wohnbau.Bll.Charting
 		protected override void SetProperties()
 		{
 			LegendVisible = false ;
-			myPane.YAxis.ScaleFontSpec.Size = 16 ;
-			myPane.XAxis.ScaleFontSpec.Size = 16 ;
+			myPane.YAxis.Scale.FontSpec.Size = 16 ;
+			myPane.XAxis.Scale.FontSpec.Size = 16 ;
 
-			myPane.YAxis.ScaleFormatAuto = true;
-			myPane.YAxis.MinorStepAuto = true;
-			myPane.YAxis.IsMinorTic = true;
+			myPane.YAxis.Scale.FormatAuto = true;
+			myPane.YAxis.Scale.MinorStepAuto = true;
+			myPane.YAxis.MinorTic.IsAllTics = true;
 			myPane.YAxis.Type = AxisType.Linear;
             XAxisVisible = true;
             YAxisVisible = true;

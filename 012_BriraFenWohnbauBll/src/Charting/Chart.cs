@@ -285,17 +285,17 @@ namespace BriraFen.Wohnbau.Bll.Charting
 
 			if (MaxYValue == MinYValue)
 			{
-				myPane.YAxis.Min = 0;
+				myPane.YAxis.Scale.Min = 0;
 			}
 			else
 			{
-				myPane.YAxis.Min = Math.Round(MinYValue  - Diff / 20, 2) - 0.005 ;
+				myPane.YAxis.Scale.Min = Math.Round(MinYValue  - Diff / 20, 2) - 0.005 ;
 			}
-			if (!YAxisHasNegativeValues && myPane.YAxis.Min < 0)
+			if (!YAxisHasNegativeValues && myPane.YAxis.Scale.Min < 0)
 			{
-				myPane.YAxis.Min = 0;
+				myPane.YAxis.Scale.Min = 0;
 			}
-			myPane.YAxis.Max = Math.Round(MaxYValue,2) + Diff / 20;
+			myPane.YAxis.Scale.Max = Math.Round(MaxYValue,2) + Diff / 20;
 
 		}
 
@@ -353,7 +353,7 @@ namespace BriraFen.Wohnbau.Bll.Charting
 				xlabels[rowcounter]	= (string)dr[X_AXIS_COLUMN];
 				rowcounter++;
 			}
-			myPane.XAxis.TextLabels = xlabels;
+			myPane.XAxis.Scale.TextLabels = xlabels;
 
 			return res;
 		}
@@ -364,22 +364,22 @@ namespace BriraFen.Wohnbau.Bll.Charting
 			double TestForNumDec = step*10;
 			if (TestForNumDec > 10)
 			{
-				myPane.YAxis.NumDec = 0;
+				myPane.YAxis.Scale.Format = "F0";
 				result = Math.Round(step,0);
 			}
 			else if (TestForNumDec > 1)
 			{
-				myPane.YAxis.NumDec = 1;
+				myPane.YAxis.Scale.Format = "F1";
 				result = Math.Round(step,1) + 0.1;
 			}
 			else if (TestForNumDec > 0.1)
 			{
-				myPane.YAxis.NumDec = 2;
+				myPane.YAxis.Scale.Format = "F2";
 				result = Math.Round(step,2) + 0.01;
 			}
 			else
 			{
-				myPane.YAxis.NumDec = 3;
+				myPane.YAxis.Scale.Format = "F3";
 				result = step;
 			}
 		return result;
@@ -401,9 +401,9 @@ namespace BriraFen.Wohnbau.Bll.Charting
       
 			SetProperties();
 			// fill the axis background with a color gradient
-			myPane.AxisFill = new Fill(AxisFillColorFrom, AxisFillColorTo, -45.0f);	
+			myPane.Chart.Fill = new Fill(AxisFillColorFrom, AxisFillColorTo, -45.0f);	
 			// fill the pane background with a color gradient
-			myPane.PaneFill = new Fill(PaneFillColorFrom, PaneFillColorTo);
+			myPane.Fill = new Fill(PaneFillColorFrom, PaneFillColorTo);
 			// calculate the surface
 			myPane.CurveList = CreateCurvesFromDataSource();
             
@@ -415,7 +415,7 @@ namespace BriraFen.Wohnbau.Bll.Charting
 			SetScales();
 
 			// Erzeuen der vom myPane Grafikrepresantation.
-			bmp = myPane.Image;           
+			bmp = myPane.GetImage();           
 
 			return bmp;
 
@@ -431,8 +431,8 @@ namespace BriraFen.Wohnbau.Bll.Charting
 
 			// both axes have grids by default, and they appear in both the X and
 			// Y direction. The following few lines change the color of the grids:
-			myPane.XAxis.GridColor = GridColor;
-			myPane.YAxis.GridColor = GridColor;
+			myPane.XAxis.MajorGrid.Color = GridColor;
+			myPane.YAxis.MajorGrid.Color = GridColor;
 		}
 
 		#endregion

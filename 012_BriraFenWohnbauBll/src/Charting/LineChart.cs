@@ -14,8 +14,8 @@ namespace BriraFen.Wohnbau.Bll.Charting
 
 		protected override void SetProperties()
 		{
-			myPane.YAxis.ScaleFontSpec.Size = 16;
-			myPane.XAxis.ScaleFontSpec.Size = 16;
+			myPane.YAxis.Scale.FontSpec.Size = 16;
+			myPane.XAxis.Scale.FontSpec.Size = 16;
 			myPane.Legend.FontSpec.Size = 16;
 
 			base.SetProperties ();
@@ -26,46 +26,46 @@ namespace BriraFen.Wohnbau.Bll.Charting
 			myPane.YAxis.Type = AxisType.Linear;							
 			if( this.MaxYValue == this.MinYValue )
 			{
-				myPane.YAxis.Step = this.MaxYValue / 10;
+				myPane.YAxis.Scale.MajorStep = this.MaxYValue / 10;
 			}
 			else
 			{
-				myPane.YAxis.Step = (this.MaxYValue - this.MinYValue) / 10;
+				myPane.YAxis.Scale.MajorStep = (this.MaxYValue - this.MinYValue) / 10;
 			}
 
-			if( myPane.YAxis.Step < 0 )
-				myPane.YAxis.Step = myPane.YAxis.Step * -1;
+			if( myPane.YAxis.Scale.MajorStep < 0 )
+				myPane.YAxis.Scale.MajorStep = myPane.YAxis.Scale.MajorStep * -1;
 
-			myPane.YAxis.Step = GenialerYAxisStepAlgorithmus( myPane.YAxis.Step );
+			myPane.YAxis.Scale.MajorStep = GenialerYAxisStepAlgorithmus( myPane.YAxis.Scale.MajorStep );
 
             myPane.XAxis.Type = AxisType.Text;
-			myPane.XAxis.Step = this.DataSource.Rows.Count / 5d;
-			if( myPane.XAxis.Step < 1 )
-				myPane.XAxis.Step = 1;
+			myPane.XAxis.Scale.MajorStep = this.DataSource.Rows.Count / 5d;
+			if( myPane.XAxis.Scale.MajorStep < 1 )
+				myPane.XAxis.Scale.MajorStep = 1;
 
-			myPane.XAxis.Step = Math.Round( myPane.XAxis.Step, 0 );
+			myPane.XAxis.Scale.MajorStep = Math.Round( myPane.XAxis.Scale.MajorStep, 0 );
 
-			myPane.XAxis.IsTicsBetweenLabels = false;
-			myPane.XAxis.IsZeroLine = false;
-			myPane.XAxis.IsMinorInsideTic = false;
-			myPane.XAxis.IsMinorOppositeTic = false;
-			myPane.XAxis.IsZeroLine = true;
+			myPane.XAxis.MajorTic.IsBetweenLabels = false;
+			myPane.XAxis.MajorGrid.IsZeroLine = false;
+			myPane.XAxis.MinorTic.IsInside = false;
+			myPane.XAxis.MinorTic.IsOpposite = false;
+			myPane.XAxis.MajorGrid.IsZeroLine = true;
 
-			myPane.YAxis.IsMinorTic = false;
-			myPane.YAxis.MinorTicSize = 0f;
-			myPane.XAxis.IsMinorTic = false;
-			myPane.XAxis.MinorTicSize = 0f;
+			myPane.YAxis.MinorTic.IsAllTics = false;
+			myPane.YAxis.MinorTic.Size = 0f;
+			myPane.XAxis.MinorTic.IsAllTics = false;
+			myPane.XAxis.MinorTic.Size = 0f;
 
-			myPane.XAxis.Min = 1;
-			myPane.XAxis.Max = DataSource.Rows.Count;
+			myPane.XAxis.Scale.Min = 1;
+			myPane.XAxis.Scale.Max = DataSource.Rows.Count;
 
 			this.setYAxisRange();
 
-			myPane.YAxis.MinorStep = myPane.YAxis.Step;
-			myPane.YAxis.MinorTicSize = (float)myPane.YAxis.Step;
+			myPane.YAxis.Scale.MinorStep = myPane.YAxis.Scale.MajorStep;
+			myPane.YAxis.MinorTic.Size = (float)myPane.YAxis.Scale.MajorStep;
 
-			myPane.XAxis.IsShowGrid = true;
-			myPane.YAxis.IsShowGrid = true;
+			myPane.XAxis.MajorGrid.IsVisible = true;
+			myPane.YAxis.MajorGrid.IsVisible = true;
 
 			myPane.IsIgnoreMissing = true;
 			myPane.IsIgnoreInitial = true;
@@ -83,30 +83,30 @@ namespace BriraFen.Wohnbau.Bll.Charting
 
 			if( this.MaxYValue == this.MinYValue )
             {
-                myPane.YAxis.Min = 0;
+                myPane.YAxis.Scale.Min = 0;
             }
             else
             {
-                myPane.YAxis.Min = Math.Round( this.MinYValue - ( diff / 20 ), 2 ) - 0.005;
+                myPane.YAxis.Scale.Min = Math.Round( this.MinYValue - ( diff / 20 ), 2 ) - 0.005;
             }
 			
 			if( !YAxisHasNegativeValues )
 			{
-				if( myPane.YAxis.Min < 0 )
-					myPane.YAxis.Min = 0;
+				if( myPane.YAxis.Scale.Min < 0 )
+					myPane.YAxis.Scale.Min = 0;
 			}
             
-			myPane.YAxis.Max = Math.Round( this.MaxYValue, 2 ) + ( diff / 20 );
+			myPane.YAxis.Scale.Max = Math.Round( this.MaxYValue, 2 ) + ( diff / 20 );
 
 			//	und noch überprüfen, ob min und max vertauscht sind
-			if( myPane.YAxis.Min > myPane.YAxis.Max )
+			if( myPane.YAxis.Scale.Min > myPane.YAxis.Scale.Max )
 			{
 				double temp = 0;
 
-				temp = myPane.YAxis.Min;
+				temp = myPane.YAxis.Scale.Min;
 
-				myPane.YAxis.Min = myPane.YAxis.Max;
-				myPane.YAxis.Max = temp;
+				myPane.YAxis.Scale.Min = myPane.YAxis.Scale.Max;
+				myPane.YAxis.Scale.Max = temp;
 			}
 		}
 

@@ -15,15 +15,15 @@ namespace BriraFen.Wohnbau.Bll.Charting
 
 		protected override void SetProperties()
 		{
-			myPane.YAxis.ScaleFontSpec.Size = 14;
-			myPane.XAxis.ScaleFontSpec.Size = 14;
-			myPane.FontSpec.Size = 14;
+			myPane.YAxis.Scale.FontSpec.Size = 14;
+			myPane.XAxis.Scale.FontSpec.Size = 14;
+			myPane.Title.FontSpec.Size = 14;
 			myPane.IsFontsScaled = true;
 			myPane.Legend.FontSpec.Size = 14;
 			LegendVisible = false;
 			XAxisVisible = false;
 			YAxisVisible = false;
-			myPane.AxisBorder.IsVisible = false;
+			myPane.Chart.Border.IsVisible = false;
 			base.SetProperties ();
 		}
 

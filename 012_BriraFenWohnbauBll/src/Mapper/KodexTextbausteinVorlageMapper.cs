@@ -3,6 +3,8 @@ using System.Data;
 using System.Data.SqlClient;
 
 using BriraFen.Wohnbau.Core.Bll;
+using static BriraFen.Wohnbau.Bll.Kodex;
+using static BriraFen.Wohnbau.Bll.Kredit;
 
 namespace BriraFen.Wohnbau.Bll.Mapper
 {

@@ -3,7 +3,6 @@ using System.Collections;
 using System.Data;
 using System.Data.SqlClient;
 using BriraFen.Wohnbau.Core.Bll;
-using BriraFen.Wohnbau.Core.Data;
 using BriraFen.Wohnbau.Utility;
 using BriraFen.Wohnbau.Bll.Collections;
 

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 using BriraFen.Wohnbau.Core.Bll;
-using BriraFen.Wohnbau.Core.Data;
 using BriraFen.Wohnbau.Utility;
 using BriraFen.Wohnbau.Bll.Collections;
 

@@ -1,0 +1,8 @@
+namespace BriraFen.Wohnbau.Bll.Interfaces
+{
+	public interface IDisplay
+	{
+		string Bezeichnung { get; }
+		decimal Value { get; }
+	}
+}

@@ -1,0 +1,9 @@
+namespace BriraFen.Wohnbau.Bll.Interfaces
+{
+	public interface IPrintableItem
+	{
+		string Title { get; }
+		string Description { get; }
+		decimal Betrag { get; }
+	}
+}

@@ -1,0 +1,7 @@
+namespace BriraFen.Wohnbau.Bll.Interfaces
+{
+	public interface IPrintableRatenKreditreferatKalk
+	{
+		IPrintableItem[] RatenKreditreferatKalkulatorisch { get; }
+	}
+}
