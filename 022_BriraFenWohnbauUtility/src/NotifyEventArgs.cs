@@ -18,7 +18,34 @@ namespace BriraFen.Wohnbau.Utility
 
 		SzenarioAdded		= 10,
 		SzenarioOpened		= 11,
-		SzenarioRemoved		= 12
+		SzenarioRemoved		= 12,
+
+		// Namen, unter denen der Client sendet und empfängt; gleiche Werte = gleiches Ereignis
+		Optionen			= ListViewStyle,
+		OptionenChanged		= ListViewStyle,
+		SettingsChanged		= ListViewStyle,
+		ConfigChanged		= ListViewStyle,
+		PaneCaption			= ApplicationLabel,
+		UpdateNavigation	= ApplicationLabel,
+		TreeAddBeratung		= BeratungAdded,
+		ShowBeratung		= BeratungAdded,
+		TreeRemoveBeratung	= BeratungDeleted,
+		TreeCloneBeratungOpen = BeratungClonedWithOpen,
+		TreeCloneBeratung	= BeratungClonedWithOutOpen,
+		TreeAddSzenario		= SzenarioAdded,
+		CreateSzenario		= SzenarioAdded,
+		TreeOpenSzenario	= SzenarioOpened,
+		ShowSzenario		= SzenarioOpened,
+		TreeRemoveSzenario	= SzenarioRemoved,
+		RemoveSzenario		= SzenarioRemoved,
+
+		NewKunde			= 13,
+		TreeMarkBeratung	= 14,
+		SelectedBeratung	= TreeMarkBeratung,
+		TreeView_UpdateNode	= 15,
+		TreeNodeTextChanged	= 16,
+		VorhabenBezeichnung	= 17,
+		SzenarioDataChanged	= 18
 	}
 
 	public delegate void NotifyEventHandler(object sender, NotifyEventArgs e);

@@ -73,6 +73,15 @@ namespace BriraFen.Wohnbau.Utility
 
 
 		/// <summary>
+		/// Sendet methodName ohne Argumente an context
+		/// </summary>
+		public static object Send(object context, string methodName)
+		{
+			return Prober.Send(context, methodName, null);
+		}
+
+
+		/// <summary>
 		/// Sendet methodName an context mit Argumenten aus list
 		/// </summary>
 		/// <exception cref="NotImplementedException">wenn context die Methode nicht hat</exception>
