@@ -115,7 +115,7 @@ namespace BriraFen.Wohnbau.Bll
             decimal vorn = 0.0m;
             decimal m = Zinsen.m(zahlungsweise, verzinsung);
                
-            vorn = vn == ZahlungsweiseTyp.Vorschuessig ? m + 1 : m - 1;
+            vorn = vn == Kredit.ZahlungsweiseTyp.Vorschuessig ? m + 1 : m - 1;
 
             return vorn;
         }
