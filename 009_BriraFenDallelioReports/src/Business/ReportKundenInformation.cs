@@ -4,7 +4,6 @@ namespace BriraFen.Dallelio.Reports.Business {
 	using System.Collections;
 		
 	using BriraFen.Framework.Utility;
-	using BriraFen.Dallelio.Reports.Workspaces;
 	using BriraFen.Dallelio.BusinessObjects;
 	using BriraFen.Dallelio.BusinessObjects.DataLayer;
 	using TXTextControl;
@@ -326,7 +325,7 @@ namespace BriraFen.Dallelio.Reports.Business {
 				}
 				if(konto.Kunde.ObjectID != (Guid)KundenIDCollection[KundenIDCollection.Count-1]) {
 					MailMerge.Merge(false);
-				} else if(konto.ObjectID != konto.Kunde.Konten[konto.Kunde.Konten.Count-1].ObjectID) {
+				} else if(konto.ObjectID != ((Konto)konto.Kunde.Konten[konto.Kunde.Konten.Count-1]).ObjectID) {
 					MailMerge.Merge(false);
 				} else {
 					MailMerge.Merge(true);

@@ -7,7 +7,6 @@ namespace BriraFen.Dallelio.Reports.Business {
 	using BriraFen.Framework.Utility;
 	using BriraFen.Dallelio.BusinessObjects;
 	using BriraFen.Dallelio.BusinessObjects.DataLayer;
-	using BriraFen.Dallelio.Reports.Workspaces;
 	using BriraFen.Dallelio.Reports.Interface;
 	using BriraFen.Dallelio.Reports.Charting;
 	using TXTextControl;
@@ -30,7 +29,12 @@ namespace BriraFen.Dallelio.Reports.Business {
 		protected object datasource = null;
 		protected string methodName = string.Empty;
 
-		
+		public ReportKurse() : base("Kursinformation","KursViewer") {
+			choice = new ArrayList();
+			choice.Add(new ListItem("täglich","Kurs_Liste"));
+			choice.Add(new ListItem("Monatsdurchschnitt","Kurs_Liste_Avg_Month"));
+			choice.Add(new ListItem("Jahresdurchschnitt","Kurs_Liste_Avg_Year"));
+		}
 		
 		public object DataSource {
 			get { return datasource;}
@@ -173,6 +177,7 @@ namespace BriraFen.Dallelio.Reports.Business {
 		}
 		public DateTime StartDate {
 			get { return this.startDate;}
+			set { this.startDate = value;}
 		}
 		public string MethodName {
 			get { return this.methodName;}
@@ -180,6 +185,7 @@ namespace BriraFen.Dallelio.Reports.Business {
 		}
 		public DateTime EndDate {
 			get {return this.endDate;}
+			set {this.endDate = value;}
 		}
 	}
 }

@@ -31,6 +31,16 @@ namespace BriraFen.Dallelio.Reports.Business
 		protected string methodName;
 		#endregion
 
+		#region Constructors
+		public ReportZinsen() : base("Zinsinformation", "ZinsViewer")
+		{
+			choice = new ArrayList();
+			choice.Add(new ListItem("täglich", "Zins_Liste"));
+			choice.Add(new ListItem("Monatsdurchschnitt", "Zins_Liste_Avg_Month"));
+			choice.Add(new ListItem("Jahresdurchschnitt", "Zins_Liste_Avg_Year"));
+		}
+		#endregion
+
 		#region public Properties
 		public object DataSource
 		{
@@ -248,6 +258,10 @@ namespace BriraFen.Dallelio.Reports.Business
 			{
 				return startDate;
 			}
+			set
+			{
+				startDate = value;
+			}
 		}
 
 		public string MethodName
@@ -267,6 +281,10 @@ namespace BriraFen.Dallelio.Reports.Business
 			get
 			{
 				return endDate;
+			}
+			set
+			{
+				endDate = value;
 			}
 		}
 		#endregion

@@ -368,7 +368,7 @@ namespace BriraFen.Dallelio.Reports.Gui
 			//
 			//ComboBox Währung füllen
 			//
-			items = Initializers.DieWaehrungen.ListNew;
+			items = BriraFen.Dallelio.BusinessObjects.Initializers.DieWaehrungen.ListNew;
 			items.Insert(0, new ListItem("<Alle>",""));
 			cboWaehrung.DataSource = items;
 			cboWaehrung.DisplayMember = "TextValue";
@@ -378,10 +378,10 @@ namespace BriraFen.Dallelio.Reports.Gui
 			//
 			//ComboBox Auswertung füllen
 			//
-			cboAuswertung.DataSource = Initializers.DieQuickListBasen.List;
+			cboAuswertung.DataSource = BriraFen.Dallelio.BusinessObjects.Initializers.DieQuickListBasen.List;
 			cboAuswertung.DisplayMember = "TextValue";
 			cboAuswertung.ValueMember   = "Value";
-			cboAuswertung.SelectedValue = Initializers.DieQuickListBasen.DefaultValue;
+			cboAuswertung.SelectedValue = BriraFen.Dallelio.BusinessObjects.Initializers.DieQuickListBasen.DefaultValue;
 
 			//
 			//Textbox Tagen vorbelegen

@@ -5,7 +5,6 @@ using BriraFen.Dallelio.BusinessObjects;
 using BriraFen.Dallelio.BusinessObjects.DataLayer;
 using BriraFen.Dallelio.Reports.Business;
 using BriraFen.Dallelio.Reports.Interface;
-using BriraFen.Dallelio.Reports.Interface.DTO;
 using BriraFen.Framework.Utility;
 using BriraFen.Framework.XTended;
 using CrystalDecisions.CrystalReports.Engine;
