@@ -103,7 +103,7 @@ namespace BriraFen.Wohnbau.Bll.KreditAnnuitaetHelper
 				}
 			} while (barwert < 0);
 
-            bezugsgroesse = System.Math.Abs( barwertTmp ) * ( zinssatzTmp - effektivZinssatz.Zinssatz );
+            bezugsgroesse = barwert * ( zinssatzTmp - effektivZinssatz.Zinssatz );
             bezugsgroesse /= System.Math.Abs( barwertTmp ) + barwert;
             bezugsgroesse += effektivZinssatz.Zinssatz;
             zinssatzFloat = System.Convert.ToDouble( bezugsgroesse ) / 100;
