@@ -89,7 +89,11 @@ namespace BriraFen.Wohnbau.Bll
 			set
 			{
 				content = (value == null || value.Trim().Length == 0) ? Leer : value;
-				doc = null;
+				//Das Dokument bleibt, wenn der Inhalt aus ihm geschrieben wurde (EinkommenXmlMapper)
+				if (doc != null && doc.InnerXml != content)
+				{
+					doc = null;
+				}
 			}
 		}
 
