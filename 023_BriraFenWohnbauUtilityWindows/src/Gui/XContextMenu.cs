@@ -14,6 +14,12 @@ namespace BriraFen.Wohnbau.Utility.Windows.Gui
 {
 	public class XContextMenu : System.Windows.Forms.ContextMenu
 	{
+		public sealed class MenuItemStates
+		{
+			public const int Disabled = 0;
+			public const int Normal = 1;
+		}
+
 		private Hashtable items = new Hashtable();
 
 	

@@ -5,6 +5,11 @@ namespace BriraFen.Wohnbau.Utility.Windows.Gui
 
 	public class XToolBarButton : ToolBarButton
 	{
+		public sealed class STATUS
+		{
+			public const int INSERT_DISABLED = 0;
+		}
+
 		private string methodName  = String.Empty;
 		private int status;
 
