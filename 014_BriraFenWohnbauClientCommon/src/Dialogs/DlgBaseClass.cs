@@ -1,0 +1,116 @@
+using System;
+using System.Windows.Forms;
+using System.Runtime.InteropServices;
+
+using BriraFen.Wohnbau.Utility.Windows.Help;
+using BriraFen.Wohnbau.Bll;
+
+namespace BriraFen.Wohnbau.Client.Common.Dialogs
+{
+	/// <summary>
+	/// Basisklasse der Dialoge: F1 zeigt die Hilfe zum aktiven Control (wie ctlBaseClass),
+	/// Strg+F2 öffnet im Hilfe-Designer-Modus den Hilfe-Manager.
+	/// </summary>
+	public class DlgBaseClass : Form
+	{
+		public DlgBaseClass()
+		{
+			this.HelpRequested += new HelpEventHandler(this.OnHelpRequested);
+		}
+
+		public const int HH_HELP_CONTEXT = 15;
+		public const int HH_DISPLAY_TOC = 0x0001;
+		[DllImport("hhctrl.ocx")]
+		private static extern bool HtmlHelp(IntPtr handle, string file, int command, int data);
+
+		public Control GetActiveControl(Control c)
+		{
+			while (c is ContainerControl)
+				c = ((ContainerControl)c).ActiveControl;
+			return c;
+		}
+
+		public virtual void OnHelpRequested(object sender, HelpEventArgs e)
+		{
+			Control c = null;
+			HelpContext hc = null;
+			string id = String.Empty;
+
+			c = GetActiveControl((Control)sender);
+			if (c == null)
+			{
+				c = this;
+			}
+			id = getIdFromControl(c, true);
+			hc = HelpManager.Instance[id];
+			while (hc == null)
+			{
+				c = c.Parent;
+				if (c == null) break;
+				id = getIdFromControl(c, false);
+				if (id != String.Empty)
+				{
+					hc = HelpManager.Instance[id];
+				}
+			}
+			if (hc != null)
+			{
+				HtmlHelp(IntPtr.Zero, hc.HelpFile.FileName, HH_HELP_CONTEXT, hc.Mapid);
+			}
+			else
+			{
+				HtmlHelp(IntPtr.Zero, HelpManager.Instance.DefaultHelpFile.FileName, HH_DISPLAY_TOC, 0);
+			}
+			e.Handled = true;
+		}
+
+		public string getIdFromControl(Control c, bool withName)
+		{
+			string result = String.Empty;
+			if (withName)
+			{
+				Control container = c.GetContainerControl() as Control;
+				result = (container != null ? container.GetType().FullName : c.GetType().FullName) + "." + c.Name;
+			}
+			else
+			{
+				result = c.GetType().FullName;
+				if (c is TabPage || c is GroupBox)
+				{
+					result = c.GetContainerControl().GetType().FullName + "." + c.Name;
+				}
+				else if (c is TabControl || c is Panel)
+				{
+					result = "";
+				}
+			}
+			return result;
+		}
+
+		public void OpenHelpManager()
+		{
+			DlgHelpManager hm = null;
+			Control c = null;
+
+			c = GetActiveControl(this.ActiveControl);
+			if (c == null)
+			{
+				c = this;
+			}
+			hm = new DlgHelpManager();
+			hm.CurrentControl = c;
+			hm.ShowDialog();
+		}
+
+		protected override bool ProcessCmdKey(ref Message msg, Keys keys)
+		{
+			if ((keys & Keys.KeyCode) == Keys.F2 && (keys & Keys.Control) == Keys.Control)
+			{
+				if (AppSettings.IsHelpDesigner)
+					OpenHelpManager();
+				return true;
+			}
+			return base.ProcessCmdKey(ref msg, keys);
+		}
+	}
+}
