@@ -21,11 +21,13 @@ namespace TXTextControl
 			public readonly List<Op> Ops = new List<Op>();
 			public float Height = 0, Width = 0;
 			public bool PageBreak, HasTab;
+			public int Start;
 		}
 
 		readonly TextControlBase tx;
 		readonly PrintDocument document;
 		readonly List<List<Op>> pages = new List<List<Op>>();
+		readonly List<KeyValuePair<int, int>> starts = new List<KeyValuePair<int, int>>();	// item index -> page
 		int next;
 		Graphics measure;
 		float width, top, bottom, left;
@@ -92,6 +94,7 @@ namespace TXTextControl
 		internal void Layout()
 		{
 			pages.Clear();
+			starts.Clear();
 			using (Bitmap bmp = new Bitmap(10, 10))
 			using (measure = Graphics.FromImage(bmp))
 			{
@@ -115,6 +118,7 @@ namespace TXTextControl
 						List<Op> ops = new List<Op>();
 						float h = Row(doc, row, ops);
 						if (y + h > bottom && y > top) { page = NewPage(); y = top; }
+						starts.Add(new KeyValuePair<int, int>(i, pages.Count));
 						foreach (Op op in ops) { op.Box.Offset(left, y); page.Add(op); }
 						y += h;
 						i = doc.IndexOfCell(row[row.Count - 1]) + 1;
@@ -127,6 +131,7 @@ namespace TXTextControl
 					foreach (Line l in lines)
 					{
 						if (y + l.Height > bottom && y > top) { page = NewPage(); y = top; py = y; }
+						starts.Add(new KeyValuePair<int, int>(l.Start, pages.Count));
 						foreach (Op op in l.Ops) { op.Box.Offset(left, y); page.Add(op); }
 						y += l.Height;
 						if (l.PageBreak) { page = NewPage(); y = top; py = y; }
@@ -139,6 +144,18 @@ namespace TXTextControl
 				AddHeaderFooter();
 			}
 			measure = null;
+		}
+
+		/// <summary>Page (1-based) that shows the item at index.</summary>
+		internal int PageOf(int index)
+		{
+			int page = 1;
+			foreach (KeyValuePair<int, int> kv in starts)
+			{
+				if (kv.Key > index) break;
+				page = kv.Value;
+			}
+			return page;
 		}
 
 		List<Op> NewPage()
@@ -248,7 +265,7 @@ namespace TXTextControl
 		List<Line> Paragraph(DocModel doc, int from, int end, ParaFormat p, float w)
 		{
 			List<Line> lines = new List<Line>();
-			Line line = new Line();
+			Line line = new Line { Start = from };
 			lines.Add(line);
 			float x = 0;
 			int i = from;
@@ -260,14 +277,14 @@ namespace TXTextControl
 				{
 					Finish(line, p, w, x, it.F);
 					line.PageBreak = it.C == '\f';
-					line = new Line(); lines.Add(line); x = 0; tabIndex = 0; i++;
+					line = new Line { Start = i + 1 }; lines.Add(line); x = 0; tabIndex = 0; i++;
 					continue;
 				}
 				if (it.Image != null)
 				{
 					float iw = it.Image.Width * 100f / Math.Max(1, it.Image.HorizontalResolution), ih = it.Image.Height * 100f / Math.Max(1, it.Image.VerticalResolution);
 					if (iw > w) { ih = ih * w / iw; iw = w; }
-					if (x + iw > w && line.Ops.Count > 0) { Finish(line, p, w, x, it.F); line = new Line(); lines.Add(line); x = 0; }
+					if (x + iw > w && line.Ops.Count > 0) { Finish(line, p, w, x, it.F); line = new Line { Start = i }; lines.Add(line); x = 0; }
 					line.Ops.Add(new Op { Image = it.Image, Box = new RectangleF(x, 0, iw, ih) });
 					line.Height = Math.Max(line.Height, ih);
 					x += iw; i++;
@@ -306,7 +323,7 @@ namespace TXTextControl
 				if (x + ww > w && x > 0 && !line.HasTab)
 				{
 					Finish(line, p, w, x, it.F);
-					line = new Line(); lines.Add(line); x = 0;
+					line = new Line { Start = i }; lines.Add(line); x = 0;
 				}
 				float lh = font.GetHeight(measure) * 1.1f;
 				line.Ops.Add(new Op { Text = word, Font = font, Color = it.F.ForeColor, Box = new RectangleF(x, -it.F.Baseline / 14.4f, ww, lh) });

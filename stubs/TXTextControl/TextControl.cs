@@ -379,6 +379,21 @@ namespace TXTextControl
 		}
 		#endregion
 
+		/// <summary>Page, line and column of the input position, from the page layout.</summary>
+		public InputPosition InputPosition
+		{
+			get
+			{
+				Sync();
+				Printer p = new Printer(this, null);
+				p.Layout();
+				int start = selection.RawStart;
+				int line = 1;
+				for (int i = 0; i < start; i++) if (Model.Items[i].IsMark || Model.Items[i].C == '\v') line++;
+				return new InputPosition(p.PageOf(start), line, start - Model.ParaStart(start) + 1);
+			}
+		}
+
 		#region printing
 		public void Print(PrintDocument document)
 		{
@@ -406,6 +421,15 @@ namespace TXTextControl
 
 	public class TextControl : TextControlBase
 	{
+	}
+
+	public class InputPosition
+	{
+		readonly int page, line, column;
+		internal InputPosition(int page, int line, int column) { this.page = page; this.line = line; this.column = column; }
+		public int Page { get { return page; } }
+		public int Line { get { return line; } }
+		public int Column { get { return column; } }
 	}
 
 	public class PageMargins
