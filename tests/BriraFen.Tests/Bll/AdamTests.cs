@@ -12,7 +12,7 @@ namespace BriraFen.Tests.Bll
 	{
 		private static readonly Guid Wien = new Guid("11111111-1111-1111-1111-111111111111");
 
-		private static void Execute(string connection, string sql)
+		internal static void Execute(string connection, string sql)
 		{
 			using (SqlConnection c = new SqlConnection(connection))
 			{
@@ -24,7 +24,7 @@ namespace BriraFen.Tests.Bll
 			}
 		}
 
-		private static string Schema()
+		internal static string Schema()
 		{
 			string root = AppDomain.CurrentDomain.BaseDirectory;
 			while (!Directory.Exists(Path.Combine(root, "stubs"))) root = Path.GetDirectoryName(root);
