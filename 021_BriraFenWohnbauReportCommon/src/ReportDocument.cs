@@ -34,6 +34,14 @@ namespace BriraFen.Wohnbau.Report.Common
 			this.Selection.Text = "\n";
 		}
 
+		/// <summary>
+		/// Zwei neue Absätze (eine Leerzeile).
+		/// </summary>
+		public void NewLines()
+		{
+			this.NewLines(2);
+		}
+
 		public void NewLines(int count)
 		{
 			for (int i = 0; i < count; i++)

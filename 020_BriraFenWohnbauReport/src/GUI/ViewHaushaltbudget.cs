@@ -71,7 +71,7 @@ namespace BriraFen.Wohnbau.Report.GUI
 			get
 			{
 				int result = 0;
-				result = Convert.ToInt32 (Preferences.GetString ("Reporting", "HeaderFooter", result.ToString ()));
+				result = Convert.ToInt32 (Adam.Preferences.GetString ("Reporting", "HeaderFooter", result.ToString ()));
 
 				if (result > Adam.Mandant.HeaderFooterTemplates.Count - 1)
 				{
@@ -80,7 +80,7 @@ namespace BriraFen.Wohnbau.Report.GUI
 
 				return result;
 			}
-			set{Preferences.WriteString ("Reporting", "HeaderFooter", value.ToString ());}
+			set{Adam.Preferences.WriteString ("Reporting", "HeaderFooter", value.ToString ());}
 		}
 
 		private int DefaultFormatvorlagen
@@ -88,7 +88,7 @@ namespace BriraFen.Wohnbau.Report.GUI
 			get
 			{
 				int result = 0;
-				result = Convert.ToInt32 (Preferences.GetString ("Reporting", "Formatvorlagen", result.ToString ()));
+				result = Convert.ToInt32 (Adam.Preferences.GetString ("Reporting", "Formatvorlagen", result.ToString ()));
 
 				if (result > Adam.Mandant.Formatvorlagen.Count - 1)
 				{
@@ -97,7 +97,7 @@ namespace BriraFen.Wohnbau.Report.GUI
 
 				return result;
 			}
-			set{Preferences.WriteString ("Reporting", "Formatvorlagen", value.ToString ());}
+			set{Adam.Preferences.WriteString ("Reporting", "Formatvorlagen", value.ToString ());}
 		}
 		public IViewer Context
 		{

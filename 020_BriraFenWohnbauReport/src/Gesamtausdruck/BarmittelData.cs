@@ -129,7 +129,7 @@ namespace BriraFen.Wohnbau.Report.Gesamtausdruck
 				if ( Anzahl > 0 )
 				{
 					Doc.Selection.ParagraphFormat.Frame = Frame.TopLine;
-					Doc.Selection.ParagraphFormat.FrameStyle = FrameStyle.Single;
+					Doc.Selection.ParagraphFormat.FrameStyle = TXTextControl.FrameStyle.Single;
 					Write( "Summe", false );
 					Doc.Selection.Bold = true;
 					Write( string.Format( "\t\t{0}", Format.Betrag( Beratung.SummeEigenmittelOhneEigenleistung, 2 ) ) );

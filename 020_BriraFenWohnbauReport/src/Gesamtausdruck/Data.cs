@@ -3,7 +3,6 @@ using BriraFen.Wohnbau.Bll;
 using BriraFen.Wohnbau.Bll.Interfaces;
 using BriraFen.Wohnbau.Report.Common;
 using BriraFen.Wohnbau.Report.Controls;
-using BriraFen.Wohnbau.Report.Interfaces;
 using BriraFen.Wohnbau.Core.Bll;
 
 namespace BriraFen.Wohnbau.Report.Gesamtausdruck

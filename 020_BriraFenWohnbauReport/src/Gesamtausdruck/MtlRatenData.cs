@@ -182,7 +182,7 @@ namespace BriraFen.Wohnbau.Report.Gesamtausdruck
 			
 			
 			Doc.Selection.ParagraphFormat.Frame = Frame.Below;
-			Doc.Selection.ParagraphFormat.FrameStyle = FrameStyle.Sides;
+			Doc.Selection.ParagraphFormat.FrameStyle = TXTextControl.FrameStyle.Sides;
 			
 			
 			Write("Summe", false);
@@ -254,7 +254,7 @@ namespace BriraFen.Wohnbau.Report.Gesamtausdruck
 			
 			
 			Doc.Selection.ParagraphFormat.Frame = Frame.Below;
-			Doc.Selection.ParagraphFormat.FrameStyle = FrameStyle.Sides;
+			Doc.Selection.ParagraphFormat.FrameStyle = TXTextControl.FrameStyle.Sides;
 			
 			
 			Write("Ergebnis", false);

@@ -140,7 +140,7 @@ namespace BriraFen.Wohnbau.Report.Gesamtausdruck
 			
 			
 			Doc.Selection.ParagraphFormat.Frame = Frame.Below;
-			Doc.Selection.ParagraphFormat.FrameStyle = FrameStyle.Sides;
+			Doc.Selection.ParagraphFormat.FrameStyle = TXTextControl.FrameStyle.Sides;
 			
 			
 			Write("Ergebnis", false);

@@ -16,7 +16,7 @@ namespace BriraFen.Wohnbau.Report.GUI.Utility
 	}
 	#endregion
 	#region ViewerBase class
-	public class ViewerBase : ctlBaseClass
+	public class ViewerBase : BriraFen.Wohnbau.Client.Common.Controls.ctlBaseClass
 	{
 		#region fields
 		Adam adam = null;
