@@ -6,7 +6,7 @@ using Xunit;
 
 namespace BriraFen.Tests.Bll
 {
-	// Log in and keep a customer with project, consultation, income and loans of each kind (W2, W7, W13, W21)
+	// Log in and keep a customer with project, consultation, income and loans of each kind, and loan templates (W2, W7, W13, W21, M7)
 	// through the business layer on the SQL Server stand-in.
 	public class AdamTests
 	{
@@ -71,6 +71,11 @@ namespace BriraFen.Tests.Bll
 				KreditKapitalraten kapitalraten = beratung.Kredite.Create(typeof(KreditKapitalraten)) as KreditKapitalraten;
 				kapitalraten.Auszahlung = 12000m;
 				kapitalraten.Waehrung = "EUR";
+				KreditAssistentEndfaellig vorlageEndfaellig = user.Mandant.CreateKreditAssistentEndfaellig();
+				vorlageEndfaellig.Bezeichnung = "Endfällig 10 Jahre";
+				vorlageEndfaellig.TTRendite = 4m;
+				KreditAssistentKapitalraten vorlageKapitalraten = user.Mandant.CreateKreditAssistentKapitalraten();
+				vorlageKapitalraten.Bezeichnung = "Kapitalraten";
 				adam.Commit();
 
 				Adam neu = new Adam();
@@ -87,6 +92,8 @@ namespace BriraFen.Tests.Bll
 				Assert.Equal(4m, ((KreditEndfaellig)b.Kredite[1]).TTRendite);
 				Assert.Equal(12000m, ((KreditKapitalraten)b.Kredite[2]).Auszahlung);
 				Assert.NotNull(b.ZeitlinienKumuliert.End);
+				Assert.Equal(4m, ((KreditAssistentEndfaellig)gelesen.Mandant.GetKreditAssistentenEndfaellig()[0]).TTRendite);
+				Assert.Equal("Kapitalraten", gelesen.Mandant.GetKreditAssistentenKapitalraten()[0].Bezeichnung);
 			}
 		}
 	}
