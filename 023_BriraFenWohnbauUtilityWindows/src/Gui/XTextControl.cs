@@ -15,7 +15,7 @@ namespace BriraFen.Wohnbau.Utility.Windows.Gui
 
 		protected ButtonBar buttonBar;
 		protected RulerBar rulerBar;
-		protected StatusBar statusBar;
+		protected TXTextControl.StatusBar statusBar;
 		protected TextControl textControl;
 
 		#endregion
@@ -122,7 +122,7 @@ namespace BriraFen.Wohnbau.Utility.Windows.Gui
 			}
 		}
 
-		public StatusBar StatusBar
+		public TXTextControl.StatusBar StatusBar
 		{
 			get
 			{
