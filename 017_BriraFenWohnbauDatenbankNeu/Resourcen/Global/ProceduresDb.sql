@@ -1,0 +1,2 @@
+-- Prozeduren und Trigger: der Client ruft keine Prozedur der Wohnbau-Datenbank auf, daher enthält dieser Schritt keine Anweisung.
+--ENDE
