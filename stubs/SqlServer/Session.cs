@@ -19,6 +19,7 @@ sealed class Session(TcpClient client)
 	public int TranCount;
 	long tranId;
 	bool noCount;
+	string lastSql;
 
 	const int DoneMore = 0x1, DoneError = 0x2, DoneCount = 0x10, DoneAttention = 0x20;
 	const int TokenDone = 0xFD, TokenDoneProc = 0xFE, TokenDoneInProc = 0xFF;
@@ -185,11 +186,19 @@ sealed class Session(TcpClient client)
 		}
 		catch (Exception e) when (e is SqlError or SqliteException or InvalidOperationException or NotSupportedException or FormatException)
 		{
-			var err = e as SqlError;
-			o.Error(err?.Number ?? 50000, err?.Class ?? 16, e is SqliteException se ? SqliteMessage(se) : e.Message, null);
-			o.Done(scope.InProc ? TokenDoneInProc : TokenDone, DoneError | DoneMore, 0, 0);
+			Fail(e, scope);
 			return false;
 		}
+	}
+
+	/// <summary>Reports a failed statement to the client, and to the console with the SQL that SQLite got.</summary>
+	void Fail(Exception e, Scope scope)
+	{
+		var err = e as SqlError;
+		var message = e is SqliteException se ? SqliteMessage(se) : e.Message;
+		Console.Error.WriteLine(e is SqliteException ? $"{message}\n  in: {lastSql}" : message);
+		o.Error(err?.Number ?? 50000, err?.Class ?? 16, message, null);
+		o.Done(scope.InProc ? TokenDoneInProc : TokenDone, DoneError | DoneMore, 0, 0);
 	}
 
 	static string SqliteMessage(SqliteException e)
@@ -215,10 +224,10 @@ sealed class Session(TcpClient client)
 		{
 			int first = 1;
 			if (ps.Count > 1 && (ps[1].Name.Length == 0 || ps[1].Name.Equals("@params", StringComparison.OrdinalIgnoreCase))) { scope.Declared = ps[1].Value as string; first = 2; }
-			foreach (var p in ps.Skip(first)) scope.Vars[p.Name.TrimStart('@').ToLowerInvariant()] = p.Value;
+			foreach (var p in ps.Skip(first).Where(p => !p.Default)) scope.Vars[p.Name.TrimStart('@').ToLowerInvariant()] = p.Value;
 			ok = RunText(ps[0].Value as string ?? "", scope);
 		}
-		else ok = Guarded(() => Call(name, ps.Select(p => (p.Name, p.Value)).ToList()), scope);
+		else ok = Guarded(() => Call(name, ps.Where(p => !p.Default).Select(p => (p.Name, p.Value)).ToList()), scope);
 		o.Byte(0x79); o.Int(ok ? 0 : -6);
 		o.Done(TokenDoneProc, ok ? 0 : DoneError, 0, 0);
 	}
@@ -228,9 +237,7 @@ sealed class Session(TcpClient client)
 		try { a(); return true; }
 		catch (Exception e) when (e is SqlError or SqliteException or InvalidOperationException or NotSupportedException or FormatException)
 		{
-			var err = e as SqlError;
-			o.Error(err?.Number ?? 50000, err?.Class ?? 16, e is SqliteException se ? SqliteMessage(se) : e.Message, null);
-			o.Done(scope.InProc ? TokenDoneInProc : TokenDone, DoneError | DoneMore, 0, 0);
+			Fail(e, scope);
 			return false;
 		}
 	}
@@ -323,7 +330,7 @@ sealed class Session(TcpClient client)
 	{
 		var cmd = conn.CreateCommand();
 		cmd.Transaction = tx;
-		cmd.CommandText = sql;
+		cmd.CommandText = lastSql = sql;
 		foreach (var name in toks.Where(x => x.K == TK.Param).Select(x => x.S.ToLowerInvariant()).Distinct())
 		{
 			if (!scope.Vars.TryGetValue(name, out var v))
@@ -411,6 +418,7 @@ sealed class Session(TcpClient client)
 			case "CREATE" when w1 is "INDEX" or "UNIQUE" or "CLUSTERED" or "NONCLUSTERED":
 			{
 				var c = new List<Tok>(t);
+				TSql.StripDbo(c);
 				TSql.StripStorage(c);
 				Query(c, scope, false, compare: false);
 				return;

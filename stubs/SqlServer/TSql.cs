@@ -206,7 +206,7 @@ static class TSql
 			{
 				if (x.K == TK.Semi) { if (!condition) i++; break; }
 				if (x.IsAny("ELSE", "END")) break;
-				if (list.Count > 0 && StartsStatement(list, x)) break;
+				if (list.Count > 0 && StartsStatement(list, x, i + 1 < t.Count ? t[i + 1] : null)) break;
 			}
 			if (x.K == TK.LP) depth++;
 			else if (x.K == TK.RP) depth--;
@@ -218,7 +218,7 @@ static class TSql
 		return list;
 	}
 
-	static bool StartsStatement(List<Tok> list, Tok x)
+	static bool StartsStatement(List<Tok> list, Tok x, Tok next)
 	{
 		if (x.K != TK.Word) return false;
 		var first = list[0].Upper;
@@ -237,7 +237,7 @@ static class TSql
 			case "IF":
 				return !prev.IsAny("TABLE", "VIEW", "PROCEDURE", "PROC", "INDEX", "DATABASE");
 			case "DROP": case "ALTER":
-				return first != "ALTER";
+				return !(first == "ALTER" && next != null && next.IsAny("COLUMN", "CONSTRAINT"));
 			case "CREATE": case "USE": case "BACKUP": case "RESTORE": case "DECLARE": case "EXEC": case "EXECUTE":
 			case "PRINT": case "BEGIN": case "COMMIT": case "ROLLBACK": case "TRUNCATE": case "RETURN": case "KILL":
 			case "WHILE": case "SAVE": case "GRANT":
@@ -315,7 +315,7 @@ static class TSql
 				t[k] = x.S switch
 				{
 					"@@VERSION" => new Tok(TK.Str, Server.Version),
-					"@@IDENTITY" => new Tok(TK.Word, "last_insert_rowid()"),
+					"@@IDENTITY" => new Tok(TK.Word, "CAST(last_insert_rowid() AS REAL)"),
 					"@@ROWCOUNT" => new Tok(TK.Word, "changes()"),
 					"@@TRANCOUNT" => new Tok(TK.Num, s.TranCount.ToString(CultureInfo.InvariantCulture)),
 					"@@SERVERNAME" => new Tok(TK.Str, "STANDIN"),
@@ -338,7 +338,7 @@ static class TSql
 				continue;
 			}
 			if (!call) continue;
-			if (x.Is("SCOPE_IDENTITY")) { t[k] = new Tok(TK.Word, "last_insert_rowid"); continue; }
+			if (x.Is("SCOPE_IDENTITY")) { t[k] = new Tok(TK.Word, "CAST(last_insert_rowid() AS REAL)"); t.RemoveRange(k + 1, 2); continue; }
 			if (Renamed.TryGetValue(x.S, out var renamed) && !(k > 0 && t[k - 1].K == TK.Dot)) { t[k] = new Tok(TK.Word, renamed); continue; }
 			if (x.IsAny("DATEADD", "DATEDIFF", "DATEPART", "DATENAME") && k + 2 < t.Count && t[k + 2].K == TK.Word)
 				t[k + 2] = new Tok(TK.Str, t[k + 2].S);
@@ -472,7 +472,7 @@ static class TSql
 			if (x.Is("NOT") && k + 2 < t.Count && t[k + 1].Is("FOR") && t[k + 2].Is("REPLICATION")) { t.RemoveRange(k--, 3); continue; }
 			if (x.IsAny("TEXTIMAGE_ON", "FILESTREAM_ON") && k + 1 < t.Count) { t.RemoveRange(k--, 2); continue; }
 			if (x.Is("ON") && k + 1 < t.Count && t[k + 1].IsIdent && (t[k + 1].S.Equals("PRIMARY", StringComparison.OrdinalIgnoreCase) || t[k + 1].K == TK.Name)
-				&& (k + 2 >= t.Count || !t[k + 2].Is("KEY")) && (k + 2 >= t.Count || t[k + 2].K != TK.LP))
+				&& (k + 2 >= t.Count || !(t[k + 2].Is("KEY") || t[k + 2].K is TK.LP or TK.Dot)))
 			{
 				t.RemoveRange(k--, 2);
 				continue;
@@ -527,6 +527,7 @@ static class TSql
 			}
 		}
 		StripStorage(rest);
+		// SQLite numbers rows by itself only in a column declared INTEGER: an IDENTITY column comes back as int
 		if (identity) type = "INTEGER";
 		r.Add(new Tok(TK.Word, type));
 		string b = type.Split('(')[0].ToLowerInvariant();

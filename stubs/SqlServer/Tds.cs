@@ -200,7 +200,7 @@ sealed class RpcParam
 {
 	public string Name;
 	public object Value;   // DBNull for NULL
-	public bool Output;
+	public bool Output, Default;   // Default: sent without a value (SqlParameter.Value null)
 }
 
 /// <summary>Reads the parts of requests: LOGIN7, RPC parameters with their TYPE_INFO.</summary>
@@ -221,7 +221,9 @@ sealed class TdsReader(byte[] b, int pos = 0)
 	public RpcParam Param()
 	{
 		var p = new RpcParam { Name = Unicode(Byte()) };
-		p.Output = (Byte() & 1) != 0;
+		int status = Byte();
+		p.Output = (status & 1) != 0;
+		p.Default = (status & 2) != 0;
 		int type = Byte();
 		switch (type)
 		{
