@@ -223,6 +223,7 @@ namespace BriraFen.Wohnbau.Bll.Charting
 				source = this.Dolly;
 				if( source != null )
 				{
+					JahresbelastungAvg.Clear();
 					foreach( DataRow r in source.Rows )
 					{
 						JahresbelastungAvg.Add( r[0].ToString(), Convert.ToDecimal( r[1] ) );

@@ -47,6 +47,24 @@ namespace BriraFen.Tests.Bll
 		}
 
 		[Fact]
+		public void YearlyAveragesOfAChartHoldOnlyItsOwnYears()
+		{
+			KumulierteZeitlinie erste = new KumulierteZeitlinie();
+			erste.Zeitlinien = new ZeitlinieCollection();
+			erste.Zeitlinien.AddZeitlinie(Linie("Kredit", 2009, 1, 12, -100m));
+			KumulierteZeitlinie zweite = new KumulierteZeitlinie();
+			zweite.Zeitlinien = new ZeitlinieCollection();
+			zweite.Zeitlinien.AddZeitlinie(Linie("Kredit", 2020, 1, 24, -300m));
+
+			Assert.Single(erste.Jahresbelastung);
+			BriraFen.Wohnbau.Utility.TextValuePair[] jahre = zweite.Jahresbelastung;
+
+			Assert.Equal(2, jahre.Length);
+			Assert.Equal("2020", jahre[0].Text);
+			Assert.Equal("2021", jahre[1].Text);
+		}
+
+		[Fact]
 		public void MonthOutsideOneToTwelveRollsIntoTheNeighbourYear()
 		{
 			// SonstigeDZ ends a period in "month - 1" of the next movement, which is 0 in January
