@@ -1,0 +1,1 @@
+-- Datenbankversion 12: keine Strukturaenderung in dieser Ausgabe; die Nummer haelt die Folge der Updatescripts bis zum aktuellen Stand lueckenlos (DbUpdater.MaxScriptNumber).

@@ -1,0 +1,1 @@
+-- Datenbankversion 6: keine Strukturaenderung in dieser Ausgabe; die Nummer haelt die Folge der Updatescripts bis zum aktuellen Stand lueckenlos (DbUpdater.MaxScriptNumber).

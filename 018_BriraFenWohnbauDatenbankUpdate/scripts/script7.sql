@@ -1,0 +1,1 @@
+-- Datenbankversion 7: Kredit- und Spesenassistenten sowie der Baukostenassistent Wbf werden neu eingespielt (configresourcen/resourcen7.xml: SpesenUpdater7, BaukostenAssistentWbf7); keine Strukturaenderung.
