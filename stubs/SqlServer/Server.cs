@@ -43,7 +43,7 @@ static class Server
 
 	public static SqliteConnection Open(string file, Session session)
 	{
-		var c = new SqliteConnection(new SqliteConnectionStringBuilder { DataSource = file, Pooling = false, DefaultTimeout = 30 }.ToString());
+		var c = new SqliteConnection(new SqliteConnectionStringBuilder { DataSource = file, Pooling = false, DefaultTimeout = 10 }.ToString());
 		c.Open();
 		c.CreateCollation("CI", (a, b) => string.Compare(a.TrimEnd(' '), b.TrimEnd(' '), Inv, CompareOptions.IgnoreCase));
 		c.CreateFunction("len", (object s) => s is null or DBNull ? null : (object)(long)Text(s).TrimEnd(' ').Length, true);

@@ -331,13 +331,14 @@ sealed class Session(TcpClient client)
 		var cmd = conn.CreateCommand();
 		cmd.Transaction = tx;
 		cmd.CommandText = lastSql = sql;
-		foreach (var name in toks.Where(x => x.K == TK.Param).Select(x => x.S.ToLowerInvariant()).Distinct())
+		foreach (var given in toks.Where(x => x.K == TK.Param).Select(x => x.S).DistinctBy(n => n.ToLowerInvariant()))
 		{
+			var name = given.ToLowerInvariant();
 			if (!scope.Vars.TryGetValue(name, out var v))
 			{
 				if (scope.Declared != null && scope.Declared.Contains("@" + name, StringComparison.OrdinalIgnoreCase))
-					throw new SqlError(8178, $"The parameterized query '({scope.Declared})' expects the parameter '@{name}', which was not supplied.");
-				throw new SqlError(137, $"Must declare the scalar variable \"@{name}\".");
+					throw new SqlError(8178, $"The parameterized query '({scope.Declared})' expects the parameter '@{given}', which was not supplied.");
+				throw new SqlError(137, $"Must declare the scalar variable \"@{given}\".");
 			}
 			cmd.Parameters.AddWithValue("@" + name, Server.ToSqlite(v));
 		}
