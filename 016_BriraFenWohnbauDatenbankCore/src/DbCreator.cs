@@ -237,7 +237,7 @@ namespace BriraFen.Wohnbau.Datenbank.Core
 			{
 				try
 				{					
-					Transaction.Commit();
+					if(Transaction!=null) {Transaction.Commit();}
 					Connection.Close();
 					Versions.Clear();
 					conn=null;
