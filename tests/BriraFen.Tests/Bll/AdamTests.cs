@@ -91,7 +91,11 @@ namespace BriraFen.Tests.Bll
 				Assert.Equal(annuitaet.Rate, ((KreditAnnuitaet)b.Kredite[0]).Rate);
 				Assert.Equal(4m, ((KreditEndfaellig)b.Kredite[1]).TTRendite);
 				Assert.Equal(12000m, ((KreditKapitalraten)b.Kredite[2]).Auszahlung);
-				Assert.NotNull(b.ZeitlinienKumuliert.End);
+				// the cumulated time line of all loans starts with at least the annuity and gives the chart of the financing overview
+				BriraFen.Wohnbau.Bll.Charting.KumulierteZeitlinie chart = new BriraFen.Wohnbau.Bll.Charting.KumulierteZeitlinie();
+				chart.Zeitlinien = b.ZeitlinienForChart;
+				Assert.True(chart.Anfangsbelastung >= annuitaet.Rate);
+				Assert.NotNull(chart.AsImage);
 				Assert.Equal(4m, ((KreditAssistentEndfaellig)gelesen.Mandant.GetKreditAssistentenEndfaellig()[0]).TTRendite);
 				Assert.Equal("Kapitalraten", gelesen.Mandant.GetKreditAssistentenKapitalraten()[0].Bezeichnung);
 			}
