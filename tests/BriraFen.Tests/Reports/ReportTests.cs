@@ -1,0 +1,196 @@
+using System;
+using System.Data.SqlClient;
+using System.IO;
+using System.Reflection;
+using BriraFen.Tests.Bll;
+using BriraFen.Wohnbau.Bll;
+using BriraFen.Wohnbau.Report;
+using BriraFen.Wohnbau.Report.Common;
+using BriraFen.Wohnbau.Report.Gesamtausdruck;
+using BriraFen.Wohnbau.Report.Kreditreferat;
+using Xunit;
+
+namespace BriraFen.Tests.Reports
+{
+	// A Beratung with costs, an annuity loan and a subsidy, kept on the SQL Server stand-in and opened again.
+	public sealed class BeratungFixture : IDisposable
+	{
+		private static readonly Guid Wien = new Guid("11111111-1111-1111-1111-111111111111");
+		private const string HeaderFooter = "{\\rtf1\\ansi{\\fonttbl{\\f0 Arial;}}{\\header \\pard\\qr\\f0\\fs16 [BERATER]\\par}{\\footer \\pard\\qc\\f0\\fs16 [DATUM]\\par}\\pard\\par}";
+		private const string Makros = "<makrolisten>" +
+			"<liste name='Beratung' description='Beratung'><makro name='Beratung' id='[BERATUNG]' property='Bezeichnung' picture='S'/></liste>" +
+			"<liste name='User' description='Benutzer'><makro name='Berater' id='[BERATER]' property='Name' picture='S'/></liste>" +
+			"<liste name='Global' description='Allgemein'><makro name='Datum' id='[DATUM]' property='Today' picture='S'/></liste>" +
+			"</makrolisten>";
+		private readonly StandIn server;
+		public readonly Adam Adam;
+
+		public BeratungFixture()
+		{
+			server = new StandIn("SqlServer");
+			string master = "Data Source=127.0.0.1," + server.Port + ";User ID=sa;Password=x;Pooling=false";
+			string connection = master + ";Initial Catalog=Wohnbau";
+			AdamTests.Execute(master, "CREATE DATABASE Wohnbau");
+			AdamTests.Execute(connection, AdamTests.Schema());
+			AdamTests.Execute(connection, "INSERT INTO [dbo].[Mandant]([Id],[Name],[InstitutDaten]) VALUES ('" + Mandant.Default + "','Bank','');" +
+				"INSERT INTO [dbo].[Benutzer]([Id],[IdMandant],[Name],[LoginName],[Passwort],[Rollen],[InstitutDaten]) VALUES ('" + Guid.NewGuid() + "','" + Mandant.Default + "','Berater Muster','Admin','" + Benutzer.DefaultAdminPasswort + "','4','');" +
+				"INSERT INTO [dbo].[Bundesland]([Id],[Bezeichnung]) VALUES ('" + Wien + "','Wien');" +
+				"INSERT INTO [dbo].[Formatvorlage]([Id],[IdMandant],[Bezeichnung],[Content],[Intern],[Ordinal]) VALUES ('" + FormatvorlagenManager.DefaultId + "','" + Mandant.Default + "','Standard','',1,0);" +
+				"");
+			using (SqlConnection c = new SqlConnection(connection))
+			{
+				c.Open();
+				SqlCommand cmd = new SqlCommand("INSERT INTO [dbo].[HeaderFooterTemplate]([Id],[IdMandant],[Bezeichnung],[Content],[Intern],[Ordinal]) VALUES (@id,@mandant,'Standard',@content,1,0)", c);
+				cmd.Parameters.AddWithValue("@id", HeaderFooterManager.DefaultId);
+				cmd.Parameters.AddWithValue("@mandant", Mandant.Default);
+				cmd.Parameters.AddWithValue("@content", HeaderFooter);
+				cmd.ExecuteNonQuery();
+				cmd = new SqlCommand("INSERT INTO [dbo].[HaushaltbudgetTemplate]([Id],[IdMandant],[Content]) VALUES (@id,@mandant,@content)", c);
+				cmd.Parameters.AddWithValue("@id", Guid.NewGuid());
+				cmd.Parameters.AddWithValue("@mandant", Mandant.Default);
+				cmd.Parameters.AddWithValue("@content", Budget());
+				cmd.ExecuteNonQuery();
+			}
+
+			Adam = new Adam();
+			Adam.ConnectionString = connection;
+			Benutzer user = Adam.Login(Mandant.Default, "Admin", Benutzer.DefaultAdminPasswort);
+			Kunde kunde = user.Mandant.CreateKunde();
+			kunde.Name1 = "Musterkunde";
+			kunde.Kommunikation = "<Kontakte/>";
+			Vorhaben vorhaben = kunde.CreateVorhaben(Wien);
+			vorhaben.Bezeichnung = "Einfamilienhaus";
+			Beratung beratung = vorhaben.CreateBeratung(user);
+			beratung.Bezeichnung = "Erstberatung";
+			beratung.Einkommen.Betrag = 3200m;
+			KostenItemAbsolut rohbau = beratung.Projektkosten.Baukosten.List.CreateAbsolut();
+			rohbau.Bezeichnung = "Rohbau";
+			rohbau.KostenEinheit = KostenEinheit.GetKostenEinheit(KostenEinheit.ID_Pauschal);
+			rohbau.Betrag = 240000m;
+			KreditAnnuitaet kredit = beratung.CreateKreditAnnuitaet();
+			kredit.Auszahlung = 180000m;
+			kredit.Monate = 300;
+			kredit.Zinssatz = 3m;
+			kredit.Rate = kredit.RateKalkulatorisch;
+			Haushaltbudget.Kategorie wohnen = beratung.Haushaltbudget.Kategorien[0];
+			Haushaltbudget.Kategorie.Item miete = wohnen.Items.Create(Haushaltbudget.Typ.GetTyp(Haushaltbudget.Typ.ID_Absolut));
+			miete.Bezeichnung = "Betriebskosten";
+			miete.Wert1 = 350m;
+			wohnen.Add(miete);
+			SonstigeDZ zuschuss = beratung.SonstigeDZ.Create(false);
+			zuschuss.Bezeichnung = "Landeszuschuss";
+			zuschuss.Betrag = 15000m;
+			Adam.Commit();
+			Adam.CurrentBeratung = beratung;
+			// the macro lists of the resource assembly (BriraFen.Wohnbau.Resourcen, System "Makros")
+			typeof(Mandant).GetField("makroManager", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(user.Mandant, new MakroManager(Makros));
+		}
+
+		// the budget template of the Mandant: ten categories
+		private static string Budget()
+		{
+			string xml = "<haushaltsbudget><kategorien>";
+			for (int i = 0; i < 10; i++)
+			{
+				xml += "<kategorie key='" + i + "' bezeichnung='" + (i == 0 ? "Wohnen" : "Kategorie " + i) + "' wert='0'><items/></kategorie>";
+			}
+			return xml + "</kategorien></haushaltsbudget>";
+		}
+
+		public void Dispose()
+		{
+			server.Dispose();
+		}
+	}
+
+	// DlgReportManager's reports (W39), built for the fixture's Beratung the way the dialog joins them and saved as RTF.
+	public class ReportTests : IClassFixture<BeratungFixture>
+	{
+		private readonly Adam adam;
+
+		public ReportTests(BeratungFixture fixture)
+		{
+			adam = fixture.Adam;
+		}
+
+		private static string Save(ReportDocument doc)
+		{
+			string file = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".rtf");
+			doc.Save(file, TXTextControl.StreamType.RichTextFormat);
+			string rtf = File.ReadAllText(file);
+			File.Delete(file);
+			return rtf;
+		}
+
+		// as DlgReportManager's export: the dialog hands Adam to the report, which is rendered and saved
+		private string Export(ReportAbstract report)
+		{
+			using (DlgReportManager dlg = new DlgReportManager())
+			{
+				dlg.Adam = adam;
+				dlg.CurrentReport = report;
+				report.ResetFussnote();
+				report.Render();
+				return Save(report.Doc);
+			}
+		}
+
+		[Fact]
+		public void GesamtausdruckHoldsCostsLoanAndSubsidyAndSurvivesThePreviewReload()
+		{
+			ReportGesamtausdruck report = new ReportGesamtausdruck(adam);
+			string rtf = Export(report);
+			Assert.Contains(Format.Betrag(240000m, 2), rtf);
+			Assert.Contains(Format.Betrag(180000m, 2), rtf);
+			Assert.Contains("Landeszuschuss", rtf);
+			Assert.Contains("Berater Muster", rtf);
+
+			// the preview reloads the document from its own RTF
+			string saved;
+			report.Doc.Save(out saved, TXTextControl.StringStreamType.RichTextFormat);
+			report.Doc.Text = "";
+			report.Doc.Select(0, 0);
+			report.Doc.Load(saved, TXTextControl.StringStreamType.RichTextFormat);
+			Assert.Contains(Format.Betrag(240000m, 2), report.Doc.Text);
+			Assert.True(report.Doc.Tables.Count > 0);
+		}
+
+		[Fact]
+		public void FinanzierungsplanInternHoldsCostsAndLoan()
+		{
+			string rtf = Export(new ReportIntern(adam));
+			Assert.Contains("bankintern", rtf);
+			Assert.Contains(Format.Betrag(240000m, 2), rtf);
+			Assert.Contains(Format.Betrag(180000m, 2), rtf);
+		}
+
+		[Fact]
+		public void HaushaltsbudgetHoldsIncomeAndExpenses()
+		{
+			string rtf = Export(new ReportHaushaltbudget(adam));
+			Assert.Contains(Format.Betrag(3200m, 2), rtf);
+			Assert.Contains(Format.Betrag(350m, 2), rtf);
+		}
+
+		[Fact]
+		public void RatenuebersichtFillsEveryRowOfTheTemplate()
+		{
+			string rtf = Export(new ReportRatenUebersicht(adam));
+			decimal rate = ((KreditAnnuitaet)adam.CurrentBeratung.Kredite[0]).Rate;
+			Assert.Contains(Format.Betrag(rate, 2), rtf);
+			Assert.Contains(DateTime.Today.Year.ToString(), rtf);
+			Assert.DoesNotContain("Q11", rtf);
+			Assert.DoesNotContain("J40", rtf);
+		}
+
+		[Fact]
+		public void KreditreferatHoldsCustomerIncomeAndSubsidy()
+		{
+			if (!adam.CurrentBeratung.HasKreditreferat) adam.CurrentBeratung.CreateKreditreferat();
+			string rtf = Export(new ReportKreditreferat(adam));
+			Assert.Contains("Musterkunde", rtf);
+			Assert.Contains(Format.Betrag(3200m, 2), rtf);
+			Assert.Contains("Landeszuschuss", rtf);
+		}
+	}
+}
