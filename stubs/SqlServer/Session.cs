@@ -352,6 +352,8 @@ sealed class Session(TcpClient client)
 	{
 		if (t.Count == 0) return;
 		string w0 = Word(t, 0), w1 = Word(t, 1);
+		if (w0 is "USE" or "BACKUP" or "RESTORE" || w1 == "DATABASE") // names and files may come as variables here
+			t = t.Select(x => x.K == TK.Param && scope.Vars.TryGetValue(x.S.ToLowerInvariant(), out var v) ? new Tok(TK.Str, Convert.ToString(v, CultureInfo.InvariantCulture)) : x).ToList();
 		switch (w0)
 		{
 			case "USE": Use(NameAt(t, 1), Database); Done(scope, false, 0); return;
@@ -383,6 +385,7 @@ sealed class Session(TcpClient client)
 			case "CREATE" when w1 is "TRIGGER" or "FUNCTION":
 				throw new NotSupportedException("The SQL Server stand-in does not run T-SQL triggers or functions.");
 			case "EXEC" or "EXECUTE": ExecStatement(t, scope); return;
+			case "BACKUP" or "RESTORE" when w1 == "LOG": Done(scope, false, 0); return;
 			case "BACKUP": Backup(t); Done(scope, false, 0); return;
 			case "RESTORE": Restore(t, scope); return;
 			case "BEGIN" when w1 is "TRAN" or "TRANSACTION" or "DISTRIBUTED": Begin(); Done(scope, false, 0); return;
