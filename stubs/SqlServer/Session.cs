@@ -175,21 +175,11 @@ sealed class Session(TcpClient client)
 	}
 
 	/// <summary>Runs a batch text; an error ends it with an ERROR token (false).</summary>
-	bool RunText(string text, Scope scope)
+	bool RunText(string text, Scope scope) => Guarded(() =>
 	{
-		try
-		{
-			var nodes = TSql.Parse(TSql.Tokenize(text));
-			try { foreach (var n in nodes) Run(n, scope); }
-			catch (ReturnSignal) { }
-			return true;
-		}
-		catch (Exception e) when (e is SqlError or SqliteException or InvalidOperationException or NotSupportedException or FormatException)
-		{
-			Fail(e, scope);
-			return false;
-		}
-	}
+		try { foreach (var n in TSql.Parse(TSql.Tokenize(text))) Run(n, scope); }
+		catch (ReturnSignal) { }
+	}, scope);
 
 	/// <summary>Reports a failed statement to the client, and to the console with the SQL that SQLite got.</summary>
 	void Fail(Exception e, Scope scope)
@@ -235,7 +225,7 @@ sealed class Session(TcpClient client)
 	bool Guarded(Action a, Scope scope)
 	{
 		try { a(); return true; }
-		catch (Exception e) when (e is SqlError or SqliteException or InvalidOperationException or NotSupportedException or FormatException)
+		catch (Exception e) when (e is not (IOException or ReturnSignal))
 		{
 			Fail(e, scope);
 			return false;
