@@ -296,7 +296,7 @@ GO
 CREATE TABLE [dbo].[KreditEndfaellig] (
 	[Id] uniqueidentifier NOT NULL,
 	[Verzinsung] int NULL,
-	[Kommission] decimal(11,2) NULL,
+	[Kommission] decimal(11,3) NULL,
 	[ZinsenRate] decimal(11,2) NULL,
 	[Waehrung] nvarchar(3) NULL,
 	[Kurs] decimal(8,5) NULL,
@@ -311,7 +311,7 @@ GO
 CREATE TABLE [dbo].[KreditKapitalraten] (
 	[Id] uniqueidentifier NOT NULL,
 	[Verzinsung] int NULL,
-	[Kommission] decimal(11,2) NULL,
+	[Kommission] decimal(11,3) NULL,
 	[RueckzahlungPeriode] int NULL,
 	[Waehrung] nvarchar(3) NULL,
 	[Kurs] decimal(8,5) NULL,
@@ -455,7 +455,7 @@ GO
 CREATE TABLE [dbo].[KreditAssistentEndfaellig] (
 	[Id] uniqueidentifier NOT NULL,
 	[Verzinsung] int NULL,
-	[Kommission] decimal(11,2) NULL,
+	[Kommission] decimal(11,3) NULL,
 	[Waehrung] nvarchar(3) NULL,
 	[Kurs] decimal(8,5) NULL,
 	[TTReserve] int NULL,
@@ -469,7 +469,7 @@ GO
 CREATE TABLE [dbo].[KreditAssistentKapitalraten] (
 	[Id] uniqueidentifier NOT NULL,
 	[Verzinsung] int NULL,
-	[Kommission] decimal(11,2) NULL,
+	[Kommission] decimal(11,3) NULL,
 	[Waehrung] nvarchar(3) NULL,
 	[Kurs] decimal(8,5) NULL,
 	[RueckzahlungPeriode] int NULL,
