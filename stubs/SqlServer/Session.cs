@@ -362,7 +362,6 @@ sealed class Session(TcpClient client)
 					var db = NameAt(t, 2);
 					var file = Server.FileOf(db) ?? throw new SqlError(3701, $"Cannot drop the database '{db}', because it does not exist.");
 					if (db.Equals(Database, StringComparison.OrdinalIgnoreCase)) throw new SqlError(3702, $"Cannot drop database \"{db}\" because it is currently in use.");
-					SqliteConnection.ClearAllPools();
 					foreach (var f in new[] { file, file + "-wal", file + "-shm" }) File.Delete(f);
 				}
 				Done(scope, false, 0);
@@ -474,21 +473,26 @@ sealed class Session(TcpClient client)
 
 	void SelectIntoVariables(List<Tok> t, Scope scope)
 	{
-		var items = new List<(string name, List<Tok> expr)>();
-		int from = t.FindIndex(x => x.Is("FROM"));
-		var select = new List<Tok> { new(TK.Word, "SELECT") };
-		var parts = TSql.SplitCommas(t, 1, from < 0 ? t.Count : from);
-		for (int i = 0; i < parts.Count; i++)
+		int from = t.Count, depth = 0;
+		for (int k = 1; k < t.Count && from == t.Count; k++)
 		{
-			if (i > 0) select.Add(new Tok(TK.Comma, ","));
-			select.AddRange(parts[i].Skip(2));
-			items.Add((parts[i][0].S.ToLowerInvariant(), null));
+			if (t[k].K == TK.LP) depth++;
+			else if (t[k].K == TK.RP) depth--;
+			else if (depth == 0 && t[k].Is("FROM")) from = k;
 		}
-		if (from >= 0) select.AddRange(t.Skip(from));
+		var names = new List<string>();
+		var select = new List<Tok> { new(TK.Word, "SELECT") };
+		foreach (var part in TSql.SplitCommas(t, 1, from))
+		{
+			if (names.Count > 0) select.Add(new Tok(TK.Comma, ","));
+			select.AddRange(part.Skip(2));
+			names.Add(part[0].S.ToLowerInvariant());
+		}
+		select.AddRange(t.Skip(from));
 		using var cmd = Command(TSql.Translate(select, this, n => IsString(scope, n)), select, scope);
 		using var r = cmd.ExecuteReader();
 		while (r.Read())
-			for (int i = 0; i < items.Count; i++) scope.Vars[items[i].name] = r.GetValue(i);
+			for (int i = 0; i < names.Count; i++) scope.Vars[names[i]] = r.GetValue(i);
 	}
 
 	void Exec(string sql, params (string name, object value)[] ps)

@@ -228,7 +228,7 @@ static class TSql
 			case "SELECT":
 				if (prev.IsAny("UNION", "ALL", "EXCEPT", "INTERSECT")) return false;
 				if (first == "INSERT" && !list.Any(t => t.IsAny("VALUES", "SELECT"))) return false;
-				return first != "DECLARE";
+				return !prev.Is("FOR");
 			case "SET":
 				if (first == "UPDATE" && !list.Any(t => t.Is("SET"))) return false;
 				return first != "ALTER" && !prev.IsAny("DELETE", "UPDATE");
