@@ -67,20 +67,24 @@ namespace BriraFen.Tests.Datenbank
 			Assert.Equal(1.5m, (decimal)Scalar(connection, "SELECT [Prozent] FROM [dbo].[SpesenDefaultProzent]"));
 		}
 
-		// T3: a database one version older is brought up by the update: script 23 creates the rate schedules,
-		// its updater converts the loans that have a tariff, and the version becomes the newest.
+		// T3: an older database (version 6, before the rate schedules) is brought up by the update: update 7 loads the
+		// loan and fee assistants, script 23 creates the rate schedules and its updater (001 ConvertTarife) converts the
+		// loans that have a tariff; the version becomes the newest.
 		[SqlServerFact]
 		public void UpdateBringsAnOlderDatabaseUp()
 		{
 			string connection = CreateDatabase();
 			Guid darlehen = Guid.NewGuid();
 			Scalar(connection, "DROP TABLE [dbo].[Ratenverlauf]");
-			Scalar(connection, "UPDATE [dbo].[VersionControl] SET [Database] = 22");
+			Scalar(connection, "UPDATE [dbo].[VersionControl] SET [Database] = 6");
 			Scalar(connection, "INSERT INTO [dbo].[Bauspardarlehen] ([Id], [Name], [Darlehen], [IdTarifVorlage]) VALUES ('" + darlehen + "', 'Darlehen 20 Jahre', 40000, 'C3000002-0000-4000-8000-000000000001')");
 
 			new DbUpdater(connection).StartUpdate();
 
 			Assert.Equal(23, (int)Scalar(connection, "SELECT [Database] FROM [dbo].[VersionControl]"));
+			Assert.Equal(3, (int)Scalar(connection, "SELECT COUNT(*) FROM [dbo].[KreditAssistent]"));
+			Assert.Equal(1, (int)Scalar(connection, "SELECT COUNT(*) FROM [dbo].[KreditAssistentEndfaellig]"));
+			Assert.Equal(7, (int)Scalar(connection, "SELECT [Version] FROM [dbo].[BaukostenAssistentWbf]"));
 			Assert.Equal(2, (int)Scalar(connection, "SELECT COUNT(*) FROM [dbo].[Ratenverlauf] WHERE [IdBauspardarlehen] = '" + darlehen + "'"));
 			Assert.Equal("Bausparkasse Standard", Scalar(connection, "SELECT [Bausparkasse] FROM [dbo].[Bauspardarlehen] WHERE [Id] = '" + darlehen + "'"));
 		}
