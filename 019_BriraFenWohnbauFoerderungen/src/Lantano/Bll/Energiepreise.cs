@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using BriraFen.Wohnbau.Bll;
 
-namespace BriraFen.Wohnbau.Foerderungen.Lantano.Bll
+namespace BriraFen.Wohnbau.Foerderungen.Lantano.Bll.Stichtage
 {
     #region Sammlung Energiegrundpunkte
     /// <summary>

@@ -10,9 +10,9 @@ using BriraFen.Wohnbau.Utility.Windows.Gui;
 
 #endregion
 
-namespace BriraFen.Wohnbau.Foerderungen.Syverex.Gui
+namespace BriraFen.Wohnbau.Foerderungen.Syverex.Gui.Controls
 {
-	public class ctlFoerderVorlage_6_vo : ctlBaseClass
+	public class ctlFoerderVorlage_6_vo : Client.Common.Controls.ctlBaseClass
 	{
 		protected BriraFen.Wohnbau.Utility.Windows.Gui.XGroupBox gb;
 		protected BriraFen.Wohnbau.Utility.Windows.Gui.XLabel lbFoerderBetrag;

@@ -5,10 +5,11 @@ using System.Text;
 
 using BriraFen.Wohnbau.Utility;
 using BriraFen.Wohnbau.Bll;
-using BriraFen.Wohnbau.Bll.Zeitlinie;
+using static BriraFen.Wohnbau.Bll.Zeitlinie;
 using BriraFen.Wohnbau.Bll.Interfaces;
 using BriraFen.Wohnbau.Foerderungen.Belmetec.Bll.Stichtage;
 using BriraFen.Wohnbau.Foerderungen.Utility;
+using EinkommenItem = BriraFen.Wohnbau.Foerderungen.Belmetec.Bll.Stichtage.EinkommenItem;
 
 namespace BriraFen.Wohnbau.Foerderungen.Belmetec.Bll.Vorlagen
 {

@@ -371,7 +371,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Belmetec.Bll.Vorlagen
 
 			if (HasDarlehen)
 			{
-				von = new Zeitlinie.Monat((Beratung)FoerderStichtag.Context.Fertigstellungsdatum);
+				von = new Zeitlinie.Monat(((Beratung)FoerderStichtag.Context).Fertigstellungsdatum);
 
 				if (GetValue(AKCollection[DarlehenId]) > 0)
 				{

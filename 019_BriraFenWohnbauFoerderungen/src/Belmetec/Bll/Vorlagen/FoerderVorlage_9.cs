@@ -4,6 +4,7 @@ using BriraFen.Wohnbau.Utility;
 using BriraFen.Wohnbau.Bll;
 using BriraFen.Wohnbau.Bll.Interfaces;
 using BriraFen.Wohnbau.Foerderungen.Belmetec.Bll.Stichtage;
+using EinkommenItem = BriraFen.Wohnbau.Foerderungen.Belmetec.Bll.Stichtage.EinkommenItem;
 
 namespace BriraFen.Wohnbau.Foerderungen.Belmetec.Bll.Vorlagen
 {

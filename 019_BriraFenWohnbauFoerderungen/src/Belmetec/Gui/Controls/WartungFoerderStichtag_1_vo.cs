@@ -17,7 +17,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Belmetec.Gui.Controls
 	/// <summary>
 	/// Zusammenfassung für WartungFoerderStichtag_1_vo.
 	/// </summary>
-	public class WartungFoerderStichtag_1_vo : ctlBaseClass
+	public class WartungFoerderStichtag_1_vo : Client.Common.Controls.ctlBaseClass
 	{
 		protected XGroupBox gbStandardwert;
 		/// <summary>

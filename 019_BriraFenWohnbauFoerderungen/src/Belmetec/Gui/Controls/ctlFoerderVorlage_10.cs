@@ -265,7 +265,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Belmetec.Gui.Controls
             if (dlg.ShowDialog() == DialogResult.OK)
             {
                 this.Foerderung.Zwischenfinanzierung.Typ = dlg.Zwischenfinanzierung.Typ;
-                this.Foerderung.Zwischenfinanzierung.IdContext = this.Foerderung.Id;
+                this.Foerderung.Zwischenfinanzierung.IdContext = (Guid)this.Foerderung.Id;
                 this.Foerderung.Zwischenfinanzierung.Inanspruchnahme = dlg.Zwischenfinanzierung.Inanspruchnahme;
                 this.Foerderung.Zwischenfinanzierung.Faelligkeit = dlg.Zwischenfinanzierung.Faelligkeit;
                 this.Foerderung.Zwischenfinanzierung.Zinssatz = dlg.Zwischenfinanzierung.Zinssatz;

@@ -14,7 +14,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Belmetec.Gui.Controls {
 	/// <summary>
 	/// Zusammenfassung für ctlFoerderVorlage_13_vo.
 	/// </summary>
-	public class ctlFoerderVorlage_13_vo : ctlBaseClass {
+	public class ctlFoerderVorlage_13_vo : Client.Common.Controls.ctlBaseClass {
 		protected System.Windows.Forms.GroupBox gb;
 		protected BriraFen.Wohnbau.Utility.Windows.Gui.XNumericTextBox tbRate;
 		protected BriraFen.Wohnbau.Utility.Windows.Gui.XLabel lbRate;

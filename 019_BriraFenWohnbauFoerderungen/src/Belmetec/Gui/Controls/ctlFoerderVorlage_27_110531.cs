@@ -596,7 +596,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Belmetec.Gui.Controls
                 // locked.
                 Foerderung.Zwischenfinanzierung.Typ = dialog.Zwischenfinanzierung.Typ;
 
-                Foerderung.Zwischenfinanzierung.IdContext = Foerderung.Id;
+                Foerderung.Zwischenfinanzierung.IdContext = (Guid)Foerderung.Id;
                 Foerderung.Zwischenfinanzierung.Inanspruchnahme = dialog.Zwischenfinanzierung.Inanspruchnahme;
                 Foerderung.Zwischenfinanzierung.Faelligkeit = dialog.Zwischenfinanzierung.Faelligkeit;
                 Foerderung.Zwischenfinanzierung.Zinssatz = dialog.Zwischenfinanzierung.Zinssatz;

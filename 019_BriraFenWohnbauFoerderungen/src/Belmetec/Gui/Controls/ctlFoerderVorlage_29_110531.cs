@@ -566,7 +566,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Belmetec.Gui.Controls
             if (dlg.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
                 Foerderung.Zwischenfinanzierung.Typ = dlg.Zwischenfinanzierung.Typ;
-                Foerderung.Zwischenfinanzierung.IdContext = Foerderung.Id;
+                Foerderung.Zwischenfinanzierung.IdContext = (Guid)Foerderung.Id;
                 Foerderung.Zwischenfinanzierung.Inanspruchnahme = dlg.Zwischenfinanzierung.Inanspruchnahme;
                 Foerderung.Zwischenfinanzierung.Faelligkeit = dlg.Zwischenfinanzierung.Faelligkeit;
                 Foerderung.Zwischenfinanzierung.Zinssatz = dlg.Zwischenfinanzierung.Zinssatz;

@@ -15,7 +15,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Belmetec.Gui.Controls
 	/// <summary>
 	/// Zusammenfassung für ctlFoerderVorlage_4_vo.
 	/// </summary>
-	public class ctlFoerderVorlage_4_vo : ctlBaseClass
+	public class ctlFoerderVorlage_4_vo : Client.Common.Controls.ctlBaseClass
 	{
 		protected System.Windows.Forms.CheckBox chkWohnbaudarlehen;
 		protected BriraFen.Wohnbau.Utility.Windows.Gui.XGroupBox gbWohnbaudarlehen;

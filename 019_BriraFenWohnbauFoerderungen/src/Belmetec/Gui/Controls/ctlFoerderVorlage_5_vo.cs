@@ -8,7 +8,7 @@ using BriraFen.Wohnbau.Client.Common.Controls;
 /// <summary>
 /// Summary description for ctlFoerderVorlage_5_vo.
 /// </summary>
-public class ctlFoerderVorlage_5_vo : ctlBaseClass
+public class ctlFoerderVorlage_5_vo : Client.Common.Controls.ctlBaseClass
 {
 	#region Member
 	protected BriraFen.Wohnbau.Utility.Windows.Gui.XGroupBox gb;

@@ -18,7 +18,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Belmetec.Gui.Controls
 	/// <summary>
 	/// Zusammenfassung für ctlFoerderVorlage_6_vo.
 	/// </summary>
-	public class ctlFoerderVorlage_6_vo : ctlBaseClass
+	public class ctlFoerderVorlage_6_vo : Client.Common.Controls.ctlBaseClass
 	{
 		protected System.Windows.Forms.GroupBox gb;
 		protected BriraFen.Wohnbau.Utility.Windows.Gui.XLabel lbHoehe;

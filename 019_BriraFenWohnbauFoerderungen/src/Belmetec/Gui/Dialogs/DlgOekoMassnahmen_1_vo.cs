@@ -12,7 +12,7 @@ using System.Windows.Forms;
 namespace BriraFen.Wohnbau.Foerderungen.Belmetec.Gui.Dialogs
 {
 
-    public class DlgOekoMassnahmen_1_vo : DlgBaseClass
+    public class DlgOekoMassnahmen_1_vo : Client.Common.Dialogs.DlgBaseClass
     {
 		protected XGroupBox gbAuswahl;    
 		protected XComboBox cboLEK;

@@ -11,7 +11,7 @@ using System.Windows.Forms;
 namespace BriraFen.Wohnbau.Foerderungen.Belmetec.Gui.Dialogs
 {
 
-    public class DlgOekoVorlage_vo : DlgBaseClass
+    public class DlgOekoVorlage_vo : Client.Common.Dialogs.DlgBaseClass
     {
 		protected ComboBox cboCategory;
 		protected ListView lv;

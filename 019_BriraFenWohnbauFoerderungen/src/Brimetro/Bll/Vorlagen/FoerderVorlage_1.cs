@@ -3,11 +3,12 @@ using System;
 
 using BriraFen.Wohnbau.Bll;
 using BriraFen.Wohnbau.Bll.Interfaces;
-using BriraFen.Wohnbau.Bll.Zeitlinie;
+using static BriraFen.Wohnbau.Bll.Zeitlinie;
 
 using BriraFen.Wohnbau.Foerderungen.Utility;
 using BriraFen.Wohnbau.Foerderungen.Brimetro.Bll.Stichtage;
 using BriraFen.Wohnbau.Foerderungen.Brimetro.Gui.Controls;
+using EinkommenCollection = BriraFen.Wohnbau.Foerderungen.Brimetro.Bll.Stichtage.EinkommenCollection;
 #endregion
 
 namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Bll.Vorlagen

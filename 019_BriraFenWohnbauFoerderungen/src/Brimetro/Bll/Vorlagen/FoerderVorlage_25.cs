@@ -60,8 +60,8 @@ namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Bll.Vorlagen
 			get
             {
 				ArrayList artHaus = new ArrayList();
-				artHaus.Add(new Utility.TextValuePair("Einfamilienhaus",0));
-				artHaus.Add(new Utility.TextValuePair("Mehrfamilienhäuser oder Gemeinschaftsanlagen",1));
+				artHaus.Add(new Wohnbau.Utility.TextValuePair("Einfamilienhaus",0));
+				artHaus.Add(new Wohnbau.Utility.TextValuePair("Mehrfamilienhäuser oder Gemeinschaftsanlagen",1));
 				return artHaus;
 			}
 		}
@@ -72,8 +72,8 @@ namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Bll.Vorlagen
 			get
             {
 				ArrayList kachelofen = new ArrayList();
-				kachelofen.Add(new Utility.TextValuePair("Zentralheizung",0));
-				kachelofen.Add(new Utility.TextValuePair("Einzelofen",1));
+				kachelofen.Add(new Wohnbau.Utility.TextValuePair("Zentralheizung",0));
+				kachelofen.Add(new Wohnbau.Utility.TextValuePair("Einzelofen",1));
 				return kachelofen;
 			}
 		}
@@ -231,9 +231,9 @@ namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Bll.Vorlagen
 			get
             {
 				ArrayList jahresabdeckung = new ArrayList();
-				jahresabdeckung.Add(new Utility.TextValuePair("< 15 %",0));
-				jahresabdeckung.Add(new Utility.TextValuePair("zwischen 15 und 20 %",1));
-				jahresabdeckung.Add(new Utility.TextValuePair("> 20 %",2));
+				jahresabdeckung.Add(new Wohnbau.Utility.TextValuePair("< 15 %",0));
+				jahresabdeckung.Add(new Wohnbau.Utility.TextValuePair("zwischen 15 und 20 %",1));
+				jahresabdeckung.Add(new Wohnbau.Utility.TextValuePair("> 20 %",2));
 				return jahresabdeckung;
 			}
 		}

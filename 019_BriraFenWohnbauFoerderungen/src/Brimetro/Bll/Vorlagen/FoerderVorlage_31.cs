@@ -7,6 +7,7 @@ using BriraFen.Wohnbau.Foerderungen.Brimetro.Bll.Stichtage;
 using BriraFen.Wohnbau.Foerderungen.Brimetro.Gui.Controls;
 using BriraFen.Wohnbau.Report;
 using BriraFen.Wohnbau.Utility;
+using EinkommenCollection = BriraFen.Wohnbau.Foerderungen.Brimetro.Bll.Stichtage.EinkommenCollection;
 
 
 namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Bll.Vorlagen

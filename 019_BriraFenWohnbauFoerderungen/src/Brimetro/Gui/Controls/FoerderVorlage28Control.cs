@@ -27,7 +27,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Gui.Controls
     /// Serves as its own IViewer and as the IViewerVorlage the host drives through OnViewerLoad,
     /// OnViewerActivate and OnViewerDeactivate.
     /// </summary>
-    public class FoerderVorlage28Control : UserControl, IViewerVorlage, IViewer
+    public class ctlFoerderVorlage_28_eldarex : UserControl, IViewerVorlage, IViewer
     {
         #region Member
 
@@ -84,7 +84,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Gui.Controls
 
         #region Construction and Destruction
 
-        public FoerderVorlage28Control()
+        public ctlFoerderVorlage_28_eldarex()
         {
             InitializeComponent();
         }
@@ -956,13 +956,13 @@ namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Gui.Controls
             this.chkKauf.TabIndex = 14;
             this.chkKauf.Text = "Kauf in letzten 2 Jahren";
             // 
-            // FoerderVorlage28Control
+            // ctlFoerderVorlage_28_eldarex
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Controls.Add(this.gb);
             this.Controls.Add(this.gbFoerderung);
-            this.Name = "FoerderVorlage28Control";
+            this.Name = "ctlFoerderVorlage_28_eldarex";
             this.Size = new System.Drawing.Size(381, 422);
             this.gb.ResumeLayout(false);
             this.gb.PerformLayout();

@@ -20,7 +20,7 @@ using BriraFen.Wohnbau.Utility.Windows.Gui;
 
 namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Gui.Controls
 {
-    public class FoerderVorlage29Control : UserControl, IViewerVorlage
+    public class ctlFoerderVorlage_29_eldarex : UserControl, IViewerVorlage
     {
         private System.ComponentModel.IContainer components;
         #region Deklarationen
@@ -45,7 +45,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Gui.Controls
         private ToolTip tt = new ToolTip();
         #endregion Deklarationen
 
-        public FoerderVorlage29Control()
+        public ctlFoerderVorlage_29_eldarex()
             : base()
         {
             InitializeComponent();
@@ -513,12 +513,12 @@ namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Gui.Controls
             this.chkBaulichAbgeschlosseneWohnungen.Text = "2 baulich abgeschlossene Wohnungen";
             this.chkBaulichAbgeschlosseneWohnungen.UseVisualStyleBackColor = true;
             // 
-            // FoerderVorlage29Control
+            // ctlFoerderVorlage_29_eldarex
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Controls.Add(this.gb);
-            this.Name = "FoerderVorlage29Control";
+            this.Name = "ctlFoerderVorlage_29_eldarex";
             this.Size = new System.Drawing.Size(428, 231);
             this.gb.ResumeLayout(false);
             this.gb.PerformLayout();

@@ -21,7 +21,7 @@ using BriraFen.Wohnbau.Utility.Windows.Interfaces;
 
 namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Gui.Controls
 {
-	public class FoerderVorlage31Control : System.Windows.Forms.UserControl, IViewerVorlage
+	public class ctlFoerderVorlage_31_eldarex : System.Windows.Forms.UserControl, IViewerVorlage
 	{
 		/// <summary>
 		/// Required designer variable.
@@ -61,7 +61,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Gui.Controls
 	    /// </summary>
 	    protected object vorlage;
 		
-		public FoerderVorlage31Control()
+		public ctlFoerderVorlage_31_eldarex()
 		{
 			InitializeComponent();
 		}
@@ -77,11 +77,11 @@ namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Gui.Controls
 	        set { vorlage = value; }
 	    }
 
-        private FoerderVorlage31 Vorlage
+        private FoerderVorlage_31 Vorlage
         {
             // Uses an as-cast, so if the assigned object is not a FoerderVorlage31 this yields
             // null and every method that reads Vorlage throws NullReferenceException.
-            get { return FoerderVorlage as FoerderVorlage31; }
+            get { return FoerderVorlage as FoerderVorlage_31; }
         }
         #region IViewer Member
 

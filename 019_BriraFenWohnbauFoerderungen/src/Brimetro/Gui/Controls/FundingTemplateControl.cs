@@ -26,7 +26,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Gui.Controls
   /// Works through the host's viewer interfaces, so its life cycle is driven by the Load, Activate
   /// and Deactivate calls and not by form events.
   /// </summary>
-  public class FundingTemplateControl : UserControl, BriraFen.Wohnbau.Utility.Windows.Interfaces.IViewerVorlage, BriraFen.Wohnbau.Utility.Windows.Interfaces.IViewer
+  public class ctlFoerderVorlage_23 : UserControl, BriraFen.Wohnbau.Utility.Windows.Interfaces.IViewerVorlage, BriraFen.Wohnbau.Utility.Windows.Interfaces.IViewer
   {
     #region View-Control-Deklaration
     /// <summary>
@@ -67,7 +67,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Gui.Controls
     #endregion
 
     #region Constructor-Block
-    public FundingTemplateControl()
+    public ctlFoerderVorlage_23()
     {
       // Erforderlich für die Windows.Forms-Klassenunterstützung
       InitializeComponent();
@@ -769,12 +769,12 @@ namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Gui.Controls
             0,
             131072});
       // 
-      // FundingTemplateControl
+      // ctlFoerderVorlage_23
       // 
       this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
       this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
       this.Controls.Add(this.gb);
-      this.Name = "FundingTemplateControl";
+      this.Name = "ctlFoerderVorlage_23";
       this.Size = new System.Drawing.Size(353, 267);
       this.gb.ResumeLayout(false);
       this.gb.PerformLayout();

@@ -6,23 +6,23 @@ namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Gui.Controls
 		/// Required designer variable.
 		/// </summary>
 		private System.ComponentModel.IContainer components = null;
-		protected Utility.Windows.Gui.XNumericTextBox tbFoerderbareNutzflaeche;
-		private Utility.Windows.Gui.XLabel lbFoerderstufe;
+		protected Wohnbau.Utility.Windows.Gui.XNumericTextBox tbFoerderbareNutzflaeche;
+		private Wohnbau.Utility.Windows.Gui.XLabel lbFoerderstufe;
 		protected System.Windows.Forms.ComboBox cboFoerderstufe;
-		private Utility.Windows.Gui.XLabel xLabel7;
-		protected Utility.Windows.Gui.XNumericTextBox tbDarlehensbetrag;
+		private Wohnbau.Utility.Windows.Gui.XLabel xLabel7;
+		protected Wohnbau.Utility.Windows.Gui.XNumericTextBox tbDarlehensbetrag;
 		private System.Windows.Forms.GroupBox gb;
 		protected System.Windows.Forms.PictureBox picBox;
-		private Utility.Windows.Gui.XLabel lbTatsaechlicheNutzflaeche;
-		protected Utility.Windows.Gui.XNumericTextBox tbTatsaechlicheNutzflaeche;
-		private Utility.Windows.Gui.XLabel lbFoerderbareNutzflaeche;
-		private Utility.Windows.Gui.XLabel xLabel8;
-		protected Utility.Windows.Gui.XNumericTextBox tbMonatlicheRate;
-		protected Utility.Windows.Gui.XButton pbDarlehen;
-		protected Utility.Windows.Gui.XLabel lbNutzflaechenzahl;
-		protected Utility.Windows.Gui.XNumericTextBox tbNutzflaechenzahl;
-		protected Utility.Windows.Gui.XNumericTextBox tbFoerdersatz;
-		private Utility.Windows.Gui.XLabel lbFoerdersatz;
+		private Wohnbau.Utility.Windows.Gui.XLabel lbTatsaechlicheNutzflaeche;
+		protected Wohnbau.Utility.Windows.Gui.XNumericTextBox tbTatsaechlicheNutzflaeche;
+		private Wohnbau.Utility.Windows.Gui.XLabel lbFoerderbareNutzflaeche;
+		private Wohnbau.Utility.Windows.Gui.XLabel xLabel8;
+		protected Wohnbau.Utility.Windows.Gui.XNumericTextBox tbMonatlicheRate;
+		protected Wohnbau.Utility.Windows.Gui.XButton pbDarlehen;
+		protected Wohnbau.Utility.Windows.Gui.XLabel lbNutzflaechenzahl;
+		protected Wohnbau.Utility.Windows.Gui.XNumericTextBox tbNutzflaechenzahl;
+		protected Wohnbau.Utility.Windows.Gui.XNumericTextBox tbFoerdersatz;
+		private Wohnbau.Utility.Windows.Gui.XLabel lbFoerdersatz;
 		private System.Windows.Forms.CheckBox chkBaulichAbgeschlosseneWohnungen;
 
 		/// <summary> 

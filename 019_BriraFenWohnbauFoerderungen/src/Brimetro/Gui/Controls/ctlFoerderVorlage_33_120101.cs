@@ -20,21 +20,21 @@ namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Gui.Controls
     { 
         #region Felder
 
-        protected Utility.Windows.Gui.XNumericTextBox tbFoerderbareNutzflaeche;
-        private Utility.Windows.Gui.XLabel lbFoerderstufe;
+        protected Wohnbau.Utility.Windows.Gui.XNumericTextBox tbFoerderbareNutzflaeche;
+        private Wohnbau.Utility.Windows.Gui.XLabel lbFoerderstufe;
         protected ComboBox cboFoerderstufe;
-        private Utility.Windows.Gui.XLabel xLabel7;
-        protected Utility.Windows.Gui.XNumericTextBox tbDarlehensbetrag;
+        private Wohnbau.Utility.Windows.Gui.XLabel xLabel7;
+        protected Wohnbau.Utility.Windows.Gui.XNumericTextBox tbDarlehensbetrag;
         private System.Windows.Forms.GroupBox gb;
         protected PictureBox picBox;
-        private Utility.Windows.Gui.XLabel lbTatsaechlicheNutzflaeche;
-        protected Utility.Windows.Gui.XNumericTextBox tbTatsaechlicheNutzflaeche;
-        private Utility.Windows.Gui.XLabel lbFoerderbareNutzflaeche;
-        private Utility.Windows.Gui.XLabel xLabel8;
-        protected Utility.Windows.Gui.XNumericTextBox tbMonatlicheRate;
-        protected Utility.Windows.Gui.XButton pbDarlehen;
-        protected Utility.Windows.Gui.XLabel lbNutzflaechenzahl;
-        protected Utility.Windows.Gui.XNumericTextBox tbNutzflaechenzahl;
+        private Wohnbau.Utility.Windows.Gui.XLabel lbTatsaechlicheNutzflaeche;
+        protected Wohnbau.Utility.Windows.Gui.XNumericTextBox tbTatsaechlicheNutzflaeche;
+        private Wohnbau.Utility.Windows.Gui.XLabel lbFoerderbareNutzflaeche;
+        private Wohnbau.Utility.Windows.Gui.XLabel xLabel8;
+        protected Wohnbau.Utility.Windows.Gui.XNumericTextBox tbMonatlicheRate;
+        protected Wohnbau.Utility.Windows.Gui.XButton pbDarlehen;
+        protected Wohnbau.Utility.Windows.Gui.XLabel lbNutzflaechenzahl;
+        protected Wohnbau.Utility.Windows.Gui.XNumericTextBox tbNutzflaechenzahl;
 
         private ToolTip tt = new ToolTip();
         #endregion
@@ -45,8 +45,8 @@ namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Gui.Controls
         /// Holds the template untyped for the interface; typed access goes through Vorlage.
         /// </summary>
         private object vorlage;
-        protected Utility.Windows.Gui.XNumericTextBox tbFoerdersatz;
-        private Utility.Windows.Gui.XLabel lbFoerdersatz;
+        protected Wohnbau.Utility.Windows.Gui.XNumericTextBox tbFoerdersatz;
+        private Wohnbau.Utility.Windows.Gui.XLabel lbFoerdersatz;
         private System.Windows.Forms.CheckBox chkBaulichAbgeschlosseneWohnungen;
         private System.ComponentModel.IContainer components;
 
@@ -74,7 +74,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Gui.Controls
         #endregion
         #region IFoerderVorlage Members
 
-        public Utility.Windows.Interfaces.IViewer Context
+        public Wohnbau.Utility.Windows.Interfaces.IViewer Context
         {
             get { return this; }
         }

@@ -17,7 +17,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Gui.Controls
 	/// <summary>
 	/// Summary description for ctlFoerderVorlage_4_vo.
 	/// </summary>
-	public class ctlFoerderVorlage_4_vo : ctlBaseClass
+	public class ctlFoerderVorlage_4_vo : Client.Common.Controls.ctlBaseClass
 	{
 		#region (Designer) Windows Form Fields
 

@@ -3,7 +3,6 @@
 using System.Drawing;
 using System.Windows.Forms;
 using BriraFen.Wohnbau.Bll;
-using BriraFen.Wohnbau.Bll.Common;
 using BriraFen.Wohnbau.Client.Common;
 using BriraFen.Wohnbau.Client.Common.Controls;
 using BriraFen.Wohnbau.Core;
@@ -14,7 +13,7 @@ using BriraFen.Wohnbau.Utility.Windows.Gui;
 
 namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Gui.Controls
 {
-	public class ctlFoerderVorlage_6_vo : ctlBaseClass
+	public class ctlFoerderVorlage_6_vo : Client.Common.Controls.ctlBaseClass
 	{
 		#region CONSTRUCTORS/DESTRUCTORS
 

@@ -9,7 +9,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Gui.Controls
 	/// <summary>
 	/// Summary description for ctlFoerderVorlage_9_vo.
 	/// </summary>
-	public class ctlFoerderVorlage_9_vo : ctlBaseClass
+	public class ctlFoerderVorlage_9_vo : Client.Common.Controls.ctlBaseClass
 	{
 		private XLabel lbSanierungskosten;
 		protected XNumericTextBox tbSanierungskosten;

@@ -2,7 +2,7 @@ using System;
 
 using BriraFen.Wohnbau.Bll;
 using BriraFen.Wohnbau.Bll.Interfaces;
-using BriraFen.Wohnbau.Bll.Zeitlinie;
+using static BriraFen.Wohnbau.Bll.Zeitlinie;
 using BriraFen.Wohnbau.Client.Common;
 using BriraFen.Wohnbau.Report.Common;
 using BriraFen.Wohnbau.Foerderungen.Lantano.Bll.Stichtage;

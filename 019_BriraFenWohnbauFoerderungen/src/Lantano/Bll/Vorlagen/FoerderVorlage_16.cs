@@ -3,7 +3,7 @@ using System.Text;
 using System.Windows.Forms;
 using BriraFen.Wohnbau.Bll;
 using BriraFen.Wohnbau.Bll.Interfaces;
-using BriraFen.Wohnbau.Bll.Zeitlinie;
+using static BriraFen.Wohnbau.Bll.Zeitlinie;
 using BriraFen.Wohnbau.Core;
 using BriraFen.Wohnbau.Foerderungen.Lantano.Bll.Stichtage;
 using BriraFen.Wohnbau.Foerderungen.Lantano.Gui.Controls;

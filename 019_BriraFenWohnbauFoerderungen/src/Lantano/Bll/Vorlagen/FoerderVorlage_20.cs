@@ -1,11 +1,12 @@
 using System;
 using System.Text;
 using BriraFen.Wohnbau.Bll;
-using BriraFen.Wohnbau.Bll.Zeitlinie;
+using static BriraFen.Wohnbau.Bll.Zeitlinie;
 using BriraFen.Wohnbau.Bll.Interfaces;
 using BriraFen.Wohnbau.Foerderungen.Lantano.Bll.Stichtage;
 using BriraFen.Wohnbau.Foerderungen.Lantano.Gui.Controls;
 using BriraFen.Wohnbau.Foerderungen.Utility;
+using EinkommenItem = BriraFen.Wohnbau.Foerderungen.Utility.EinkommenItem;
 
 namespace BriraFen.Wohnbau.Foerderungen.Lantano.Bll.Vorlagen
 {

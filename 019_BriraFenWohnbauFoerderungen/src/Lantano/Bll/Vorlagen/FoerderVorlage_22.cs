@@ -5,8 +5,9 @@ using BriraFen.Wohnbau.Foerderungen.Lantano.Bll.Stichtage;
 using BriraFen.Wohnbau.Bll;
 using BriraFen.Wohnbau.Foerderungen.Utility;
 using BriraFen.Wohnbau.Foerderungen.Lantano.Gui.Controls;
-using BriraFen.Wohnbau.Bll.Zeitlinie;
+using static BriraFen.Wohnbau.Bll.Zeitlinie;
 using BriraFen.Wohnbau.Bll.Interfaces;
+using EinkommenItem = BriraFen.Wohnbau.Foerderungen.Utility.EinkommenItem;
 
 namespace BriraFen.Wohnbau.Foerderungen.Lantano.Bll.Vorlagen
 {

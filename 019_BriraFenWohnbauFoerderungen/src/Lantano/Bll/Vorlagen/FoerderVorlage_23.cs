@@ -3,10 +3,11 @@ using System.Text;
 
 using BriraFen.Wohnbau.Foerderungen.Utility;
 using BriraFen.Wohnbau.Bll;
-using BriraFen.Wohnbau.Bll.Zeitlinie;
+using static BriraFen.Wohnbau.Bll.Zeitlinie;
 using BriraFen.Wohnbau.Bll.Interfaces;
 using BriraFen.Wohnbau.Foerderungen.Lantano.Bll.Stichtage;
 using BriraFen.Wohnbau.Foerderungen.Bll;
+using EinkommenItem = BriraFen.Wohnbau.Foerderungen.Utility.EinkommenItem;
 namespace BriraFen.Wohnbau.Foerderungen.Lantano.Bll.Vorlagen
 {
 	public class FoerderVorlage_23 : FoerderVorlage_6
@@ -95,7 +96,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Bll.Vorlagen
 					Monat dbis = null;
 		
 					darlehenRaten = new Konditionen();
-					dvonly = new Monat(FoerderStichtag.Context.Fertigstellungsdatum);
+					dvonly = new Monat(((Beratung)FoerderStichtag.Context).Fertigstellungsdatum);
 					dbis = dvonly.AddMonths(119);
 					decimal rate = this.GetDarlehen() * 1.0M / 100.0M / 12;
 					darlehenRaten.Add(new DarlehenZuschussKondition(1.0M, dvonly, dbis, "Rückzahlung Wohnbauförderung 1 %", rate));

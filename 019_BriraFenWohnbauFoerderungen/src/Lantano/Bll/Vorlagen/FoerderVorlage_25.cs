@@ -12,6 +12,24 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Bll.Vorlagen
 	/// </summary>
 	public class FoerderVorlage_25 : FoerderVorlage_14
 	{
+		/// <summary>
+		/// Fördertyp (Index der Auswahl).
+		/// </summary>
+		public enum FoerderTyp
+		{
+			Annuitaeten = 0,
+			Einmalzuschuss = 1
+		}
+
+		/// <summary>
+		/// Sanierungsart (Index der SanierungsArten): Nutzfläche laut Stichtag oder Erweiterung.
+		/// </summary>
+		public enum SanierungsArt
+		{
+			Nutzflaeche = 0,
+			Erweiterung = 1
+		}
+
 		private ArrayList oekobonusZuschusswerte;
 		private ArrayList verbesserungsGrade;
 

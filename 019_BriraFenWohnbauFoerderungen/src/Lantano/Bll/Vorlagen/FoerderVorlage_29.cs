@@ -3,11 +3,12 @@ using System.Text;
 
 using BriraFen.Wohnbau.Bll;
 using BriraFen.Wohnbau.Bll.Interfaces;
-using BriraFen.Wohnbau.Bll.Zeitlinie;
+using static BriraFen.Wohnbau.Bll.Zeitlinie;
 using BriraFen.Wohnbau.Client.Common;
 using BriraFen.Wohnbau.Foerderungen.Utility;
 using BriraFen.Wohnbau.Report.Common;
 using BriraFen.Wohnbau.Foerderungen.Lantano.Bll.Stichtage;
+using EinkommenItem = BriraFen.Wohnbau.Foerderungen.Utility.EinkommenItem;
 
 namespace BriraFen.Wohnbau.Foerderungen.Lantano.Bll.Vorlagen
 {

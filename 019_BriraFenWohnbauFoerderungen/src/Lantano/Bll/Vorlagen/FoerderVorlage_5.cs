@@ -2,12 +2,13 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using BriraFen.Wohnbau.Bll ;
-using BriraFen.Wohnbau.Bll.Zeitlinie ;
+using static BriraFen.Wohnbau.Bll.Zeitlinie ;
 using BriraFen.Wohnbau.Foerderungen.Utility ;
 using BriraFen.Wohnbau.Foerderungen.Lantano.Bll.Stichtage ;
 using BriraFen.Wohnbau.Foerderungen.Lantano.Gui ;
 using BriraFen.Wohnbau.Foerderungen.Lantano.Gui.Controls ;
 using BriraFen.Wohnbau.Bll.Interfaces;
+using EinkommenItem = BriraFen.Wohnbau.Foerderungen.Utility.EinkommenItem;
 
 namespace BriraFen.Wohnbau.Foerderungen.Lantano.Bll.Vorlagen
 {

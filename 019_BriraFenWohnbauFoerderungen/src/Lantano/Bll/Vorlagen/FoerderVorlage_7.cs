@@ -8,6 +8,7 @@ using BriraFen.Wohnbau.Bll.Interfaces;
 using BriraFen.Wohnbau.Utility;
 using BriraFen.Wohnbau.Foerderungen.Lantano.Bll.Stichtage;
 using BriraFen.Wohnbau.Foerderungen.Utility;
+using EinkommenItem = BriraFen.Wohnbau.Foerderungen.Utility.EinkommenItem;
 
 namespace BriraFen.Wohnbau.Foerderungen.Lantano.Bll.Vorlagen
 {

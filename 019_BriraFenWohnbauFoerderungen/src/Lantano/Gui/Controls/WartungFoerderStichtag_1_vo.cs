@@ -12,7 +12,7 @@ using BriraFen.Wohnbau.Utility.Windows.Gui;
 
 namespace BriraFen.Wohnbau.Foerderungen.Lantano.Gui.Controls
 {
-	public class WartungFoerderStichtag_1_vo : ctlBaseClass
+	public class WartungFoerderStichtag_1_vo : Client.Common.Controls.ctlBaseClass
 	{
 		protected BriraFen.Wohnbau.Utility.Windows.Gui.XGroupBox gbStandardwert;
 		/// <summary>

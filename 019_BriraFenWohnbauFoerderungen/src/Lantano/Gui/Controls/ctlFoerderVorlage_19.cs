@@ -18,7 +18,7 @@ using BriraFen.Wohnbau.Utility;
 
 namespace BriraFen.Wohnbau.Foerderungen.Lantano.Gui.Controls
 {
-    public partial class ctlFoerderVorlage_19 : ctlBaseClass, IViewerVorlage
+    public partial class ctlFoerderVorlage_19 : Client.Common.Controls.ctlBaseClass, IViewerVorlage
     {
         public Object foerderVorlage;
 
@@ -53,6 +53,11 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Gui.Controls
 
 
         #region IViewer Members
+
+        public IViewer Context
+        {
+            get { return this; }
+        }
 
         public bool OnViewerLoad()
         {

@@ -26,7 +26,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Gui.Controls
 	/// Maske für die Förderungsrichtlinie
 	///	(Thermische Sanierung)
 	/// </summary>
-	public class ctlFoerderVorlage_25_090401 : ctlBaseClass, IViewerVorlage, IViewer
+	public class ctlFoerderVorlage_25_090401 : Client.Common.Controls.ctlBaseClass, IViewerVorlage, IViewer
 	{
 		#region Variablen
 

@@ -23,7 +23,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Gui.Controls
 	/// <summary>
 	/// Summary description for ctlFoerderVorlage_26_090401.
 	/// </summary>
-	public class ctlFoerderVorlage_26_090401 : ctlBaseClass, IViewerVorlage, IViewer
+	public class ctlFoerderVorlage_26_090401 : Client.Common.Controls.ctlBaseClass, IViewerVorlage, IViewer
 	{
 		/// <summary>
 		/// Backing field for FoerderVorlage; it accepts any object, but Vorlage reads it as

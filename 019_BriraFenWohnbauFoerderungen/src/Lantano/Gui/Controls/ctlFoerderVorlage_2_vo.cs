@@ -13,7 +13,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Gui.Controls
 	/// <summary>
 	/// Summary description for ctlFoerderVorlage_2_vo.
 	/// </summary>
-	public class ctlFoerderVorlage_2_vo : ctlBaseClass
+	public class ctlFoerderVorlage_2_vo : Client.Common.Controls.ctlBaseClass
 	{
 		#region Member (Kapitel 1)
 		protected System.Windows.Forms.GroupBox gbDarlehen;

@@ -26,7 +26,7 @@ using BriraFen.Wohnbau.Utility;
 
 namespace BriraFen.Wohnbau.Foerderungen.Lantano.Gui.Controls
 {
-	public class ctlFoerderVorlage_34_110401 : ctlBaseClass, IViewerVorlage, IViewer
+	public class ctlFoerderVorlage_34_110401 : Client.Common.Controls.ctlBaseClass, IViewerVorlage, IViewer
 	{
 		#region Fields
 

@@ -26,7 +26,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Gui.Controls
     /// <summary>
     ///                 Summary description for ctlFoerderVorlage_35_110401.
     /// </summary>
-    public class ctlFoerderVorlage_35_110401 : ctlBaseClass, IViewerVorlage, IViewer
+    public class ctlFoerderVorlage_35_110401 : Client.Common.Controls.ctlBaseClass, IViewerVorlage, IViewer
     {
         #region Felder
 

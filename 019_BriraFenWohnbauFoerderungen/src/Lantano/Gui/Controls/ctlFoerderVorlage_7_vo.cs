@@ -6,7 +6,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Gui.Controls
 	/// <summary>
 	///allgemeiner Vorlagenerweiterung_Aufrufer für Vorlagen der Sanierungsförderung
 	/// </summary>
-	public class ctlFoerderVorlage_7_vo : ctlBaseClass
+	public class ctlFoerderVorlage_7_vo : Client.Common.Controls.ctlBaseClass
 	{
 		#region Felddeklaration
 		protected XGroupBox gb;

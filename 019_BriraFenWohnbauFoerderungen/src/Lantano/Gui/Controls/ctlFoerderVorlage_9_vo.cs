@@ -8,7 +8,7 @@ using BriraFen.Wohnbau.Utility.Windows.Gui;
 
 namespace BriraFen.Wohnbau.Foerderungen.Lantano.Gui.Controls
 {
-	public class ctlFoerderVorlage_9_vo : ctlBaseClass
+	public class ctlFoerderVorlage_9_vo : Client.Common.Controls.ctlBaseClass
 	{
 		protected XNumericTextBox tb_Wohnungsaufwand;
 		protected XLabel lb_Wohnungsaufwand;

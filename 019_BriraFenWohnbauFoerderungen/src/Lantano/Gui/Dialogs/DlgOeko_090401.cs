@@ -321,7 +321,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Gui.Dialogs
 			// Attached here, so the OK button does nothing before the form has loaded.
 			pb_OK.Click += new EventHandler( pb_OK_Click );
 
-			Icon = Utility.Resourcer.GetObject( "BriraFen.Wohnbau.Resourcen.Images", "ico_app" ) as Icon;
+			Icon = Wohnbau.Utility.Resourcer.GetObject( "BriraFen.Wohnbau.Resourcen.Images", "ico_app" ) as Icon;
 			SetToolTips();
 
 			cboKontrollierteWohnrauflueftung.DataSource = KontrollierteWohnraumlueftung;

@@ -71,21 +71,21 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Gui.Dialogs
 		/// Erforderliche Designervariable.
 		/// </summary>
 		private System.ComponentModel.Container components = null;
-        protected Utility.Windows.Gui.XLabel lbSummeFoerderung;
+        protected Wohnbau.Utility.Windows.Gui.XLabel lbSummeFoerderung;
         private System.Windows.Forms.GroupBox gbEHB;
         protected System.Windows.Forms.Label lbPunkteVerb;
-        private Utility.Windows.Gui.XLabel lbVerbesserung;
-        protected Utility.Windows.Gui.XComboBox cboGrundpunkte;
+        private Wohnbau.Utility.Windows.Gui.XLabel lbVerbesserung;
+        protected Wohnbau.Utility.Windows.Gui.XComboBox cboGrundpunkte;
         private System.Windows.Forms.Label lbSolarBetrag;
-        protected Utility.Windows.Gui.XGroupBox EnergySupplyGroup;
+        protected Wohnbau.Utility.Windows.Gui.XGroupBox EnergySupplyGroup;
         protected System.Windows.Forms.CheckBox chkAnschlussBiomasse;
         protected System.Windows.Forms.CheckBox chkHolzbauweiseNachwachsend;
         protected System.Windows.Forms.CheckBox chkWaermepumpe;
         protected System.Windows.Forms.CheckBox chkBiomasse;
-        protected Utility.Windows.Gui.XLabel lbSolaranlage;
-        protected Utility.Windows.Gui.XNumericTextBox tbSolaranlage;
-        protected Utility.Windows.Gui.XButton pb_OK;
-        protected Utility.Windows.Gui.XLabel lbPunkte;
+        protected Wohnbau.Utility.Windows.Gui.XLabel lbSolaranlage;
+        protected Wohnbau.Utility.Windows.Gui.XNumericTextBox tbSolaranlage;
+        protected Wohnbau.Utility.Windows.Gui.XButton pb_OK;
+        protected Wohnbau.Utility.Windows.Gui.XLabel lbPunkte;
         protected System.Windows.Forms.CheckBox chkOekologischeBauprodukte;
         protected System.Windows.Forms.CheckBox chkKontrollierteWohnraumlueftung;
         protected System.Windows.Forms.CheckBox chkHolzbauweiseErdoel;
@@ -364,7 +364,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Gui.Dialogs
             // assignment below that changes a control already fires Calculate.
             pb_OK.Click += new EventHandler(pb_OK_Click);
 
-            Icon = Utility.Resourcer.GetObject("BriraFen.Wohnbau.Resourcen.Images", "ico_app") as Icon;
+            Icon = Wohnbau.Utility.Resourcer.GetObject("BriraFen.Wohnbau.Resourcen.Images", "ico_app") as Icon;
 
             SetToolTips();
             

@@ -7,6 +7,7 @@ using BriraFen.Wohnbau.Foerderungen.Utility;
 using BriraFen.Wohnbau.Bll;
 using BriraFen.Wohnbau.Bll.Interfaces;
 using BriraFen.Wohnbau.Foerderungen.Meldatia.Gui.Controls;
+using EinkommenItem = BriraFen.Wohnbau.Foerderungen.Utility.EinkommenItem;
 
 namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Bll.Stichtage
 {

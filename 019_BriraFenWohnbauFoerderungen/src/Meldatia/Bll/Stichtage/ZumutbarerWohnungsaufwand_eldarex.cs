@@ -1,4 +1,4 @@
-namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Bll.Stichtage
+namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Bll
 {
     using System;
     using System.Collections;

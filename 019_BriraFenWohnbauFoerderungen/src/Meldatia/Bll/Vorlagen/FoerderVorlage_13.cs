@@ -3,7 +3,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Bll.Vorlagen {
   using System.Text;
 
   using BriraFen.Wohnbau.Bll;
-  using BriraFen.Wohnbau.Bll.Zeitlinie;
+  using static BriraFen.Wohnbau.Bll.Zeitlinie;
   using BriraFen.Wohnbau.Foerderungen.Meldatia.Bll.Stichtage;
   using BriraFen.Wohnbau.Foerderungen.Meldatia.Gui.Controls;
   using BriraFen.Wohnbau.Foerderungen.Utility;

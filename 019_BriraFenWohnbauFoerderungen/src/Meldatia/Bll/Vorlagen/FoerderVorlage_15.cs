@@ -3,14 +3,12 @@ using System.Windows.Forms;
 
 using BriraFen.Wohnbau.Bll;
 using BriraFen.Wohnbau.Bll.Interfaces;
-using BriraFen.Wohnbau.Bll.Zeitlinie;
+using static BriraFen.Wohnbau.Bll.Zeitlinie;
 using BriraFen.Wohnbau.Foerderungen.Utility;
 using BriraFen.Wohnbau.Foerderungen.Meldatia.Gui.Controls;
 
 using BriraFen.Wohnbau.Foerderungen.Meldatia.Bll.Stichtage;
 
-using u = BriraFen.Wohnbau.Utility.GeneralFunctions;
-using s = BriraFen.Wohnbau.Utility.Strings;
 
 namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Bll.Vorlagen
 {

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 
 using BriraFen.Wohnbau.Bll;
 using BriraFen.Wohnbau.Bll.Interfaces;
-using BriraFen.Wohnbau.Bll.Zeitlinie;
+using static BriraFen.Wohnbau.Bll.Zeitlinie;
 
 using BriraFen.Wohnbau.Utility;
 

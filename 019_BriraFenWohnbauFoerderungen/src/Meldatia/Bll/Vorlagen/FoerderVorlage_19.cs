@@ -5,7 +5,7 @@ using System.Windows.Forms;
 
 using BriraFen.Wohnbau.Bll;
 using BriraFen.Wohnbau.Bll.Interfaces;
-using BriraFen.Wohnbau.Bll.Zeitlinie;
+using static BriraFen.Wohnbau.Bll.Zeitlinie;
 using BriraFen.Wohnbau.Utility.Windows;
 using BriraFen.Wohnbau.Utility;
 using BriraFen.Wohnbau.Report.Common;
@@ -76,7 +76,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Bll.Vorlagen
         #endregion
 
         #region Vorlage
-        public override Interfaces.IXmlSlave Context
+        public override IXmlSlave Context
         {
             set
             {
@@ -222,11 +222,11 @@ namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Bll.Vorlagen
         #endregion
 
         #region GetZeitlinie()
-        public BriraFen.Wohnbau.Bll.Zeitlinie.Zeitlinie GetZeitlinie()
+        public BriraFen.Wohnbau.Bll.Zeitlinie GetZeitlinie()
         {
             decimal betrag = 0;
-            Zeitlinie.Zeitlinie zeitlinie = null;
-            zeitlinie = new BriraFen.Wohnbau.Bll.Zeitlinie.Zeitlinie(this.Bezeichnung);
+            Zeitlinie zeitlinie = null;
+            zeitlinie = new BriraFen.Wohnbau.Bll.Zeitlinie(this.Bezeichnung);
             foreach (DarlehenZuschussKondition dzk in this.ZinsenUndRaten)
             {
                 if (dzk.Prozentsatz != 0)

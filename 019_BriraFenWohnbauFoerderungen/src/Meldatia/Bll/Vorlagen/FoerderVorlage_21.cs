@@ -4,7 +4,7 @@ using System.Text;
 
 using BriraFen.Wohnbau.Bll;
 using BriraFen.Wohnbau.Bll.Interfaces;
-using BriraFen.Wohnbau.Bll.Zeitlinie;
+using static BriraFen.Wohnbau.Bll.Zeitlinie;
 using BriraFen.Wohnbau.Utility.Windows;
 using BriraFen.Wohnbau.Utility;
 
@@ -26,7 +26,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Bll.Vorlagen
 		#endregion
 
 		#region Vorlage
-        public override Interfaces.IXmlSlave Context
+        public override IXmlSlave Context
         {
             set
             {

@@ -14,14 +14,13 @@ using BriraFen.Wohnbau.Bll;
 using BriraFen.Wohnbau.Utility;
 using BriraFen.Wohnbau.Utility.Windows;
 using BriraFen.Wohnbau.Utility.Windows.Interfaces;
-using BriraFen.Wohnbau.Client.Common.Gui.Controls;
 using BriraFen.Wohnbau.Report.Common;
 using BriraFen.Wohnbau.Foerderungen.Meldatia.Bll.Vorlagen;
 using BriraFen.Wohnbau.Foerderungen.Meldatia.Gui.Dialogs;
 
 namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Gui.Controls
 {
-	public class FoerderVorlage14Control : System.Windows.Forms.UserControl, IViewerVorlage, IViewer
+	public class ctlFoerderVorlage_14 : System.Windows.Forms.UserControl, IViewerVorlage, IViewer
 	{
 		#region Variables
 
@@ -74,7 +73,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Gui.Controls
 
 		#region Konstruktor/Destruktor
 
-		public FoerderVorlage14Control()
+		public ctlFoerderVorlage_14()
 		{
 			InitializeComponent();
 		}
@@ -166,7 +165,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Gui.Controls
 			pbRate.Click += new EventHandler(pbRate_Click);
 			tbRate.TextChanged += new EventHandler(tbRate_TextChanged);
 
-			DarlehenTyp dT = Vorlage.DarlehenTypen[Vorlage.CurrentDarlehenTyp];
+			FoerderVorlage_14.DarlehenTyp dT = (FoerderVorlage_14.DarlehenTyp)Vorlage.DarlehenTypen[Vorlage.CurrentDarlehenTyp];
 			return true;
 		}
 
@@ -254,7 +253,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Gui.Controls
 		/// </summary>
 		protected virtual void cboFoerdersatz_SelectedIndexChanged(object sender, EventArgs e)
 		{
-			int id = Vorlage.Darlehenfaktor;
+			int id = (int)Vorlage.Darlehenfaktor;
 			Vorlage.CurrentDarlehenTyp = (int)cboFoerdersatz.SelectedValue;
 			lbFoerderbetragprom2.Text = string.Format("Förderhöhe {0} pro m²", BriraFen.Wohnbau.Bll.Format.Betrag(Vorlage.Foerdersatz,2));
 			SetOtherValues();
@@ -904,13 +903,13 @@ namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Gui.Controls
 			this.lbVerkuerzteLZ.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
 			this.lbVerkuerzteLZ.Visible = false;
 			// 
-			// FoerderVorlage14Control
+			// ctlFoerderVorlage_14
 			// 
 			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			this.Controls.Add(this.gb);
 			this.Controls.Add(this.gb1);
-			this.Name = "FoerderVorlage14Control";
+			this.Name = "ctlFoerderVorlage_14";
 			this.Size = new System.Drawing.Size(415, 352);
 			((System.ComponentModel.ISupportInitialize)(this.picBox)).EndInit();
 			this.gb.ResumeLayout(false);

@@ -14,7 +14,7 @@ using BriraFen.Wohnbau.Utility.Windows.Interfaces;
 
 namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Gui.Controls 
 {
-    public class FoerderVorlage34Control : UserControl, IViewerVorlage, IViewer
+    public class ctlFoerderVorlage_34_eldarex : UserControl, IViewerVorlage, IViewer
     {
         private System.ComponentModel.IContainer components;
         protected BriraFen.Wohnbau.Utility.Windows.Gui.XLabel m2Label;
@@ -50,7 +50,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Gui.Controls
         /// </summary>
         private System.Windows.Forms.ToolTip tt = new ToolTip();
         
-        public FoerderVorlage34Control()
+        public ctlFoerderVorlage_34_eldarex()
         {
 
             // This call is required by the Windows.Forms Designer.

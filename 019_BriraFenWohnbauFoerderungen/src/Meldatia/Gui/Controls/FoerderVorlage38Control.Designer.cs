@@ -1,6 +1,6 @@
 namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Gui.Controls
 {
-    partial class FoerderVorlage38Control
+    partial class ctlFoerderVorlage_38_eldarex
     {
         /// <summary> 
         /// Erforderliche Designervariable.

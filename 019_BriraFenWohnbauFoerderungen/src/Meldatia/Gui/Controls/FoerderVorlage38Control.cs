@@ -16,11 +16,11 @@ using BriraFen.Wohnbau.Bll;
 
 namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Gui.Controls
 {
-    public partial class FoerderVorlage38Control : UserControl, IViewerVorlage
+    public partial class ctlFoerderVorlage_38_eldarex : UserControl, IViewerVorlage
     {
         ToolTip tt = new ToolTip();
 
-        public FoerderVorlage38Control()
+        public ctlFoerderVorlage_38_eldarex()
         {
             InitializeComponent();
         }

@@ -16,7 +16,7 @@ using BriraFen.Wohnbau.Utility.Windows.Gui;
 
 namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Gui.Controls
 {
-	public class FoerderVorlageControl : System.Windows.Forms.UserControl, BriraFen.Wohnbau.Utility.Windows.Interfaces.IViewerVorlage
+	public class ctlFoerderVorlage_32_eldarex : System.Windows.Forms.UserControl, BriraFen.Wohnbau.Utility.Windows.Interfaces.IViewerVorlage
 	{
         #region Designer-Komponenten def.
 		protected BriraFen.Wohnbau.Utility.Windows.Gui.XComboBox cboArt;
@@ -45,7 +45,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Gui.Controls
 		/// </summary>
 		private object vorlage;
 
-		public FoerderVorlageControl()
+		public ctlFoerderVorlage_32_eldarex()
 		{
 			// This call is required by the Windows Form Designer.
 			InitializeComponent();
@@ -444,7 +444,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Gui.Controls
             this.lbDarlehen.Text = "Darlehen";
             this.lbDarlehen.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
-            // FoerderVorlageControl
+            // ctlFoerderVorlage_32_eldarex
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;

@@ -17,7 +17,7 @@ using BriraFen.Wohnbau.Utility.Windows.Interfaces;
 
 namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Gui.Controls
 {    
-    public class FoerderVorlageControl2 : System.Windows.Forms.UserControl, IViewerVorlage, IViewer
+    public class ctlFoerderVorlage_37_eldarex : System.Windows.Forms.UserControl, IViewerVorlage, IViewer
     {
         private ToolTip tt = new ToolTip();
 
@@ -27,7 +27,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Gui.Controls
         /// </summary>
         private object vorlage ;
                         
-        public FoerderVorlageControl2()
+        public ctlFoerderVorlage_37_eldarex()
         {
             InitializeComponent();
         }

@@ -16,8 +16,6 @@ using BriraFen.Wohnbau.Utility;
 using BriraFen.Wohnbau.Utility.Windows;
 using BriraFen.Wohnbau.Utility.Windows.Gui;
 using BriraFen.Wohnbau.Utility.Windows.Interfaces;
-using BriraFen.Wohnbau.Report.Common.Designer;
-using BriraFen.Wohnbau.Client.Common.Designer;
 using BriraFen.Wohnbau.Bll;
 using BriraFen.Wohnbau.Foerderungen.Meldatia.Bll.Vorlagen;
 using BriraFen.Wohnbau.Foerderungen.Meldatia.Gui.Dialogs;
@@ -29,7 +27,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Gui.Controls
   /// Serves both as the viewer and as its own Context, so the host drives this one instance through
   /// the IViewerVorlage and IViewer calls.
   /// </summary>
-  public class HousingSubsidyControl : System.Windows.Forms.UserControl,
+  public class ctlFoerderVorlage_36_eldarex : System.Windows.Forms.UserControl,
     IViewerVorlage, IViewer
   {
     /// <summary>
@@ -66,7 +64,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Gui.Controls
     protected XLabel TypeLabel;
     protected XButton pbLaufzeit;
 
-    public HousingSubsidyControl()
+    public ctlFoerderVorlage_36_eldarex()
     {
       //
       // Erforderlich für die Windows Form-Designer-Unterstützung
@@ -89,9 +87,9 @@ namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Gui.Controls
     /// The as-cast yields null when the template is not a HousingSubsidyTemplate, so every later
     /// member access would then throw.
     /// </summary>
-    private HousingSubsidyTemplate Vorlage
+    private FoerderVorlage_36 Vorlage
     {
-      get { return FoerderVorlage as HousingSubsidyTemplate; }
+      get { return FoerderVorlage as FoerderVorlage_36; }
     }
 
     #endregion

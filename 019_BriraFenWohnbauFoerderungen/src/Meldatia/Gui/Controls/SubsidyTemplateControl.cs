@@ -26,9 +26,9 @@ using BriraFen.Wohnbau.Bll;
 namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Gui.Controls
 {
 	/// <summary>
-	/// Zusammenfassung für SubsidyTemplateControl.
+	/// Zusammenfassung für ctlFoerderVorlage_13.
 	/// </summary>
-	public class SubsidyTemplateControl : System.Windows.Forms.UserControl, BriraFen.Wohnbau.Utility.Windows.Interfaces.IViewerVorlage, BriraFen.Wohnbau.Utility.Windows.Interfaces.IViewer 
+	public class ctlFoerderVorlage_13 : System.Windows.Forms.UserControl, BriraFen.Wohnbau.Utility.Windows.Interfaces.IViewerVorlage, BriraFen.Wohnbau.Utility.Windows.Interfaces.IViewer 
 	{
 		
 		/// <summary>
@@ -72,7 +72,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Gui.Controls
 		/// </summary>
 		private System.ComponentModel.IContainer components = null;
 
-		public SubsidyTemplateControl()
+		public ctlFoerderVorlage_13()
 		{
 			// Dieser Aufruf ist für den Windows Form-Designer erforderlich.
 			InitializeComponent();
@@ -826,13 +826,13 @@ namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Gui.Controls
 			this.lbDarlehen.Text = "Darlehen";
 			this.lbDarlehen.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
 			// 
-			// SubsidyTemplateControl
+			// ctlFoerderVorlage_13
 			// 
 			this.AutoScaleDimensions = new System.Drawing.SizeF(6, 13);
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			this.Controls.AddRange(new System.Windows.Forms.Control[] {
 																		  this.gb});
-			this.Name = "SubsidyTemplateControl";
+			this.Name = "ctlFoerderVorlage_13";
 			this.Size = new System.Drawing.Size(409, 264);
 			this.gb.ResumeLayout(false);
 			this.gb.PerformLayout();

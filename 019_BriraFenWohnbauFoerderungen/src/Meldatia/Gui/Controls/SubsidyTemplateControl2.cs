@@ -25,7 +25,7 @@ using BriraFen.Wohnbau.Foerderungen.Meldatia.Bll.Vorlagen;
 
 namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Gui.Controls
 {
-	public class SubsidyTemplateControl2 : System.Windows.Forms.UserControl, IViewerVorlage, BriraFen.Wohnbau.Utility.Windows.Interfaces.IViewer
+	public class ctlFoerderVorlage_33_eldarex : System.Windows.Forms.UserControl, IViewerVorlage, BriraFen.Wohnbau.Utility.Windows.Interfaces.IViewer
 	{
 		#region Members
 
@@ -79,7 +79,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Gui.Controls
 		#endregion
 
 		#region Konstruktion
-		public SubsidyTemplateControl2()
+		public ctlFoerderVorlage_33_eldarex()
 		{
 			// Dieser Aufruf ist für den Windows.Forms-Designer erforderlich.
 			InitializeComponent();

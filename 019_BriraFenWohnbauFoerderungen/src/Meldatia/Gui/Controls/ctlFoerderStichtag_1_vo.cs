@@ -5,7 +5,7 @@ using BriraFen.Wohnbau.Utility.Windows.Gui;
 using BriraFen.Wohnbau.Client.Common.Controls;
 
 namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Gui.Controls {
-	public class ctlFoerderStichtag_1_vo : ctlBaseClass {
+	public class ctlFoerderStichtag_1_vo : Client.Common.Controls.ctlBaseClass {
 		protected XGroupBox gbStammdaten;
 		protected XLabel lbm2;
 		protected XNumericTextBox tbKinder;

@@ -10,7 +10,7 @@ using BriraFen.Wohnbau.Utility.Windows.Gui;
 
 namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Gui.Controls
 {
-	public class ctlFoerderVorlage_10_vo: ctlBaseClass
+	public class ctlFoerderVorlage_10_vo: Client.Common.Controls.ctlBaseClass
 	{
 		protected System.Windows.Forms.GroupBox gbSanierungsmassnahmen;
 		protected System.Windows.Forms.CheckBox chkBauernhaus;

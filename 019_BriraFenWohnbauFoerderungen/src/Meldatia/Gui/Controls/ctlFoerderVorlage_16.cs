@@ -56,7 +56,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Gui.Controls
         public bool OnViewerLoad()
         {
             SetToolTips();
-            picBox.Image = Utility.Resourcer.GetBitmap("BriraFen.Wohnbau.Resourcen.Images", "money");
+            picBox.Image = Wohnbau.Utility.Resourcer.GetBitmap("BriraFen.Wohnbau.Resourcen.Images", "money");
             // Handlers are attached here, not in the constructor; calling OnViewerLoad twice
             // attaches each one twice, and every event then recalculates twice.
             tbLaufzeit.TextChanged += new EventHandler(tbLaufzeit_TextChanged);

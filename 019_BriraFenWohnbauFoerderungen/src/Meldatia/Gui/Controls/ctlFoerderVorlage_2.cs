@@ -8,7 +8,6 @@ using BriraFen.Wohnbau.Core;
 using BriraFen.Wohnbau.Foerderungen.Meldatia.Bll.Vorlagen;
 using BriraFen.Wohnbau.Foerderungen.Meldatia.Gui.Interfaces;
 using BriraFen.Wohnbau.Utility;
-using BriraFen.Wohnbau.Utility.Common;
 using BriraFen.Wohnbau.Utility.Windows;
 using BriraFen.Wohnbau.Utility.Windows.Interfaces;
 using System.Windows.Forms;

@@ -82,7 +82,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Gui.Controls
 
         #region IViewerVorlage Members
 
-        public Utility.Windows.Interfaces.IViewer Context
+        public Wohnbau.Utility.Windows.Interfaces.IViewer Context
         {
             get { return this; }
         }
@@ -221,7 +221,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Gui.Controls
 		public bool OnViewerLoad()
 		{
             SetToolTips();
-            this.picBox.Image = (Image)Utility.Resourcer.GetBitmap("BriraFen.Wohnbau.Resourcen.Images", "money");
+            this.picBox.Image = (Image)Wohnbau.Utility.Resourcer.GetBitmap("BriraFen.Wohnbau.Resourcen.Images", "money");
 
             this.tbEnergiezuschlag.TextChanged += new System.EventHandler(this.tbEnergiezuschlag_TextChanged);
             this.tbLaufzeit.TextChanged += new System.EventHandler(this.tbLaufzeit_TextChanged);

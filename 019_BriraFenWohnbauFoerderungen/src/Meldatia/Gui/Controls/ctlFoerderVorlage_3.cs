@@ -3,7 +3,6 @@
 using BriraFen.Wohnbau.Foerderungen.Meldatia.Bll.Vorlagen;
 using BriraFen.Wohnbau.Foerderungen.Meldatia.Gui.Interfaces;
 using BriraFen.Wohnbau.Utility;
-using BriraFen.Wohnbau.Utility.Common;
 using BriraFen.Wohnbau.Utility.Windows;
 using BriraFen.Wohnbau.Utility.Windows.Interfaces;
 
@@ -15,7 +14,7 @@ using System.Windows.Forms;
 
 namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Gui.Controls
 {
-	[GuiDataMapping(typeof(FoerderVorlage), 
+	[GuiDataMapping(typeof(Wohnbau.Bll.FoerderVorlage), 
 						"tbKostenhaushaltsnahegeraete.Value;tbHaushaltsnahegeraetePrProzent.Value;tbKostenbarrieerefreiheit.Value;tbBarrierefreiheitPrProzent.Value;tbEnergiezuschlag.Value;tbFoerderhoehe.Value")]
 	public class ctlFoerderVorlage_3 : ctlFoerderVorlage_1
 	{

@@ -11,7 +11,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Gui.Controls
 	/// <summary>
 	/// Summary description for ctlFoerderVorlage_4_vo.
 	/// </summary>
-	public class ctlFoerderVorlage_4_vo : ctlBaseClass
+	public class ctlFoerderVorlage_4_vo : Client.Common.Controls.ctlBaseClass
 	{
 		private BriraFen.Wohnbau.Utility.Windows.Gui.XGroupBox gb;
 		protected BriraFen.Wohnbau.Utility.Windows.Gui.XLabel lbm2;

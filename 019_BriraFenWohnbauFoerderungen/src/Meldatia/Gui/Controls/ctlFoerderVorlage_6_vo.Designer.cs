@@ -5,7 +5,7 @@ using BriraFen.Wohnbau.Client.Common.Controls;
 
 namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Gui.Controls {
 
-	public class ctlFoerderVorlage_6_vo : ctlBaseClass {
+	public class ctlFoerderVorlage_6_vo : Client.Common.Controls.ctlBaseClass {
 
 		private GroupBox gb;
 		protected XLabel lbDarlehen;

@@ -65,7 +65,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Gui.Controls
             this.pbRate.Click += new System.EventHandler(pbRate_Click);
             this.tbRate.TextChanged += new System.EventHandler(tbRate_TextChanged);
 
-            DarlehenTyp darlehen =  (BriraFen.Wohnbau.Foerderungen.Meldatia.Bll.Vorlagen.DarlehenTyp)this.Vorlage.DarlehenTypen[this.Vorlage.CurrentDarlehenTyp];
+            FoerderVorlage_7.DarlehenTyp darlehen =  (BriraFen.Wohnbau.Foerderungen.Meldatia.Bll.Vorlagen.FoerderVorlage_7.DarlehenTyp)this.Vorlage.DarlehenTypen[this.Vorlage.CurrentDarlehenTyp];
             
 
             return true;

@@ -14,7 +14,7 @@ using BriraFen.Wohnbau.Utility.Windows.Gui;
 
 namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Gui.Controls
 {
-	public class ctlFoerderVorlage_7_vo : ctlBaseClass
+	public class ctlFoerderVorlage_7_vo : Client.Common.Controls.ctlBaseClass
 	{
 
 		#region Designer

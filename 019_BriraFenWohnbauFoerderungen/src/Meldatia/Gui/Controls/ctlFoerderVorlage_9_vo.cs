@@ -8,7 +8,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Gui.Controls
 	using BriraFen.Wohnbau.Client.Common.Controls;
 	using BriraFen.Wohnbau.Utility.Windows.Gui;
 
-    public class ctlFoerderVorlage_9_vo : ctlBaseClass
+    public class ctlFoerderVorlage_9_vo : Client.Common.Controls.ctlBaseClass
     {
 		private System.Windows.Forms.GroupBox gb;
 		protected System.Windows.Forms.PictureBox picBox;

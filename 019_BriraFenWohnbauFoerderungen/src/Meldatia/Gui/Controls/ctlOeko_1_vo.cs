@@ -6,7 +6,7 @@ using BriraFen.Wohnbau.Client.Common.Controls;
 using BriraFen.Wohnbau.Utility.Windows.Gui;
 
 namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Gui.Controls {
-    public class ctlOeko_1_vo : ctlBaseClass {
+    public class ctlOeko_1_vo : Client.Common.Controls.ctlBaseClass {
         #region Designer-Controls
         protected Wohnbau.Utility.Windows.Gui.XGroupBox gbenergieOekologisch;
         protected Label lbSummePunkte;

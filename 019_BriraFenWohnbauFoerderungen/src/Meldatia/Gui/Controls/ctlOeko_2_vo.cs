@@ -10,7 +10,7 @@ using BriraFen.Wohnbau.Utility;
 
 namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Gui.Controls
 {
-	public class ctlOeko_2_vo : ctlBaseClass
+	public class ctlOeko_2_vo : Client.Common.Controls.ctlBaseClass
 	{
 		protected BriraFen.Wohnbau.Utility.Windows.Gui.XGroupBox xGroupBox1;
 		protected BriraFen.Wohnbau.Utility.Windows.Gui.XComboBox cboOeko;

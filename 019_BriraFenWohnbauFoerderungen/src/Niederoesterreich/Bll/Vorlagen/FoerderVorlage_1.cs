@@ -9,6 +9,7 @@ using BriraFen.Wohnbau.Foerderungen.Utility;
 using BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Bll.Stichtage;
 using BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Bll.Vorlagen.Interfaces;
 using BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Controls;
+using EinkommenItem = BriraFen.Wohnbau.Foerderungen.Utility.EinkommenItem;
 
 namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Bll.Vorlagen
 {

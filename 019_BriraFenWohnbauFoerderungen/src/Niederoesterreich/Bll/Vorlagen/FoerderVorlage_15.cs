@@ -2,7 +2,7 @@ using System;
 using System.Collections;
 using BriraFen.Wohnbau.Bll;
 using BriraFen.Wohnbau.Bll.Interfaces;
-using BriraFen.Wohnbau.Bll.Zeitlinie;
+using static BriraFen.Wohnbau.Bll.Zeitlinie;
 using BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Bll.Stichtage;
 using BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Bll.Vorlagen.Interfaces;
 using BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Controls;

@@ -21,13 +21,13 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Controls
     /// Viewer panel whose only state is the template reference; all scoring is left to
     /// SubsidyTemplate.GetPunkte.
     /// </summary>
-    public class EcoPointsControl : ctlBaseClass, IViewer
+    public class EcoPointsControl : Client.Common.Controls.ctlBaseClass, IViewer
     {
         /// <summary>
         /// Template being edited; the control reads from it and writes into it, so changes land in
         /// it at once with no separate save step.
         /// </summary>
-        private SubsidyTemplate vorlage;
+        private FoerderVorlage_11 vorlage;
         private IContainer components;
         protected XLabel lbSummePunkte;
         protected XLabel lbBasisPunkte;
@@ -89,7 +89,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Controls
         /// The getter throws while no template is set, so the host must assign one before calling
         /// OnViewerLoad or OnViewerActivate.
         /// </summary>
-        public SubsidyTemplate Vorlage
+        public FoerderVorlage_11 Vorlage
         {
             get
             {

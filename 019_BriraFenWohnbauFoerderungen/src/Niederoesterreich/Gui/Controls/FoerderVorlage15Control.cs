@@ -24,7 +24,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Controls
 	/// Serves both as the viewer for a template and as its own viewer context, so the host talks to
 	/// one object for loading, activating and deactivating.
 	/// </summary>
-	public class FoerderVorlage15Control : UserControl, IViewerVorlage, IViewer
+	public class ctlFoerderVorlage_15_100101 : UserControl, IViewerVorlage, IViewer
 	{
 		/// <summary>
 		/// Holds the template untyped to satisfy IViewerVorlage; typed access goes through Vorlage.
@@ -67,7 +67,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Controls
 
 		#endregion ToolTip
 
-		public FoerderVorlage15Control()
+		public ctlFoerderVorlage_15_100101()
 		{
 			InitializeComponent();
 		}
@@ -717,11 +717,11 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Controls
             this.lbRate.TabIndex = 22;
             this.lbRate.Text = "monatl. Anfangsrate";
             this.lbRate.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            // FoerderVorlage15Control
+            // ctlFoerderVorlage_15_100101
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Controls.Add(this.gbAllgemein);
-            this.Name = "FoerderVorlage15Control";
+            this.Name = "ctlFoerderVorlage_15_100101";
             this.Size = new System.Drawing.Size(388, 302);
             this.gbAllgemein.ResumeLayout(false);
             this.gbAllgemein.PerformLayout();

@@ -13,7 +13,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Controls
     /// <summary>
     /// Summary description for WartungFoerderStichtag_1_vo.
     /// </summary>
-    public class WartungFoerderStichtag_1_vo : ctlBaseClass
+    public class WartungFoerderStichtag_1_vo : Client.Common.Controls.ctlBaseClass
     {
 
         #region "Konstruktoren"

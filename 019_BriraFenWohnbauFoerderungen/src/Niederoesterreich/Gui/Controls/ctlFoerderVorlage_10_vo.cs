@@ -8,7 +8,7 @@ using BriraFen.Wohnbau.Utility;
 
 namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Controls
 {
-	public class ctlFoerderVorlage_10_vo : ctlBaseClass
+	public class ctlFoerderVorlage_10_vo : Client.Common.Controls.ctlBaseClass
 	{
 		#region Private Members
 		

@@ -15,14 +15,9 @@ using System.Windows.Forms;
 using BriraFen.Wohnbau.Utility;
 using BriraFen.Wohnbau.Utility.Windows;
 using BriraFen.Wohnbau.Utility.Windows.Gui;
-using BriraFen.Wohnbau.Client.Common.Gui;
-using BriraFen.Wohnbau.Client.Common.Gui.Controls;
-using BriraFen.Wohnbau.Client.Common.Gui.Dialogs;
-using BriraFen.Wohnbau.Bll.Configuration;
 using BriraFen.Wohnbau.Report.Common;
 
 using BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Bll.Vorlagen;
-using BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Bll.Rechner;
 using BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Dialogs;
 using BriraFen.Wohnbau.Utility.Windows.Interfaces;
 
@@ -94,9 +89,9 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Controls
         /// The as-cast yields null when FoerderVorlage is not a SubsidyTemplate, and every method
         /// below would then throw a NullReferenceException on its first Vorlage access.
         /// </summary>
-        private SubsidyTemplate Vorlage
+        private FoerderVorlage_11 Vorlage
         {
-            get { return FoerderVorlage as SubsidyTemplate; }
+            get { return FoerderVorlage as FoerderVorlage_11; }
         }
 
         public IViewer Context

@@ -85,9 +85,9 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Controls
         /// Uses "as", so a template of another type yields null here and the first member access by
         /// a caller throws.
         /// </summary>
-        protected virtual FundingTemplate Vorlage
+        protected virtual FoerderVorlage_12 Vorlage
         {
-            get { return FoerderVorlage as FundingTemplate; }
+            get { return FoerderVorlage as FoerderVorlage_12; }
         }
 
         /// <summary>

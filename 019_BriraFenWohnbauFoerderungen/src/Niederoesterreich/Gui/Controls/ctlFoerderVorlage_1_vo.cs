@@ -6,13 +6,12 @@ using BriraFen.Wohnbau.Core;
 using BriraFen.Wohnbau.Foerderungen;
 using BriraFen.Wohnbau.Utility;
 using BriraFen.Wohnbau.Client.Common;
-using tipps = BriraFen.Wohnbau.Client.Common.Tooltipps;
 using BriraFen.Wohnbau.Client.Common.Dialogs;
 using BriraFen.Wohnbau.Utility.Windows.Gui;
 using BriraFen.Wohnbau.Client.Common.Controls;
 
 namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Controls {
-	public class ctlFoerderVorlage_1_vo : ctlBaseClass {
+	public class ctlFoerderVorlage_1_vo : Client.Common.Controls.ctlBaseClass {
 		
 		private XGroupBox gbZusatzförderung;
 		protected System.Windows.Forms.CheckBox chkHeizungBiogen;

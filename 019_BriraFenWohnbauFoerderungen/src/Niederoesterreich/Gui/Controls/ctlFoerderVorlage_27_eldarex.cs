@@ -88,11 +88,11 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Controls
 		/// The as-cast yields null when FoerderVorlage is not a FundingTemplate2, and every method
 		/// that uses Vorlage then throws NullReferenceException.
 		/// </summary>
-		public FundingTemplate2 Vorlage
+		public FoerderVorlage_27 Vorlage
 		{
 			get
 			{
-				return FoerderVorlage as BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Bll.Vorlagen.FundingTemplate2;
+				return FoerderVorlage as BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Bll.Vorlagen.FoerderVorlage_27;
 			}
 		}
 

@@ -21,7 +21,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Controls
 	/// <summary>
 	/// Summary description for ctlFoerderVorlage_28.
 	/// </summary>
-	public class ctlFoerderVorlage_28_eldarex :  UserControl, Utility.Windows.Interfaces.IViewerVorlage, Utility.Windows.Interfaces.IViewer
+	public class ctlFoerderVorlage_28_eldarex :  UserControl, Wohnbau.Utility.Windows.Interfaces.IViewerVorlage, Wohnbau.Utility.Windows.Interfaces.IViewer
 	{
 		/// <summary>
 		/// Backing store for FoerderVorlage. It is read only through that property, which throws

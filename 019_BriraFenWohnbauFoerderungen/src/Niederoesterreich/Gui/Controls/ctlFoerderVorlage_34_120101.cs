@@ -45,12 +45,12 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Controls
 
     #region IViewerVorlage Members
 
-    public BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Bll.Vorlagen.FoerderVorlage2 Vorlage
+    public BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Bll.Vorlagen.FoerderVorlage_34 Vorlage
     {
       get
       {
         // Uses an "as" cast, so a template of any other type gives null rather than throwing here.
-        return FoerderVorlage as BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Bll.Vorlagen.FoerderVorlage2;
+        return FoerderVorlage as BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Bll.Vorlagen.FoerderVorlage_34;
       }
     }
 

@@ -439,7 +439,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Controls
             // 
             // tbZusatz
             // 
-            this.tbZusatz.CurrencyDecimalDigits = ((uint)(2u));
+            this.tbZusatz.CurrencyDecimalDigits = ((int)(2u));
             this.tbZusatz.CurrencyDecimalSeparator = ",";
             this.tbZusatz.CurrencyGroupSeparator = ".";
             this.tbZusatz.CurrencyGroupSizes = new int[] {
@@ -448,7 +448,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Controls
             this.tbZusatz.Location = new System.Drawing.Point(110, 42);
             this.tbZusatz.Name = "tbZusatz";
             this.tbZusatz.NegativeColor = System.Drawing.Color.Red;
-            this.tbZusatz.NumberDigits = ((uint)(9u));
+            this.tbZusatz.NumberDigits = ((int)(9u));
             this.tbZusatz.PositiveColor = System.Drawing.Color.Black;
             this.tbZusatz.Size = new System.Drawing.Size(100, 20);
             this.tbZusatz.TabIndex = 13;
@@ -479,7 +479,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Controls
             // 
             // tbSanierungskosten
             // 
-            this.tbSanierungskosten.CurrencyDecimalDigits = ((uint)(2u));
+            this.tbSanierungskosten.CurrencyDecimalDigits = ((int)(2u));
             this.tbSanierungskosten.CurrencyDecimalSeparator = ",";
             this.tbSanierungskosten.CurrencyGroupSeparator = ".";
             this.tbSanierungskosten.CurrencyGroupSizes = new int[] {
@@ -488,7 +488,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Controls
             this.tbSanierungskosten.Location = new System.Drawing.Point(110, 18);
             this.tbSanierungskosten.Name = "tbSanierungskosten";
             this.tbSanierungskosten.NegativeColor = System.Drawing.Color.Red;
-            this.tbSanierungskosten.NumberDigits = ((uint)(9u));
+            this.tbSanierungskosten.NumberDigits = ((int)(9u));
             this.tbSanierungskosten.PositiveColor = System.Drawing.Color.Black;
             this.tbSanierungskosten.Size = new System.Drawing.Size(100, 20);
             this.tbSanierungskosten.TabIndex = 10;
@@ -521,7 +521,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Controls
             // 
             // tbZuschuss
             // 
-            this.tbZuschuss.CurrencyDecimalDigits = ((uint)(2u));
+            this.tbZuschuss.CurrencyDecimalDigits = ((int)(2u));
             this.tbZuschuss.CurrencyDecimalSeparator = ",";
             this.tbZuschuss.CurrencyGroupSeparator = ".";
             this.tbZuschuss.CurrencyGroupSizes = new int[] {
@@ -530,7 +530,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Controls
             this.tbZuschuss.Location = new System.Drawing.Point(110, 90);
             this.tbZuschuss.Name = "tbZuschuss";
             this.tbZuschuss.NegativeColor = System.Drawing.Color.Red;
-            this.tbZuschuss.NumberDigits = ((uint)(9u));
+            this.tbZuschuss.NumberDigits = ((int)(9u));
             this.tbZuschuss.PositiveColor = System.Drawing.Color.Black;
             this.tbZuschuss.ReadOnly = true;
             this.tbZuschuss.Size = new System.Drawing.Size(100, 20);
@@ -609,7 +609,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Controls
             // 
             // tbFoerderhoehe
             // 
-            this.tbFoerderhoehe.CurrencyDecimalDigits = ((uint)(2u));
+            this.tbFoerderhoehe.CurrencyDecimalDigits = ((int)(2u));
             this.tbFoerderhoehe.CurrencyDecimalSeparator = ",";
             this.tbFoerderhoehe.CurrencyGroupSeparator = ".";
             this.tbFoerderhoehe.CurrencyGroupSizes = new int[] {
@@ -618,7 +618,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Controls
             this.tbFoerderhoehe.Location = new System.Drawing.Point(110, 66);
             this.tbFoerderhoehe.Name = "tbFoerderhoehe";
             this.tbFoerderhoehe.NegativeColor = System.Drawing.Color.Red;
-            this.tbFoerderhoehe.NumberDigits = ((uint)(9u));
+            this.tbFoerderhoehe.NumberDigits = ((int)(9u));
             this.tbFoerderhoehe.PositiveColor = System.Drawing.Color.Black;
             this.tbFoerderhoehe.ReadOnly = true;
             this.tbFoerderhoehe.Size = new System.Drawing.Size(100, 20);
@@ -674,7 +674,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Controls
             // 
             // tbAlter
             // 
-            this.tbAlter.CurrencyDecimalDigits = ((uint)(0u));
+            this.tbAlter.CurrencyDecimalDigits = ((int)(0u));
             this.tbAlter.CurrencyDecimalSeparator = ",";
             this.tbAlter.CurrencyGroupSeparator = ".";
             this.tbAlter.CurrencyGroupSizes = new int[] {
@@ -683,7 +683,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Controls
             this.tbAlter.Location = new System.Drawing.Point(122, 18);
             this.tbAlter.Name = "tbAlter";
             this.tbAlter.NegativeColor = System.Drawing.Color.Red;
-            this.tbAlter.NumberDigits = ((uint)(9u));
+            this.tbAlter.NumberDigits = ((int)(9u));
             this.tbAlter.PositiveColor = System.Drawing.Color.Black;
             this.tbAlter.Size = new System.Drawing.Size(100, 20);
             this.tbAlter.TabIndex = 2;

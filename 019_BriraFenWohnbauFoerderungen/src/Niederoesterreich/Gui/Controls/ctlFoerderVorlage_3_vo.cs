@@ -7,7 +7,7 @@ using BriraFen.Wohnbau.Utility.Windows.Gui;
 
 namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Controls
 {
-	public class ctlFoerderVorlage_3_vo : ctlBaseClass
+	public class ctlFoerderVorlage_3_vo : Client.Common.Controls.ctlBaseClass
 	{
 		#region private
 		private System.ComponentModel.Container components = null;

@@ -8,7 +8,7 @@ using BriraFen.Wohnbau.Client.Common.Controls;
 
 namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Controls
 {
-	public class ctlFoerderVorlage_6_vo : ctlBaseClass
+	public class ctlFoerderVorlage_6_vo : Client.Common.Controls.ctlBaseClass
 	{
 		private XGroupBox gbAllgemein;
 		protected XLabel lbFoerderungstyp;

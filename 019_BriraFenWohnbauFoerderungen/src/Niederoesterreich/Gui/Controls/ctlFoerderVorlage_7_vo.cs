@@ -7,7 +7,7 @@ using BriraFen.Wohnbau.Utility.Windows.Gui;
 
 namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Controls
 {
-	public class ctlFoerderVorlage_7_vo : ctlBaseClass
+	public class ctlFoerderVorlage_7_vo : Client.Common.Controls.ctlBaseClass
 	{
 		private BriraFen.Wohnbau.Utility.Windows.Gui.XGroupBox gb;
 		protected BriraFen.Wohnbau.Utility.Windows.Gui.XLabel lbEinkommen;

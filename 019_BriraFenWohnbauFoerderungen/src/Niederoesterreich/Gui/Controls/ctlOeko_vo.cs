@@ -4,7 +4,7 @@ using BriraFen.Wohnbau.Utility.Windows.Gui;
 
 namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Controls
 {
-    public class ctlOeko_vo : ctlBaseClass
+    public class ctlOeko_vo : Client.Common.Controls.ctlBaseClass
     {
         protected GroupBox gbPunkte;
         protected CheckBox chkHeizung;

@@ -28,7 +28,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Dialogs
 		/// Backing field for Vorlage; stays null until the caller assigns it, which must happen
 		/// before the form loads.
 		/// </summary>
-		private FundingTemplate vorlage;
+		private FoerderVorlage_12 vorlage;
 		private System.ComponentModel.IContainer components;
 		protected BriraFen.Wohnbau.Utility.Windows.Gui.XLabel lbSummePunkte;
 		protected BriraFen.Wohnbau.Utility.Windows.Gui.XLabel lbBasisPunkte;
@@ -92,7 +92,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Dialogs
 		/// The getter throws NullReferenceException while the template is unset, so any control
 		/// event or load before assignment fails fast instead of acting on null.
 		/// </summary>
-		public FundingTemplate Vorlage
+		public FoerderVorlage_12 Vorlage
 		{
 			get
 			{

@@ -32,14 +32,14 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Dialogs
         /// <summary>
         /// Backing field for Vorlage; it stays null until the caller assigns it.
         /// </summary>
-        private FundingTemplate vorlage;
+        private FoerderVorlage_12 vorlage;
 
         /// <summary>
         /// Guards every use of the template. The getter throws NullReferenceException when nothing
         /// was assigned, so Load fails at its first template read if the caller never set it. The
         /// setter accepts null without a check, which simply brings back the throwing state.
         /// </summary>
-        public FundingTemplate Vorlage
+        public FoerderVorlage_12 Vorlage
         {
             get
             {

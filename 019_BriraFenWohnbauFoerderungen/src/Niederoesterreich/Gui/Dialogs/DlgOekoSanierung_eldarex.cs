@@ -12,7 +12,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using BriraFen.Wohnbau.Utility;
 using BriraFen.Wohnbau.Utility.Windows.Gui;
-using BriraFen.Wohnbau.Client.Common.Gui;
 using BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Bll.Vorlagen;
 
 namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Dialogs

@@ -8,14 +8,14 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Dialogs
 {
     using System.Drawing;
     using System.Windows.Forms;
-    using Utility.Windows.Gui;
+    using Wohnbau.Utility.Windows.Gui;
     using Client.Common;
 
     /// <summary>
     /// The protected controls can be reached from derived dialogs, which can fill the dropdown and
     /// update the point boxes.
     /// </summary>
-    public class DlgOekoSanierung_vo : DlgBaseClass
+    public class DlgOekoSanierung_vo : Client.Common.Dialogs.DlgBaseClass
     {
         protected GroupBox gbPunkte;
         protected XLabel lbSummePunkte;
@@ -105,40 +105,40 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Dialogs
         private void InitializeComponent()
         {
             this.gbPunkte = new System.Windows.Forms.GroupBox();
-            this.lbSummePunkte = new Utility.Windows.Gui.XLabel();
-            this.lbBasisPunkte = new Utility.Windows.Gui.XLabel();
-            this.lbMaxOekoBau = new Utility.Windows.Gui.XLabel();
-            this.lbMaxDach = new Utility.Windows.Gui.XLabel();
-            this.xLabel4 = new Utility.Windows.Gui.XLabel();
-            this.tbOekoBaustoffe = new Utility.Windows.Gui.XNumericTextBox();
+            this.lbSummePunkte = new Wohnbau.Utility.Windows.Gui.XLabel();
+            this.lbBasisPunkte = new Wohnbau.Utility.Windows.Gui.XLabel();
+            this.lbMaxOekoBau = new Wohnbau.Utility.Windows.Gui.XLabel();
+            this.lbMaxDach = new Wohnbau.Utility.Windows.Gui.XLabel();
+            this.xLabel4 = new Wohnbau.Utility.Windows.Gui.XLabel();
+            this.tbOekoBaustoffe = new Wohnbau.Utility.Windows.Gui.XNumericTextBox();
             this.chkOekoBaustoffe = new System.Windows.Forms.CheckBox();
             this.chkbegruentesDach = new System.Windows.Forms.CheckBox();
-            this.tbBegruentesDach = new Utility.Windows.Gui.XNumericTextBox();
-            this.xLabel6 = new Utility.Windows.Gui.XLabel();
-            this.tbSolaranlage = new Utility.Windows.Gui.XNumericTextBox();
+            this.tbBegruentesDach = new Wohnbau.Utility.Windows.Gui.XNumericTextBox();
+            this.xLabel6 = new Wohnbau.Utility.Windows.Gui.XLabel();
+            this.tbSolaranlage = new Wohnbau.Utility.Windows.Gui.XNumericTextBox();
             this.chkSolaranlage = new System.Windows.Forms.CheckBox();
-            this.xLabel5 = new Utility.Windows.Gui.XLabel();
-            this.tbBerechnung = new Utility.Windows.Gui.XNumericTextBox();
+            this.xLabel5 = new Wohnbau.Utility.Windows.Gui.XLabel();
+            this.tbBerechnung = new Wohnbau.Utility.Windows.Gui.XNumericTextBox();
             this.chkBerechnung = new System.Windows.Forms.CheckBox();
-            this.xLabel7 = new Utility.Windows.Gui.XLabel();
-            this.tbSicherheitspaket = new Utility.Windows.Gui.XNumericTextBox();
+            this.xLabel7 = new Wohnbau.Utility.Windows.Gui.XLabel();
+            this.tbSicherheitspaket = new Wohnbau.Utility.Windows.Gui.XNumericTextBox();
             this.chkSicherheitspaket = new System.Windows.Forms.CheckBox();
-            this.xLabel3 = new Utility.Windows.Gui.XLabel();
-            this.tbWohnraumlueftung = new Utility.Windows.Gui.XNumericTextBox();
+            this.xLabel3 = new Wohnbau.Utility.Windows.Gui.XLabel();
+            this.tbWohnraumlueftung = new Wohnbau.Utility.Windows.Gui.XNumericTextBox();
             this.chkWohnraumlueftung = new System.Windows.Forms.CheckBox();
-            this.xLabel2 = new Utility.Windows.Gui.XLabel();
-            this.tbKachelofen = new Utility.Windows.Gui.XNumericTextBox();
+            this.xLabel2 = new Wohnbau.Utility.Windows.Gui.XLabel();
+            this.tbKachelofen = new Wohnbau.Utility.Windows.Gui.XNumericTextBox();
             this.chkKachelofen = new System.Windows.Forms.CheckBox();
-            this.xLabel1 = new Utility.Windows.Gui.XLabel();
-            this.tbWaermepumpe = new Utility.Windows.Gui.XNumericTextBox();
+            this.xLabel1 = new Wohnbau.Utility.Windows.Gui.XLabel();
+            this.tbWaermepumpe = new Wohnbau.Utility.Windows.Gui.XNumericTextBox();
             this.chkWaermepumpe = new System.Windows.Forms.CheckBox();
-            this.lbPunkte = new Utility.Windows.Gui.XLabel();
-            this.tbHeizung = new Utility.Windows.Gui.XNumericTextBox();
+            this.lbPunkte = new Wohnbau.Utility.Windows.Gui.XLabel();
+            this.tbHeizung = new Wohnbau.Utility.Windows.Gui.XNumericTextBox();
             this.chkHeizung = new System.Windows.Forms.CheckBox();
-            this.xLabel10 = new Utility.Windows.Gui.XLabel();
+            this.xLabel10 = new Wohnbau.Utility.Windows.Gui.XLabel();
             this.gbBasis = new System.Windows.Forms.GroupBox();
-            this.cboEnergieItem = new Utility.Windows.Gui.XComboBox();
-            this.pb_Ende = new Utility.Windows.Gui.XButton();
+            this.cboEnergieItem = new Wohnbau.Utility.Windows.Gui.XComboBox();
+            this.pb_Ende = new Wohnbau.Utility.Windows.Gui.XButton();
             this.label1 = new System.Windows.Forms.Label();
             this.gbPunkte.SuspendLayout();
             this.gbBasis.SuspendLayout();

@@ -20,7 +20,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Dialogs {
 		/// Backing store for Vorlage; the form never creates it, so the caller has to assign it
 		/// before the form loads.
 		/// </summary>
-		private BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Bll.Vorlagen.FoerderVorlage2 vorlage;
+		private BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Bll.Vorlagen.FoerderVorlage_34 vorlage;
 
 		/// <summary>
 		/// Konstructor
@@ -36,7 +36,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Dialogs {
 		/// Guarded access to the template; every handler and Load go through this getter, so
 		/// showing the form without assigning it first throws a NullReferenceException at Load.
 		/// </summary>
-		public BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Bll.Vorlagen.FoerderVorlage2 Vorlage {
+		public BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Bll.Vorlagen.FoerderVorlage_34 Vorlage {
 			get {
 				if (vorlage==null)
 					throw new System.NullReferenceException("Vorlage nicht initialisiert!");
@@ -54,7 +54,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Dialogs {
 		private void DlgWohnbaufoerderungHaus_120101_Load(object sender, EventArgs e) {
 			// The icon is looked up by resource name; the "as" cast yields null if the object
 			// found is not an Icon.
-			this.Icon=Utility.Resourcer.GetObject("BriraFen.Wohnbau.Resourcen.Images", "ico_app") as Icon;
+			this.Icon=Wohnbau.Utility.Resourcer.GetObject("BriraFen.Wohnbau.Resourcen.Images", "ico_app") as Icon;
 
 			this.pbEnde.Click+=new System.EventHandler(this.pbEnde_Click);
 			this.pbTooltipOekoBaustoffe.Click+=new System.EventHandler(this.pbTooltipOekoBaustoffe_Click);

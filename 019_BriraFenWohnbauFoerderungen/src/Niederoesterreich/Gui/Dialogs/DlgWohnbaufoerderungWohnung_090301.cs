@@ -23,7 +23,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Dialogs
         /// <summary>
         /// Backing field for Vorlage. It stays null until the caller assigns a template.
         /// </summary>
-        private SubsidyTemplate vorlage;
+        private FoerderVorlage_11 vorlage;
 
         public DlgWohnbaufoerderungWohnung_090301()
         {
@@ -36,7 +36,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Dialogs
         /// Every handler and Load read the template through this getter, which throws while it is
         /// unset, so the caller must assign it before the form is shown.
         /// </summary>
-        public SubsidyTemplate Vorlage
+        public FoerderVorlage_11 Vorlage
         {
             get
             {

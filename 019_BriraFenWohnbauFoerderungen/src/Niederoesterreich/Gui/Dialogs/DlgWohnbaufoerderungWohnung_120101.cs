@@ -19,7 +19,6 @@ using BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Bll.Vorlagen;
 using BriraFen.Wohnbau.Utility;
 using BriraFen.Wohnbau.Utility.Windows.Gui;
 using BriraFen.Wohnbau.Core;
-using BriraFen.Wohnbau.Core.Data;
 
   public class DlgWohnbaufoerderungWohnung_120101 : System.Windows.Forms.Form
   {
@@ -31,7 +30,7 @@ using BriraFen.Wohnbau.Core.Data;
     /// Backing field for Vorlage. It stays null until the caller assigns it, and all edits made in
     /// this dialog go to the object it refers to.
     /// </summary>
-    private BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Bll.Vorlagen.FoerderVorlage2 vorlage;
+    private BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Bll.Vorlagen.FoerderVorlage_34 vorlage;
     /// <summary>
     /// Designer container, released by Dispose when it is not null.
     /// </summary>
@@ -124,7 +123,7 @@ using BriraFen.Wohnbau.Core.Data;
     /// is assigned, so every handler below fails at once if the caller never set it. Assigning null
     /// is accepted and only fails on the next read.
     /// </summary>
-    public BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Bll.Vorlagen.FoerderVorlage2 Vorlage
+    public BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Bll.Vorlagen.FoerderVorlage_34 Vorlage
     {
       get
       {

@@ -31,7 +31,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Dialogs {
 		/// reaches it through the property, so a missing template surfaces as the exception thrown
 		/// there.
 		/// </summary>
-		private FundingTemplate2 vorlage;
+		private FoerderVorlage_27 vorlage;
 
 		#endregion
 
@@ -113,7 +113,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Dialogs {
         /// message on first use. The setter does not refresh the controls, so a template assigned
         /// after Load is not displayed.
         /// </summary>
-        public FundingTemplate2 Vorlage {
+        public FoerderVorlage_27 Vorlage {
             get {
                 if (this.vorlage == null) {
                     throw new NullReferenceException("Vorlage nicht initialisiert!");

@@ -28,7 +28,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Dialogs
         /// sets properties on it directly, so the caller sees every edit without anything being
         /// copied back.
         /// </summary>
-        private FundingTemplate2 vorlage;
+        private FoerderVorlage_27 vorlage;
         private IContainer components;
         protected XLabel lbSummePunkte;
         protected XLabel lbBasisPunkte;
@@ -92,7 +92,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Dialogs
             Load += HousePointsDialog_Load;
         }
 
-        public FundingTemplate2 Vorlage
+        public FoerderVorlage_27 Vorlage
         {
             get
             {

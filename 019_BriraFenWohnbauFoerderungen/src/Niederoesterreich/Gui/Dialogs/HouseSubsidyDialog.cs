@@ -13,15 +13,9 @@ using System.ComponentModel;
 using System.Windows.Forms;
 
 using BriraFen.Wohnbau.Bll;
-using BriraFen.Wohnbau.Bll.Rules;
-using BriraFen.Wohnbau.Bll.RuleImplementations;
-using BriraFen.Wohnbau.Bll.WbBusinessObjects;
 using BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Bll.Vorlagen;
 using BriraFen.Wohnbau.Utility;
-using BriraFen.Wohnbau.Utility.Debugging;
 using BriraFen.Wohnbau.Utility.Windows.Gui;
-using BriraFen.Wohnbau.Client.Common.Core;
-using BriraFen.Wohnbau.Client.Common.Reporting;
 using BriraFen.Wohnbau.Report.Common;
 
 namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Dialogs
@@ -32,7 +26,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Dialogs
 		/// Backing field for Vorlage; it stays null until a caller assigns the template, and every
 		/// handler reaches it only through the property.
 		/// </summary>
-		private SubsidyTemplate vorlage = null;
+		private FoerderVorlage_11 vorlage = null;
 		protected XLabel lbSummePunkte;
 		protected XLabel lbBasisPunkte;
 		protected XLabel lbMaxDach;
@@ -89,7 +83,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Dialogs
 		/// The template the dialog reads from and writes into; the handlers change the caller's
 		/// object in place, so the edits are visible to the caller after the dialog closes.
 		/// </summary>
-		public SubsidyTemplate Vorlage
+		public FoerderVorlage_11 Vorlage
 		{
 			get
 			{

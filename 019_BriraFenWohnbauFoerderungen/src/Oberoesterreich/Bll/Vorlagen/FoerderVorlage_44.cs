@@ -4,11 +4,7 @@ using System.Windows.Forms;
 
 using BriraFen.Wohnbau.Bll;
 using BriraFen.Wohnbau.Bll.Interfaces;
-using BriraFen.Wohnbau.Clients.Common;
 using BriraFen.Wohnbau.Core;
-using BriraFen.Wohnbau.Core.Data;
-using BriraFen.Wohnbau.Core.Operations;
-using BriraFen.Wohnbau.Report.Bll;
 using BriraFen.Wohnbau.Utility;
 using BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Bll.Stichtage;
 using BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Gui.Controls;

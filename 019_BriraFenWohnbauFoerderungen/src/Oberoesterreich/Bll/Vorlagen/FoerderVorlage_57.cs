@@ -6,6 +6,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Bll.Vorlagen
     using BriraFen.Wohnbau.Bll;
     using BriraFen.Wohnbau.Bll.Interfaces;
     using BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Gui.Controls;
+    using BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Bll.Stichtage;
     using BriraFen.Wohnbau.Utility;
     using BriraFen.Wohnbau.Utility.Windows;
 

@@ -22,14 +22,14 @@ using BriraFen.Wohnbau.Utility.Windows.Interfaces;
 
 namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Gui.Controls
 {
-    public class FoerderVorlage49Control : UserControl, IViewerVorlage, IViewer
+    public class ctlFoerderVorlage_49_eldarex : UserControl, IViewerVorlage, IViewer
     {
         /// <summary>
         /// One ToolTip serves every control; SetToolTip registers its texts during OnViewerLoad.
         /// </summary>
         private ToolTip tt = new ToolTip();
 
-        public FoerderVorlage49Control()
+        public ctlFoerderVorlage_49_eldarex()
         {
             InitializeComponent();
         }
@@ -622,7 +622,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Gui.Controls
             this.groupBox1.TabIndex = 14;
             this.groupBox1.TabStop = false;
             // 
-            // FoerderVorlage49Control
+            // ctlFoerderVorlage_49_eldarex
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;

@@ -24,7 +24,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Gui.Controls
 	/// <summary>
 	/// Eingabemaske für die Förderungsvorlage 39.
 	/// </summary>
-	public class FoerderVorlageControl : UserControl, IViewerVorlage
+	public class ctlFoerderVorlage_39_100101 : UserControl, IViewerVorlage
 	{
 		/// <summary>
 		/// Backing field for FoerderVorlage; it stays null until the host assigns it, and every
@@ -55,7 +55,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Gui.Controls
         private ToolTip tt = new System.Windows.Forms.ToolTip();
 		protected Label lbHinweis;
 
-		public FoerderVorlageControl()
+		public ctlFoerderVorlage_39_100101()
 		{
 			InitializeComponent();
 		}
@@ -696,14 +696,14 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Gui.Controls
             this.lbHinweis.Text = "Hinweis: Die Förderhöhe wird abhängig vom Einkommen berechnet!";
             this.lbHinweis.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
-            // FoerderVorlageControl
+            // ctlFoerderVorlage_39_100101
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Controls.Add(this.gb);
             this.Controls.Add(this.gbFoerderdaten);
             this.Controls.Add(this.lbHinweis);
-            this.Name = "FoerderVorlageControl";
+            this.Name = "ctlFoerderVorlage_39_100101";
             this.Size = new System.Drawing.Size(334, 222);
             this.gb.ResumeLayout(false);
             this.gb.PerformLayout();

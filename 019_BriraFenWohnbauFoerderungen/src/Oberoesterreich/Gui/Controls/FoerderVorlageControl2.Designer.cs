@@ -4,7 +4,7 @@ using Interfaces = BriraFen.Wohnbau.Utility.Windows.Interfaces;
 
 namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Gui.Controls
 {
-  partial class FoerderVorlageControl2
+  partial class ctlFoerderVorlage_42_100101
   {
     /// <summary> 
     /// Required designer variable.
@@ -684,7 +684,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Gui.Controls
       this.lbKosten.Text = "Kosten";
       this.lbKosten.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
       //
-      // FoerderVorlageControl2
+      // ctlFoerderVorlage_42_100101
       //
       this.AutoScaleDimensions = new System.Drawing.SizeF(6, 13);
       this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
@@ -693,7 +693,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Gui.Controls
       this.Controls.Add(this.gbSaniereung);
       this.Controls.Add(this.grpTextboxen);
       this.Controls.Add(this.gbCombos);
-      this.Name = "FoerderVorlageControl2";
+      this.Name = "ctlFoerderVorlage_42_100101";
       this.Size = new System.Drawing.Size(457, 535);
 
       ((System.ComponentModel.ISupportInitialize)(this.pic)).EndInit();

@@ -17,14 +17,14 @@ using Resourcer = BriraFen.Wohnbau.Utility.Resourcer;
 
 namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Gui.Controls
 {
-  public partial class FoerderVorlageControl2 : UserControl, Interfaces.IViewerVorlage, Interfaces.IViewer
+  public partial class ctlFoerderVorlage_42_100101 : UserControl, Interfaces.IViewerVorlage, Interfaces.IViewer
   {
     /// <summary>
     /// One tooltip instance serves every control; SetTooltip fills it during OnViewerLoad.
     /// </summary>
     ToolTip tt = new ToolTip();
 
-    public FoerderVorlageControl2()
+    public ctlFoerderVorlage_42_100101()
     {
       InitializeComponent();
     }
@@ -200,7 +200,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Gui.Controls
     /// </summary>
     private void SetLabelMax()
     {
-      lbMaxDarlehen.Text = string.Format("max. {0}", Bll.Format.Betrag(Vorlage.MaxFoerderhoehe, 2));
+      lbMaxDarlehen.Text = string.Format("max. {0}", Wohnbau.Bll.Format.Betrag(Vorlage.MaxFoerderhoehe, 2));
       lbMaxDarlehen.Visible = Vorlage.FoerderArt < 2;
     }
 

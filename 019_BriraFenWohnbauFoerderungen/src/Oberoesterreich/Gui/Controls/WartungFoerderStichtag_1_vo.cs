@@ -11,7 +11,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Gui.Controls
     using System.Windows.Forms;
     using BriraFen.Wohnbau.Utility.Windows.Gui;
 
-    public class WartungFoerderStichtag_1_vo : ctlBaseClass
+    public class WartungFoerderStichtag_1_vo : Client.Common.Controls.ctlBaseClass
     {
         private XGroupBox gb;
         protected XNumericTextBox tbZinssatz;

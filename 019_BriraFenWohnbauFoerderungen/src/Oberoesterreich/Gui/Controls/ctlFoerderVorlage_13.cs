@@ -42,7 +42,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Gui.Controls
 
         public virtual bool OnViewerLoad()
         {
-            this.picBox.Image = Utility.Resourcer.GetBitmap ( "BriraFen.Wohnbau.Resourcen.Images", "money");
+            this.picBox.Image = Wohnbau.Utility.Resourcer.GetBitmap ( "BriraFen.Wohnbau.Resourcen.Images", "money");
             this.cboEnergiezuschlag.DataSource = this.Vorlage.EnergieCollection.List ;
             this.cboEnergiezuschlag.DisplayMember = "Bezeichnung";
             this.cboEnergiezuschlag.ValueMember = "Id";

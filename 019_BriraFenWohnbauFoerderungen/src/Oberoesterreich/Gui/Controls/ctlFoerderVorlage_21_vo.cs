@@ -7,7 +7,6 @@ using BriraFen.Wohnbau.Utility.Windows.Gui;
 using BriraFen.Wohnbau.Bll;
 using BriraFen.Wohnbau.Client.Common;
 using BriraFen.Wohnbau.Utility;
-using BriraFen.Wohnbau.Utility.Common;
 using BriraFen.Wohnbau.Core;
 
 namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Gui.Controls

@@ -45,7 +45,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Gui.Controls {
 
         public bool OnViewerLoad() {
             this.SetTooltip();     
-            this.pic.Image = Utility.Resourcer.GetBitmap("BriraFen.Wohnbau.Resourcen.Images", "money");
+            this.pic.Image = Wohnbau.Utility.Resourcer.GetBitmap("BriraFen.Wohnbau.Resourcen.Images", "money");
             // ListItem(s).
             this.cboSanierungsart.DataSource = Vorlage.FoerderArtList;
             this.cboSanierungsart.DisplayMember = "Text";

@@ -17,7 +17,7 @@ using BriraFen.Wohnbau.Utility.Windows.Interfaces;
 
 namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Gui.Controls
 {
-	public class ctlFoerderVorlage_24 : ctlBaseClass, IViewerVorlage
+	public class ctlFoerderVorlage_24 : Client.Common.Controls.ctlBaseClass, IViewerVorlage
 	{
 		#region private declaration
 

@@ -29,23 +29,23 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Gui.Controls
         private object foerderVorlage;
         private System.ComponentModel.IContainer components;
         #region protected Fields
-        protected Utility.Windows.Gui.XNumericTextBox tbbarrierefrei;
-        protected Utility.Windows.Gui.XNumericTextBox tbRate;
-        protected Utility.Windows.Gui.XNumericTextBox tbDarlehen;
-        protected Utility.Windows.Gui.XNumericTextBox tbKinderzuschlag;
-        protected Utility.Windows.Gui.XNumericTextBox tbFoerderbetrag;
-        protected Utility.Windows.Gui.XLabel lbKinderzuschlag;
-        protected Utility.Windows.Gui.XLabel lbFoerderbetrag;
-        protected Utility.Windows.Gui.XLabel lbRate;
-        protected Utility.Windows.Gui.XLabel lbDarlehen;
-        protected Utility.Windows.Gui.XLabel lbEnergietyp;
+        protected Wohnbau.Utility.Windows.Gui.XNumericTextBox tbbarrierefrei;
+        protected Wohnbau.Utility.Windows.Gui.XNumericTextBox tbRate;
+        protected Wohnbau.Utility.Windows.Gui.XNumericTextBox tbDarlehen;
+        protected Wohnbau.Utility.Windows.Gui.XNumericTextBox tbKinderzuschlag;
+        protected Wohnbau.Utility.Windows.Gui.XNumericTextBox tbFoerderbetrag;
+        protected Wohnbau.Utility.Windows.Gui.XLabel lbKinderzuschlag;
+        protected Wohnbau.Utility.Windows.Gui.XLabel lbFoerderbetrag;
+        protected Wohnbau.Utility.Windows.Gui.XLabel lbRate;
+        protected Wohnbau.Utility.Windows.Gui.XLabel lbDarlehen;
+        protected Wohnbau.Utility.Windows.Gui.XLabel lbEnergietyp;
         protected System.Windows.Forms.GroupBox gb;
-        protected Utility.Windows.Gui.XNumericTextBox tbSummeKinderNachZusicherung;
-        protected Utility.Windows.Gui.XLabel lbKindNachZusicherung;
-        protected Utility.Windows.Gui.XNumericTextBox tbKindNachZusicherung;
+        protected Wohnbau.Utility.Windows.Gui.XNumericTextBox tbSummeKinderNachZusicherung;
+        protected Wohnbau.Utility.Windows.Gui.XLabel lbKindNachZusicherung;
+        protected Wohnbau.Utility.Windows.Gui.XNumericTextBox tbKindNachZusicherung;
         protected System.Windows.Forms.Label lbWarning;
         protected System.Windows.Forms.Button pbDarlehen;
-        protected Utility.Windows.Gui.XNumericTextBox tbGarage;
+        protected Wohnbau.Utility.Windows.Gui.XNumericTextBox tbGarage;
         public System.Windows.Forms.CheckBox chkEinzelgarage;
         protected System.Windows.Forms.CheckBox chkTiefgarage;
         protected System.Windows.Forms.CheckBox chkBarrierefrei;
@@ -54,7 +54,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Gui.Controls
         #endregion
         private ToolTip tt = new ToolTip();
         protected System.Windows.Forms.CheckBox chkOekologischeDaemmstoffe;
-        protected Utility.Windows.Gui.XNumericTextBox tbOekologischeDaemmstoffe;
+        protected Wohnbau.Utility.Windows.Gui.XNumericTextBox tbOekologischeDaemmstoffe;
 
         public ctlFoerderVorlage_28_090101()
         {
@@ -148,7 +148,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Gui.Controls
         /// </summary>
         public bool OnViewerLoad()
         {
-            picBox.Image = Utility.Resourcer.GetBitmap("BriraFen.Wohnbau.Resourcen.Images", "money");
+            picBox.Image = Wohnbau.Utility.Resourcer.GetBitmap("BriraFen.Wohnbau.Resourcen.Images", "money");
             
             // ValueMember "Id" must yield an int, because the energy-type handler unboxes
             // SelectedValue with an (int) cast.

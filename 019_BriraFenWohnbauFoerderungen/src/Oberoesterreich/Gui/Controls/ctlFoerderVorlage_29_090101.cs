@@ -15,7 +15,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Gui.Controls
 	
 	#endregion
 
-	public class ctlFoerderVorlage_29_090101 : SubsidyTemplateBase20
+	public class ctlFoerderVorlage_29_090101 : ctlFoerderVorlage_20
 	{
 		#region Components
 

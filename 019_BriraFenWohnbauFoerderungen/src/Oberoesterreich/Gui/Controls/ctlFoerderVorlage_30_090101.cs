@@ -15,7 +15,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Gui.Controls
 	
 	#endregion
 
-	public class ctlFoerderVorlage_30_090101 : SubsidyTemplateBase21
+	public class ctlFoerderVorlage_30_090101 : ctlFoerderVorlage_21
 	{
 		#region Components
 

@@ -22,7 +22,7 @@ using BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Bll.Vorlagen;
 
 namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Gui.Controls
 {
-	public class ctlFoerderVorlage_33_090101 : ctlBaseClass, IViewerVorlage
+	public class ctlFoerderVorlage_33_090101 : Client.Common.Controls.ctlBaseClass, IViewerVorlage
 	{
 		
 		/// <summary>

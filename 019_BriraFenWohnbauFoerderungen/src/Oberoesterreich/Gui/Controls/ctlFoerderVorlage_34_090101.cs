@@ -13,7 +13,7 @@ using System.Windows.Forms;
 namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Gui.Controls
 {
     using Bll.Vorlagen;
-    using Utility.Windows.Interfaces;
+    using Wohnbau.Utility.Windows.Interfaces;
 
     /// <summary>
     /// Implements IViewerVorlage so a host can load, activate and deactivate the panel.

@@ -29,27 +29,27 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Gui.Controls
         private object foerderVorlage = null;
 
         private System.ComponentModel.IContainer components;
-        protected Utility.Windows.Gui.XNumericTextBox tbSummeKinderNachZusicherung;
-        protected Utility.Windows.Gui.XLabel lbKindNachZusicherung;
+        protected Wohnbau.Utility.Windows.Gui.XNumericTextBox tbSummeKinderNachZusicherung;
+        protected Wohnbau.Utility.Windows.Gui.XLabel lbKindNachZusicherung;
         protected System.Windows.Forms.Label lbWarning;
         protected System.Windows.Forms.Button pb_Darlehen;
         protected System.Windows.Forms.GroupBox gb;
         protected System.Windows.Forms.CheckBox chkBarrierefrei;
-        protected Utility.Windows.Gui.XNumericTextBox tbBarrierefrei;
-        protected Utility.Windows.Gui.XNumericTextBox tbRate;
-        protected Utility.Windows.Gui.XNumericTextBox tbDarlehen;
-        protected Utility.Windows.Gui.XNumericTextBox tbKinderzuschlag;
-        protected Utility.Windows.Gui.XNumericTextBox tbFoerderbetrag;
-        protected Utility.Windows.Gui.XLabel lbKinderzuschlag;
-        protected Utility.Windows.Gui.XLabel lbFoerderbetrag;
-        protected Utility.Windows.Gui.XLabel lbRate;
-        protected Utility.Windows.Gui.XLabel lbDarlehen;
-        protected Utility.Windows.Gui.XLabel lbEnergietyp;
+        protected Wohnbau.Utility.Windows.Gui.XNumericTextBox tbBarrierefrei;
+        protected Wohnbau.Utility.Windows.Gui.XNumericTextBox tbRate;
+        protected Wohnbau.Utility.Windows.Gui.XNumericTextBox tbDarlehen;
+        protected Wohnbau.Utility.Windows.Gui.XNumericTextBox tbKinderzuschlag;
+        protected Wohnbau.Utility.Windows.Gui.XNumericTextBox tbFoerderbetrag;
+        protected Wohnbau.Utility.Windows.Gui.XLabel lbKinderzuschlag;
+        protected Wohnbau.Utility.Windows.Gui.XLabel lbFoerderbetrag;
+        protected Wohnbau.Utility.Windows.Gui.XLabel lbRate;
+        protected Wohnbau.Utility.Windows.Gui.XLabel lbDarlehen;
+        protected Wohnbau.Utility.Windows.Gui.XLabel lbEnergietyp;
         protected System.Windows.Forms.ComboBox cboEnergietyp;
         protected System.Windows.Forms.PictureBox picBox;
-        protected Utility.Windows.Gui.XNumericTextBox tbKindNachZusicherung;
+        protected Wohnbau.Utility.Windows.Gui.XNumericTextBox tbKindNachZusicherung;
         protected System.Windows.Forms.CheckBox chkOekologischeDaemmstoffe;
-        protected Utility.Windows.Gui.XNumericTextBox tbOekologischeDaemmstoffe;
+        protected Wohnbau.Utility.Windows.Gui.XNumericTextBox tbOekologischeDaemmstoffe;
         private System.Windows.Forms.GroupBox groupBox1;
 
         /// <summary>

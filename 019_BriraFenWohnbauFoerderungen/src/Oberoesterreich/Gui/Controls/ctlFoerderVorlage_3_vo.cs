@@ -13,7 +13,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Gui.Controls
 	/// <summary>
 	/// Summary description for ctlFoerderVorlage_3_vo.
 	/// </summary>
-	public class ctlFoerderVorlage_3_vo : ctlBaseClass
+	public class ctlFoerderVorlage_3_vo : Client.Common.Controls.ctlBaseClass
 	{
 		protected System.Windows.Forms.GroupBox gb;
 		protected System.Windows.Forms.CheckBox chkBarrierefrei;

@@ -23,7 +23,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Gui.Controls
 
 	#endregion
 
-	public class ctlFoerderVorlage_4_vo : ctlBaseClass
+	public class ctlFoerderVorlage_4_vo : Client.Common.Controls.ctlBaseClass
 	{
 		#region Componenets
 

@@ -15,7 +15,7 @@ using BriraFen.Wohnbau.Utility.Windows;
 
 namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Gui.Controls
 {
-	public class ctlFoerderVorlage_5_vo : ctlBaseClass
+	public class ctlFoerderVorlage_5_vo : Client.Common.Controls.ctlBaseClass
 	{
 		protected XLabel lbFoerderung;
 		protected XLabel xLabel3;

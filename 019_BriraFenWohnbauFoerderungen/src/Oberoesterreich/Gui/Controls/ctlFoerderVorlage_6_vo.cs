@@ -9,7 +9,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Gui.Controls {
 	/// <summary>
 	/// Summary description for ctlFoerderVorlage_6_vo.
 	/// </summary>
-	public class ctlFoerderVorlage_6_vo : ctlBaseClass {
+	public class ctlFoerderVorlage_6_vo : Client.Common.Controls.ctlBaseClass {
 		protected XLabel xLabel4;
 		protected XNumericTextBox tbmonatlAnfangsrate;
 		protected XLabel xLabel6;

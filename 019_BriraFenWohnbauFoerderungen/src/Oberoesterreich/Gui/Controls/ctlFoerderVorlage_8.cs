@@ -67,7 +67,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Gui.Controls
             tb_NutzflaecheZweiteWohnung.TextChanged += new EventHandler(this.tb_NutzflaecheZweiteWohnung_TextChanged);
             tb_NutzflaecheDritteWohnung.TextChanged += new EventHandler(this.tb_NutzflaecheDritteWohnung_TextChanged);
 
-            picBox.Image = Utility.Resourcer.GetBitmap("BriraFen.Wohnbau.Resourcen.Images", "money");
+            picBox.Image = Wohnbau.Utility.Resourcer.GetBitmap("BriraFen.Wohnbau.Resourcen.Images", "money");
 
             return true;
         }

@@ -10,7 +10,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Gui.Controls
 	/// <summary>
 	/// Application control for the household master data at the subsidy reference date.
 	/// </summary>
-	public class ctlFoerderStichtag_1_vo : ctlBaseClass
+	public class ctlFoerderStichtag_1_vo : Client.Common.Controls.ctlBaseClass
 	{
 		#region - Designer variables -
 		

@@ -5,17 +5,17 @@ using System.Collections;
 using BriraFen.Wohnbau.Bll;
 using BriraFen.Wohnbau.Bll.Interfaces;
 using BriraFen.Wohnbau.Client.Common;
-using BriraFen.Wohnbau.Client.Common.Gui;
 using BriraFen.Wohnbau.Foerderungen;
 using BriraFen.Wohnbau.Foerderungen.Utility;
 using BriraFen.Wohnbau.Foerderungen.Steiermark.Gui;
 using BriraFen.Wohnbau.Foerderungen.Steiermark.Gui.Controls;
 using BriraFen.Wohnbau.Report.Common;
 using static BriraFen.Wohnbau.Bll.Kredit;
-using BriraFen.Wohnbau.Bll.Zeitlinie;
+using static BriraFen.Wohnbau.Bll.Zeitlinie;
 using BriraFen.Wohnbau.Foerderungen.Steiermark.Bll.Stichtage;
 using BriraFen.Wohnbau.Utility;
 using BriraFen.Wohnbau.Utility.Windows;
+using EinkommenItem = BriraFen.Wohnbau.Foerderungen.Utility.EinkommenItem;
 
 namespace BriraFen.Wohnbau.Foerderungen.Steiermark.Bll.Vorlagen
 {

@@ -2,6 +2,7 @@ using System;
 using BriraFen.Wohnbau.Foerderungen.Steiermark.Bll.Stichtage;
 using BriraFen.Wohnbau.Foerderungen.Utility;
 using BriraFen.Wohnbau.Bll;
+using EinkommenItem = BriraFen.Wohnbau.Foerderungen.Utility.EinkommenItem;
 
 namespace BriraFen.Wohnbau.Foerderungen.Steiermark.Bll.Vorlagen
 {

@@ -4,7 +4,6 @@ using System.Text;
 
 using BriraFen.Wohnbau.Bll;
 using BriraFen.Wohnbau.Bll.Interfaces;
-using BriraFen.Wohnbau.Bll.Common;
 using BriraFen.Wohnbau.Foerderungen.Steiermark.Bll.Stichtage;
 using BriraFen.Wohnbau.Foerderungen.Steiermark.Gui.Controls;
 using BriraFen.Wohnbau.Utility;

@@ -8,6 +8,7 @@ using System.Text;
 using System.Collections;
 
 using System;
+using EinkommenItem = BriraFen.Wohnbau.Foerderungen.Utility.EinkommenItem;
 
 namespace BriraFen.Wohnbau.Foerderungen.Steiermark.Bll.Vorlagen
 {

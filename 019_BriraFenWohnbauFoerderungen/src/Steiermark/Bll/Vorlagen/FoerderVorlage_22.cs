@@ -1,7 +1,6 @@
 using System;
 
 using NDB = BriraFen.Wohnbau.Bll;
-using NVO = BriraFen.Wohnbau.Bll.Objekte;
 using NDF = BriraFen.Wohnbau.Foerderungen.Utility;
 using NFF = BriraFen.Wohnbau.Foerderungen.Steiermark.Bll.Stichtage;
 using NUT = BriraFen.Wohnbau.Utility;

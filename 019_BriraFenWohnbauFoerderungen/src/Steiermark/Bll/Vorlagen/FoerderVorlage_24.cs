@@ -7,6 +7,7 @@ using BriraFen.Wohnbau.Report.Common;
 using BriraFen.Wohnbau.Utility;
 using BriraFen.Wohnbau.Foerderungen.Steiermark.Bll.Stichtage;
 using BriraFen.Wohnbau.Foerderungen.Utility;
+using EinkommenItem = BriraFen.Wohnbau.Foerderungen.Utility.EinkommenItem;
 
 namespace BriraFen.Wohnbau.Foerderungen.Steiermark.Bll.Vorlagen
 {
@@ -76,7 +77,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Steiermark.Bll.Vorlagen
 
 						
 					// Darlehen feststellen
-					if (CurrentFoerderArt == (int)FoerderArt.Neubau)
+					if (CurrentFoerderArt == (int)Vorlagen.FoerderArt.Neubau)
 					{
 						retval = 1017m * m2;
 						if (retval > 87207)
@@ -88,7 +89,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Steiermark.Bll.Vorlagen
 					}
 				
 					// Kompensationsbeitrag feststellen
-					if (CurrentFoerderArt == (int)FoerderArt.Kauf && m2 > 0 && Oeko > 0 && Oeko <= 150m)
+					if (CurrentFoerderArt == (int)Vorlagen.FoerderArt.Kauf && m2 > 0 && Oeko > 0 && Oeko <= 150m)
 					{
 						// Einfluss eines Kompensationsbeitrages auf das Gesamtdarlehen
 						retval = retval + (m2 * Oeko);

@@ -8,6 +8,7 @@ using BriraFen.Wohnbau.Report.Common;
 using BriraFen.Wohnbau.Utility;
 using BriraFen.Wohnbau.Foerderungen.Steiermark.Bll.Stichtage;
 using BriraFen.Wohnbau.Foerderungen.Utility;
+using EinkommenItem = BriraFen.Wohnbau.Foerderungen.Utility.EinkommenItem;
 
 namespace BriraFen.Wohnbau.Foerderungen.Steiermark.Bll.Vorlagen
 {
@@ -115,7 +116,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Steiermark.Bll.Vorlagen
 
 					
 					// Darlehen feststellen
-					if (CurrentFoerderArt == (int)FoerderArt.Neubau)
+					if (CurrentFoerderArt == (int)Vorlagen.FoerderArt.Neubau)
 					{
 						retval = 1017m * m2;
 						if (retval > 87207)
@@ -127,7 +128,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Steiermark.Bll.Vorlagen
 					}
 				
 					// Kompensationsbeitrag feststellen
-					if (CurrentFoerderArt == (int)FoerderArt.Kauf && m2 > 0 && Oeko > 0 && Oeko <= 150m)
+					if (CurrentFoerderArt == (int)Vorlagen.FoerderArt.Kauf && m2 > 0 && Oeko > 0 && Oeko <= 150m)
 					{
 						// Einfluss eines Kompensationsbeitrages auf das Gesamtdarlehen
 						retval = retval + (m2 * Oeko);

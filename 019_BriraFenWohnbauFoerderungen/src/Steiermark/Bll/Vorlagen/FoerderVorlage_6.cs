@@ -3,7 +3,6 @@ using System.Collections;
 using System.Text;
 
 using NDB = BriraFen.Wohnbau.Bll;
-using NVO = BriraFen.Wohnbau.Bll.Objekte;
 using NDF = BriraFen.Wohnbau.Foerderungen.Utility;
 using NFF = BriraFen.Wohnbau.Foerderungen.Steiermark.Bll.Stichtage;
 using NUT = BriraFen.Wohnbau.Utility;

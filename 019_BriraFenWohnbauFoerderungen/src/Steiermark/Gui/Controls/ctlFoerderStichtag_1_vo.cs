@@ -8,7 +8,6 @@ using BriraFen.Wohnbau.Utility.Windows.Gui;
 using BriraFen.Wohnbau.Report.Common.Excel.XCelGenericControls;
 #endif
 using BriraFen.Wohnbau.Utility;
-using BriraFen.Wohnbau.Client.Common.Gui;
 
 namespace BriraFen.Wohnbau.Foerderungen.Steiermark.Gui.Controls
 {

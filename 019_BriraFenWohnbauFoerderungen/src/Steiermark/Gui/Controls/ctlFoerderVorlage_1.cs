@@ -44,7 +44,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Steiermark.Gui.Controls
             this.cboHaushalt.ValueMember = "Id";
             this.cboHaushalt.SelectedValue = Vorlage.CurrentHaushaltsTyp;
 
-            this.picBox.Image = Utility.Resourcer.GetBitmap("BriraFen.Wohnbau.Resourcen.Images", "money");
+            this.picBox.Image = Wohnbau.Utility.Resourcer.GetBitmap("BriraFen.Wohnbau.Resourcen.Images", "money");
 
 
             SetToolTip();

@@ -10,7 +10,6 @@ using BriraFen.Wohnbau.Utility;
 using BriraFen.Wohnbau.Utility.Windows.Gui;
 
 using BriraFen.Wohnbau.Client.Common;
-using BriraFen.Wohnbau.Client.Common.Gui;
 using BriraFen.Wohnbau.Client.Common.Controls;
 
 #endregion

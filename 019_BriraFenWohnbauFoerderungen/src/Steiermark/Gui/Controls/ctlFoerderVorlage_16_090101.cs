@@ -262,7 +262,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Steiermark.Gui.Controls
                 this.lbFoerderhoehe.Visible = true;
                 // Shows the current measure's ceiling with two decimals, as in the designer text
                 // "max 45.000,00".
-                this.lbFoerderhoehe.Text = string.Format("max {0}", Bll.Format.Betrag(this.Vorlage.CurrentMassnahme.Betrag, 2));
+                this.lbFoerderhoehe.Text = string.Format("max {0}", Wohnbau.Bll.Format.Betrag(this.Vorlage.CurrentMassnahme.Betrag, 2));
                 
                 isSpezial = this.Vorlage.CurrentSanierungsArt == 1;
                 if (isSpezial)
@@ -342,7 +342,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Steiermark.Gui.Controls
             // Stores the measure's Id, then reads the ceiling through CurrentMassnahme, which
             // therefore must reflect the Id just set.
             this.Vorlage.CurrentIdMassnahme = (int)this.cboFoerderhoehe.SelectedValue;
-            this.lbFoerderhoehe.Text = string.Format("max {0}", Bll.Format.Betrag(this.Vorlage.CurrentMassnahme.Betrag, 2));
+            this.lbFoerderhoehe.Text = string.Format("max {0}", Wohnbau.Bll.Format.Betrag(this.Vorlage.CurrentMassnahme.Betrag, 2));
 
             this.tbFoerderbetrag.Value =  this.Vorlage.GetDarlehen();
 

@@ -8,7 +8,7 @@ using BriraFen.Wohnbau.Client.Common.Controls;
 
 namespace BriraFen.Wohnbau.Foerderungen.Steiermark.Gui.Controls
 {
-	public class ctlFoerderVorlage_1_vo : ctlBaseClass
+	public class ctlFoerderVorlage_1_vo : Client.Common.Controls.ctlBaseClass
 	{
 		#region Controls
 		protected System.Windows.Forms.GroupBox gb;

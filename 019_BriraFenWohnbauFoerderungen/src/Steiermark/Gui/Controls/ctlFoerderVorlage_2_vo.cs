@@ -13,12 +13,11 @@ using BriraFen.Wohnbau.Report.Common;
 using BriraFen.Wohnbau.Utility.Windows.Gui;
 using BriraFen.Wohnbau.Foerderungen.Steiermark.Bll.Vorlagen;
 using BriraFen.Wohnbau.Bll;
-using RSRN = BriraFen.Wohnbau.Report.Common.ReportNavigation;
 
 
 namespace BriraFen.Wohnbau.Foerderungen.Steiermark.Gui.Controls
 {
-	public class ctlFoerderVorlage_2_vo : ctlBaseClass
+	public class ctlFoerderVorlage_2_vo : Client.Common.Controls.ctlBaseClass
 	{
 		private System.Windows.Forms.GroupBox gb;
 		private BriraFen.Wohnbau.Utility.Windows.Gui.XLabel lbHausstandsgruendung;

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using BriraFen.Wohnbau.Utility.Windows.Interfaces;
 using BriraFen.Wohnbau.Foerderungen.Steiermark.Bll;
 using BriraFen.Wohnbau.Foerderungen.Steiermark.Bll.Vorlagen;
-using CV = BriraFen.Wohnbau.Utility.Binder.ConverterValidator;
 using BriraFen.Wohnbau.Bll;
 
 namespace BriraFen.Wohnbau.Foerderungen.Steiermark.Gui.Controls {

@@ -5,6 +5,7 @@ using BriraFen.Wohnbau.Bll;
 using BriraFen.Wohnbau.Core;
 using System.Drawing.Design;
 using BriraFen.Wohnbau.Foerderungen.Utility;
+using EinkommenItem = BriraFen.Wohnbau.Foerderungen.Utility.EinkommenItem;
 
 namespace BriraFen.Wohnbau.Foerderungen.Sydano.Bll.Stichtage {
 	public class FoerderStichtag_1 : FoerderStichtag {

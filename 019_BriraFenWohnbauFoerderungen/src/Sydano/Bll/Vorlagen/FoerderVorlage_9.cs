@@ -4,7 +4,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Sydano.Bll.Vorlagen
 
 	using BriraFen.Wohnbau.Bll;
 	using BriraFen.Wohnbau.Bll.Interfaces;
-	using BriraFen.Wohnbau.Bll.Zeitlinie;
+	using static BriraFen.Wohnbau.Bll.Zeitlinie;
 	using BriraFen.Wohnbau.Foerderungen.Sydano.Bll.Stichtage;
 	using BriraFen.Wohnbau.Foerderungen.Sydano.Gui.Controls;
 	using BriraFen.Wohnbau.Foerderungen.Utility;

@@ -24,7 +24,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Sydano.Gui.Controls
 	/// The same instance serves as both IViewerVorlage and IViewer; its whole state is the template
 	/// object kept in foerderVorlage.
 	/// </summary>
-	public class FoerderVorlage10Control : System.Windows.Forms.UserControl, IViewerVorlage, IViewer
+	public class ctlFoerderVorlage_10 : System.Windows.Forms.UserControl, IViewerVorlage, IViewer
 	{
 		protected XLabel lbDarlehenWohnung1;
 		protected XNumericTextBox tbRate;
@@ -64,7 +64,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Sydano.Gui.Controls
 		private ToolTip tt = new ToolTip();
 
 		
-		public FoerderVorlage10Control() : base()
+		public ctlFoerderVorlage_10() : base()
 		{
 			// This call is required by the Windows.Forms Designer.
 			InitializeComponent();
@@ -724,12 +724,12 @@ namespace BriraFen.Wohnbau.Foerderungen.Sydano.Gui.Controls
 			this.groupBox1.TabIndex = 30;
 			this.groupBox1.TabStop = false;
 			// 
-			// FoerderVorlage10Control
+			// ctlFoerderVorlage_10
 			// 
 			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			this.Controls.Add(this.ApartmentsGroupBox);
-			this.Name = "FoerderVorlage10Control";
+			this.Name = "ctlFoerderVorlage_10";
 			this.Size = new System.Drawing.Size(450, 344);
 			this.ApartmentsGroupBox.ResumeLayout(false);
 			((System.ComponentModel.ISupportInitialize)(this.picBox)).EndInit();

@@ -21,9 +21,9 @@ using BriraFen.Wohnbau.Bll;
 namespace BriraFen.Wohnbau.Foerderungen.Sydano.Gui.Controls
 {
 	/// <summary>
-	/// Summary description for FoerderVorlageControl. 
+	/// Summary description for ctlFoerderVorlage_12. 
 	/// </summary>
-	public class FoerderVorlageControl : System.Windows.Forms.UserControl, IViewerVorlage, IViewer
+	public class ctlFoerderVorlage_12 : System.Windows.Forms.UserControl, IViewerVorlage, IViewer
 	{
 		#region Private Fields
 		/// <summary>
@@ -148,9 +148,9 @@ namespace BriraFen.Wohnbau.Foerderungen.Sydano.Gui.Controls
 
 		#region Ctor and Dispose
 		/// <summary>
-		/// Initializes a new instance of the <see cref="FoerderVorlageControl"/> class.
+		/// Initializes a new instance of the <see cref="ctlFoerderVorlage_12"/> class.
 		/// </summary>
-		public FoerderVorlageControl()
+		public ctlFoerderVorlage_12()
 		{
 			// This call is required by the Windows.Forms Designer.
 			InitializeComponent();
@@ -2427,7 +2427,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Sydano.Gui.Controls
         0,
         131072});
             // 
-            // FoerderVorlageControl
+            // ctlFoerderVorlage_12
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
@@ -2435,7 +2435,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Sydano.Gui.Controls
             this.Controls.Add(this.gbHauszentralheizung);
             this.Controls.Add(this.gbEinmalzuschuss);
             this.Controls.Add(this.chkWarmwasser);
-            this.Name = "FoerderVorlageControl";
+            this.Name = "ctlFoerderVorlage_12";
             this.Size = new System.Drawing.Size(519, 467);
             this.chkWarmwasser.ResumeLayout(false);
             this.chkWarmwasser.PerformLayout();

@@ -24,11 +24,11 @@ namespace BriraFen.Wohnbau.Foerderungen.Sydano.Gui.Controls
 	/// <summary>
 	/// Serves as the host's viewer for a FoerderVorlage_6 and hands itself out as its own context.
 	/// </summary>
-	public class FoerderVorlageControl2 : UserControl, WindowsInterfaces.IViewerVorlage, WindowsInterfaces.IViewer
+	public class ctlFoerderVorlage_6 : UserControl, WindowsInterfaces.IViewerVorlage, WindowsInterfaces.IViewer
 	{
 		#region Constructors
 
-		public FoerderVorlageControl2()
+		public ctlFoerderVorlage_6()
 		{
 			InitializeComponent();
 		}
@@ -191,7 +191,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Sydano.Gui.Controls
 			cboHausart.DisplayMember = "Text";
 			cboHausart.ValueMember = "Tag";
 			
-			picBox.Image = Utility.Resourcer.GetBitmap("BriraFen.Wohnbau.Resourcen.Images", "money"); 
+			picBox.Image = Wohnbau.Utility.Resourcer.GetBitmap("BriraFen.Wohnbau.Resourcen.Images", "money"); 
 
 			tt.SetToolTip(cboEkz, "Energiekennzahl");
 			tt.SetToolTip(cboHausart, "Art des Hauses");
@@ -233,18 +233,18 @@ namespace BriraFen.Wohnbau.Foerderungen.Sydano.Gui.Controls
 		/// </summary>
 		private void cboEkz_SelectedIndexChanged(object sender, EventArgs e)
 		{
-			Utility.TextValuePair pair = null;
+			Wohnbau.Utility.TextValuePair pair = null;
 
-			pair = cboEkz.SelectedItem as Utility.TextValuePair;
+			pair = cboEkz.SelectedItem as Wohnbau.Utility.TextValuePair;
 			Vorlage.CurrentEnergieKennzahl = (int)pair.Tag;
 			Calculate();
 		}
 
 		private void cboHausart_SelectedIndexChanged(object sender, EventArgs e)
 		{
-			Utility.TextValuePair pair = null;
+			Wohnbau.Utility.TextValuePair pair = null;
 
-			pair = cboHausart.SelectedItem as Utility.TextValuePair;
+			pair = cboHausart.SelectedItem as Wohnbau.Utility.TextValuePair;
 			Vorlage.CurrentHausart = (int)pair.Tag;
 			Calculate();
 		}
@@ -835,7 +835,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Sydano.Gui.Controls
 			this.lbDarlehen.Text = "Darlehen";
 			this.lbDarlehen.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
 			// 
-			// FoerderVorlageControl2
+			// ctlFoerderVorlage_6
 			// 
 			this.AutoScaleDimensions = new System.Drawing.SizeF(6, 13);
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;

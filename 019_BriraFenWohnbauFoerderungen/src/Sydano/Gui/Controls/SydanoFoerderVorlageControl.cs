@@ -15,7 +15,7 @@ using BriraFen.Wohnbau.Foerderungen.Sydano.Bll.Vorlagen;
 
 namespace BriraFen.Wohnbau.Foerderungen.Sydano.Gui.Controls
 {
-	public class SydanoFoerderVorlageControl : System.Windows.Forms.UserControl, BriraFen.Wohnbau.Utility.Windows.Interfaces.IViewerVorlage
+	public class ctlFoerderVorlage_7 : System.Windows.Forms.UserControl, BriraFen.Wohnbau.Utility.Windows.Interfaces.IViewerVorlage
 	{
 		private System.ComponentModel.IContainer components;
 		protected BriraFen.Wohnbau.Utility.Windows.Gui.XNumericTextBox tbRate;
@@ -46,7 +46,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Sydano.Gui.Controls
 
 		#region <Constructor>
 
-		public SydanoFoerderVorlageControl()
+		public ctlFoerderVorlage_7()
 		{
 			InitializeComponent();
 		}
@@ -591,12 +591,12 @@ namespace BriraFen.Wohnbau.Foerderungen.Sydano.Gui.Controls
 			this.lbFoerderbarerKaufpreis.Text = "förderbarer Kaufpreis";
 			this.lbFoerderbarerKaufpreis.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
 			// 
-			// SydanoFoerderVorlageControl
+			// ctlFoerderVorlage_7
 			// 
 			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			this.Controls.Add(this.gb);
-			this.Name = "SydanoFoerderVorlageControl";
+			this.Name = "ctlFoerderVorlage_7";
 			this.Size = new System.Drawing.Size(373, 255);
 			this.gb.ResumeLayout(false);
 			this.gb.PerformLayout();

@@ -17,7 +17,7 @@ using BriraFen.Wohnbau.Report.Common;
 
 namespace BriraFen.Wohnbau.Foerderungen.Sydano.Gui.Controls
 {
-	public class ctlFoerderStichtag_1_vo : ctlBaseClass
+	public class ctlFoerderStichtag_1_vo : Client.Common.Controls.ctlBaseClass
 	{
 		/// <summary>
 		/// All labels and fields are added to this box rather than the control, so their locations

@@ -7,7 +7,7 @@ using BriraFen.Wohnbau.Utility.Windows.Gui;
 
 namespace BriraFen.Wohnbau.Foerderungen.Sydano.Gui.Controls
 {
-	public class ctlFoerderVorlage_2_vo : ctlBaseClass
+	public class ctlFoerderVorlage_2_vo : Client.Common.Controls.ctlBaseClass
 	{
 		protected BriraFen.Wohnbau.Utility.Windows.Gui.XGroupBox gbLek;
 		protected BriraFen.Wohnbau.Utility.Windows.Gui.XLabel lbGebaeudeteil;

@@ -2,28 +2,28 @@ namespace  BriraFen.Wohnbau.Foerderungen.Sydano.Gui.Dialogs
 {
     public class EcoPointsDialog : BriraFen.Wohnbau.Client.Common.Dialogs.DlgBaseClass
     {
-        protected Utility.Windows.Gui.XGroupBox gbSonstiges;
+        protected Wohnbau.Utility.Windows.Gui.XGroupBox gbSonstiges;
         protected System.Windows.Forms.CheckBox chkPhotovoltaik1;
         protected System.Windows.Forms.CheckBox chkoekologisch;
         protected System.Windows.Forms.CheckBox chkPhotovoltaik;
         protected System.Windows.Forms.CheckBox chkRegenwasser;
-        protected Utility.Windows.Gui.XGroupBox chkWarmwasser;
+        protected Wohnbau.Utility.Windows.Gui.XGroupBox chkWarmwasser;
         protected System.Windows.Forms.CheckBox chkSolarWasser;
         protected System.Windows.Forms.CheckBox chkWaermepumpeWasser;
-        protected Utility.Windows.Gui.XGroupBox gbHeizung;
+        protected Wohnbau.Utility.Windows.Gui.XGroupBox gbHeizung;
         protected System.Windows.Forms.CheckBox chkFernwaerme;
         protected System.Windows.Forms.CheckBox chkZentralheizung;
         protected System.Windows.Forms.CheckBox chkWaermepumpe;
         protected System.Windows.Forms.CheckBox chkBrennwert;
         protected System.Windows.Forms.CheckBox chkSolar;
-        protected Utility.Windows.Gui.XGroupBox BuildingGroup;
+        protected Wohnbau.Utility.Windows.Gui.XGroupBox BuildingGroup;
         protected System.Windows.Forms.CheckBox chkWaermerueckgewinnung;
         protected System.Windows.Forms.CheckBox chkGebaeudehuelle;
-        protected Utility.Windows.Gui.XComboBox EnergyIndexComboBox;
-        protected Utility.Windows.Gui.XLabel xLabel1;
-        protected Utility.Windows.Gui.XLabel lbPunkte;
-        protected Utility.Windows.Gui.XButton OkButton;
-        protected Utility.Windows.Gui.XButton pb_Abbruch;
+        protected Wohnbau.Utility.Windows.Gui.XComboBox EnergyIndexComboBox;
+        protected Wohnbau.Utility.Windows.Gui.XLabel xLabel1;
+        protected Wohnbau.Utility.Windows.Gui.XLabel lbPunkte;
+        protected Wohnbau.Utility.Windows.Gui.XButton OkButton;
+        protected Wohnbau.Utility.Windows.Gui.XButton pb_Abbruch;
         /// <summary> 
         /// Required designer variable.
         /// </summary>

@@ -7,6 +7,7 @@ using BriraFen.Wohnbau.Bll;
 using BriraFen.Wohnbau.Bll.Interfaces;
 using BriraFen.Wohnbau.Foerderungen.Utility;
 using BriraFen.Wohnbau.Foerderungen.Syverex.Bll.Stichtage;
+using EinkommenCollection = BriraFen.Wohnbau.Foerderungen.Syverex.Bll.Stichtage.EinkommenCollection;
 
 namespace BriraFen.Wohnbau.Foerderungen.Syverex.Bll.Vorlagen
 {

@@ -7,9 +7,10 @@ using BriraFen.Wohnbau.Bll.Interfaces;
 using BriraFen.Wohnbau.Foerderungen.Utility;
 using BriraFen.Wohnbau.Foerderungen.Syverex.Bll.Stichtage;
 using BriraFen.Wohnbau.Foerderungen.Syverex.Gui.Controls;
-using BriraFen.Wohnbau.Bll.Zeitlinie;
+using static BriraFen.Wohnbau.Bll.Zeitlinie;
 using BriraFen.Wohnbau.Foerderungen.Syverex.Bll;
 using BriraFen.Wohnbau.Report.Common;
+using EinkommenCollection = BriraFen.Wohnbau.Foerderungen.Syverex.Bll.Stichtage.EinkommenCollection;
 
 
 namespace BriraFen.Wohnbau.Foerderungen.Syverex.Bll.Vorlagen

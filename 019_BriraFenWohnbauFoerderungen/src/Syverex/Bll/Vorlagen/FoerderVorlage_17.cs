@@ -8,6 +8,7 @@ using static BriraFen.Wohnbau.Bll.Kredit;
 using BriraFen.Wohnbau.Foerderungen.Syverex.Gui.Controls;
 using BriraFen.Wohnbau.Foerderungen.Syverex.Bll.Stichtage;
 using BriraFen.Wohnbau.Foerderungen.Utility;
+using EinkommenCollection = BriraFen.Wohnbau.Foerderungen.Syverex.Bll.Stichtage.EinkommenCollection;
 
 namespace BriraFen.Wohnbau.Foerderungen.Syverex.Bll.Vorlagen
 {

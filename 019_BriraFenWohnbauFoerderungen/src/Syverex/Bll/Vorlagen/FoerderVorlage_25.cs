@@ -6,6 +6,7 @@ using BriraFen.Wohnbau.Foerderungen.Syverex.Bll.Stichtage;
 using BriraFen.Wohnbau.Foerderungen.Syverex.Gui.Controls;
 using System;
 using System.Text;
+using EinkommenCollection = BriraFen.Wohnbau.Foerderungen.Syverex.Bll.Stichtage.EinkommenCollection;
 
 namespace BriraFen.Wohnbau.Foerderungen.Syverex.Bll.Vorlagen
 {

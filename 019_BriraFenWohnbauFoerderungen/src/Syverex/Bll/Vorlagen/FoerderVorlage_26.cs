@@ -2,10 +2,11 @@ using System;
 using System.Text;
 using BriraFen.Wohnbau.Bll;
 using BriraFen.Wohnbau.Bll.Interfaces;
-using BriraFen.Wohnbau.Bll.Zeitlinie;
+using static BriraFen.Wohnbau.Bll.Zeitlinie;
 using BriraFen.Wohnbau.Foerderungen.Utility;
 using BriraFen.Wohnbau.Foerderungen.Syverex.Bll.Stichtage;
 using BriraFen.Wohnbau.Foerderungen.Syverex.Gui.Controls;
+using EinkommenCollection = BriraFen.Wohnbau.Foerderungen.Syverex.Bll.Stichtage.EinkommenCollection;
 
 namespace BriraFen.Wohnbau.Foerderungen.Syverex.Bll.Vorlagen
 {
@@ -323,12 +324,12 @@ namespace BriraFen.Wohnbau.Foerderungen.Syverex.Bll.Vorlagen
 			return rate;
 		}
 
-		public virtual Zeitlinie.Zeitlinie GetZeitlinie()
+		public virtual Zeitlinie GetZeitlinie()
 		{
-			Zeitlinie.Zeitlinie zLinie = null;
+			Zeitlinie zLinie = null;
 			decimal prozentWert = 0;
 	
-			zLinie = new Zeitlinie.Zeitlinie(Bezeichnung);
+			zLinie = new Zeitlinie(Bezeichnung);
 
 			foreach (DarlehenZuschussKondition kondition in this.ZuschuesseListe)
 			{

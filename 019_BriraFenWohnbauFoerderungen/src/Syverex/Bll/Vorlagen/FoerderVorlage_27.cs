@@ -4,12 +4,13 @@ using System.Windows.Forms;
 using BriraFen.Wohnbau.Bll;
 using BriraFen.Wohnbau.Bll.Interfaces;
 using static BriraFen.Wohnbau.Bll.Kredit;
-using BriraFen.Wohnbau.Bll.Zeitlinie;
+using static BriraFen.Wohnbau.Bll.Zeitlinie;
 using BriraFen.Wohnbau.Core;
 using BriraFen.Wohnbau.Foerderungen.Syverex.Gui.Controls;
 using BriraFen.Wohnbau.Foerderungen.Utility;
 using BriraFen.Wohnbau.Foerderungen.Syverex.Bll.Stichtage;
 using BriraFen.Wohnbau.Utility;
+using EinkommenCollection = BriraFen.Wohnbau.Foerderungen.Syverex.Bll.Stichtage.EinkommenCollection;
 
 namespace BriraFen.Wohnbau.Foerderungen.Syverex.Bll.Vorlagen
 {

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using BriraFen.Wohnbau.Bll;
 using BriraFen.Wohnbau.Bll.Interfaces;
 using static BriraFen.Wohnbau.Bll.Kredit;
-using BriraFen.Wohnbau.Bll.Zeitlinie;
+using static BriraFen.Wohnbau.Bll.Zeitlinie;
 using BriraFen.Wohnbau.Core;
 using BriraFen.Wohnbau.Foerderungen.Syverex.Gui.Controls;
 using BriraFen.Wohnbau.Foerderungen.Utility;

@@ -1,9 +1,10 @@
 using System;
 using BriraFen.Wohnbau.Bll;
-using BriraFen.Wohnbau.Bll.Zeitlinie;
+using static BriraFen.Wohnbau.Bll.Zeitlinie;
 using BriraFen.Wohnbau.Foerderungen.Utility;
 using BriraFen.Wohnbau.Foerderungen.Syverex.Bll.Stichtage;
 using BriraFen.Wohnbau.Foerderungen.Syverex.Gui.Controls;
+using EinkommenCollection = BriraFen.Wohnbau.Foerderungen.Syverex.Bll.Stichtage.EinkommenCollection;
 
 namespace BriraFen.Wohnbau.Foerderungen.Syverex.Bll.Vorlagen
 {
@@ -113,12 +114,12 @@ namespace BriraFen.Wohnbau.Foerderungen.Syverex.Bll.Vorlagen
 			return rate;
 		}
 
-		public override Zeitlinie.Zeitlinie GetZeitlinie()
+		public override Zeitlinie GetZeitlinie()
 		{
-			Zeitlinie.Zeitlinie zLinie = null;
+			Zeitlinie zLinie = null;
 			decimal prozentWert = 0;
 
-			zLinie = new Zeitlinie.Zeitlinie(Bezeichnung);
+			zLinie = new Zeitlinie(Bezeichnung);
 
 			foreach (DarlehenZuschussKondition kondition in this.ZuschuesseListe)
 			{

@@ -4,7 +4,6 @@ using BriraFen.Wohnbau.Foerderungen.Utility;
 using BriraFen.Wohnbau.Foerderungen.Syverex.Bll.Stichtage;
 using System;
 using BriraFen.Wohnbau.Foerderungen.Syverex.Gui.Controls;
-using BriraFen.Wohnbau.Utility.Tools;
 
 namespace BriraFen.Wohnbau.Foerderungen.Syverex.Bll.Vorlagen
 {

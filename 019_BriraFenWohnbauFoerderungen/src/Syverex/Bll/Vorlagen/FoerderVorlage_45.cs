@@ -7,7 +7,6 @@ using System.Collections;
 using System.Windows.Forms;
 using BriraFen.Wohnbau.Foerderungen.Syverex.Gui.Controls;
 using BriraFen.Wohnbau.Utility;
-using BriraFen.Wohnbau.Utility.Tools;
 
 namespace BriraFen.Wohnbau.Foerderungen.Syverex.Bll.Vorlagen
 {

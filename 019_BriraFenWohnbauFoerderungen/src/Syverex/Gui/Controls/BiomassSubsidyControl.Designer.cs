@@ -11,7 +11,7 @@ using BriraFen.Wohnbau.Utility.Windows.Interfaces;
 
 namespace BriraFen.Wohnbau.Foerderungen.Syverex.Gui.Controls
 {
-    public class BiomassSubsidyControl : UserControl, IViewerVorlage, IViewer
+    public class ctlFoerderVorlage_33_eldarex : UserControl, IViewerVorlage, IViewer
     {
         /// <summary>
         /// Required designer variable.
@@ -221,14 +221,14 @@ namespace BriraFen.Wohnbau.Foerderungen.Syverex.Gui.Controls
 			this.lbSumme.Text = "Einmalzuschuss";
 			this.lbSumme.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
 			// 
-			// BiomassSubsidyControl
+			// ctlFoerderVorlage_33_eldarex
 			// 
 			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			this.Controls.Add(this.tbSumme);
 			this.Controls.Add(this.lbSumme);
 			this.Controls.Add(this.gpBiomasse);
-			this.Name = "BiomassSubsidyControl";
+			this.Name = "ctlFoerderVorlage_33_eldarex";
 			this.Size = new System.Drawing.Size(358, 174);
 			((System.ComponentModel.ISupportInitialize)(this.picBox1)).EndInit();
 			this.gpBiomasse.ResumeLayout(false);
@@ -255,7 +255,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Syverex.Gui.Controls
 		private object foerderVorlage;
 		private ToolTip tt = new ToolTip();
 
-		public BiomassSubsidyControl()
+		public ctlFoerderVorlage_33_eldarex()
         {
             InitializeComponent();
         }

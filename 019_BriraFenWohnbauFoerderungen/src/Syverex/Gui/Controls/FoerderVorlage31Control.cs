@@ -19,7 +19,7 @@ using BriraFen.Wohnbau.Utility;
 
 namespace BriraFen.Wohnbau.Foerderungen.Syverex.Gui.Controls
 {
-    public class FoerderVorlage31Control : UserControl, IViewerVorlage, IViewer
+    public class ctlFoerderVorlage_31_eldarex : UserControl, IViewerVorlage, IViewer
     {
         /// <summary>
         /// Holds whatever the host assigns through FoerderVorlage; it is typed as object, so only
@@ -59,7 +59,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Syverex.Gui.Controls
 
         #region Constructors
 
-        public FoerderVorlage31Control()
+        public ctlFoerderVorlage_31_eldarex()
         {
             InitializeComponent();
         }
@@ -207,7 +207,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Syverex.Gui.Controls
         public virtual bool OnViewerLoad()
         {
             SetTooltip();
-            picBox1.Image = Utility.Resourcer.GetBitmap("BriraFen.Wohnbau.Resourcen.Images", "money");
+            picBox1.Image = Wohnbau.Utility.Resourcer.GetBitmap("BriraFen.Wohnbau.Resourcen.Images", "money");
             pbDarlehen.Click += new EventHandler(pbDarlehen_Click);
             pbLaufzeit.Click += new EventHandler(pbLaufzeit_Click);
             pbRateberechnen.Click += new EventHandler(pbRateberechnen_Click);
@@ -646,12 +646,12 @@ namespace BriraFen.Wohnbau.Foerderungen.Syverex.Gui.Controls
             0,
             131072});
             // 
-            // FoerderVorlage31Control
+            // ctlFoerderVorlage_31_eldarex
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Controls.Add(this.gbKredit);
-            this.Name = "FoerderVorlage31Control";
+            this.Name = "ctlFoerderVorlage_31_eldarex";
             this.Size = new System.Drawing.Size(308, 169);
             this.gbKredit.ResumeLayout(false);
             this.gbKredit.PerformLayout();

@@ -21,7 +21,7 @@ using BriraFen.Wohnbau.Foerderungen.Syverex.Bll.Vorlagen;
 
 namespace BriraFen.Wohnbau.Foerderungen.Syverex.Gui.Controls
 {
-	public class FoerderVorlage38Control : System.Windows.Forms.UserControl, BriraFen.Wohnbau.Utility.Windows.Interfaces.IViewerVorlage, BriraFen.Wohnbau.Utility.Windows.Interfaces.IViewer
+	public class ctlFoerderVorlage_38_eldarex : System.Windows.Forms.UserControl, BriraFen.Wohnbau.Utility.Windows.Interfaces.IViewerVorlage, BriraFen.Wohnbau.Utility.Windows.Interfaces.IViewer
 	{
 		#region Designer
 		private System.ComponentModel.IContainer components;
@@ -60,7 +60,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Syverex.Gui.Controls
 		#endregion Fields 
 		#region Constructors (1) 
 
-		public FoerderVorlage38Control()
+		public ctlFoerderVorlage_38_eldarex()
 		{
 			InitializeComponent();
 		}
@@ -688,12 +688,12 @@ namespace BriraFen.Wohnbau.Foerderungen.Syverex.Gui.Controls
             0,
             131072});
       // 
-      // FoerderVorlage38Control
+      // ctlFoerderVorlage_38_eldarex
       // 
       this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
       this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
       this.Controls.Add(this.gbBehindertengerechterUmbau);
-      this.Name = "FoerderVorlage38Control";
+      this.Name = "ctlFoerderVorlage_38_eldarex";
       this.Size = new System.Drawing.Size(442, 348);
       ((System.ComponentModel.ISupportInitialize)(this.picBox1)).EndInit();
       this.gbBehindertengerechterUmbau.ResumeLayout(false);

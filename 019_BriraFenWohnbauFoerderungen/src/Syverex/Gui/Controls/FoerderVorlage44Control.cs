@@ -10,7 +10,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
-using BriraFen.Wohnbau.Client.Common.Gui;
 using BriraFen.Wohnbau.Utility;
 using BriraFen.Wohnbau.Utility.Windows.Gui;
 using BriraFen.Wohnbau.Utility.Windows.Interfaces;
@@ -18,7 +17,7 @@ using BriraFen.Wohnbau.Foerderungen.Syverex.Bll.Vorlagen;
 
 namespace BriraFen.Wohnbau.Foerderungen.Syverex.Gui.Controls
 {
-    public class FoerderVorlage44Control : UserControl, IViewerVorlage
+    public class ctlFoerderVorlage_44_eldarex : UserControl, IViewerVorlage
     {
         protected ToolTip ToolTips = new ToolTip();
 
@@ -52,7 +51,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Syverex.Gui.Controls
         protected XNumericTextBox tbKosten;
 
 
-        public FoerderVorlage44Control()
+        public ctlFoerderVorlage_44_eldarex()
 			: base()
 		{
 		    //
@@ -623,12 +622,12 @@ namespace BriraFen.Wohnbau.Foerderungen.Syverex.Gui.Controls
             0,
             0});
             // 
-            // FoerderVorlage44Control
+            // ctlFoerderVorlage_44_eldarex
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Controls.Add(this.gbGasheizungen);
-            this.Name = "FoerderVorlage44Control";
+            this.Name = "ctlFoerderVorlage_44_eldarex";
             this.Size = new System.Drawing.Size(442, 289);
             ((System.ComponentModel.ISupportInitialize)(this.picBox1)).EndInit();
             this.gbGasheizungen.ResumeLayout(false);

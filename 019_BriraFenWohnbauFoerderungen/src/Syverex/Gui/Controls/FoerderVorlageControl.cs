@@ -20,9 +20,9 @@ using BriraFen.Wohnbau.Foerderungen.Syverex.Bll.Vorlagen;
 namespace BriraFen.Wohnbau.Foerderungen.Syverex.Gui.Controls
 {
     /// <summary>
-    /// Summary description for FoerderVorlageControl.
+    /// Summary description for ctlFoerderVorlage_25_100101.
     /// </summary>
-    public class FoerderVorlageControl : System.Windows.Forms.UserControl, IViewerVorlage
+    public class ctlFoerderVorlage_25_100101 : System.Windows.Forms.UserControl, IViewerVorlage
     {
         protected System.Windows.Forms.CheckBox chkJungfamilie;
         private System.Windows.Forms.GroupBox gb;
@@ -50,7 +50,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Syverex.Gui.Controls
 
         protected ToolTip ToolTips = new ToolTip();
 
-        public FoerderVorlageControl()
+        public ctlFoerderVorlage_25_100101()
         {
             InitializeComponent();
         }
@@ -388,7 +388,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Syverex.Gui.Controls
             this.picBox1.TabIndex = 12;
             this.picBox1.TabStop = false;
             // 
-            // FoerderVorlageControl
+            // ctlFoerderVorlage_25_100101
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;

@@ -19,7 +19,7 @@ using System.Text;
 
 namespace BriraFen.Wohnbau.Foerderungen.Syverex.Gui.Controls
 {
-    public class FoerderVorlageControl2 : UserControl, IViewerVorlage, IViewer
+    public class ctlFoerderVorlage_39_eldarex : UserControl, IViewerVorlage, IViewer
     {
         #region private Felder
 
@@ -50,7 +50,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Syverex.Gui.Controls
 
         #region public Methods
 
-        public FoerderVorlageControl2()
+        public ctlFoerderVorlage_39_eldarex()
         {
             InitializeComponent();
         }
@@ -378,7 +378,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Syverex.Gui.Controls
         0,
         0});
             // 
-            // FoerderVorlageControl2
+            // ctlFoerderVorlage_39_eldarex
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;

@@ -1,6 +1,6 @@
 namespace BriraFen.Wohnbau.Foerderungen.Syverex.Gui.Controls
 {
-    partial class FoerderVorlageControl3
+    partial class ctlFoerderVorlage_45_eldarex
     {
         /// <summary> 
         /// Required designer variable.
@@ -350,12 +350,12 @@ namespace BriraFen.Wohnbau.Foerderungen.Syverex.Gui.Controls
             0,
             0});
             // 
-            // FoerderVorlageControl3
+            // ctlFoerderVorlage_45_eldarex
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Controls.Add(this.gbGasheizungen);
-            this.Name = "FoerderVorlageControl3";
+            this.Name = "ctlFoerderVorlage_45_eldarex";
             this.Size = new System.Drawing.Size(516, 286);
             ((System.ComponentModel.ISupportInitialize)(this.picBox1)).EndInit();
             this.gbGasheizungen.ResumeLayout(false);

@@ -15,9 +15,9 @@ using BriraFen.Wohnbau.Foerderungen.Syverex.Bll.Vorlagen;
 
 namespace BriraFen.Wohnbau.Foerderungen.Syverex.Gui.Controls
 {
-    public partial class FoerderVorlageControl3 : UserControl, IViewerVorlage
+    public partial class ctlFoerderVorlage_45_eldarex : UserControl, IViewerVorlage
     {
-        public FoerderVorlageControl3()
+        public ctlFoerderVorlage_45_eldarex()
         {
             InitializeComponent();
         }

@@ -1,6 +1,6 @@
 namespace BriraFen.Wohnbau.Foerderungen.Syverex.Gui.Controls
 {
-  partial class SubsidyTemplateControl
+  partial class ctlFoerderVorlage_26_100101
   {
     /// <summary> 
     /// Required designer variable.

@@ -16,7 +16,7 @@ using BriraFen.Wohnbau.Utility;
 
 namespace BriraFen.Wohnbau.Foerderungen.Syverex.Gui.Controls
 {
-  public partial class SubsidyTemplateControl : UserControl, IViewerVorlage, IViewer
+  public partial class ctlFoerderVorlage_26_100101 : UserControl, IViewerVorlage, IViewer
   {
     /// <summary>
     /// Shared state for every member; it is reached only through the Vorlage cast below.
@@ -26,7 +26,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Syverex.Gui.Controls
     protected FinanzierungsTyp currentFinanzierungsTyp = FinanzierungsTyp.GetFinanzierungsTyp(FinanzierungsTyp.ID_Bankdarlehen);
     protected ToolTip ToolTipHelper = new ToolTip();
 
-    public SubsidyTemplateControl()
+    public ctlFoerderVorlage_26_100101()
     {
       InitializeComponent();
     }

@@ -27,7 +27,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Syverex.Gui.Controls
 	/// Exposes itself through IViewerVorlage and IViewer so a host can drive it through the
 	/// activate, deactivate and load calls.
 	/// </summary>
-	public class SubsidyTemplateControl2 : System.Windows.Forms.UserControl, IViewerVorlage, IViewer
+	public class ctlFoerderVorlage_34_eldarex : System.Windows.Forms.UserControl, IViewerVorlage, IViewer
 	{
 		#region Designer
 
@@ -68,7 +68,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Syverex.Gui.Controls
         protected FinanzierungsTyp currentFinanzierungsTyp = FinanzierungsTyp.GetFinanzierungsTyp(FinanzierungsTyp.ID_Bankdarlehen);
         protected ToolTip Tooltips = new ToolTip();
         
-		public SubsidyTemplateControl2()
+		public ctlFoerderVorlage_34_eldarex()
 		{
 			InitializeComponent();
 		}

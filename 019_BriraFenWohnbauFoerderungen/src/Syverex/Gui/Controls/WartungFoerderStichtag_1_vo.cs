@@ -14,7 +14,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Syverex.Gui.Controls
 	/// <summary>
 	/// Eingabe der Stichtagswerte (Laufzeit und Zinssatz) für Kleingartenwohnhäuser und Wohnungssanierung.
 	/// </summary>
-	public class WartungFoerderStichtag_1_vo : ctlBaseClass
+	public class WartungFoerderStichtag_1_vo : Client.Common.Controls.ctlBaseClass
 	{
 		#region Designer Felder
 		protected XGroupBox			gbStandardwert;

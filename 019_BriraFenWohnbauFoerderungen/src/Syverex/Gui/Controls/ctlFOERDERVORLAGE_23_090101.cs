@@ -14,14 +14,12 @@ using System.ComponentModel;
 using System.Windows.Forms;
 
 using BriraFen.Wohnbau.Bll;
-using BriraFen.Wohnbau.Bll.Rules;
 
 using BriraFen.Wohnbau.Utility;
 using BriraFen.Wohnbau.Utility.Windows;
 using BriraFen.Wohnbau.Utility.Windows.Gui;
 using BriraFen.Wohnbau.Utility.Windows.Interfaces;
 
-using BriraFen.Wohnbau.Client.Common.Gui;
 
 using BriraFen.Wohnbau.Core;
 

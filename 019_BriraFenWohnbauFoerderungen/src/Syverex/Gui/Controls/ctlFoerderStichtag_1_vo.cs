@@ -12,7 +12,7 @@ using BriraFen.Wohnbau.Report.Common;
 
 namespace BriraFen.Wohnbau.Foerderungen.Syverex.Gui.Controls
 {
-	public class ctlFoerderStichtag_1_vo : ctlBaseClass
+	public class ctlFoerderStichtag_1_vo : Client.Common.Controls.ctlBaseClass
 	{
 		protected XGroupBox gbStammdaten;
         protected XLabel lbm2;

@@ -12,7 +12,7 @@ using BriraFen.Wohnbau.Report.Common;
 
 namespace BriraFen.Wohnbau.Foerderungen.Syverex.Gui.Controls
 {
-	public class ctlFoerderVorlage_1_vo : ctlBaseClass
+	public class ctlFoerderVorlage_1_vo : Client.Common.Controls.ctlBaseClass
 	{
 		protected CheckBox chkJungfamilie;
         private XLabel lbDirektdarlehen;

@@ -473,7 +473,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Syverex.Gui.Controls
 			// tbBelastung
 			// 
 			this.tbBelastung.AllowNegativNumbers = false;
-			this.tbBelastung.CurrencyDecimalDigits = ((long)(2));
+			this.tbBelastung.CurrencyDecimalDigits = ((int)(2));
 			this.tbBelastung.CurrencyDecimalSeparator = ",";
 			this.tbBelastung.CurrencyGroupSeparator = ".";
 			this.tbBelastung.CurrencyGroupSizes = new int[] {
@@ -499,7 +499,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Syverex.Gui.Controls
 			// tbEinmalzuschuss
 			// 
 			this.tbEinmalzuschuss.AllowNegativNumbers = false;
-			this.tbEinmalzuschuss.CurrencyDecimalDigits = ((long)(2));
+			this.tbEinmalzuschuss.CurrencyDecimalDigits = ((int)(2));
 			this.tbEinmalzuschuss.CurrencyDecimalSeparator = ",";
 			this.tbEinmalzuschuss.CurrencyGroupSeparator = ".";
 			this.tbEinmalzuschuss.CurrencyGroupSizes = new int[] {
@@ -560,7 +560,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Syverex.Gui.Controls
 			// tbZuschuss
 			// 
 			this.tbZuschuss.AllowNegativNumbers = false;
-			this.tbZuschuss.CurrencyDecimalDigits = ((long)(2));
+			this.tbZuschuss.CurrencyDecimalDigits = ((int)(2));
 			this.tbZuschuss.CurrencyDecimalSeparator = ",";
 			this.tbZuschuss.CurrencyGroupSeparator = ".";
 			this.tbZuschuss.CurrencyGroupSizes = new int[] {
@@ -618,7 +618,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Syverex.Gui.Controls
 			// tbBelastungThermisch
 			// 
 			this.tbBelastungThermisch.AllowNegativNumbers = false;
-			this.tbBelastungThermisch.CurrencyDecimalDigits = ((long)(2));
+			this.tbBelastungThermisch.CurrencyDecimalDigits = ((int)(2));
 			this.tbBelastungThermisch.CurrencyDecimalSeparator = ",";
 			this.tbBelastungThermisch.CurrencyGroupSeparator = ".";
 			this.tbBelastungThermisch.CurrencyGroupSizes = new int[] {
@@ -670,7 +670,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Syverex.Gui.Controls
 			// tbZuschussThermisch
 			// 
 			this.tbZuschussThermisch.AllowNegativNumbers = false;
-			this.tbZuschussThermisch.CurrencyDecimalDigits = ((long)(2));
+			this.tbZuschussThermisch.CurrencyDecimalDigits = ((int)(2));
 			this.tbZuschussThermisch.CurrencyDecimalSeparator = ",";
 			this.tbZuschussThermisch.CurrencyGroupSeparator = ".";
 			this.tbZuschussThermisch.CurrencyGroupSizes = new int[] {
@@ -705,7 +705,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Syverex.Gui.Controls
 			// tbRateThermisch
 			// 
 			this.tbRateThermisch.AllowNegativNumbers = false;
-			this.tbRateThermisch.CurrencyDecimalDigits = ((long)(2));
+			this.tbRateThermisch.CurrencyDecimalDigits = ((int)(2));
 			this.tbRateThermisch.CurrencyDecimalSeparator = ",";
 			this.tbRateThermisch.CurrencyGroupSeparator = ".";
 			this.tbRateThermisch.CurrencyGroupSizes = new int[] {
@@ -748,7 +748,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Syverex.Gui.Controls
 			// tbRate
 			// 
 			this.tbRate.AllowNegativNumbers = false;
-			this.tbRate.CurrencyDecimalDigits = ((long)(2));
+			this.tbRate.CurrencyDecimalDigits = ((int)(2));
 			this.tbRate.CurrencyDecimalSeparator = ",";
 			this.tbRate.CurrencyGroupSeparator = ".";
 			this.tbRate.CurrencyGroupSizes = new int[] {
@@ -792,7 +792,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Syverex.Gui.Controls
 			// tbZinssatz
 			// 
 			this.tbZinssatz.AllowNegativNumbers = false;
-			this.tbZinssatz.CurrencyDecimalDigits = ((long)(3));
+			this.tbZinssatz.CurrencyDecimalDigits = ((int)(3));
 			this.tbZinssatz.CurrencyDecimalSeparator = ",";
 			this.tbZinssatz.CurrencyGroupSeparator = ".";
 			this.tbZinssatz.CurrencyGroupSizes = new int[] {
@@ -861,7 +861,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Syverex.Gui.Controls
 			// tbLaufzeit
 			// 
 			this.tbLaufzeit.AllowNegativNumbers = false;
-			this.tbLaufzeit.CurrencyDecimalDigits = ((long)(0));
+			this.tbLaufzeit.CurrencyDecimalDigits = ((int)(0));
 			this.tbLaufzeit.CurrencyDecimalSeparator = ",";
 			this.tbLaufzeit.CurrencyGroupSeparator = ".";
 			this.tbLaufzeit.CurrencyGroupSizes = new int[] {
@@ -903,7 +903,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Syverex.Gui.Controls
 			// tbDarlehen
 			// 
 			this.tbDarlehen.AllowNegativNumbers = false;
-			this.tbDarlehen.CurrencyDecimalDigits = ((long)(2));
+			this.tbDarlehen.CurrencyDecimalDigits = ((int)(2));
 			this.tbDarlehen.CurrencyDecimalSeparator = ",";
 			this.tbDarlehen.CurrencyGroupSeparator = ".";
 			this.tbDarlehen.CurrencyGroupSizes = new int[] {

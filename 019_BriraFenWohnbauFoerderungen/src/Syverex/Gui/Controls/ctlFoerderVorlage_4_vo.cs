@@ -6,7 +6,7 @@ using BriraFen.Wohnbau.Utility.Windows.Gui;
 
 namespace BriraFen.Wohnbau.Foerderungen.Syverex.Gui.Controls
 {
-	public class ctlFoerderVorlage_4_vo : ctlBaseClass
+	public class ctlFoerderVorlage_4_vo : Client.Common.Controls.ctlBaseClass
 	{
 		#region Private & protected class members
 

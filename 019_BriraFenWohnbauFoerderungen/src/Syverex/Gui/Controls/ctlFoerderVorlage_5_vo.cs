@@ -14,7 +14,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Syverex.Gui.Controls
 	/// <summary>
 	/// Zusammenfassende Beschreibung für ctl_FoerderVorlage5.
 	/// </summary>
-	public class ctlFoerderVorlage_5_vo : ctlBaseClass
+	public class ctlFoerderVorlage_5_vo : Client.Common.Controls.ctlBaseClass
 	{
 		private XGroupBox gb;
 		private XLabel lbDarlehen;

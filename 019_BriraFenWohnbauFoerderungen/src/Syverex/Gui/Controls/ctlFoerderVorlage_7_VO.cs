@@ -8,7 +8,7 @@ using BriraFen.Wohnbau.Client.Common.Controls;
 
 namespace BriraFen.Wohnbau.Foerderungen.Syverex.Gui.Controls
 {
-	public class ctlFoerderVorlage_7_vo : ctlBaseClass
+	public class ctlFoerderVorlage_7_vo : Client.Common.Controls.ctlBaseClass
 	{
 		protected System.Windows.Forms.CheckBox chkJungfamilie;
 		private BriraFen.Wohnbau.Utility.Windows.Gui.XLabel lbDirektdarlehen;

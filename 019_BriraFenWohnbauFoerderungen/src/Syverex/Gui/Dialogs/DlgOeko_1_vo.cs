@@ -9,7 +9,6 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 using BriraFen.Wohnbau.Utility.Windows.Gui;
-using BriraFen.Wohnbau.Client.Common.Gui;
 
 namespace BriraFen.Wohnbau.Foerderungen.Syverex.Gui.Dialogs
 {

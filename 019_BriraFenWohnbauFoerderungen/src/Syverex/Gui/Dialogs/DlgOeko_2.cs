@@ -1,10 +1,7 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using ControlUtility = BriraFen.Wohnbau.Utility.ControlUtility;
-using Lang = BriraFen.Wohnbau.Client.Common.Lang.Lang;
 using BriraFen.Wohnbau.Bll;
-using BriraFen.Wohnbau.Client.Common.Gui;
 using BriraFen.Wohnbau.Utility;
 using BriraFen.Wohnbau.Foerderungen.Syverex.Bll.Vorlagen;
 using BriraFen.Wohnbau.Foerderungen.Syverex.Gui.Controls;
