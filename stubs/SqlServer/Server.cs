@@ -63,6 +63,7 @@ static class Server
 		c.CreateFunction("like", (string pattern, object value) => Like(pattern, value, null), true);
 		c.CreateFunction("like", (string pattern, object value, string escape) => Like(pattern, value, escape), true);
 		c.CreateFunction("object_id", (string name) => ObjectId(c, name), false);
+		c.CreateFunction("db_id", (string name) => name == null ? null : Databases().Select((f, i) => (f, i)).Where(x => Path.GetFileNameWithoutExtension(x.f).Equals(name, StringComparison.OrdinalIgnoreCase)).Select(x => (object)(long)(x.i + 1)).FirstOrDefault(), false);
 		using var cmd = c.CreateCommand();
 		cmd.CommandText = "PRAGMA foreign_keys=ON";
 		cmd.ExecuteNonQuery();

@@ -377,10 +377,37 @@ static class TSql
 				t.InsertRange(k, repl);
 			}
 		}
+		Catalog(t);
 		Top(t);
 		Concat(t, 0, t.Count, isString);
 		if (compare) Collate(t);
 		return string.Join(" ", t.Select(x => x.Render()));
+	}
+
+	/// <summary>The catalog views that scripts test before they create something, as subqueries over SQLite's own catalog.</summary>
+	static readonly Dictionary<string, string> CatalogViews = new(StringComparer.OrdinalIgnoreCase)
+	{
+		["sysobjects"] = "SELECT name, rowid AS id, CASE type WHEN 'table' THEN 'U' WHEN 'view' THEN 'V' ELSE 'K' END AS xtype FROM sqlite_master",
+		["sys.objects"] = "SELECT name, rowid AS object_id, CASE type WHEN 'table' THEN 'U' WHEN 'view' THEN 'V' ELSE 'K' END AS type FROM sqlite_master",
+		["sys.tables"] = "SELECT name, rowid AS object_id FROM sqlite_master WHERE type = 'table'",
+		["INFORMATION_SCHEMA.TABLES"] = "SELECT 'dbo' AS TABLE_SCHEMA, name AS TABLE_NAME, 'BASE TABLE' AS TABLE_TYPE FROM sqlite_master WHERE type = 'table'",
+		["INFORMATION_SCHEMA.COLUMNS"] = "SELECT 'dbo' AS TABLE_SCHEMA, m.name AS TABLE_NAME, p.name AS COLUMN_NAME, p.type AS DATA_TYPE FROM sqlite_master m, pragma_table_info(m.name) p WHERE m.type = 'table'",
+	};
+
+	static void Catalog(List<Tok> t)
+	{
+		for (int k = 0; k < t.Count; k++)
+		{
+			if (!t[k].IsIdent) continue;
+			int len = k + 2 < t.Count && t[k + 1].K == TK.Dot && t[k + 2].IsIdent ? 3 : 1;
+			var name = len == 3 ? t[k].S + "." + t[k + 2].S : t[k].S;
+			string sql;
+			if (name.Equals("sys.databases", StringComparison.OrdinalIgnoreCase) || name.Equals("sysdatabases", StringComparison.OrdinalIgnoreCase))
+				sql = string.Join(" UNION ALL ", Server.Databases().Select((f, i) => $"SELECT '{Path.GetFileNameWithoutExtension(f).Replace("'", "''")}' AS name, {i + 1} AS database_id, {i + 1} AS dbid"));
+			else if (!CatalogViews.TryGetValue(name, out sql)) continue;
+			t.RemoveRange(k, len);
+			t.InsertRange(k, [new Tok(TK.LP, "("), .. Tokenize(sql), new Tok(TK.RP, ")")]);
+		}
 	}
 
 	/// <summary>SELECT [DISTINCT] TOP n ... becomes SELECT [DISTINCT] ... LIMIT n.</summary>
