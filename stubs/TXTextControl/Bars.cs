@@ -216,4 +216,25 @@ namespace TXTextControl
 			CancelButton = cancel;
 		}
 	}
+
+	/// <summary>The laid-out pages, one under the other, for a machine without a printer.</summary>
+	internal sealed class PreviewForm : Form
+	{
+		public PreviewForm(Printer printer, string title)
+		{
+			Text = "Seitenansicht" + (string.IsNullOrEmpty(title) ? "" : " - " + title);
+			ClientSize = new Size(860, 700);
+			StartPosition = FormStartPosition.CenterParent;
+			FlowLayoutPanel pages = new FlowLayoutPanel { Dock = DockStyle.Fill, AutoScroll = true, FlowDirection = FlowDirection.TopDown, WrapContents = false, BackColor = SystemColors.AppWorkspace };
+			for (int i = 0; i < printer.PageCount; i++)
+			{
+				Bitmap page = printer.RenderPage(i);
+				pages.Controls.Add(new PictureBox { Image = page, Size = page.Size, Margin = new Padding(10), BorderStyle = BorderStyle.FixedSingle });
+			}
+			System.Windows.Forms.Button close = new System.Windows.Forms.Button { Text = "Schließen", DialogResult = DialogResult.Cancel, Dock = DockStyle.Bottom };
+			Controls.Add(pages);
+			Controls.Add(close);
+			CancelButton = close;
+		}
+	}
 }

@@ -86,7 +86,7 @@ namespace TXTextControl
 			else
 			{
 				using (Brush b = new SolidBrush(op.Color.IsEmpty ? Color.Black : op.Color))
-					g.DrawString(op.Text, op.Font, b, op.Box.Location, StringFormat.GenericTypographic);
+					g.DrawString(op.Text, op.Font, b, op.Box.Location, Typographic);
 			}
 		}
 
@@ -144,6 +144,22 @@ namespace TXTextControl
 				AddHeaderFooter();
 			}
 			measure = null;
+		}
+
+		/// <summary>Draws page index (0-based) of the last layout into an image of the page size.</summary>
+		internal Bitmap RenderPage(int index)
+		{
+			Size size = tx.PageSize;
+			// one pixel per 1/100 inch
+			Bitmap bmp = new Bitmap(size.Width, size.Height);
+			bmp.SetResolution(100, 100);
+			using (Graphics g = Graphics.FromImage(bmp))
+			{
+				g.Clear(Color.White);
+				g.PageUnit = GraphicsUnit.Pixel;
+				foreach (Op op in pages[index]) Draw(g, op);
+			}
+			return bmp;
 		}
 
 		/// <summary>Page (1-based) that shows the item at index.</summary>
@@ -318,14 +334,13 @@ namespace TXTextControl
 				if (k == i) k = i + 1;
 				string word = doc.GetText(i, k - i);
 				Font font = FontOf(it.F);
-				float ww = measure.MeasureString(word, font, PointF.Empty, StringFormat.GenericTypographic).Width;
-				if (word.EndsWith(" ")) ww += font.Size * 100f / 72f * 0.25f * (word.Length - word.TrimEnd(' ').Length);
+				float ww = measure.MeasureString(word, font, PointF.Empty, Typographic).Width;
 				if (x + ww > w && x > 0 && !line.HasTab)
 				{
 					Finish(line, p, w, x, it.F);
 					line = new Line { Start = i }; lines.Add(line); x = 0;
 				}
-				float lh = font.GetHeight(measure) * 1.1f;
+				float lh = font.GetHeight(100f) * 1.1f;
 				line.Ops.Add(new Op { Text = word, Font = font, Color = it.F.ForeColor, Box = new RectangleF(x, -it.F.Baseline / 14.4f, ww, lh) });
 				line.Height = Math.Max(line.Height, lh);
 				x += ww;
@@ -333,6 +348,15 @@ namespace TXTextControl
 			}
 			Finish(line, p, w, x, doc.Items[end].F);
 			return lines;
+		}
+
+		static readonly StringFormat Typographic = MakeTypographic();
+
+		static StringFormat MakeTypographic()
+		{
+			StringFormat f = (StringFormat)StringFormat.GenericTypographic.Clone();
+			f.FormatFlags |= StringFormatFlags.MeasureTrailingSpaces;
+			return f;
 		}
 
 		static bool Special(Item it) { return it.C == '\t' || it.C == '\v' || it.C == '\f' || it.Image != null; }
@@ -344,7 +368,7 @@ namespace TXTextControl
 			{
 				int k = i;
 				while (k < to && doc.Items[k].F == doc.Items[i].F) k++;
-				w += measure.MeasureString(doc.GetText(i, k - i), FontOf(doc.Items[i].F), PointF.Empty, StringFormat.GenericTypographic).Width;
+				w += measure.MeasureString(doc.GetText(i, k - i), FontOf(doc.Items[i].F), PointF.Empty, Typographic).Width;
 				i = k;
 			}
 			return w;
@@ -352,7 +376,7 @@ namespace TXTextControl
 
 		void Finish(Line line, ParaFormat p, float w, float x, CharFormat f)
 		{
-			if (line.Height == 0) line.Height = FontOf(f).GetHeight(measure) * 1.1f;
+			if (line.Height == 0) line.Height = FontOf(f).GetHeight(100f) * 1.1f;
 			line.Width = x;
 			if (line.HasTab) return;
 			float shift = p.Alignment == HorizontalAlignment.Center ? (w - x) / 2 : p.Alignment == HorizontalAlignment.Right ? w - x : 0;

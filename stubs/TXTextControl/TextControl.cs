@@ -401,10 +401,18 @@ namespace TXTextControl
 			new Printer(this, document).Print();
 		}
 
+		/// <summary>Shows the pages in the print preview dialog; without an installed printer the pages are shown in a window of their own.</summary>
 		public void PrintPreview(PrintDocument document)
 		{
 			Sync();
 			Printer p = new Printer(this, document);
+			if (!document.PrinterSettings.IsValid)
+			{
+				p.Layout();
+				using (PreviewForm f = new PreviewForm(p, document.DocumentName))
+					f.ShowDialog(FindForm());
+				return;
+			}
 			p.Attach();
 			try
 			{
