@@ -59,6 +59,10 @@ namespace BriraFen.Wohnbau.Utility
 			}
 			set
 			{
+				if (value != fileName)
+				{
+					logfile = null;
+				}
 				fileName = value;
 			}
 		}
