@@ -12,7 +12,6 @@ using System.Windows.Forms;
 
 using BriraFen.Wohnbau.Bll;
 using BriraFen.Wohnbau.Core.Bll; //-- lib
-using BriraFen.Wohnbau.Core.Collections;
 using BriraFen.Wohnbau.Utility; //-- lib
 
 namespace BriraFen.Wohnbau.Client.Controls

@@ -11,7 +11,6 @@ using System.Windows.Forms;
 
 using BriraFen.Wohnbau.Bll;
 using BriraFen.Wohnbau.Core.Bll;
-using BriraFen.Wohnbau.Core.Collections;
 
 namespace BriraFen.Wohnbau.Client.Controls
 {

@@ -17,7 +17,7 @@ namespace BriraFen.Wohnbau.Client.Controls
     using System.Windows.Forms;
     using BriraFen.Wohnbau.Core;
 
-    public class KreditAnnuitaetControl_vo : ctlBaseClass
+    public class KreditAnnuitaetControl_vo : BriraFen.Wohnbau.Client.Common.Controls.ctlBaseClass
     {
         protected TabPage tabInfo;
         protected ctlEditor ctlEditor;

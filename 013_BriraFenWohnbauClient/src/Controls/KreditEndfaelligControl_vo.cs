@@ -12,7 +12,7 @@ namespace BriraFen.Wohnbau.Client.Controls
     /// User control that lays out the input and result fields of a Kredit
     /// that is repaid in full at the end of its term.
     /// </summary>
-    public class KreditEndfaelligControl_vo : ctlBaseClass
+    public class KreditEndfaelligControl_vo : BriraFen.Wohnbau.Client.Common.Controls.ctlBaseClass
     {
         #region member variables
 

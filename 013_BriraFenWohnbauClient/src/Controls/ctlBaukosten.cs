@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Collections.Specialized;
 using System.Windows.Forms;
 using BriraFen.Wohnbau.Client.Dialogs;
-using BriraFen.Wohnbau.Utility.Diagnostics;
 using BriraFen.Wohnbau.Utility.Windows.Gui;
 using BriraFen.Wohnbau.Utility.Windows.Interfaces;
 using BriraFen.Wohnbau.Utility;

@@ -8,7 +8,7 @@ using BriraFen.Wohnbau.Client.Common.Controls;
 
 namespace BriraFen.Wohnbau.Client.Controls
 {
-	public class ctlBaukostenassistent_vo : ctlBaseClass
+	public class ctlBaukostenassistent_vo : BriraFen.Wohnbau.Client.Common.Controls.ctlBaseClass
 	{
         protected System.Windows.Forms.Label lbGesamtbetrag;
         protected System.Windows.Forms.Label lbGarageArt;

@@ -10,7 +10,7 @@ namespace BriraFen.Wohnbau.Client.Controls
 	/// <summary>
 	/// Zusammenfassung für ctlFoerderungen_vo.
 	/// </summary>
-	public class ctlFoerderungen_vo : ctlBaseClass
+	public class ctlFoerderungen_vo : BriraFen.Wohnbau.Client.Common.Controls.ctlBaseClass
 	{
 		protected System.Windows.Forms.GroupBox gpcbo;
 		protected BriraFen.Wohnbau.Utility.Windows.Gui.XComboBox cboStichtag;

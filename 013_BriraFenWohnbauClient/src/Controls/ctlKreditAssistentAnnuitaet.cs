@@ -16,22 +16,19 @@ using BriraFen.Wohnbau.Bll;
 using BriraFen.Wohnbau.Core.Bll;
 using BriraFen.Wohnbau.Client.Interfaces;
 using BriraFen.Wohnbau.Client.Common.Controls;
-using BriraFen.Wohnbau.Client.Common.WinFormsUtility;
 using BriraFen.Wohnbau.Client.Helpers;
 using BriraFen.Wohnbau.Utility.Windows.Interfaces;
-using BriraFen.Wohnbau.GeneralUtility;
 using BriraFen.Wohnbau.Utility.Windows.Gui;
 using LeastSquareMethode;
 using BriraFen.Wohnbau.Wartung.Client;
 using BriraFen.Wohnbau.Bll.Events;
-using BriraFen.Wohnbau.Bll.Common;
 
 namespace BriraFen.Wohnbau.Client.Controls
 {
 	/// <summary>
 	/// Zusammenfassung für ctlKreditAssistentAnnuitaet.
 	/// </summary>
-	public class ctlKreditAssistentAnnuitaet : ctlBaseClass, IctlKreditAssistent, IViewer
+	public class ctlKreditAssistentAnnuitaet : BriraFen.Wohnbau.Client.Common.Controls.ctlBaseClass, IctlKreditAssistent, IViewer
 	{
 		#region MemberVars
 		private Adam adam;

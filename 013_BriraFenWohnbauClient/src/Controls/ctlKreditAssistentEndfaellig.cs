@@ -20,7 +20,7 @@ using BriraFen.Wohnbau.Bll.Events;
 
 namespace BriraFen.Wohnbau.Client.Controls
 {
-	public class ctlKreditAssistentEndfaellig : ctlBaseClass, Interfaces.IctlKreditAssistent, Utility.Windows.Interfaces.IViewer
+	public class ctlKreditAssistentEndfaellig : BriraFen.Wohnbau.Client.Common.Controls.ctlBaseClass, Interfaces.IctlKreditAssistent, Utility.Windows.Interfaces.IViewer
 	{
 		private BriraFen.Wohnbau.Bll.Adam adam;
 		private Interfaces.IctlKreditAssistent backControl;		

@@ -16,7 +16,7 @@ namespace BriraFen.Wohnbau.Client.Controls
 	/// <summary>
 	/// Summary description for ctlSicherheitWertpapiere_vo.
 	/// </summary>
-	public class ctlSicherheitWertpapiere_vo : ctlBaseClass
+	public class ctlSicherheitWertpapiere_vo : BriraFen.Wohnbau.Client.Common.Controls.ctlBaseClass
 	{
 		protected BriraFen.Wohnbau.Utility.Windows.Gui.XLabel lbProz;
 		/// <summary>

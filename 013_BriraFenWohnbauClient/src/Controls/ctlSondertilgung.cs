@@ -24,7 +24,7 @@ namespace BriraFen.Wohnbau.Client.Controls
 	/// <summary>
 	/// Zusammenfassung für ctlSondertilgung.
 	/// </summary>
-	public class ctlSondertilgung : ctlBaseClass, BriraFen.Wohnbau.Utility.Windows.Interfaces.IXMenuContext
+	public class ctlSondertilgung : BriraFen.Wohnbau.Client.Common.Controls.ctlBaseClass, BriraFen.Wohnbau.Utility.Windows.Interfaces.IXMenuContext
 	{
 		private SondertilgungCollection collection;
 		private System.ComponentModel.IContainer components;

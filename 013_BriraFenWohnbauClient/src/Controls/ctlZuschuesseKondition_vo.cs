@@ -7,7 +7,6 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Core=BriraFen.Wohnbau.Core.Core;
 using BriraFen.Wohnbau.Core;
 using BriraFen.Wohnbau.Utility;
 using BriraFen.Wohnbau.Bll;

@@ -13,7 +13,7 @@ using BriraFen.Wohnbau.Utility.Windows;
 
 namespace BriraFen.Wohnbau.Client.Dialogs
 {
-	public class DlgBaukostenaufteilung : BriraFen.Wohnbau.Client.Common.Dialogs.DlgBaukostenaufteilung_vo, IXMenuContext
+	public class DlgBaukostenaufteilung : DlgBaukostenaufteilung_vo, IXMenuContext
 	{
 		ToolTip		tt;
 		Bll.Adam				adam;

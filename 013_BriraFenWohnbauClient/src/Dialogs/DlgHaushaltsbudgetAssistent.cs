@@ -9,7 +9,6 @@ using BriraFen.Wohnbau.Client.Common;
 using BriraFen.Wohnbau.Core;
 using BriraFen.Wohnbau.Utility;
 
-using SH =  BriraFen.Wohnbau.Bll.StringHelperFuctions;
 
 
 namespace BriraFen.Wohnbau.Client.Dialogs

@@ -10,8 +10,6 @@ using System.Reflection;
 using BriraFen.Wohnbau.Client.Interfaces;
 using BriraFen.Wohnbau.Bll;
 
-using BriraFen.WA.Ra.Common.Client.Dialogs;
-using BriraFen.WA.Ra.Common.Client.Controls;
 using BriraFen.Wohnbau.Client.Common.Dialogs;
 using BriraFen.Wohnbau.Core.Bll;
 

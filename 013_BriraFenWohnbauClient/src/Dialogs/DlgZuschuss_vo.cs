@@ -17,7 +17,6 @@ using WClient  = BriraFen.Wohnbau.Client;
 using WBll     = BriraFen.Wohnbau.Bll;
 using WCore    = BriraFen.Wohnbau.Core;
 using WUtility = BriraFen.Wohnbau.Utility;
-using WEntity  = BriraFen.Wohnbau.Bll.Entity;
 
 
 namespace BriraFen.Wohnbau.Client.Dialogs {

@@ -39,14 +39,14 @@ namespace BriraFen.Wohnbau.Client.Helpers
 
 		public void SetCurrentView()
 		{
-			this.View = (System.Windows.Forms.View)Enum.Parse(typeof(System.Windows.Forms.View), Preferences.GetString("Ansicht", "ListView", "Details"));
+			this.View = (System.Windows.Forms.View)Enum.Parse(typeof(System.Windows.Forms.View), Bll.Adam.Preferences.GetString("Ansicht", "ListView", "Details"));
 		}
 		private void Notifier_NotifyEvent(object sender, NotifyEventArgs e)
 		{
 			switch (e.Id)
 			{
 				case BriraFen.Wohnbau.Utility.NotifyEventId.Optionen:
-					this.View = (System.Windows.Forms.View)Enum.Parse(typeof(System.Windows.Forms.View), Preferences.GetString("Ansicht", "ListView", "Details"));
+					this.View = (System.Windows.Forms.View)Enum.Parse(typeof(System.Windows.Forms.View), Bll.Adam.Preferences.GetString("Ansicht", "ListView", "Details"));
 					break;
 				default:
 					break;
@@ -66,7 +66,7 @@ namespace BriraFen.Wohnbau.Client.Helpers
 		{
 			if (WohnbauExplorer.Instance != null)
 			{
-				View v = (View)Enum.Parse(typeof(View), Preferences.GetString("Ansicht", "ListView", "Details"));
+				View v = (View)Enum.Parse(typeof(View), Bll.Adam.Preferences.GetString("Ansicht", "ListView", "Details"));
 				if (this.View.ToString() != v.ToString())
 				{
 					this.View = v;

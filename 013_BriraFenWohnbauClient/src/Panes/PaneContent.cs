@@ -4,11 +4,9 @@ using BriraFen.Wohnbau.Utility;
 using BriraFen.Wohnbau.Utility.Windows;
 using BriraFen.Wohnbau.Utility.Windows.Gui;
 using BriraFen.Wohnbau.Core.Bll;
-using BriraFen.Wohnbau.Core.Collections;
 using BriraFen.Wohnbau.Bll;
 
 using BriraFen.Wohnbau.Client.Common;
-using BriraFen.Wohnbau.Client.Resources;
 
 namespace BriraFen.Wohnbau.Client.Panes
 {

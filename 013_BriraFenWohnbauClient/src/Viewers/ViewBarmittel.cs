@@ -1,5 +1,4 @@
 using System.Collections.Specialized;
-using BriraFen.Wohnbau.Wartung.Client.Actions;
 using BriraFen.Wohnbau.Wartung.Client.Controls;
 using BriraFen.Wohnbau.Utility.Windows.Interfaces;
 

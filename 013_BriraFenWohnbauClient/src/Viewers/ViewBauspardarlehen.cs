@@ -7,7 +7,6 @@ using System.Data.OleDb;
 using System.Data.SqlClient;
 using System.IO;
 
-using BriraFen.UL.WF;
 
 using BriraFen.Wohnbau.Utility;
 using BriraFen.Wohnbau.Utility.Windows;
@@ -16,13 +15,10 @@ using BriraFen.Wohnbau.Utility.Windows.Interfaces;
 
 using BriraFen.Wohnbau.Core.Bll;
 
-using BriraFen.Wohnbau.Core.Ef;
 using BriraFen.Wohnbau.Bll;
 using static BriraFen.Wohnbau.Bll.Bausparkasse;
 using static BriraFen.Wohnbau.Bll.Bausparkasse.TarifVorlage;
 
-using BriraFen.Wohnbau.Report.Common.Collections;
-using BriraFen.Wohnbau.Report.Common.BusinessEntities;
 
 using BriraFen.Wohnbau.Client.Common.Dialogs;
 using BriraFen.Wohnbau.Client.Common.Viewers;

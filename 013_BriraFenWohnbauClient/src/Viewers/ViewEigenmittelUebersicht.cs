@@ -8,8 +8,6 @@ using BriraFen.Wohnbau.Utility;
 using BriraFen.Wohnbau.Utility.Windows;
 using BriraFen.Wohnbau.Utility.Windows.Interfaces;
 
-using BriraFen.Wohnbau.Report.Common.Collections;
-using BriraFen.Wohnbau.Report.Common.BusinessEntities;
 
 using BriraFen.Wohnbau.Bll;
 

@@ -4,11 +4,10 @@ using BriraFen.Wohnbau.Utility.Windows.Interfaces;
 using BriraFen.Wohnbau.Bll;
 using BriraFen.Wohnbau.Bll.Events;
 using BriraFen.Wohnbau.Utility;
-using BriraFen.Wohnbau.Utility.UIHelper;
 
 namespace BriraFen.Wohnbau.Client.Viewers
 {
-    public class ViewProjektkosten : Controls.ViewProjektkosten_vo, BriraFen.Wohnbau.Utility.Windows.Interfaces.IViewer, IMenuClient
+    public class ViewProjektkosten : ViewProjektkosten_vo, BriraFen.Wohnbau.Utility.Windows.Interfaces.IViewer, IMenuClient
     {
         #region private Attributes
 

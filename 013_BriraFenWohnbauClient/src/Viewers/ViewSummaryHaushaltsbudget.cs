@@ -7,10 +7,7 @@ using System.Collections.Specialized;
 using BriraFen.Wohnbau.Utility.Windows.Interfaces;
 
 namespace BriraFen.Wohnbau.Client.Viewers {
-    using Namespaces = BriraFen.Wohnbau.Utility.Windows.Namespaces;
 
-    using RequestCommands = BriraFen.Wohnbau.Utility.Windows.RequestCommands;
-    using ReturnCommands = BriraFen.Wohnbau.Utility.Windows.ReturnCommands;
 
     public class ViewSummaryHaushaltsbudget : ViewSummaryHaushaltsbudget_vo, IViewer, IMenuClient {
 

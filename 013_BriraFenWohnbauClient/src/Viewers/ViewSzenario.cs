@@ -4,24 +4,18 @@ namespace BriraFen.Wohnbau.Client.Viewers {
     using System.Windows.Forms;
     using BriraFen.ER.WF;
     using BriraFen.UL;
-    using BriraFen.UL.Contract;
     using BriraFen.Wohnbau;
     using BriraFen.Wohnbau.Core;
     using BriraFen.Wohnbau.Core.Bll;
     using BriraFen.Wohnbau.Bll;
     using static BriraFen.Wohnbau.Bll.Beratung;
-    using BriraFen.Wohnbau.Bll.Eingabe;
     using BriraFen.Wohnbau.Bll.Charting;
-    using BriraFen.Wohnbau.Bll.Management;
     using BriraFen.Wohnbau.Utility;
     using BriraFen.Wohnbau.Utility.Windows;
     using BriraFen.Wohnbau.Utility.Windows.Gui;
-    using BriraFen.Wohnbau.Utility.Windows.Tree;
     using BriraFen.Wohnbau.Utility.Windows.Interfaces;
     using BriraFen.Wohnbau.Client;
     using BriraFen.Wohnbau.Client.Helpers;
-    using BriraFen.Wohnbau.Client.Printing;
-    using BriraFen.Wohnbau.Client.Windows;
     using BriraFen.Wohnbau.Client.Viewers;
 
     public class ViewSzenario : ViewSzenario_vo, IViewer, IMenuClient, IXMenuContext {
