@@ -7,7 +7,7 @@ using TXTextControl;
 
 using static BriraFen.Wohnbau.Bll.Kodex;
 
-namespace BriraFen.Wohnbau.Wartung.Client.Bll
+namespace BriraFen.Wohnbau.Wartung.Client
 {
 	/// <summary>
 	/// Zusammenfassung für KodexVorlageEngine.

@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using BriraFen.Wohnbau.Client.Common.Controls;
 using BriraFen.Wohnbau.Bll;
 using BriraFen.Wohnbau.Utility.Windows.Gui;
+using ctlBaseClass = BriraFen.Wohnbau.Client.Common.Controls.ctlBaseClass;
 
 namespace BriraFen.Wohnbau.Wartung.Client.Controls
 {

@@ -1,5 +1,6 @@
 using BriraFen.Wohnbau.Client.Common.Controls;
 using BriraFen.Wohnbau.Utility.Windows.Gui;
+using ctlBaseClass = BriraFen.Wohnbau.Client.Common.Controls.ctlBaseClass;
 
 namespace BriraFen.Wohnbau.Wartung.Client.Controls
 {

@@ -18,6 +18,7 @@ using BriraFen.Wohnbau.Utility.Windows.Interfaces;
 using BriraFen.Wohnbau.Wartung.Client.Dialogs;
 using BriraFen.Wohnbau.Utility;
 using BriraFen.Wohnbau.Client.Common.Controls;
+using ctlBaseClass = BriraFen.Wohnbau.Client.Common.Controls.ctlBaseClass;
 using BriraFen.Wohnbau.Client.Common;
 
 namespace BriraFen.Wohnbau.Wartung.Client.Controls

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using BriraFen.Wohnbau.Wartung.Client;
 using BriraFen.Wohnbau.Client.Common;
 using BriraFen.Wohnbau.Client.Common.Viewers;
-using BriraFen.Wohnbau.Client.Common.Gui;
 using BriraFen.Wohnbau.Wartung.Client.Controls;
 using BriraFen.Wohnbau.Bll;
 
