@@ -49,6 +49,12 @@ namespace TXTextControl
 				modelDirty = false;
 				RtfReader r = new RtfReader(Model.DefaultFormat);
 				List<Item> items = r.Read(base.Rtf, false);
+				// the RichTextBox ends its last line with a paragraph mark of its own: that is the final mark
+				if (items.Count > 0 && items[items.Count - 1].IsMark && items[items.Count - 1].Cell == null)
+				{
+					r.Trailing = items[items.Count - 1].P;
+					items.RemoveAt(items.Count - 1);
+				}
 				Dictionary<HeaderFooterType, string> hf = new Dictionary<HeaderFooterType, string>(Model.HeaderFooter);
 				Model.Clear();
 				foreach (KeyValuePair<HeaderFooterType, string> kv in hf) Model.HeaderFooter[kv.Key] = kv.Value;
