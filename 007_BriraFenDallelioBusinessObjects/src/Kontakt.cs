@@ -28,8 +28,8 @@ namespace BriraFen.Dallelio.BusinessObjects
 		{
 
 			// Instanziieren der Collections
-			KontaktArt	ka = Initializers.DieKontaktArten.List;
-			KontaktTyp	kt = Initializers.DieKontaktTypen.List;
+			System.Collections.ArrayList	ka = Initializers.DieKontaktArten.List;
+			System.Collections.ArrayList	kt = Initializers.DieKontaktTypen.List;
 
 		}
 

@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using BriraFen.Framework;
-using BriraFen.Framework.Business;
 using BriraFen.Framework.Persistence;
 using BriraFen.Framework.Java;
 using BriraFen.Framework.Utility;

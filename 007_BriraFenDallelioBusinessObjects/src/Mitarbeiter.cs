@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Data;
 using BriraFen.Framework;
-using BriraFen.Framework.Business;
 using BriraFen.Framework.Utility;
 using BriraFen.Dallelio.BusinessObjects.DataLayer;
 

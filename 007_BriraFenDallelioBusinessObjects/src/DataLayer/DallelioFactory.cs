@@ -4,7 +4,6 @@ using System.Data.SqlClient;
 using BriraFen.Framework;
 using BriraFen.Framework.Persistence;
 using BriraFen.Framework.Utility;
-using BriraFen.Framework.Functions;
 using BriraFen.Dallelio.BusinessObjects;
 using BriraFen.Dallelio.BusinessObjects.DataLayer;
 
