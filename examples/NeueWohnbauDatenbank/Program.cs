@@ -15,24 +15,25 @@ namespace BriraFen.Wohnbau.Datenbank.Neu
 				return 2;
 			}
 			string database = args.Length > 1 ? args[1] : "Wohnbau";
-			int fehler = 0;
 
 			DbCreator.RessourcenAssembly = typeof(WohnbauEngine).Assembly;
 			WohnbauEngine engine = new WohnbauEngine(args[0], database, WohnbauEngine.DefaultMandant);
 			engine.Step_Before += delegate(object sender, StepEventArgs e) { Console.WriteLine(e.Step.Name); };
-			engine.Error += delegate(object sender, StepErrorEventArgs e) { fehler++; Console.Error.WriteLine(e.Exception.Message); };
-
-			if (engine.Connect())
+			try
 			{
+				// Without an Error handler the first failing step ends the creation with its exception.
+				engine.Connect();
 				engine.Execute();
 				engine.Commit();
 			}
-			else
+			catch (Exception ex)
 			{
-				fehler++;
+				Console.Error.WriteLine(ex.Message);
+				Console.WriteLine("Fehler beim Anlegen der Datenbank.");
+				return 1;
 			}
-			Console.WriteLine(fehler == 0 ? string.Format("Datenbank '{0}' angelegt.", database) : "Fehler beim Anlegen der Datenbank.");
-			return fehler == 0 ? 0 : 1;
+			Console.WriteLine(string.Format("Datenbank '{0}' angelegt.", database));
+			return 0;
 		}
 	}
 }
