@@ -410,8 +410,8 @@ namespace BriraFen.Wohnbau.Client
 						// that row exists, and otherwise inserts it with the fixed Mandant Id, the
 						// name, the login and the role value.
 						sb.Append("IF((SELECT count(*) FROM [dbo].[Benutzer] WHERE [ID] = '0E249061-1908-4813-8D48-6029B6538533') > 0 ) ");
-						sb.Append("UPDATE [dbo].[Benutzer] SET [LoginName]='Admin', [Passwort]='ADMIN_PASSWORD_HASH_PLACEHOLDER' WHERE [ID] = '0E249061-1908-4813-8D48-6029B6538533'");
-						sb.Append("ELSE INSERT INTO [dbo].[Benutzer]( [Id], [IdMandant], [Name],[LoginName],[Passwort], [Rollen] ) VALUES ('0E249061-1908-4813-8D48-6029B6538533', 'B2430B41-26DA-4C2A-95D8-0D0F56A9C333', 'Administrator', 'Admin','ADMIN_PASSWORD_HASH_PLACEHOLDER', '4' )");
+						sb.Append("UPDATE [dbo].[Benutzer] SET [LoginName]='Admin', [Passwort]=@Passwort WHERE [ID] = '0E249061-1908-4813-8D48-6029B6538533'");
+						sb.Append("ELSE INSERT INTO [dbo].[Benutzer]( [Id], [IdMandant], [Name],[LoginName],[Passwort], [Rollen] ) VALUES ('0E249061-1908-4813-8D48-6029B6538533', 'B2430B41-26DA-4C2A-95D8-0D0F56A9C333', 'Administrator', 'Admin',@Passwort, '4' )");
 		
 						sql = sb.ToString();
 
@@ -421,6 +421,7 @@ namespace BriraFen.Wohnbau.Client
 						{
 							conn.Open();
 							comm = new SqlCommand(sql, conn);
+							comm.Parameters.AddWithValue("@Passwort", Benutzer.DefaultAdminPasswort);
 							comm.ExecuteNonQuery();
 						}
 
