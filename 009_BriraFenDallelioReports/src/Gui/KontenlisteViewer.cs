@@ -7,10 +7,8 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using BriraFen.Framework;
-using BriraFen.Framework.Exceptions;
 using BriraFen.Framework.Java;
 using BriraFen.Framework.UI.Controls;
-using BriraFen.Framework.UI.Dialogs;
 using BriraFen.Framework.Utility;
 using BriraFen.Dallelio.Reports.Business;
 using BriraFen.Dallelio.BusinessObjects.Initializers;

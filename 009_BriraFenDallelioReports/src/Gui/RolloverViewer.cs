@@ -10,7 +10,6 @@ using BriraFen.Dallelio.BusinessObjects.Initializers;
 using BriraFen.Dallelio.Reports.Business;
 using BriraFen.Framework;
 using BriraFen.Framework.Persistence;
-using BriraFen.Framework.Exceptions;
 using BriraFen.Framework.UI.Controls;
 using BriraFen.Framework.UI;
 using BriraFen.Framework.Utility;
