@@ -1,0 +1,53 @@
+using System;
+using System.Collections;
+using System.Reflection;
+using BriraFen.Wohnbau.Bll;
+using BriraFen.Wohnbau.Utility.Windows.Interfaces;
+using Xunit;
+
+namespace BriraFen.Tests.Foerderungen
+{
+	// Choosing the Stichtag of a Bundesland (W18): 012 loads the plug-in from the program folder and StichtagKonfigurator
+	// hands out each region's Stichtage with their Vorlagen; the hosts then create the viewers the classes name.
+	[Collection("Foerderungen")]
+	public class RegistryTests
+	{
+		private readonly FoerderungenFixture fixture;
+
+		public RegistryTests(FoerderungenFixture fixture)
+		{
+			this.fixture = fixture;
+		}
+
+		[Fact]
+		public void EveryRegisteredStichtagAndVorlageIsCreatedWithItsViewers()
+		{
+			int stichtage = 0, vorlagen = 0;
+			foreach (PropertyInfo p in typeof(Bundesland).GetProperties(BindingFlags.Public | BindingFlags.Static))
+			{
+				if (p.PropertyType != typeof(Guid) || p.Name == "Default") continue;
+				Bundesland land = fixture.Kunde.CreateVorhaben((Guid)p.GetValue(null, null)).Bundesland;
+				ArrayList list = land.FoerderStichtage;
+				Assert.NotEmpty(list);
+				foreach (FoerderStichtag s in list)
+				{
+					stichtage++;
+					Assert.Same(land, s.Bundesland);
+					Assert.IsAssignableFrom<IViewerStichtag>(Activator.CreateInstance(s.ViewerType));
+					Assert.IsAssignableFrom<IViewerFoerderungWartung>(Activator.CreateInstance(s.ViewerWartung));
+					foreach (FoerderVorlage v in s.Vorlagen)
+					{
+						vorlagen++;
+						Assert.Same(s, v.FoerderStichtag);
+						Assert.False(string.IsNullOrEmpty(v.Bezeichnung));
+						Assert.IsAssignableFrom<IViewerVorlage>(Activator.CreateInstance(v.ViewerType));
+						// the mapper finds a saved Foerderung's Vorlage by its id again
+						Assert.Equal(v.Id, land.GetVorlageById(v.Id).Id);
+					}
+				}
+			}
+			Assert.Equal(56, stichtage);
+			Assert.Equal(444, vorlagen);
+		}
+	}
+}
