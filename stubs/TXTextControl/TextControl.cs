@@ -28,6 +28,7 @@ namespace TXTextControl
 		RulerBar rulerBar;
 		StatusBar statusBar;
 		bool viewDirty, modelDirty, selectionFromView, pushing, pushQueued;
+		readonly Dictionary<string, string> fontAliases = new Dictionary<string, string>();
 
 		public TextControlBase()
 		{
@@ -54,6 +55,11 @@ namespace TXTextControl
 				{
 					r.Trailing = items[items.Count - 1].P;
 					items.RemoveAt(items.Count - 1);
+				}
+				foreach (Item it in items)
+				{
+					string original;
+					if (fontAliases.TryGetValue(it.F.FontName, out original)) it.F.FontName = original;
 				}
 				Dictionary<HeaderFooterType, string> hf = new Dictionary<HeaderFooterType, string>(Model.HeaderFooter);
 				Model.Clear();
@@ -90,6 +96,15 @@ namespace TXTextControl
 				if (viewDirty)
 				{
 					viewDirty = false;
+					// a font that is not installed comes back from the window under the name of its substitute
+					foreach (Item it in Model.Items)
+					{
+						if (fontAliases.ContainsValue(it.F.FontName)) continue;
+						using (Font f = new Font(it.F.FontName, 10f))
+						{
+							if (f.Name != it.F.FontName && !fontAliases.ContainsKey(f.Name)) fontAliases[f.Name] = it.F.FontName;
+						}
+					}
 					base.Rtf = RtfWriter.Write(Model, 0, Model.Length, true, false);
 				}
 				base.Select(selection.RawStart, selection.RawLength);
@@ -120,7 +135,7 @@ namespace TXTextControl
 		{
 			base.OnFontChanged(e);
 			Model.DefaultFormat = new CharFormat();
-			Model.DefaultFormat.FontName = Font.Name;
+			Model.DefaultFormat.FontName = string.IsNullOrEmpty(Font.OriginalFontName) ? Font.Name : Font.OriginalFontName;
 			Model.DefaultFormat.FontSize = (int)Math.Round(Font.SizeInPoints * 20);
 			if (Model.Length == 0) Model.Items[0].F = Model.DefaultFormat.Clone();
 			selection.Set(selection.RawStart, selection.RawLength);
@@ -315,7 +330,7 @@ namespace TXTextControl
 				FontStyle st = (f.Bold ? FontStyle.Bold : 0) | (f.Italic ? FontStyle.Italic : 0) | (f.Underline ? FontStyle.Underline : 0);
 				d.Font = new Font(f.FontName, f.FontSize / 20f, st);
 				if (d.ShowDialog(FindForm()) != DialogResult.OK) return;
-				selection.FontName = d.Font.Name;
+				selection.FontName = string.IsNullOrEmpty(d.Font.OriginalFontName) ? d.Font.Name : d.Font.OriginalFontName;
 				selection.FontSize = (int)Math.Round(d.Font.SizeInPoints * 20);
 				selection.Bold = d.Font.Bold;
 				selection.Italic = d.Font.Italic;
