@@ -17,8 +17,6 @@ using BriraFen.Framework.Utility;
 using BriraFen.Framework.Help;
 using BriraFen.Framework.Persistence;
 using BriraFen.Framework.Interfaces;
-using BriraFen.Framework.UI.Dialogs;
-using BriraFen.Framework.Exceptions;
 using BriraFen.Framework.XTended;
 using BriraFen.Framework.UI;
 using BriraFen.Framework.UI.Controls;
@@ -262,7 +260,7 @@ namespace BriraFen.Dallelio.Gui
 			{
 				sc = (Shortcut)(typeof(Shortcut))
 					.InvokeMember(shortcut, 
-					BindingFlags.DefaultLookup 
+					BindingFlags.Public | BindingFlags.Static 
 					| BindingFlags.GetField, 
 					null, 
 					Shortcut.None, 

@@ -11,7 +11,6 @@ using System.Windows.Forms;
 
 using BriraFen.Framework;
 using BriraFen.Framework.XTended;
-using dialogs = BriraFen.Framework.UI.General.MsgBox;
 using BriraFen.Dallelio.BusinessObjects;
 using BriraFen.Dallelio.Gui.Core;
 

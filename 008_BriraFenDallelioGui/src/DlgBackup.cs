@@ -8,7 +8,6 @@
  */
 using System;
 using System.Windows.Forms;
-using ucl = BriraFen.Framework.Userinterface.UserInterfaceLibrary;
 using BriraFen.Dallelio.BusinessObjects;
 using BriraFen.Management.Msde;
 using BriraFen.Framework.Utility;

@@ -14,7 +14,6 @@ using System.IO;
 
 using BriraFen.Dallelio.BusinessObjects;
 using BriraFen.Framework.Utility;
-using ucl = BriraFen.Framework.Userinterface.UserInterfaceLibrary;
 
 namespace BriraFen.Dallelio.Gui
 {

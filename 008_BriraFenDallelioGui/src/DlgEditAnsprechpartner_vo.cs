@@ -15,7 +15,6 @@ namespace BriraFen.Dallelio.Gui
 	using BriraFen.Framework.UI.Controls ;
 	using BriraFen.Dallelio.BusinessObjects;
 	using BriraFen.Dallelio.Gui.Core;
-	using BriraFen.Framework.Data ;
 	using System.Web.Mail; 
 
 

@@ -2,7 +2,6 @@ namespace BriraFen.Dallelio.Gui {
 	using System;
 	using System.Collections.Specialized;
 	using System.Windows.Forms;
-	using BriraFen.Framework.Data;
 	using BriraFen.Framework.Interfaces ;
 	using BriraFen.Framework.Persistence;
 	using BriraFen.Framework.Common;

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 
 using BriraFen.Framework.Utility;
-using BriraFen.Dallelio.BusinessObjects.Update;
 using BriraFen.Management;
 using BriraFen.Management.Msde;
 

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using System.Text;
 
 using BriraFen.Framework.Interfaces;
-using BriraFen.Framework.Exceptions;
 using BriraFen.Framework.Java;
 using BriraFen.Framework.UI;
 using BriraFen.Framework.UI.Controls;

@@ -18,7 +18,6 @@ using BriraFen.Framework.Utility;
 using BriraFen.Dallelio.BusinessObjects;
 using BriraFen.Dallelio.BusinessObjects.Initializers;
 using BriraFen.Dallelio.BusinessObjects.DataLayer;
-using BriraFen.Dallelio.BusinessObjects.SQL;
 
 namespace BriraFen.Dallelio.Gui 
 {

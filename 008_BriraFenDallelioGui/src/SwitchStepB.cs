@@ -4,8 +4,6 @@ using System.Windows.Forms;
 
 using BriraFen.Dallelio.BusinessObjects;
 using BriraFen.Framework.Wizard;
-using BriraFen.Framework.Handler;
-using BriraFen.Framework.ClientBusiness.BusinessObjects;
 using BriraFen.Framework.Utility;
 
 

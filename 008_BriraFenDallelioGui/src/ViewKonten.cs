@@ -6,7 +6,6 @@
  * take up the new account.
  */
 using System;
-using BriraFen.Framework.Data;
 using BriraFen.Dallelio.BusinessObjects;
 using BriraFen.Framework.Interfaces;
 using BriraFen.Framework.Utility;

@@ -6,7 +6,6 @@
  * tab.
  */
 using System;
-using BriraFen.Framework.Data;
 using BriraFen.Framework.Interfaces;
 using BriraFen.Framework.Java;
 using BriraFen.Dallelio.BusinessObjects;

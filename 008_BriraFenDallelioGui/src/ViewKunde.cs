@@ -6,7 +6,6 @@
  * false, while a failed activation throws.
  */
 using System;
-using BriraFen.Framework.Data;
 using BriraFen.Dallelio.BusinessObjects;
 using BriraFen.Framework.Interfaces;
 using BriraFen.Framework.Utility;

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using BriraFen.Framework.Utility;
 using BriraFen.Framework.Wizard;
 using BriraFen.Framework.UI.Controls;
-using BriraFen.Framework.Database;
 using BriraFen.Dallelio.BusinessObjects;
 using BriraFen.Framework.Persistence;
 

@@ -19,7 +19,7 @@ namespace BriraFen.Dallelio.Gui
 	public class ctlEditor : System.Windows.Forms.UserControl
 	{
 		#region XTextControl Variables
-		protected StatusBar statusBar;
+		protected TXTextControl.StatusBar statusBar;
 		protected TextControl textControl;
 
 		protected CssSaveMode cssSaveMode;
@@ -92,7 +92,7 @@ namespace BriraFen.Dallelio.Gui
 			}
 		}
 
-		public StatusBar StatusBar
+		public TXTextControl.StatusBar StatusBar
 		{
 			get 
 			{ 

@@ -9,7 +9,6 @@ using BriraFen.Framework.Persistence;
 using BriraFen.Framework.UI.Controls;
 using BriraFen.Framework.Interfaces;
 using BriraFen.Framework.Utility;
-using BriraFen.Framework.Exceptions;
 using BriraFen.Framework.XTended;
 using BriraFen.Framework.Java;
 

@@ -192,7 +192,7 @@ namespace BriraFen.Dallelio.Gui
         {
             int rOMonths = 0;
             DateTime min = DateTime.MinValue;
-            min = this.DallelioFactory.Konto_EDatum_Range;
+            min = this.DallelioFactory.Konto_EDatum_Range[0];
             rOMonths = BriraFen.Dallelio.BusinessObjects.UserSettings.ROMonths;
             this.dpicVon.Value = DateTime.Today.AddMonths(-rOMonths);
             this.dpicBis.Value = DateTime.Today.AddMonths(rOMonths);

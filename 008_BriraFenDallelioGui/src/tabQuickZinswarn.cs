@@ -188,7 +188,7 @@ namespace BriraFen.Dallelio.Gui
 		{
 			ArrayList auswertungsList;
 			
-			auswertungsList = Initializers.DieWaehrungen.ListNew;
+			auswertungsList = BriraFen.Dallelio.BusinessObjects.Initializers.DieWaehrungen.ListNew;
 			auswertungsList.Insert(0, new ListItem("<Alle>", ""));
 			
 			this.cboWaehrung.DataSource = auswertungsList;

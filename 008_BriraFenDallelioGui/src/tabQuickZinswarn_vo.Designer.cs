@@ -6,7 +6,6 @@ using BriraFen.Framework.Utility;
 using BriraFen.Framework.UI.Controls;
 using BriraFen.Framework.Interfaces;
 using BriraFen.Framework.Java;
-using BriraFen.Framework.Data;
 using BriraFen.Dallelio.Reports;
 using BriraFen.Dallelio.BusinessObjects;
 using BriraFen.Dallelio.BusinessObjects.DataLayer;

@@ -5,7 +5,6 @@ using System.Collections.Specialized;
 
 using BriraFen.Framework.Persistence;
 using BriraFen.Framework.Utility;
-using BriraFen.Framework.Data;
 using BriraFen.Framework.XTended;
 using BriraFen.Framework.UI.Controls;
 

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using System.Collections.Specialized;
 using BriraFen.Framework.Persistence;
 using BriraFen.Framework.Utility;
-using BriraFen.Framework.Data;
 using BriraFen.Framework.XTended;
 using BriraFen.Framework.UI.Controls;
 using BriraFen.Framework.Interfaces;

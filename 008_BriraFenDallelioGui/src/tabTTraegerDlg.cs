@@ -139,7 +139,7 @@ namespace BriraFen.Dallelio.Gui
 		{
 			bool result = false;
 
-			this.cboArt.DataSource = Initializers.DieTilgungstraeger.List;
+			this.cboArt.DataSource = BriraFen.Dallelio.BusinessObjects.Initializers.DieTilgungstraeger.List;
 			this.cboArt.DisplayMember = "TextValue";
 			this.cboArt.ValueMember = "Value";
 

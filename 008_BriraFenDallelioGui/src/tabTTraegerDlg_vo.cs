@@ -15,7 +15,7 @@ using System.Resources;
 
 namespace BriraFen.Dallelio.Gui
 {
-	public class tabTTraegerDlg_vo : UserControlBaseClass
+	public class tabTTraegerDlg_vo : BriraFen.Dallelio.Gui.Core.UserControlBaseClass
 	{
 		protected System.Windows.Forms.CheckBox chkBerechnung;
 		protected ctlTTPauschal ctlTTPauschal;

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 
 using BriraFen.Framework.Persistence;
 using BriraFen.Framework.Utility;
-using BriraFen.Framework.Data;
 using BriraFen.Framework.XTended;
 using BriraFen.Framework.UI;
 using BriraFen.Framework.UI.Controls;
