@@ -25,17 +25,10 @@ using System.Xml.Xsl;
 using System.Xml.XPath;
 using System.Xml.Schema;
 
-using BriraFen.Framework.Component;
-using BriraFen.Framework.Data;
-using BriraFen.Framework.Data.Report;
 using BriraFen.Framework.Utility;
-using BriraFen.Framework.TxTextControl;
 
 using BriraFen.Dallelio.Gui;
-using BriraFen.Dallelio.Gui.Report;
 using BriraFen.Dallelio.Loader;
-using BriraFen.Dallelio.Report;
-using BriraFen.Dallelio.Report.Export;
 
 #endregion
 
