@@ -156,6 +156,21 @@ namespace BriraFen.Tests.Reports
 		}
 
 		[Fact]
+		public void GesamtausdruckDetailsListTheItemsUnderNumberedFootnotes()
+		{
+			ReportGesamtausdruck report = new ReportGesamtausdruck(adam);
+			report.ProjektkostenDetail = true;
+			report.HhBudgetDetail = true;
+			string rtf = Export(report);
+			Assert.Contains("Rohbau", rtf);
+			Assert.Contains("Betriebskosten", rtf);
+			Assert.True(rtf.IndexOf("Baukosten detailliert") < rtf.IndexOf("Wohnen detailliert"));
+			Assert.Contains(" 1)", rtf);
+			Assert.Contains(" 2)", rtf);
+			Assert.Equal(3, report.Fussnote);
+		}
+
+		[Fact]
 		public void FinanzierungsplanInternHoldsCostsAndLoan()
 		{
 			string rtf = Export(new ReportIntern(adam));
