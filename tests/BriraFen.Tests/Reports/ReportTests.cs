@@ -4,6 +4,7 @@ using System.IO;
 using System.Reflection;
 using BriraFen.Tests.Bll;
 using BriraFen.Wohnbau.Bll;
+using BriraFen.Wohnbau.Utility;
 using BriraFen.Wohnbau.Report;
 using BriraFen.Wohnbau.Report.Common;
 using BriraFen.Wohnbau.Report.Gesamtausdruck;
@@ -17,11 +18,6 @@ namespace BriraFen.Tests.Reports
 	{
 		private static readonly Guid Wien = new Guid("11111111-1111-1111-1111-111111111111");
 		private const string HeaderFooter = "{\\rtf1\\ansi{\\fonttbl{\\f0 Arial;}}{\\header \\pard\\qr\\f0\\fs16 [BERATER]\\par}{\\footer \\pard\\qc\\f0\\fs16 [DATUM]\\par}\\pard\\par}";
-		private const string Makros = "<makrolisten>" +
-			"<liste name='Beratung' description='Beratung'><makro name='Beratung' id='[BERATUNG]' property='Bezeichnung' picture='S'/></liste>" +
-			"<liste name='User' description='Benutzer'><makro name='Berater' id='[BERATER]' property='Name' picture='S'/></liste>" +
-			"<liste name='Global' description='Allgemein'><makro name='Datum' id='[DATUM]' property='Today' picture='S'/></liste>" +
-			"</makrolisten>";
 		private readonly StandIn server;
 		public readonly Adam Adam;
 
@@ -82,8 +78,10 @@ namespace BriraFen.Tests.Reports
 			zuschuss.Betrag = 15000m;
 			Adam.Commit();
 			Adam.CurrentBeratung = beratung;
-			// the macro lists of the resource assembly (BriraFen.Wohnbau.Resourcen, System "Makros")
-			typeof(Mandant).GetField("makroManager", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(user.Mandant, new MakroManager(Makros));
+			// the resource assembly of the program folder, registered as WohnbauExplorer does (its System set holds the macro lists)
+			string root = AppDomain.CurrentDomain.BaseDirectory;
+			while (!Directory.Exists(Path.Combine(root, "stubs"))) root = Path.GetDirectoryName(root);
+			Resourcer.AddAssembly("BriraFen.Wohnbau.Resourcen.System", Assembly.LoadFrom(Path.Combine(root, "bin", "BriraFen.Wohnbau.Resourcen.dll")));
 		}
 
 		// the budget template of the Mandant: ten categories
