@@ -57,7 +57,7 @@ namespace BriraFen.Wohnbau.Wartung.Client
 			this.pbClose.Name = "pbClose";
 			// panelBottom
 			this.panelBottom.Dock = DockStyle.Bottom;
-			this.panelBottom.Height = 40;
+			this.panelBottom.Size = new System.Drawing.Size(890, 40);
 			this.panelBottom.Controls.Add(this.pbClose);
 			// WartungExplorer_vo
 			this.ClientSize = new System.Drawing.Size(890, 600);

@@ -38,7 +38,7 @@ namespace BriraFen.Wohnbau.Wartung.Client.Viewers {
             System.Collections.ArrayList al = null;
 
             al = new System.Collections.ArrayList();
-            al.Add(new BriraFen.Wohnbau.Utility.TextValuePair("Windows", BriraFen.Wohnbau.Bll.Registry.Global.Authentication.Win));
+            al.Add(new BriraFen.Wohnbau.Utility.TextValuePair("Windows", BriraFen.Wohnbau.Bll.Registry.Global.Authentication.Windows));
             al.Add(new BriraFen.Wohnbau.Utility.TextValuePair("Custom", BriraFen.Wohnbau.Bll.Registry.Global.Authentication.Custom));
 
             this.cboAuthentifizierung.DisplayMember = "Text";
