@@ -88,5 +88,81 @@ namespace BriraFen.Tests.Foerderungen
 			Set(v, "Kosten", 5000m);
 			Assert.Equal(1000m, ((IPrintableZuschuesseEinmalig)v).ZuschuesseEinmalig[0].Betrag);
 		}
+			[Fact]
+		public void BelmetecRenovationGrantIsInterestOnTheSubsidisedCostShares()
+		{
+			Beratung b = fixture.Beratung(Bundesland.Belmetec, 2500m);
+			b.Fertigstellungsdatum = new DateTime(2011, 6, 1);
+			FoerderStichtag st = Stichtag(b, "FoerderStichtag_5");
+			Set(st, "Nutzflaeche", 100m);
+			FoerderVorlage v = Vorlage(st, "FoerderVorlage_24");
+			Set(v, "Alter", 30);
+			Set(v, "Betrag100", 10000m);
+			Set(v, "Betrag70", 30000m);
+			Set(v, "KostenEnergieausweis", 500m);
+
+			// 100 m² x 300 allow 30.000: 10.000 in full and 20.000 of the 70 % costs; 5 % of 24.000 a year for ten years
+			Assert.Equal(100m, ((IPrintableZuschuesse)v).Zuschuesse[0].Betrag);
+			Assert.Equal(350m, ((IPrintableZuschuesseEinmalig)v).ZuschuesseEinmalig[0].Betrag);
+			Zeitlinie z = ((IZeitlinie)v).GetZeitlinie();
+			z.CalculateTimeLine();
+			Assert.Equal(120, z.TimeLine.Count);
+			Assert.Equal(100m, z.TimeLine[new Zeitlinie.Monat(2021, 5)].Wert);
+
+			// 180 m² count as 144, and the share is cut by the fifth the area lies above 150 m²
+			Set(st, "Nutzflaeche", 180m);
+			Assert.Equal(94m, (decimal)Get(v, "GetMtlZuschuss"));
+			Set(v, "Alter", 19);
+			Assert.Equal(0m, (decimal)Get(v, "GetMtlZuschuss"));
+		}
+
+		[Fact]
+		public void NiederoesterreichWohnbeihilfeRecognisesFourPerSquareMetreOfTheHouseholdArea()
+		{
+			Beratung b = fixture.Beratung(Bundesland.Niederoesterreich, 1500m);
+			FoerderStichtag st = Stichtag(b, "FoerderStichtag_8");
+			Set(st, "Personen", 3);
+			Set(st, "Nutzflaeche", 90m);
+			FoerderVorlage v = Vorlage(st, "FoerderVorlage_31");
+			Set(v, "Wohnungsaufwand", 500m);
+
+			// 50 + 20 + 10 m² for three persons at 4,00 (4,50 in a Mehrfamilienhaus), at most the expense itself
+			Assert.Equal(320m, (decimal)Get(v, "GetAnerkennbarerAufwand"));
+			decimal zumutbar = (decimal)Get(v, "GetZumutbarerAufwand");
+			Assert.True(zumutbar > 0m && zumutbar < 320m);
+			Assert.Equal(320m - zumutbar, ((IPrintableZuschuesse)v).Zuschuesse[0].Betrag);
+			Set(v, "Mehrfamilienhaus", true);
+			Assert.Equal(360m, (decimal)Get(v, "GetAnerkennbarerAufwand"));
+			Set(v, "Wohnungsaufwand", 300m);
+			Assert.Equal(300m, (decimal)Get(v, "GetAnerkennbarerAufwand"));
+
+			// above 32.640 a year there is none
+			b.Einkommen.Betrag = 2721m;
+			Assert.Equal(0m, ((IPrintableZuschuesse)v).Zuschuesse[0].Betrag);
+		}
+
+		[Fact]
+		public void BrimetroLoanLosesATenthPerStartedFiveHundredAboveTheIncomeLimit()
+		{
+			// two persons: limit 4.450 a month
+			Beratung b = fixture.Beratung(Bundesland.Brimetro, 4450m);
+			FoerderStichtag st = Stichtag(b, "FoerderStichtag_8");
+			Set(st, "Personen", 2);
+			Set(st, "Nutzflaeche", 90m);
+			FoerderVorlage v = Vorlage(st, "FoerderVorlage_33");
+			Set(v, "Nutzflächenzahl", 40.5m);
+			decimal darlehen = ((IPrintableDarlehen)v).Darlehen[0].Betrag;
+			Assert.True(darlehen > 0m);
+			Assert.Equal(darlehen / 100m / 12m * 1.5m + 0.6m, ((IPrintableRaten)v).Raten[0].Betrag);
+
+			b.Einkommen.Betrag = 4451m;
+			Assert.Equal(darlehen * 0.9m, (decimal)Get(v, "GetDarlehen"));
+			b.Einkommen.Betrag = 4950m;
+			Assert.Equal(darlehen * 0.9m, (decimal)Get(v, "GetDarlehen"));
+			b.Einkommen.Betrag = 4951m;
+			Assert.Equal(darlehen * 0.8m, (decimal)Get(v, "GetDarlehen"));
+			b.Einkommen.Betrag = 20000m;
+			Assert.Equal(0m, (decimal)Get(v, "GetDarlehen"));
+		}
 	}
 }
