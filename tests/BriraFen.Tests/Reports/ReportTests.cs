@@ -1,12 +1,15 @@
 using System;
 using System.Data.SqlClient;
 using System.IO;
+using System.Linq;
+using System.Windows.Forms;
 using System.Reflection;
 using BriraFen.Tests.Bll;
 using BriraFen.Wohnbau.Bll;
 using BriraFen.Wohnbau.Utility;
 using BriraFen.Wohnbau.Report;
 using BriraFen.Wohnbau.Report.Common;
+using BriraFen.Wohnbau.Report.GUI.Utility;
 using BriraFen.Wohnbau.Report.Gesamtausdruck;
 using BriraFen.Wohnbau.Report.Kreditreferat;
 using Xunit;
@@ -76,6 +79,7 @@ namespace BriraFen.Tests.Reports
 			SonstigeDZ zuschuss = beratung.SonstigeDZ.Create(false);
 			zuschuss.Bezeichnung = "Landeszuschuss";
 			zuschuss.Betrag = 15000m;
+			beratung.CreateKreditreferat();
 			Adam.Commit();
 			Adam.CurrentBeratung = beratung;
 			// the resource assembly of the program folder, registered as WohnbauExplorer does (its System set holds the macro lists)
@@ -169,6 +173,29 @@ namespace BriraFen.Tests.Reports
 		}
 
 		[Fact]
+		public void DialogOffersTheReportsOfTheBeratungAndLoadsTheirViewers()
+		{
+			string root = AppDomain.CurrentDomain.BaseDirectory;
+			while (!Directory.Exists(Path.Combine(root, "stubs"))) root = Path.GetDirectoryName(root);
+			Resourcer.AddAssembly("BriraFen.Wohnbau.Resourcen.Images", Assembly.LoadFrom(Path.Combine(root, "bin", "BriraFen.Wohnbau.Resourcen.dll")));
+			Adam.Preferences = new Preferences(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".xml"));
+			using (DlgReportManager dlg = new DlgReportManager())
+			{
+				dlg.Adam = adam;
+				dlg.Show();
+				TreeView tv = (TreeView)typeof(DlgReportManager_vo).GetField("tv", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dlg);
+				Assert.Equal(new[] { "Beratung", "Finanzierungsplan (intern)", "Haushaltsbudget", "Ratenübersicht", "Kreditreferat" },
+					tv.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text).ToArray());
+				foreach (TreeNode node in tv.Nodes[0].Nodes)
+				{
+					tv.SelectedNode = node;
+					Assert.Same(((ObjectViewerPair)node.Tag).Report, dlg.CurrentReport);
+					Assert.Equal(((ObjectViewerPair)node.Tag).Viewer, dlg.VM.Current.GetType());
+				}
+			}
+		}
+
+		[Fact]
 		public void FinanzierungsplanInternHoldsCostsAndLoan()
 		{
 			string rtf = Export(new ReportIntern(adam));
@@ -199,7 +226,6 @@ namespace BriraFen.Tests.Reports
 		[Fact]
 		public void KreditreferatHoldsCustomerIncomeAndSubsidy()
 		{
-			if (!adam.CurrentBeratung.HasKreditreferat) adam.CurrentBeratung.CreateKreditreferat();
 			string rtf = Export(new ReportKreditreferat(adam));
 			Assert.Contains("Musterkunde", rtf);
 			Assert.Contains(Format.Betrag(3200m, 2), rtf);
