@@ -82,7 +82,7 @@ namespace BriraFen.Framework.Persistence
 		}
 
 		/// <summary>
-		/// setzt die Verbindung; ein nicht leerer Wert wird sofort geprueft.
+		/// setzt die Verbindung; geprueft (und die Datenbank aktualisiert) wird sie beim ersten Zugriff.
 		/// </summary>
 		public virtual string ConnectionString
 		{
@@ -99,11 +99,6 @@ namespace BriraFen.Framework.Persistence
 				if ( changed )
 				{
 					fire( SqlConnectionChanged, new XEventArgs( newValue, "SqlConnectionChanged" ) );
-				}
-
-				if ( newValue != string.Empty )
-				{
-					CheckConnection();
 				}
 			}
 		}
@@ -291,6 +286,8 @@ namespace BriraFen.Framework.Persistence
 				}
 			}
 
+			// der Pool merkt sich den Fehler der ersten Anmeldung eine Weile
+			SqlConnection.ClearAllPools();
 			conn = new SqlConnection( connectionString );
 			conn.Open();
 			return conn;
