@@ -91,5 +91,37 @@ namespace BriraFen.Tests.Foerderungen
 			Assert.Equal(350m, (decimal)Get(v, "GetAnerkennbarerAufwand"));
 			Assert.Equal(85.25m, ((IPrintableZuschuesseEinmalig)v).ZuschuesseEinmalig[0].Betrag);
 		}
+			[Fact]
+		public void SavedFoerderungIsReadBackIntoTheFinancingOverview()
+		{
+			Beratung b = Haushalt(4800m);
+			FoerderStichtag st = Stichtag(b, "FoerderStichtag_8");
+			Set(st, "Personen", 4);
+			Set(st, "Kinder", 2);
+			Set(st, "Nutzflaeche", 120m);
+			FoerderVorlage v = Vorlage(st, "FoerderVorlage_48");
+			Set(v, "Energietyp", 1);
+			Set(v, "Darlehensbetrag", (decimal)Get(v, "GetFoerderhoehe"));
+			// the Vorlagen of this plug-in, not the online subsidy service (FoerderModus "1", the default of a new Beratung)
+			b.FoerderModus = "0";
+			fixture.Adam.Commit();
+
+			// the Foerderung row keeps the Vorlage's id and content; the Stichtag's inputs stay in the Beratung
+			Adam neu = new Adam();
+			neu.ConnectionString = fixture.Adam.ConnectionString;
+			Kunde kunde = neu.Login(Mandant.Default, "Admin", Benutzer.DefaultAdminPasswort).Mandant.OpenKunde((Guid)fixture.Kunde.Id);
+			Beratung gelesen = null;
+			foreach (Vorhaben vorhaben in kunde.Vorhaben)
+			{
+				foreach (Beratung beratung in vorhaben.Beratungen)
+				{
+					if (beratung.Id.Equals(b.Id)) gelesen = beratung;
+				}
+			}
+			Assert.Equal(1, gelesen.Foerderungen.Count);
+			Assert.Equal("FoerderVorlage_48", ((Foerderung)gelesen.Foerderungen[0]).Vorlage.GetType().Name);
+			Assert.Equal(55500m, gelesen.SummeDarlehenFoerderungen);
+			Assert.Equal(46.25m, gelesen.RatenFoerderungen[0].Betrag);
+		}
 	}
 }
