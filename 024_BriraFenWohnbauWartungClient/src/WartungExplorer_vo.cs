@@ -52,15 +52,15 @@ namespace BriraFen.Wohnbau.Wartung.Client
 			this.pbClose.Text = "Schließen";
 			this.pbClose.DialogResult = DialogResult.OK;
 			this.pbClose.Anchor = AnchorStyles.Right | AnchorStyles.Top;
-			this.pbClose.Location = new System.Drawing.Point(792, 8);
+			this.pbClose.Location = new System.Drawing.Point(862, 8);
 			this.pbClose.Size = new System.Drawing.Size(88, 24);
 			this.pbClose.Name = "pbClose";
 			// panelBottom
 			this.panelBottom.Dock = DockStyle.Bottom;
-			this.panelBottom.Size = new System.Drawing.Size(890, 40);
+			this.panelBottom.Size = new System.Drawing.Size(960, 40);
 			this.panelBottom.Controls.Add(this.pbClose);
 			// WartungExplorer_vo
-			this.ClientSize = new System.Drawing.Size(890, 600);
+			this.ClientSize = new System.Drawing.Size(960, 600);
 			this.Controls.Add(this.PaneContent);
 			this.Controls.Add(this.lbCaption);
 			this.Controls.Add(this.splitter);
