@@ -1,0 +1,145 @@
+using System;
+using System.Windows.Forms;
+using BriraFen.Wohnbau.Bll;
+using BriraFen.Wohnbau.Utility;
+using Kategorie = BriraFen.Wohnbau.Bll.Haushaltbudget.Kategorie;
+
+namespace BriraFen.Wohnbau.Wartung.Client.Controls
+{
+	/// <summary>
+	/// Richtwerte des Haushaltsbudget-Assistenten je Kategorie: Liste der Musterpositionen des Mandanten, Bearbeiten
+	/// im Dialog des Positionstyps (DlgHaushaltsbudget* der Client.Common im Wartungsmodus).
+	/// </summary>
+	public class ctlHhbAssistent : ctlHhbAssistent_vo
+	{
+		#region Members
+		private Adam adam = null;
+		#endregion
+
+		#region Konstruktoren
+		public ctlHhbAssistent()
+		{
+		}
+		#endregion
+
+		#region Properties
+		public Adam Adam
+		{
+			get
+			{
+				if (this.adam == null) throw new NullReferenceException("ctlHhbAssistent.Adam nicht initialisiert!");
+				return this.adam;
+			}
+			set { this.adam = value; }
+		}
+
+		private Haushaltbudget.Template Template
+		{
+			get { return this.Adam.Mandant.HaushaltsbudgetTemplate; }
+		}
+
+		private Kategorie Current
+		{
+			get { return this.cboKategorie.SelectedItem as Kategorie; }
+		}
+		#endregion
+
+		#region IViewer
+		public bool OnViewerLoad()
+		{
+			this.lv.Columns.Add("Position", 200, HorizontalAlignment.Left);
+			this.lv.Columns.Add("Art", 70, HorizontalAlignment.Left);
+			this.lv.Columns.Add("Richtwert", 90, HorizontalAlignment.Right);
+			this.lv.Columns.Add("Einheit", 70, HorizontalAlignment.Left);
+			this.lv.SmallImageList = WartungExplorer.GetSmallImageList("listview");
+			this.lv.DoubleClick += new EventHandler(this.lv_DoubleClick);
+			this.cboKategorie.DisplayMember = "Bezeichnung";
+			this.cboKategorie.SelectedIndexChanged += new EventHandler(this.cboKategorie_SelectedIndexChanged);
+			this.lnkBearbeiten.LinkClicked += new LinkLabelLinkClickedEventHandler(this.lnkBearbeiten_LinkClicked);
+			return true;
+		}
+
+		public bool OnViewerActivate()
+		{
+			this.cboKategorie.Items.Clear();
+			foreach (Kategorie k in this.Template.Kategorien)
+			{
+				this.cboKategorie.Items.Add(k);
+			}
+			if (this.cboKategorie.Items.Count > 0) this.cboKategorie.SelectedIndex = 0;
+			return true;
+		}
+
+		public bool OnViewerDeactivate()
+		{
+			return true;
+		}
+		#endregion
+
+		#region Methoden
+		private void FillLV()
+		{
+			ListViewItem lvi = null;
+
+			this.lv.Items.Clear();
+			if (this.Current == null) return;
+			foreach (Kategorie.Item item in this.Current.Items)
+			{
+				lvi = new ListViewItem();
+				lvi.Tag = item;
+				lvi.ImageIndex = 0;
+				this.FillLVI(lvi, item);
+				this.lv.Items.Add(lvi);
+			}
+		}
+
+		private void FillLVI(ListViewItem lvi, Kategorie.Item item)
+		{
+			lvi.SubItems.Clear();
+			lvi.Text = item.Bezeichnung;
+			lvi.SubItems.Add(item.Typ.Text);
+			lvi.SubItems.Add(item.Wert1.ToString("N2"));
+			lvi.SubItems.Add(item.Einheit);
+		}
+
+		/// <summary>
+		/// Öffnet den Dialog des Positionstyps im Wartungsmodus und speichert die Vorlage nach OK.
+		/// </summary>
+		private void Edit()
+		{
+			Kategorie.Item item = null;
+			Form dlg = null;
+
+			if (this.lv.SelectedItem == null) return;
+			item = this.lv.SelectedItem.Tag as Kategorie.Item;
+			dlg = typeof(BriraFen.Wohnbau.Client.Common.Dialogs.DlgBaseClass).Assembly.CreateInstance("BriraFen.Wohnbau.Client.Common.Dialogs." + item.Typ.Viewer) as Form;
+			if (dlg == null) throw new NullReferenceException(string.Format("Viewer {0} konnte nicht geladen werden!", item.Typ.Viewer));
+			Prober.NoIVarPut(dlg, "Item", item);
+			Prober.NoIVarPut(dlg, "IsWartung", true);
+			if (dlg.ShowDialog(this) == DialogResult.OK)
+			{
+				this.FillLVI(this.lv.SelectedItem, item);
+				this.Template.SetChanged();
+				this.Adam.Commit();
+			}
+		}
+		#endregion
+
+		#region Eventhandler
+		private void cboKategorie_SelectedIndexChanged(object sender, EventArgs e)
+		{
+			this.FillLV();
+		}
+
+		private void lv_DoubleClick(object sender, EventArgs e)
+		{
+			this.Edit();
+		}
+
+		private void lnkBearbeiten_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+		{
+			this.Edit();
+		}
+		#endregion
+	}
+}
