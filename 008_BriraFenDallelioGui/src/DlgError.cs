@@ -207,7 +207,7 @@ namespace BriraFen.Dallelio.Gui
 		{
 			try 
 			{
-				SmtpMail.SmtpServer					= "mail.vendor.example";
+				SmtpMail.SmtpServer					= System.Configuration.ConfigurationSettings.AppSettings["SmtpServer"] != null ? System.Configuration.ConfigurationSettings.AppSettings["SmtpServer"] : "mail.vendor.example";
 				SmtpMail.Send(msg);
 				return true;
 			} 

@@ -21,8 +21,10 @@ namespace BriraFen.Dallelio.Gui.RS {
         
         /// <remarks/>
         public ServiceFacade() {
-            // The address is fixed here; callers can assign another to Url before making calls.
+            // The address comes from app.config (ServiceFacade) when it is set there.
             this.Url = "http://services.example/services/servicefacade.asmx";
+            if (System.Configuration.ConfigurationSettings.AppSettings["ServiceFacade"] != null)
+                this.Url = System.Configuration.ConfigurationSettings.AppSettings["ServiceFacade"];
         }
 
         /// <remarks/>
