@@ -12,7 +12,6 @@ namespace BriraFen.Framework.SqlAdmin
 	using Java = BriraFen.Framework.Java;
 
 	using UI = BriraFen.Framework.UI;
-	using Business = BriraFen.Framework.SqlAdmin.Business;
 
 	#endregion
 
@@ -67,6 +66,7 @@ namespace BriraFen.Framework.SqlAdmin
 		public static void Main()
 		{
 			SqlManager mng = new SqlManager();
+			mng.ConnectionInfo = new Business.ConnectionInfo();
 
 			if (mng.OnViewerLoad())
 				Application.Run(mng);
@@ -202,6 +202,11 @@ namespace BriraFen.Framework.SqlAdmin
 			{
 				this.Text = "Datenbankadministrator";
 				pb_exit.Click += new EventHandler(onExit);
+
+				// log file and the scripts of the resource assembly (kill_process, backup, restore, update)
+				Xerces.XLog.Application = Application.ProductName;
+				Xerces.XLog.FileName = Application.LocalUserAppDataPath.Replace(Application.ProductVersion, "") + "SqlAdmin.debug.xml";
+				Xerces.Resourcer.AddAssembly("BriraFen.Dallelio.Resourcen.Database", Assembly.LoadFrom(System.IO.Path.Combine(Application.StartupPath, "BriraFen.Dallelio.Resourcen.dll")));
 
 				viewerManager = new UI.ViewerManager();
 				viewerManager.Panel = panelData;

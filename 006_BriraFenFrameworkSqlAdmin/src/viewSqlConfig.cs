@@ -134,6 +134,10 @@ namespace BriraFen.Framework.SqlAdmin
 					this.Root.ConnectionInfo.Password=this.tbPasswort.Text.Trim();
 
 					tbInfo.Text="Verbindung erfolgreich!";
+
+					// sp_databases: is the database given here installed on the server?
+					if(!this.Item.IsDatabaseInstalled(this.Root.DatabaseName))
+						tbInfo.Text+=Environment.NewLine+"Die Datenbank '"+this.Root.DatabaseName+"' ist auf dem Server nicht installiert!";
 				}
 				else
 				{

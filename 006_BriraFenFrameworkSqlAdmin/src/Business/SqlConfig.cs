@@ -10,7 +10,6 @@ using System.Windows.Forms;
 using System.Data.SqlClient;
 
 using BriraFen.Framework.Common;
-using BriraFen.Framework.Data;
 using BriraFen.Framework.Utility;
 using BriraFen.Framework.Interfaces;
 using BriraFen.Framework.SqlAdmin;

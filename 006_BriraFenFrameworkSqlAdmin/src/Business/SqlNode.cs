@@ -4,9 +4,7 @@ using System;
 using System.Windows.Forms;
 using System.IO;
 using System.Data.SqlClient;
-using BriraFen.Framework.Business;
 using BriraFen.Framework.Utility;
-using BriraFen.Framework.Data;
 
 #endregion
 

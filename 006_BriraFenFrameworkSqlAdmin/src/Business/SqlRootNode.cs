@@ -3,7 +3,7 @@
  * folders and one SqlEngine for the tree. Most connection properties read and write through the
  * IConnectionInfo object, so ConnectionInfo must be set before any of them is used. Other nodes
  * reach these settings through Root, as SqlConfig does when it builds its connection string.
- * BuildTree adds the configuration and backup/restore nodes as children, and GetScript loads named
+ * BuildTree adds the configuration, backup/restore and update nodes as children, and GetScript loads named
  * SQL scripts from the resource set named in the call.
  */
 using System;
@@ -204,11 +204,12 @@ namespace BriraFen.Framework.SqlAdmin.Business
 			ChapterItem cItem=null;
 			try
 			{
-				// The root itself is the chapter that receives the configuration and
-				// backup/restore nodes as children, in that order.
+				// The root itself is the chapter that receives the configuration,
+				// backup/restore and update nodes as children, in that order.
 				cItem=this;
 				cItem.Add(new SqlConfig());
                 cItem.Add(new SqlBR());
+				cItem.Add(new SqlUpdate());
 			}
 			catch(Exception e)
 			{
