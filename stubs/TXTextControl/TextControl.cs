@@ -189,7 +189,7 @@ namespace TXTextControl
 			StringComparison cmp = (options & FindOptions.MatchCase) != 0 ? StringComparison.Ordinal : StringComparison.OrdinalIgnoreCase;
 			int pos = (options & FindOptions.Reverse) != 0 ? all.LastIndexOf(text, Math.Max(0, Math.Min(all.Length - 1, start)), cmp) : all.IndexOf(text, start, cmp);
 			if (pos >= 0) Select(pos, text.Length);
-			else if ((options & FindOptions.NoMessageBox) == 0 && IsHandleCreated)
+			else if ((options & FindOptions.NoMessageBox) == 0 && Visible && FindForm() != null && FindForm().Visible)
 				MessageBox.Show(this, string.Format("'{0}' wurde nicht gefunden.", text), "Suchen");
 			return pos;
 		}

@@ -82,6 +82,10 @@ namespace BriraFen.Tests.Reports
 			beratung.CreateKreditreferat();
 			Adam.Commit();
 			Adam.CurrentBeratung = beratung;
+			// the loan contract (Kodex) printed with the Gesamtausdruck: a makro and the place of the loan's figures
+			Kodex kodex = beratung.ObjectFactory.CreateObject(typeof(Kodex)) as Kodex;
+			kodex.Content = "{\\rtf1\\ansi{\\fonttbl{\\f0 Arial;}}\\pard\\f0\\fs20 Kreditvertrag mit [BERATER]\\par [Kredit]\\par}";
+			kredit.LinkKodex(kodex);
 			// the resource assembly of the program folder, registered as WohnbauExplorer does (its System set holds the macro lists)
 			string root = AppDomain.CurrentDomain.BaseDirectory;
 			while (!Directory.Exists(Path.Combine(root, "stubs"))) root = Path.GetDirectoryName(root);
@@ -155,6 +159,18 @@ namespace BriraFen.Tests.Reports
 			report.Doc.Load(saved, TXTextControl.StringStreamType.RichTextFormat);
 			Assert.Contains(Format.Betrag(240000m, 2), report.Doc.Text);
 			Assert.True(report.Doc.Tables.Count > 0);
+		}
+
+		[Fact]
+		public void GesamtausdruckPrintsTheLoanContractWithItsMacrosAndFigures()
+		{
+			string rtf = Export(new ReportGesamtausdruck(adam));
+			KreditAnnuitaet kredit = (KreditAnnuitaet)adam.CurrentBeratung.Kredite[0];
+			Assert.Contains("Kreditvertrag mit Berater Muster", rtf);
+			Assert.DoesNotContain("[Kredit]", rtf);
+			int table = rtf.IndexOf("Gesamtkreditbetrag");
+			Assert.True(table > rtf.IndexOf("Kreditvertrag mit"));
+			Assert.True(rtf.IndexOf(Format.Betrag(kredit.Rate, 2), table) > table);
 		}
 
 		[Fact]
