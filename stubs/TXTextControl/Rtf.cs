@@ -519,6 +519,12 @@ namespace TXTextControl
 
 		void Finish()
 		{
+			// cells of a row that the RTF does not close with \row still form a row
+			if (table != null && rowCells.Count > 0)
+			{
+				table.RowList.Add(rowCells);
+				rowCells = new List<TableCell>();
+			}
 			Trailing = para.Clone();
 			TrailingFormat = null;
 		}
