@@ -154,7 +154,7 @@ namespace BriraFen.Wohnbau.Client.Controls
 				spp.Prozent = this.tbProzent.Value;
 				if(this.IsValid)
 				{
-					decimal hmm = spp.Kredit;
+					Kredit hmm = spp.Kredit;
 					this.lbProzentInfo.Text = String.Format(" % = {0} €", Format.Betrag(spp.Value, 2));
 				}
 				else

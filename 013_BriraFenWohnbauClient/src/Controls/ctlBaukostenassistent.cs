@@ -519,7 +519,7 @@ namespace BriraFen.Wohnbau.Client.Controls
 					tbWohnflächeBetrag.Value = this.Assistent.GetValue(Baukostenassistent.IdWGinklKeller,
 						(int)CurrentAusstattung.Tag,
 						tbWohnfläche.Value,
-						out itemValue);
+						ref itemValue);
 					
 					tt.SetToolTip(tbWohnfläche,this.Assistent.GetAusstattung(Baukostenassistent.IdWGinklKeller,
 						(int)CurrentAusstattung.Tag).ToString() + " pro m²");
@@ -531,7 +531,7 @@ namespace BriraFen.Wohnbau.Client.Controls
 					tbWohnflächeBetrag.Value = this.Assistent.GetValue(Baukostenassistent.IdWGFlaeche,
 						(int)CurrentAusstattung.Tag,
 						tbWohnfläche.Value,
-						out itemValue);
+						ref itemValue);
 				}
 
 			}
@@ -543,7 +543,7 @@ namespace BriraFen.Wohnbau.Client.Controls
 					tbWohnflächeBetrag.Value = this.Assistent.GetValue(Baukostenassistent.IdWGFlaeche,
 						(int)CurrentAusstattung.Tag,
 						tbWohnfläche.Value,
-						out itemValue);
+						ref itemValue);
 					tt.SetToolTip(tbWohnfläche,this.Assistent.GetAusstattung(Baukostenassistent.IdWGFlaeche,
 						(int)CurrentAusstattung.Tag).ToString() + " pro m²");
 					tt.SetToolTip(tbWohnflächeBetrag,this.Assistent.GetAusstattung(Baukostenassistent.IdWGFlaeche,
@@ -554,7 +554,7 @@ namespace BriraFen.Wohnbau.Client.Controls
 					tbWohnflächeBetrag.Value = this.Assistent.GetValue(Baukostenassistent.IdWGKubatur,
 						(int)CurrentAusstattung.Tag,
 						tbWohnfläche.Value,
-						out itemValue);
+						ref itemValue);
 					tt.SetToolTip(tbWohnfläche,this.Assistent.GetAusstattung(Baukostenassistent.IdWGKubatur,
 						(int)CurrentAusstattung.Tag).ToString() + " pro m²");
 					tt.SetToolTip(tbWohnflächeBetrag,this.Assistent.GetAusstattung(Baukostenassistent.IdWGKubatur,
@@ -565,7 +565,7 @@ namespace BriraFen.Wohnbau.Client.Controls
 					tbWohnflächeBetrag.Value = this.Assistent.GetValue(new Guid(CurrentGebaeudeteil.Tag.ToString()),
 						(int)CurrentAusstattung.Tag,
 						tbWohnfläche.Value,
-						out itemValue);
+						ref itemValue);
 					tt.SetToolTip(tbWohnfläche,this.Assistent.GetAusstattung(new Guid(CurrentGebaeudeteil.Tag.ToString()),
 						(int)CurrentAusstattung.Tag).ToString() + " pro m²");
 					tt.SetToolTip(tbWohnflächeBetrag,this.Assistent.GetAusstattung(new Guid(CurrentGebaeudeteil.Tag.ToString()),
@@ -581,7 +581,7 @@ namespace BriraFen.Wohnbau.Client.Controls
 					tbKellerBetrag.Value = this.Assistent.GetValue(Baukostenassistent.IdKellerFlaeche,
 						(int)CurrentAusstattung.Tag,
 						tbKeller.Value,
-						out kellerValue);
+						ref kellerValue);
 					tt.SetToolTip(tbKeller,this.Assistent.GetAusstattung(Baukostenassistent.IdKellerFlaeche,
 						(int)CurrentAusstattung.Tag).ToString() + " pro m²");
 					tt.SetToolTip(tbKellerBetrag,this.Assistent.GetAusstattung(Baukostenassistent.IdKellerFlaeche,
@@ -592,7 +592,7 @@ namespace BriraFen.Wohnbau.Client.Controls
 					tbKellerBetrag.Value = this.Assistent.GetValue(Baukostenassistent.IdKellerKubatur,
 						(int)CurrentAusstattung.Tag,
 						tbKeller.Value,
-						out kellerValue);
+						ref kellerValue);
 				}
 				tbGesamtbetrag.Value = tbKellerBetrag.Value + tbWohnflächeBetrag.Value + tbGarageBetrag.Value;
 				return;

@@ -19,6 +19,13 @@ namespace BriraFen.Wohnbau.Client.Controls
 		internal event			XEventHandler						MenuItem_Clicked;
 		#endregion
 
+		// Menüzustände für Menu.SetMenuItemStateVirtual (SetMenuItemState: 0 = gesperrt, 1 = frei)
+		public sealed class MenuItemState
+		{
+			public const int menuGrayed = 0;
+			public const int menuEnabled = 1;
+		}
+
 		#region Constructor
 		public ctlEditor()
 		{

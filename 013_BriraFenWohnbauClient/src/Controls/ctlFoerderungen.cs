@@ -190,7 +190,7 @@ namespace BriraFen.Wohnbau.Client.Controls
 				}
 				
 				CurrentStichtag = this.cboStichtag.SelectedItem as FoerderStichtag;
-				CurrentStichtag.Context = Adam.CurrentBeratung as Interfaces.IXmlSlave;
+				CurrentStichtag.Context = Adam.CurrentBeratung as BriraFen.Wohnbau.Bll.Interfaces.IXmlSlave;
 
 				CurrentViewer = (CurrentStichtag.ViewerType).Assembly.CreateInstance(CurrentStichtag.ViewerType.FullName) as IViewerStichtag;
 				CurrentViewer.FoerderStichtag = CurrentStichtag;
@@ -289,7 +289,7 @@ namespace BriraFen.Wohnbau.Client.Controls
 			IViewerStichtag viewer = null;
 			FoerderStichtag stichtag = null;
 			stichtag = this.cboStichtag.SelectedItem as FoerderStichtag;
-			stichtag.Context = Adam.CurrentBeratung as Interfaces.IXmlSlave;
+			stichtag.Context = Adam.CurrentBeratung as BriraFen.Wohnbau.Bll.Interfaces.IXmlSlave;
 
 			if (stichtag != CurrentStichtag)
 			{
@@ -311,7 +311,7 @@ namespace BriraFen.Wohnbau.Client.Controls
 					CurrentStichtag = stichtag;
 
 
-					CurrentStichtag.Context = Adam.CurrentBeratung as Interfaces.IXmlSlave;
+					CurrentStichtag.Context = Adam.CurrentBeratung as BriraFen.Wohnbau.Bll.Interfaces.IXmlSlave;
 				}
 
 

@@ -19,7 +19,6 @@ using BriraFen.Wohnbau.Client.Common.Controls;
 using BriraFen.Wohnbau.Client.Helpers;
 using BriraFen.Wohnbau.Utility.Windows.Interfaces;
 using BriraFen.Wohnbau.Utility.Windows.Gui;
-using LeastSquareMethode;
 using BriraFen.Wohnbau.Wartung.Client;
 using BriraFen.Wohnbau.Bll.Events;
 

@@ -269,7 +269,7 @@ namespace BriraFen.Wohnbau.Client.Controls
                 clh1 = new ColumnHeader();
                 clh1.Width = 150;                
                 clh1.Text = "Betrag";
-                clh1.TextAlign = HorizontalAlignment.Right;
+                clh1.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
                 this.lvSonstigeKosten.Columns.Add(clh);
                 this.lvSonstigeKosten.Columns.Add(clh1);
 

@@ -475,23 +475,25 @@ namespace BriraFen.Wohnbau.Client.Controls
                 if (this.cboPeriode.SelectedItem == null)
                     return;
 
-                switch (((Periode)this.cboPeriode.SelectedItem).Tag)
+                int tag = ((Periode)this.cboPeriode.SelectedItem).Tag;
+                if (tag == Periode.ID_HalbJahr)
                 {
-                    case Periode.ID_Halbjaehrlich:
-                        m = tbBetrag.Value/3;
-                        this.lbMonatsbetrag.Text = "( " + Format.Betrag(m, 2) + " / Monat )";
-                        break;
-                    case Periode.ID_Quartalsweise:
-                        m = tbBetrag.Value/6;
-                        this.lbMonatsbetrag.Text = "( " + Format.Betrag(m, 2) + " / Monat )";
-                        break;
-                    case Periode.ID_Monatlich:
-                        m = tbBetrag.Value/12;
-                        this.lbMonatsbetrag.Text = "( " + Format.Betrag(m, 2) + " / Monat )";
-                        break;
-                    default:
-                        this.lbMonatsbetrag.Text = "";
-                        break;
+                    m = tbBetrag.Value/3;
+                    this.lbMonatsbetrag.Text = "( " + Format.Betrag(m, 2) + " / Monat )";
+                }
+                else if (tag == Periode.ID_ViertelJahr)
+                {
+                    m = tbBetrag.Value/6;
+                    this.lbMonatsbetrag.Text = "( " + Format.Betrag(m, 2) + " / Monat )";
+                }
+                else if (tag == Periode.ID_Monatlich)
+                {
+                    m = tbBetrag.Value/12;
+                    this.lbMonatsbetrag.Text = "( " + Format.Betrag(m, 2) + " / Monat )";
+                }
+                else
+                {
+                    this.lbMonatsbetrag.Text = "";
                 }
 
             }

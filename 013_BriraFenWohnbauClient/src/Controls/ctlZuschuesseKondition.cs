@@ -446,7 +446,7 @@ namespace BriraFen.Wohnbau.Client.Controls
                     }
                     else
                     {
-                        bw = this.SonstigeDZ.BewegungDZ.OpenBewegungDZAbsolut( this.BewegungDZManager.AbsolutDZ.Id );
+                        bw = this.SonstigeDZ.BewegungDZ.OpenBewegungDZAbsolut( (Guid)this.BewegungDZManager.AbsolutDZ.Id );
                     }
 
                     bw.Betrag = this.BewegungDZManager.AbsolutDZ.Betrag;
@@ -470,7 +470,7 @@ namespace BriraFen.Wohnbau.Client.Controls
                     }
                     else
                     {
-                        bw = this.SonstigeDZ.BewegungDZ.OpenBewegungDZProzent( this.BewegungDZManager.ProzentDZ.Id );
+                        bw = this.SonstigeDZ.BewegungDZ.OpenBewegungDZProzent( (Guid)this.BewegungDZManager.ProzentDZ.Id );
                     }
 
                     bw.Datum = this.BewegungDZManager.ProzentDZ.Datum;

@@ -272,7 +272,7 @@ namespace BriraFen.Wohnbau.Client.Dialogs
 				current = CurrentItem.Tag as Item;
 
 				classname = String.Format("BriraFen.Wohnbau.Client.Common.Dialogs.{0}", current.Typ.Viewer);
-				assembly  = DlgBaseClass.Assembly;
+				assembly  = typeof(DlgBaseClass).Assembly;
 				if (assembly == null) throw new NullReferenceException("Assembly konnte aus AppDomain nicht geladen werden!");
 
 				dlg = assembly.CreateInstance(classname) as Form;

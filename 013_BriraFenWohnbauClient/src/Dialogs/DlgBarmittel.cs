@@ -233,7 +233,7 @@ namespace BriraFen.Wohnbau.Client.Dialogs
 
                         Barmittel.Zwischenfinanzierung.Betrag = tbBetrag.Value;
                         Barmittel.Zwischenfinanzierung.Beratung = this.Adam.CurrentBeratung;
-                        Barmittel.Zwischenfinanzierung.IdContext = Barmittel.Id;
+                        Barmittel.Zwischenfinanzierung.IdContext = (Guid)Barmittel.Id;
                         Barmittel.Zwischenfinanzierung.Typ = ctlZwischenfinanzierung.Zwischenfinanzierung.Typ;
                         Barmittel.Zwischenfinanzierung.Faelligkeit = ctlZwischenfinanzierung.Zwischenfinanzierung.Faelligkeit;
                         Barmittel.Zwischenfinanzierung.Inanspruchnahme = ctlZwischenfinanzierung.Zwischenfinanzierung.Inanspruchnahme;
