@@ -208,6 +208,21 @@ namespace BriraFen.Tests.Reports
 					Assert.Same(((ObjectViewerPair)node.Tag).Report, dlg.CurrentReport);
 					Assert.Equal(((ObjectViewerPair)node.Tag).Viewer, dlg.VM.Current.GetType());
 				}
+
+				// Vorschau of the selected report: the window that opens is closed again and its title kept
+				string shown = null;
+				Timer closer = new Timer { Interval = 200 };
+				closer.Tick += delegate
+				{
+					foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
+					{
+						if (f != dlg && f.Visible) { shown = f.Text; f.Close(); }
+					}
+				};
+				closer.Start();
+				typeof(DlgReportManager).GetMethod("pb_Preview_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dlg, new object[] { dlg, EventArgs.Empty });
+				closer.Stop();
+				Assert.Equal("Seitenansicht - Besicherungstableau", shown);
 			}
 		}
 
