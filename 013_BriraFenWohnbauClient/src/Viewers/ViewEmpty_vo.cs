@@ -80,7 +80,7 @@ namespace BriraFen.Wohnbau.Client.Viewers
             this.curvedPanel2.BottomMargin = -1;
             this.curvedPanel2.FillColor = System.Drawing.SystemColors.ControlDark;
             this.curvedPanel2.FillTransparency = 1;
-            this.curvedPanel2.FormBehavior = BriraFen.Wohnbau.Client.Common.UI.FormBehaviors.ChangeRegionWhenResize;
+            this.curvedPanel2.FormBehavior = BriraFen.Wohnbau.Utility.Windows.Gui.FormBehaviors.ChangeRegionWhenResize;
             this.curvedPanel2.LeftMargin = -1;
             this.curvedPanel2.LineThickness = 0;
             this.curvedPanel2.Location = new System.Drawing.Point(3, 3);

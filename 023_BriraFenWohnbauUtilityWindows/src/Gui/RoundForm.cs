@@ -29,6 +29,7 @@ namespace BriraFen.Wohnbau.Utility.Windows.Gui
 		ResizeBottom,
 		ResizeLowerLeft,
 		ResizeLeft,
+		ChangeRegionWhenResize,
 	}
 
 	/// <summary>
