@@ -1,7 +1,8 @@
 // Stand-in of Crystal Reports' Windows Forms viewer (CrystalDecisions.Windows.Forms), not the real product:
-// only what 009 ReportViewer calls. The viewer shows the report set as ReportSource: its title, then each
-// table of the report's data source, a one-row table as "field: value" lines with its images (byte[] columns),
-// a table of several rows as a read-only grid. The group tree lists the tables; a button shows or hides it.
+// only what 009 ReportViewer calls. The viewer shows the report set as ReportSource: its title, then the tables of
+// the report's data source: the further one-row tables (parameters) and a table with images (byte[] columns) as
+// "field: value" lines with the images, the other tables (the report's rows) as read-only grids. The group tree lists
+// the tables; a button shows or hides it.
 using System;
 using System.Data;
 using System.Drawing;
@@ -121,16 +122,26 @@ namespace CrystalDecisions.Windows.Forms
 			if (ds == null)
 				return;
 
-			// Tables of one row (parameters, titles, images) first, then the lists
-			foreach (DataTable table in ds.Tables)
-				if (table.Rows.Count == 1)
-					top = addSection(table, top, width);
-			foreach (DataTable table in ds.Tables)
-				if (table.Rows.Count != 1)
-					top = addSection(table, top, width);
+			// The further tables of one row (the parameters) as a head, then the report's data, then the rest
+			for (int i = 1; i < ds.Tables.Count; i++)
+				if (ds.Tables[i].Rows.Count == 1)
+					top = addSection(ds.Tables[i], true, top, width);
+			if (ds.Tables.Count > 0)
+				top = addSection(ds.Tables[0], hasImages(ds.Tables[0]), top, width);
+			for (int i = 1; i < ds.Tables.Count; i++)
+				if (ds.Tables[i].Rows.Count != 1)
+					top = addSection(ds.Tables[i], false, top, width);
 		}
 
-		private int addSection(DataTable table, int top, int width)
+		private static bool hasImages(DataTable table)
+		{
+			foreach (DataColumn col in table.Columns)
+				if (col.DataType == typeof(byte[]))
+					return true;
+			return false;
+		}
+
+		private int addSection(DataTable table, bool asFields, int top, int width)
 		{
 			Label heading = new Label();
 			heading.Text = table.TableName;
@@ -142,30 +153,32 @@ namespace CrystalDecisions.Windows.Forms
 			node.Tag = heading;
 			top += heading.PreferredHeight + 4;
 
-			if (table.Rows.Count == 1)
+			if (asFields)
 			{
-				DataRow row = table.Rows[0];
-				StringBuilder text = new StringBuilder();
-				foreach (DataColumn col in table.Columns)
-					if (col.DataType != typeof(byte[]))
-						text.AppendFormat("{0}: {1}\r\n", col.ColumnName, format(row[col]));
-				Label fields = new Label();
-				fields.Text = text.ToString();
-				fields.AutoSize = true;
-				fields.Location = new Point(16, top);
-				page.Controls.Add(fields);
-				top += fields.PreferredHeight + 4;
-
-				foreach (DataColumn col in table.Columns)
+				foreach (DataRow row in table.Rows)
 				{
-					if (col.DataType != typeof(byte[]) || row[col] == DBNull.Value)
-						continue;
-					PictureBox picture = new PictureBox();
-					picture.Image = Image.FromStream(new MemoryStream((byte[])row[col]));
-					picture.SizeMode = PictureBoxSizeMode.AutoSize;
-					picture.Location = new Point(16, top);
-					page.Controls.Add(picture);
-					top += picture.Image.Height + 8;
+					StringBuilder text = new StringBuilder();
+					foreach (DataColumn col in table.Columns)
+						if (col.DataType != typeof(byte[]))
+							text.AppendFormat("{0}: {1}\r\n", col.ColumnName, format(row[col]));
+					Label fields = new Label();
+					fields.Text = text.ToString();
+					fields.AutoSize = true;
+					fields.Location = new Point(16, top);
+					page.Controls.Add(fields);
+					top += fields.PreferredHeight + 4;
+
+					foreach (DataColumn col in table.Columns)
+					{
+						if (col.DataType != typeof(byte[]) || row[col] == DBNull.Value)
+							continue;
+						PictureBox picture = new PictureBox();
+						picture.Image = Image.FromStream(new MemoryStream((byte[])row[col]));
+						picture.Location = new Point(16, top);
+						picture.Size = picture.Image.Size;
+						page.Controls.Add(picture);
+						top += picture.Image.Height + 8;
+					}
 				}
 			}
 			else
@@ -176,7 +189,7 @@ namespace CrystalDecisions.Windows.Forms
 				grid.AllowUserToDeleteRows = false;
 				grid.RowHeadersVisible = false;
 				grid.Location = new Point(8, top);
-				grid.Size = new Size(width, Math.Min(table.Rows.Count, 20) * 22 + 28);
+				grid.Size = new Size(width, Math.Min(table.Rows.Count, 20) * 22 + 28 + SystemInformation.HorizontalScrollBarHeight);
 				grid.Anchor = AnchorStyles.Left | AnchorStyles.Top | AnchorStyles.Right;
 				grid.DataSource = table;
 				page.Controls.Add(grid);
