@@ -115,7 +115,9 @@ namespace BriraFen.Management.Msde
 		/// </summary>
 		public void KillProcesses(string database)
 		{
+			// closing the pooled connections ends their sessions on the server a moment later
 			SqlConnection.ClearAllPools();
+			System.Threading.Thread.Sleep(500);
 
 			if (!IsConnected)
 			{
