@@ -80,5 +80,16 @@ namespace BriraFen.Framework.Utility
 		}
 		#endregion
 
+		#region public static void WriteLine(string message, Exception innerException)
+		/// <summary>
+		/// Schreibt einen String und die innere Ausnahme (falls vorhanden) in das Log
+		/// </summary>
+		public static void WriteLine(string message, Exception innerException)
+		{
+			if (innerException != null) { message += " [" + innerException.Message + "]"; }
+			WriteLine(message);
+		}
+		#endregion
+
 	}
 }
