@@ -4,6 +4,7 @@ using System.IO;
 using System.Reflection;
 using BriraFen.Tests.Bll;
 using BriraFen.Wohnbau.Bll;
+using BriraFen.Wohnbau.Utility;
 using Xunit;
 
 namespace BriraFen.Tests.Foerderungen
@@ -23,6 +24,13 @@ namespace BriraFen.Tests.Foerderungen
 			string folder = Path.GetDirectoryName(typeof(Bundesland).Assembly.Location);
 			string plugin = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "BriraFen.Wohnbau.Foerderungen.dll");
 			if (!File.Exists(Path.Combine(folder, Path.GetFileName(plugin)))) File.Copy(plugin, Path.Combine(folder, Path.GetFileName(plugin)));
+
+			// the images of the resource assembly, registered as WohnbauExplorer does at start
+			string root = AppDomain.CurrentDomain.BaseDirectory;
+			while (!Directory.Exists(Path.Combine(root, "stubs"))) root = Path.GetDirectoryName(root);
+			Assembly images = Assembly.LoadFrom(Path.Combine(root, "bin", "BriraFen.Wohnbau.Resourcen.dll"));
+			Resourcer.AddAssembly("BriraFen.Wohnbau.Resourcen.Images", images);
+			Resourcer.AddAssembly("BriraFen.Wohnbau.Resourcen.System", images);
 
 			server = new StandIn("SqlServer");
 			string master = "Data Source=127.0.0.1," + server.Port + ";User ID=sa;Password=x;Pooling=false";
