@@ -101,7 +101,7 @@ namespace BriraFen.Tests.Foerderungen
 		public static void Set(object o, string property, object value)
 		{
 			PropertyInfo p = o.GetType().GetProperty(property, BindingFlags.Public | BindingFlags.Instance | BindingFlags.FlattenHierarchy);
-			p.SetValue(o, Convert.ChangeType(value, p.PropertyType), null);
+			p.SetValue(o, p.PropertyType.IsInstanceOfType(value) ? value : Convert.ChangeType(value, p.PropertyType), null);
 		}
 
 		public static object Get(object o, string member, params object[] args)
