@@ -945,7 +945,7 @@ namespace BriraFen.Wohnbau.Client.Panes
 					b = e.Tag as Beratung;
 					node = this.GetBeratungNode(b, this.TV.TopNode as WohnbauTreeNode);
 
-					this.TV.Nodes.Remove(node);
+					node.Remove();
 					this.TV.Refresh();
 
 					if(this.TV.SelectedNode == node)
@@ -982,7 +982,7 @@ namespace BriraFen.Wohnbau.Client.Panes
 
 			node = this.GetSzenarioNode(s, this.TV.SelectedNode as WohnbauTreeNode);
 
-			this.TV.Nodes.Remove(node);
+			node.Remove();
 			this.TV.Refresh();
 
 			if(this.TV.SelectedNode == node)

@@ -310,5 +310,59 @@ namespace BriraFen.Tests.Wohnbau
 			Assert.Equal(0, Convert.ToInt32(p.Scalar("SELECT COUNT(*) FROM Kunde WHERE Kdnr=@p0", "W13")));
 			Assert.Equal(0, Convert.ToInt32(p.Scalar("SELECT COUNT(*) FROM Vorhaben WHERE IdKunde=@p0", kunde.Id)));
 		}
+
+		// Only one consultation of a project is active: making one active makes the others passive when its screen is
+		// left; a consultation without a name is kept as "Keine Bezeichnung".
+		[Fact]
+		public void NurEineAktiveBeratungJeVorhabenUndNameWirdErgaenzt()
+		{
+			Kunde kunde = NeuerKunde("R1");
+			Vorhaben vorhaben = kunde.Vorhaben[0];
+			Beratung erste = vorhaben.Beratungen[0];
+			p.Run(delegate { erste.Status = 1; });
+			Oeffne(vorhaben);
+			p.Run(delegate { ((ViewVorhaben)Baum.CurrentViewer).OnNew(); });	// Neue Beratung of the project's list
+			Beratung zweite = vorhaben.Beratungen[1];
+			Oeffne(zweite);
+			p.Run(delegate
+			{
+				Control ctl = WohnbauProgramm.Finde<Control>(Inhalt, "ctlBeratung");
+				WohnbauProgramm.Finde<ComboBox>(ctl, "cboStatus").SelectedIndex = 1;
+				WohnbauProgramm.Finde<TextBox>(ctl, "tbBezeichnung").Text = "";
+				p.Explorer.OnSave();
+			});
+			Assert.Equal(0, erste.Status);
+			Assert.Equal(1, zweite.Status);
+			Assert.Equal("Keine Bezeichnung", p.Scalar("SELECT Bezeichnung FROM Beratung WHERE Id=@p0", zweite.Id));
+			Assert.Equal(0, Convert.ToInt32(p.Scalar("SELECT Status FROM Beratung WHERE Id=@p0", erste.Id)));
+		}
+
+		// A consultation made or deleted in the project's list appears in and leaves the tree.
+		[Fact]
+		public void BeratungAusDerListeDesVorhabensImBaum()
+		{
+			Kunde kunde = NeuerKunde("R2");
+			Vorhaben vorhaben = kunde.Vorhaben[0];
+			Oeffne(vorhaben);
+			p.Run(delegate
+			{
+				ViewVorhaben view = (ViewVorhaben)Baum.CurrentViewer;
+				view.OnNew();
+				TreeView tv = WohnbauProgramm.Finde<TreeView>(Baum, "tv");
+				Assert.NotNull(Suche(tv.Nodes, vorhaben.Beratungen[1]));
+				Oeffne(vorhaben);
+			});
+			p.Run(delegate
+			{
+				ViewVorhaben view = (ViewVorhaben)Baum.CurrentViewer;
+				Beratung weg = vorhaben.Beratungen[1];
+				ListView lv = WohnbauProgramm.Finde<ListView>(Inhalt, "lvBeratungen");
+				foreach (ListViewItem item in lv.Items) item.Selected = item.Tag == weg;
+				view.OnDelete();
+				Assert.Null(Suche(WohnbauProgramm.Finde<TreeView>(Baum, "tv").Nodes, weg));
+				p.Explorer.OnSave();
+			});
+			Assert.Equal(1, Convert.ToInt32(p.Scalar("SELECT COUNT(*) FROM Beratung WHERE IdVorhaben=@p0", vorhaben.Id)));
+		}
 	}
 }
