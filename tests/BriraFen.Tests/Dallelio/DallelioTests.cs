@@ -36,8 +36,8 @@ namespace BriraFen.Tests.Dallelio
 
 		static DallelioTests()
 		{
-			// the native trial library is loaded from beside the tests, as from beside the program
-			File.Copy(Path.Combine(Programm, "registerit.dll"), Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "registerit.dll"), true);
+			// the native trial library is loaded from beside the assembly that calls it, as in the program folder
+			File.Copy(Path.Combine(Programm, "registerit.dll"), Path.Combine(Path.GetDirectoryName(typeof(RegisterIT).Assembly.Location), "registerit.dll"), true);
 			// as the explorer sets them up at start: log, per-user and machine-wide settings
 			Directory.CreateDirectory(Folder);
 			XLog.FileName = Path.Combine(Folder, "Dallelio.debug.xml");
@@ -100,7 +100,10 @@ namespace BriraFen.Tests.Dallelio
 			Resourcer.AddAssembly("BriraFen.Dallelio.Resourcen.System", resourcen);
 			Resourcer.AddAssembly("BriraFen.Dallelio.Resourcen.Menu", resourcen);
 			Resourcer.AddAssembly("BriraFen.Dallelio.Resourcen.Images", resourcen);
-			Type[] handlers = { typeof(DallelioExplorer), typeof(ViewKunde), typeof(ViewKonten), typeof(ViewKonto), typeof(Kunde), typeof(Konten), typeof(Konto) };
+			// the explorer, its viewers, their tab pages and the objects they edit
+			ArrayList types = new ArrayList(typeof(DallelioExplorer).Assembly.GetTypes());
+			types.AddRange(typeof(Kunde).Assembly.GetTypes());
+			Type[] handlers = (Type[])types.ToArray(typeof(Type));
 
 			ArrayList methods = new ArrayList();
 			using (DallelioExplorer explorer = new DallelioExplorer())
