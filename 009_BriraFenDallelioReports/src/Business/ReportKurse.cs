@@ -30,6 +30,7 @@ namespace BriraFen.Dallelio.Reports.Business {
 		protected string methodName = string.Empty;
 
 		public ReportKurse() : base("Kursinformation","KursViewer") {
+			waehrungID = BriraFen.Dallelio.BusinessObjects.Initializers.DieWaehrungen.DefaultValue;
 			choice = new ArrayList();
 			choice.Add(new ListItem("täglich","Kurs_Liste"));
 			choice.Add(new ListItem("Monatsdurchschnitt","Kurs_Liste_Avg_Month"));

@@ -12,7 +12,7 @@ namespace BriraFen.Dallelio.Reports.Business
 	{
 		protected  object    datasource	= null;
 		protected  string    waehrungID		= String.Empty;
-		protected  string    basis			= String.Empty;
+		protected  string    basis			= BriraFen.Dallelio.BusinessObjects.Initializers.DieQuickListBasen.DefaultValue;
 		protected  DateTime  stichtag		= System.DateTime.Today;
 		protected  Kurs      kurs           = null;
     

@@ -34,6 +34,7 @@ namespace BriraFen.Dallelio.Reports.Business
 		#region Constructors
 		public ReportZinsen() : base("Zinsinformation", "ZinsViewer")
 		{
+			waehrungID = BriraFen.Dallelio.BusinessObjects.Initializers.DieWaehrungen.DefaultValue;
 			choice = new ArrayList();
 			choice.Add(new ListItem("täglich", "Zins_Liste"));
 			choice.Add(new ListItem("Monatsdurchschnitt", "Zins_Liste_Avg_Month"));
@@ -297,7 +298,7 @@ namespace BriraFen.Dallelio.Reports.Business
 		#region Felds
         protected object datasource = null;
 		protected string waehrungID = string.Empty;
-		protected string basis = string.Empty;
+		protected string basis = BriraFen.Dallelio.BusinessObjects.Initializers.DieQuickListBasen.DefaultValue;
 		protected DateTime stichtag = DateTime.Today;
 		protected Zins zins = null;
 		private ArrayList listViewItems = new ArrayList();
