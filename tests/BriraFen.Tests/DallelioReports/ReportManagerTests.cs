@@ -24,9 +24,18 @@ namespace BriraFen.Tests.DallelioReports
 			get { return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Dokumente"); }
 		}
 
+		private static bool started = false;
+
 		static ReportManagerTests()
 		{
-			// as the explorer sets them up at start: log, per-user and machine-wide settings
+			Start();
+		}
+
+		// as the explorer sets them up at start: log, per-user and machine-wide settings
+		internal static void Start()
+		{
+			if (started) return;
+			started = true;
 			string folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
 			Directory.CreateDirectory(folder);
 			BriraFen.Framework.Utility.XLog.FileName = Path.Combine(folder, "Dallelio.debug.xml");
