@@ -30,7 +30,7 @@ namespace BriraFen.Wohnbau.Client.Proxy
         #endregion Construction
         #region Constants
         internal const string Mandant_Id = "wohnbau";
-        internal const string Url = "http://service.foerderportal.example/wb-frd-wohnbau/Wohnbau.aspx?transactionId={0}&foerderId={1}";
+        internal static readonly string Url = System.Configuration.ConfigurationManager.AppSettings["FoerderPortalUrl"] + "?transactionId={0}&foerderId={1}";
         #endregion Constants
         #region Atributes
         internal static readonly FoerderFacade Instance = new FoerderFacade();

@@ -170,7 +170,7 @@ namespace BriraFen.Wohnbau.Client.Viewers
         dlg = new DlgOnlineFoerderung();
         // The consultation id is the transactionId, and the subsidy id goes into the query string;
         // Read_From_Service later uses the same id pair.
-        StartAddress = string.Format("http://service.example/wb-frd-wohnbau/Wohnbau.aspx?transactionId={0}&foerderId={1}", Adam.CurrentBeratung.Id.ToString(), f.Id);
+        StartAddress = string.Format(Proxy.FoerderFacade.Url, Adam.CurrentBeratung.Id.ToString(), f.Id);
         dlg.Uri = new Uri(string.Format("{0}&UniqueRequestId={1}", StartAddress, Guid.NewGuid().ToString()));
 
         // Zwischen RHT und ZdV versucht der Browser häufig den Seiteninhalt aus dem Cache zu bedienen. Um
