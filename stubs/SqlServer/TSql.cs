@@ -389,6 +389,7 @@ static class TSql
 	{
 		["sysobjects"] = "SELECT name, rowid AS id, CASE type WHEN 'table' THEN 'U' WHEN 'view' THEN 'V' ELSE 'K' END AS xtype FROM sqlite_master",
 		["sys.objects"] = "SELECT name, rowid AS object_id, CASE type WHEN 'table' THEN 'U' WHEN 'view' THEN 'V' ELSE 'K' END AS type FROM sqlite_master",
+		["sysprocesses"] = "SELECT 0 AS spid, 0 AS dbid WHERE 0",
 		["sys.tables"] = "SELECT name, rowid AS object_id FROM sqlite_master WHERE type = 'table'",
 		["INFORMATION_SCHEMA.TABLES"] = "SELECT 'dbo' AS TABLE_SCHEMA, name AS TABLE_NAME, 'BASE TABLE' AS TABLE_TYPE FROM sqlite_master WHERE type = 'table'",
 		["INFORMATION_SCHEMA.COLUMNS"] = "SELECT 'dbo' AS TABLE_SCHEMA, m.name AS TABLE_NAME, p.name AS COLUMN_NAME, p.type AS DATA_TYPE FROM sqlite_master m, pragma_table_info(m.name) p WHERE m.type = 'table'",
