@@ -186,7 +186,7 @@ static class Server
 		return r.GetDataTypeName(i);
 	}
 
-	static readonly Regex DateText = new(@"^\d{4}-\d{2}-\d{2}[ T]\d{2}:\d{2}(:\d{2}(\.\d+)?)?$");
+	static readonly Regex DateText = new(@"^\d{4}-\d{2}-\d{2}([ T]\d{2}:\d{2}(:\d{2}(\.\d+)?)?)?$");
 
 	/// <summary>The SQL type of a result column: from the declared column type, else from the values.</summary>
 	public static Column ColumnFor(string name, string decl, List<object[]> rows, int i)
