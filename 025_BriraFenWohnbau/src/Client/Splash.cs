@@ -185,6 +185,7 @@ namespace BriraFen.Wohnbau.Client
 			argu.Add("logfile", XLog.FileName);
 			argu.Add("email", string.Empty);
 			argu.Add("exception", ex);
+			argu.Add("url", System.Configuration.ConfigurationManager.AppSettings["IssueProviderUrl"]);
 			Loader l = new Loader();
 			l.Run(argu);
 		}
