@@ -28,7 +28,7 @@ namespace BriraFen.Tests.Datenbank
 		}
 
 		// Creates a new Wohnbau database as the example does: WohnbauEngine with the default Mandant.
-		private static string CreateDatabase()
+		internal static string CreateDatabase()
 		{
 			string database = "Wohnbau" + Guid.NewGuid().ToString("N").Substring(0, 8);
 			List<Exception> errors = new List<Exception>();
