@@ -8,6 +8,7 @@ using BriraFen.Dallelio.BusinessObjects;
 using BriraFen.Dallelio.BusinessObjects.DataLayer;
 using BriraFen.Dallelio.Gui;
 using BriraFen.Dallelio.Gui.RS;
+using BriraFen.Dallelio.Updater;
 using BriraFen.Framework.Persistence;
 using BriraFen.Framework.Utility;
 using BriraFen.Framework.XTended;
@@ -329,6 +330,40 @@ namespace BriraFen.Tests.Dallelio
 			manager.DisConnect();
 
 			Assert.Equal("Vorher", factory.OpenKunde(kunde.ObjectID).Nachname);
+		}
+
+		[Fact]
+		public void Update_IsFoundInTheManifestAndDownloaded()
+		{
+			// D20: the updater reads the manifest at UpdateUrl and unpacks a newer package beside the program
+			string location = Path.Combine(Folder, "update");
+			Directory.CreateDirectory(location);
+			string content = Path.Combine(Folder, "content");
+			Directory.CreateDirectory(content);
+			File.WriteAllText(Path.Combine(content, "neu.txt"), "neu");
+			System.IO.Compression.ZipFile.CreateFromDirectory(content, Path.Combine(location, "package.zip"));
+			File.WriteAllText(Path.Combine(location, "manifest.xml"), "<manifest version=\"99.0.0.0\" url=\"package.zip\"/>");
+
+			AppUpdater updater = new AppUpdater();
+			updater.UpdateUrl = new Uri(Path.Combine(location, "manifest.xml")).AbsoluteUri;
+			Assert.True(updater.CheckForUpdates());
+
+			UpdateCompleteEventArgs result = null;
+			updater.OnUpdateComplete += delegate(object sender, UpdateCompleteEventArgs e) { result = e; };
+			updater.Poller.Start();
+			for (int i = 0; i < 200 && result == null; i++)
+			{
+				System.Windows.Forms.Application.DoEvents();
+				System.Threading.Thread.Sleep(50);
+			}
+			Assert.True(result.UpdateSucceeded, result.ErrorMessage);
+			string unpacked = Path.Combine(System.Windows.Forms.Application.StartupPath, "99.0.0.0");
+			Assert.Equal("neu", File.ReadAllText(Path.Combine(unpacked, "neu.txt")));
+			Directory.Delete(unpacked, true);
+
+			// the same version as the program is no update
+			File.WriteAllText(Path.Combine(location, "manifest.xml"), "<manifest version=\"0.0.0.0\" url=\"package.zip\"/>");
+			Assert.False(updater.CheckForUpdates());
 		}
 	}
 }
