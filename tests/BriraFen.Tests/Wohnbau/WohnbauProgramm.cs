@@ -155,6 +155,8 @@ namespace BriraFen.Tests.Wohnbau
 		public void Dispose()
 		{
 			try { Explorer.Invoke((MethodInvoker)delegate { Application.ExitThread(); }); } catch (Exception) { }
+			// the program's panes listen to the static Notifier for as long as the process lives: they end with the program
+			typeof(BriraFen.Wohnbau.Utility.Notifier).GetField("NotifyEvent", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, null);
 			if (server != null) server.Dispose();
 		}
 	}
