@@ -171,6 +171,18 @@ namespace BriraFen.Tests.Dallelio
 			kunde.KundNr = "2001";
 			Konto chf = NewKonto(factory, kunde, "CHF", "FW-1");
 			Konto euro = NewKonto(factory, kunde, "EUR", "EU-1");
+			// D9, D11: a flat-rate Tilgungsträger and a contact of the customer
+			TTraeger tt = kunde.Tilgungstraeger.NewObject();
+			kunde.Tilgungstraeger.Add(tt);
+			tt.Bezeichnung = "Lebensversicherung Nr. 7";
+			tt.Betrag = 25000m;
+			Kontakt kontakt = kunde.Kontakte.NewObject();
+			kunde.Kontakte.Add(kontakt);
+			kontakt.KontaktArtId = new Guid("9161E1DB-58E3-470C-B4F1-E3A4539009BB");
+			kontakt.KontaktTypId = new Guid("BD8E8A80-E948-4FC9-8AA8-14CA904EE305");
+			kontakt.Beschreibung = "Rollover besprochen";
+			kontakt.KundeId = kunde.ObjectID;
+			kontakt.KontoId = chf.ObjectID;
 			Assert.True(kunde.Save());
 
 			Kunde wieder = factory.OpenKunde(kunde.ObjectID);
@@ -183,6 +195,8 @@ namespace BriraFen.Tests.Dallelio
 			Assert.Equal("Beraterin", konto.Betreuer.Nachname);
 			Assert.Equal("Huber", konto.AnsprechPartner.Nachname);
 			Assert.Equal(1.6043m, konto.GetKurs(konto.Datum).GetKurs("CHF"));
+			Assert.Equal(25000m, wieder.Konten.TilgungstraegerBetrag);
+			Assert.Equal("Brief", ((Kontakt)wieder.Kontakte[0]).KontaktArt);
 
 			konto.RollOvers.MakeNextRollOver();
 			wieder.Save();
