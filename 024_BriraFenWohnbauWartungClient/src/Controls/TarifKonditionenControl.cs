@@ -125,6 +125,7 @@ namespace BriraFen.Wohnbau.Wartung.Client.Controls
 
 			if (k != null && this.Edit(k))
 			{
+				k.SetChanged();
 				this.Adam.Commit();
 				this.FillLV(k);
 			}

@@ -185,7 +185,11 @@ namespace BriraFen.Wohnbau.Wartung.Client.Viewers
 				{
 					dlg = new DlgSetPassword();
 					dlg.Benutzer = bn;
-					dlg.ShowDialog();
+					if (dlg.ShowDialog() == DialogResult.OK)
+					{
+						bn.SetChanged();
+						Adam.Commit();
+					}
 				}
 			}
 			catch(Exception x)
