@@ -60,9 +60,9 @@ namespace BriraFen.Tests.OnlineFoerderung
 		private static void ReadAndClear()
 		{
 			AppDomain d = AppDomain.CurrentDomain;
-			d.SetData("content", Call("Read", d.GetData("beratung"), "NOE-EH-01"));
-			Call("Write", d.GetData("beratung"), "NOE-EH-01", "");
-			d.SetData("cleared", Call("Read", d.GetData("beratung"), "NOE-EH-01"));
+			d.SetData("content", Call("Read", d.GetData("beratung"), "201"));
+			Call("Write", d.GetData("beratung"), "201", "");
+			d.SetData("cleared", Call("Read", d.GetData("beratung"), "201"));
 		}
 
 		private static Control Feld(Form dlg, string name)
@@ -88,12 +88,12 @@ namespace BriraFen.Tests.OnlineFoerderung
 					program.SetData("beratung", beratung);
 					program.DoCallBack(Query);
 					Assert.Equal("", program.GetData("error"));
-					Assert.Equal(new[] { "NOE-EH-01" }, (string[])program.GetData("ids"));
+					Assert.Equal(new[] { "201" }, (string[])program.GetData("ids"));
 
 					LogIn(master + ";Initial Catalog=Wohnbau");
 					using (DlgOnlineFoerderung dlg = new DlgOnlineFoerderung())
 					{
-						dlg.Uri = new Uri(string.Format((string)program.GetData("url"), beratung, "NOE-EH-01"));
+						dlg.Uri = new Uri(string.Format((string)program.GetData("url"), beratung, "201"));
 						dlg.Show();
 						TextBox[] felder = Feld(dlg, "pnlFelder").Controls.OfType<TextBox>().ToArray();
 						Assert.True(felder.Length == 4, Feld(dlg, "tbSeite").Text);
