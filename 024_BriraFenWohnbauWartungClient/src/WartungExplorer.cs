@@ -114,6 +114,7 @@ namespace BriraFen.Wohnbau.Wartung.Client
 
 			node = this.AddNode(root, "Dokumente", "Viewers.ViewFirst");
 			this.AddNode(node, "Textbausteine", "Viewers.ViewTextbausteine");
+			this.AddNode(node, "Kodex-Vorlagen", "Viewers.ViewKodexVorlagen");
 			this.AddNode(node, "Kopf- und Fußzeilen", "Viewers.ViewHeaderFooter");
 			this.AddNode(node, "Formatvorlagen", "Viewers.ViewFormatvorlagen");
 		}

@@ -361,6 +361,53 @@ namespace BriraFen.Tests.Wartung
 			Schliesse(ex);
 		}
 
+		// M16: a Kodex template with a group and a text block of the group is entered and saved.
+		[Fact]
+		public void KodexTemplateWithGroupAndTextBlockIsSaved()
+		{
+			WartungExplorer ex = Oeffne();
+			ViewKodexVorlagen view = Zeige<ViewKodexVorlagen>(ex, "Kodex-Vorlagen");
+			string name = "Kodex " + Guid.NewGuid().ToString("N").Substring(0, 6);
+			ListView[] listen = p.Run(delegate { return new ListView[] { Feld<ListView>(view, "lvVorlagen"), Feld<ListView>(view, "lvGruppen"), Feld<ListView>(view, "lvTextbausteine") }; });
+
+			using (p.Antworte("DlgKodexVorlage", delegate(Form f)
+			{
+				Feld<TextBox>(f, "tbKodex").Text = name;
+				Feld<Button>(f, "pb_ok").PerformClick();
+			}))
+			{
+				p.Run(delegate { view.OnNew(); });
+			}
+			using (p.Antworte("DlgKodexGroup", delegate(Form f)
+			{
+				Feld<TextBox>(f, "tbName").Text = "Sicherheiten";
+				Feld<TextBox>(f, "tbKuerzel").Text = "SI";
+				Feld<Button>(f, "pb_ok").PerformClick();
+			}))
+			{
+				p.Run(delegate { listen[1].ContextMenu.MenuItems[0].PerformClick(); });
+			}
+			using (p.Antworte("DlgKodexTextbaustein", delegate(Form f)
+			{
+				Feld<TextBox>(f, "tbName").Text = "Hypothek";
+				Feld<Button>(f, "pbOk").PerformClick();
+			}))
+			{
+				p.Run(delegate
+				{
+					listen[1].Items[0].Selected = true;
+					listen[2].ContextMenu.MenuItems[0].PerformClick();
+				});
+			}
+
+			object id = p.Scalar("SELECT [Id] FROM [dbo].[KodexVorlage] WHERE [Name] = @p0", name);
+			Assert.NotNull(id);
+			object gruppe = p.Scalar("SELECT [Id] FROM [dbo].[KodexGroupVorlage] WHERE [IdVorlage] = @p0 AND [Kuerzel] = 'SI'", id);
+			Assert.NotNull(gruppe);
+			Assert.Equal("Hypothek", p.Scalar("SELECT [Name] FROM [dbo].[KodexTextbausteinVorlage] WHERE [IdGruppe] = @p0", gruppe));
+			Schliesse(ex);
+		}
+
 		// M4: the maximum document size is saved in the Registry.
 		[Fact]
 		public void SystemSettingsAreSaved()
