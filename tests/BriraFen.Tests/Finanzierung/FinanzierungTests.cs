@@ -196,6 +196,23 @@ namespace BriraFen.Tests.Finanzierung
 			Assert.Equal(1, Convert.ToInt32(Wert("SELECT COUNT(*) FROM Kreditreferat WHERE IdBeratung=@p0", b)));
 		}
 
+		// W25: the financing overview of a Beratung with an income draws its chart and shows the income.
+		[Fact]
+		public void FinanzierungsuebersichtMitDiagramm()
+		{
+			Beratung b = NeueBeratung("F25");
+			p.Run(delegate
+			{
+				b.Einkommen.CreateKostenstelle("Gehalt", 3000m, EinkommenTyp.List[0] as EinkommenTyp, EinkommenPeriode.List[0] as EinkommenPeriode);
+			});
+			Control view = Oeffne(b, "ViewSummaryFinanzierung");
+			p.Run(delegate
+			{
+				Assert.NotNull(WohnbauProgramm.Finde<PictureBox>(view, "pictureBox").Image);
+				Assert.NotEqual(string.Empty, WohnbauProgramm.Finde<Label>(view, "lbEinkommen").Text);
+			});
+		}
+
 		// W26: Neu on the Szenarien screen adds a scenario of the Beratung to the tree, and it is saved.
 		[Fact]
 		public void SzenarioHinzufuegen()
