@@ -115,6 +115,7 @@ namespace BriraFen.Wohnbau.Wartung.Client
 			node = this.AddNode(root, "Dokumente", "Viewers.ViewFirst");
 			this.AddNode(node, "Textbausteine", "Viewers.ViewTextbausteine");
 			this.AddNode(node, "Kodex-Vorlagen", "Viewers.ViewKodexVorlagen");
+			this.AddNode(node, "Verbraucherkreditinformation", "Viewers.ViewVkiVorlagen");
 			this.AddNode(node, "Kopf- und Fußzeilen", "Viewers.ViewHeaderFooter");
 			this.AddNode(node, "Formatvorlagen", "Viewers.ViewFormatvorlagen");
 		}

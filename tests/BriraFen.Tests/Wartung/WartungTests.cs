@@ -408,6 +408,25 @@ namespace BriraFen.Tests.Wartung
 			Schliesse(ex);
 		}
 
+		// M20: a consumer-credit-information template is entered in DlgVkiVorlage.
+		[Fact]
+		public void VkiTemplateIsSaved()
+		{
+			WartungExplorer ex = Oeffne();
+			ViewVkiVorlagen view = Zeige<ViewVkiVorlagen>(ex, "Verbraucherkreditinformation");
+			string name = "VKI " + Guid.NewGuid().ToString("N").Substring(0, 6);
+			using (p.Antworte("DlgVkiVorlage", delegate(Form f)
+			{
+				Feld<TextBox>(f, "tbVkiTitel").Text = name;
+				Feld<Button>(f, "pb_ok").PerformClick();
+			}))
+			{
+				p.Run(delegate { view.OnNew(); });
+			}
+			Assert.Equal(1, (int)p.Scalar("SELECT COUNT(*) FROM [dbo].[VkiVorlage] WHERE [Name] = @p0", name));
+			Schliesse(ex);
+		}
+
 		// M4: the maximum document size is saved in the Registry.
 		[Fact]
 		public void SystemSettingsAreSaved()
