@@ -1,5 +1,8 @@
 using System;
 using System.Drawing;
+using System.Net;
+using System.Text;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using BriraFen.Wohnbau.Utility.Windows.Gui;
 using BriraFen.Wohnbau.Client.Common.Dialogs;
@@ -11,7 +14,6 @@ namespace BriraFen.Wohnbau.Client.Dialogs
 	/// </summary>
 	public class DlgAbv : DlgBaseClass
 	{
-		protected WebBrowser browser;
 		protected LinkLabel lnkUrl;
 		protected XButton pbOk;
 		protected XButton pbAbbruch;
@@ -30,19 +32,27 @@ namespace BriraFen.Wohnbau.Client.Dialogs
 
 		private void DlgAbv_Load(object sender, EventArgs e)
 		{
+			// no browser engine here: the dialog requests the calculator page itself and shows its text
+			TextBox tbSeite = new TextBox();
+			tbSeite.Multiline = true;
+			tbSeite.ReadOnly = true;
+			tbSeite.Location = new Point(4, 4);
+			tbSeite.Size = new Size(this.ClientSize.Width - 8, this.ClientSize.Height - 64);
+			tbSeite.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
+			this.Controls.Add(tbSeite);
 			try
 			{
-				browser = new WebBrowser();
-				browser.Location = new Point(4, 4);
-				browser.Size = new Size(this.ClientSize.Width - 8, this.ClientSize.Height - 64);
-				browser.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
-				this.Controls.Add(browser);
-				browser.Navigate(Url);
+				using (WebClient wc = new WebClient())
+				{
+					wc.Encoding = Encoding.UTF8;
+					wc.Proxy = BriraFen.Wohnbau.Bll.Registry.Instance.Settings.GetProxy();
+					string html = Regex.Replace(wc.DownloadString(Url), "<(br|/p|/h\\d)[^>]*>", Environment.NewLine, RegexOptions.IgnoreCase);
+					tbSeite.Text = WebUtility.HtmlDecode(Regex.Replace(html, "<[^>]*>", "")).Trim();
+				}
 			}
-			catch (Exception)
+			catch (WebException ex)
 			{
-				// no browser engine here: the page stays reachable through the link
-				browser = null;
+				tbSeite.Text = string.Format("Die Seite {0} ist nicht erreichbar: {1}", Url, ex.Message);
 			}
 			lnkUrl.LinkClicked += delegate { System.Diagnostics.Process.Start(Url); };
 		}
