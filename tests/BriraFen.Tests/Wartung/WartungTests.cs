@@ -427,6 +427,43 @@ namespace BriraFen.Tests.Wartung
 			Schliesse(ex);
 		}
 
+		// M11: a building-cost split is created in DlgBaukostenaufteilung.
+		[Fact]
+		public void BuildingCostSplitIsCreated()
+		{
+			WartungExplorer ex = Oeffne();
+			ViewBaukostenaufteilung view = Zeige<ViewBaukostenaufteilung>(ex, "Baukostenaufteilung");
+			ctlBaukostenaufteilung ctl = WohnbauProgramm.Finde<ctlBaukostenaufteilung>(view, "ctlBaukostenaufteilung");
+			using (p.Antworte("DlgBaukostenaufteilung", delegate(Form f)
+			{
+				WohnbauProgramm.Finde<TextBox>(f, "tbBezeichnung").Text = "Eigenleistung Rohbau";
+				WohnbauProgramm.Finde<Button>(f, "pbOk").PerformClick();
+			}))
+			{
+				p.Run(delegate { Klicke(Feld<LinkLabel>(ctl, "lnkNeu")); });
+			}
+			Assert.Equal(1, (int)p.Scalar("SELECT COUNT(*) FROM [dbo].[BaukostenAufteilung] WHERE [Bezeichnung] = @p0", "Eigenleistung Rohbau"));
+			Schliesse(ex);
+		}
+
+		// M13: a cost assistant is created for the selected cost type in DlgAssistent.
+		[Fact]
+		public void CostAssistantIsCreatedForTheCostType()
+		{
+			WartungExplorer ex = Oeffne();
+			ctlAssistenten ctl = Zeige<ctlAssistenten>(ex, "Kostenassistenten");
+			using (p.Antworte("DlgAssistent", delegate(Form f)
+			{
+				WohnbauProgramm.Finde<TextBox>(f, "tbBezeichnung").Text = "Kauf Wohnung";
+				WohnbauProgramm.Finde<Button>(f, "pbOk").PerformClick();
+			}))
+			{
+				p.Run(delegate { Klicke(Feld<LinkLabel>(ctl, "lnkNeu")); });
+			}
+			Assert.Equal(1, (int)p.Scalar("SELECT COUNT(*) FROM [dbo].[KostenItemAssistent] WHERE [Bezeichnung] = @p0 AND [IdKostenTyp] = @p1", "Kauf Wohnung", ((KostenTyp)KostenTyp.List[0]).Tag));
+			Schliesse(ex);
+		}
+
 		// M4: the maximum document size is saved in the Registry.
 		[Fact]
 		public void SystemSettingsAreSaved()
