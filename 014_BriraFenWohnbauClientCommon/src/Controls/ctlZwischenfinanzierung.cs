@@ -27,7 +27,7 @@ namespace BriraFen.Wohnbau.Client.Common.Controls
 		protected System.Windows.Forms.Label lbKosten;
 		#endregion
 
-		Zwischenfinanzierung zwischenfinanzierung;
+		Zwischenfinanzierung zwischenfinanzierung = new Zwischenfinanzierung();
 		Beratung beratung;
 
 		public ctlZwischenfinanzierung()
