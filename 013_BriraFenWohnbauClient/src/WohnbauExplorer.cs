@@ -282,6 +282,7 @@ namespace BriraFen.Wohnbau.Client {
 			ht.Add("logfile", Utility.XLog.FileName);
 			ht.Add("email", name);
 			ht.Add("exception", ex);
+			ht.Add("url", System.Configuration.ConfigurationManager.AppSettings["IssueProviderUrl"]);
 		
 			loader = new BriraFen.ER.WF.Loader();
 			loader.Run(ht);
