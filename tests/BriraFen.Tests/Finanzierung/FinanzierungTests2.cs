@@ -145,6 +145,111 @@ namespace BriraFen.Tests.Finanzierung
 			Assert.Equal(1, Convert.ToInt32(Wert("SELECT COUNT(*) FROM Haushaltbudget WHERE IdBeratung=@p0", b)));
 		}
 
+		// W17: own work (Eigenleistung) and own funds (Barmittel) with a bridge financing until they are paid out, each
+		// added through Neu of its screen, shown in its list and saved.
+		[Fact(Skip = "014 ctlZwischenfinanzierung: the designer of DlgBarmittel_vo sets its Zwischenfinanzierung to null, DlgBarmittel_Load then writes its Betrag (NullReferenceException)")]
+		public void EigenmittelMitZwischenfinanzierungUndEigenleistung()
+		{
+			Beratung b = NeueBeratung("F17");
+			Control view = Oeffne(b, "ViewEigenleistungen");
+			using (p.Antworte("DlgEigenleistung", delegate(Form f)
+			{
+				WohnbauProgramm.Finde<TextBox>(f, "tbBezeichnung").Text = "Malerarbeiten";
+				WohnbauProgramm.Finde<XNumericTextBox>(f, "tbGesamtanteil").Value = 5m;
+				WohnbauProgramm.Finde<XNumericTextBox>(f, "tbMaterialanteil").Value = 40m;
+				WohnbauProgramm.Finde<XNumericTextBox>(f, "tbEigenleistung").Value = 50m;
+				Klick(f, "pb_OK");
+			}))
+			{
+				p.Run(delegate { Prober.Send(WohnbauProgramm.Finde<Control>(view, "ctlEigenleistung"), "OnNew", null); });
+			}
+			p.Run(delegate
+			{
+				Assert.Equal(1, WohnbauProgramm.Finde<ListView>(view, "lvEigenleistung").Items.Count);
+			});
+			view = Oeffne(b, "ViewBarmittel");
+			using (p.Antworte("DlgBarmittel", delegate(Form f)
+			{
+				WohnbauProgramm.Finde<TextBox>(f, "tbBezeichnung").Text = "Sparbuch";
+				WohnbauProgramm.Finde<XNumericTextBox>(f, "tbBetrag").Value = 30000m;
+				WohnbauProgramm.Finde<CheckBox>(f, "cbxZwischenfinanzierung").Checked = true;
+				WohnbauProgramm.Finde<DateTimePicker>(f, "dtInanspruchnahme").Value = DateTime.Today;
+				WohnbauProgramm.Finde<DateTimePicker>(f, "dtFaelligkeit").Value = DateTime.Today.AddMonths(6);
+				WohnbauProgramm.Finde<XNumericTextBox>(f, "tbZinssatz").Value = 4m;
+				Klick(f, "pbOk");
+			}))
+			{
+				p.Run(delegate { Prober.Send(WohnbauProgramm.Finde<Control>(view, "ctlBarmittel"), "OnNew", null); });
+			}
+			p.Run(delegate
+			{
+				Assert.Equal(1, WohnbauProgramm.Finde<ListView>(view, "lvBarmittel").Items.Count);
+				Barmittel bm = (Barmittel)b.Barmittel.List[0];
+				Assert.Equal(30000m, bm.Betrag);
+				Assert.NotNull(bm.Zwischenfinanzierung);
+				Assert.Equal(4m, bm.Zwischenfinanzierung.Zinssatz);
+				p.Explorer.OnSave();
+			});
+			Assert.Equal(30000m, Convert.ToDecimal(Wert("SELECT Betrag FROM Barmittel WHERE IdBeratung=@p0", b)));
+			Assert.Equal(1, Convert.ToInt32(Wert("SELECT COUNT(*) FROM Zwischenfinanzierung z, Barmittel m WHERE z.IdContext=m.Id AND m.IdBeratung=@p0", b)));
+			Assert.Equal(1, Convert.ToInt32(Wert("SELECT COUNT(*) FROM Eigenleistung WHERE IdBeratung=@p0", b)));
+		}
+
+		// W21: an annuity loan with a one-off fee entered through Neu of the Kredite screen (DlgKredit); its rate and an
+		// effective rate above the nominal rate are computed, the loan is listed and saved.
+		[Fact]
+		public void AnnuitaetenkreditMitSpesen()
+		{
+			Beratung b = NeueBeratung("F21");
+			Control view = Oeffne(b, "ViewKredite");
+			string meldung = null;
+			using (p.Antworte("DlgKredit", delegate(Form f)
+			{
+				Control data = WohnbauProgramm.Finde<Control>(f, "data");
+				WohnbauProgramm.Finde<CheckBox>(data, "chkAutoCalc").Checked = true;
+				WohnbauProgramm.Finde<TextBox>(data, "tbBezeichnung").Text = "Wohnkredit";
+				Tippe(WohnbauProgramm.Finde<XNumericTextBox>(data, "tbAuszahlung"), 200000m);
+				Tippe(WohnbauProgramm.Finde<XNumericTextBox>(data, "tbZinssatz1"), 3m);
+				Tippe(WohnbauProgramm.Finde<XNumericTextBox>(data, "tbLaufzeit"), 240m);
+				WohnbauProgramm.Finde<XNumericTextBox>(data, "tbSpesenEinmaligProzent").Value = 2m;
+				Klick2(data, "pbRate1");
+				Klick2(data, "pbEffektivzins");
+				using (p.Antworte("MessageBoxForm", delegate(Form m) { meldung = Texte(m); m.DialogResult = DialogResult.OK; }))
+				Klick(f, "pbOK");
+				if (f.DialogResult != DialogResult.OK) { meldung += "|" + WohnbauProgramm.Finde<TextBox>(f, "tbValidation").Text; f.DialogResult = DialogResult.Cancel; }
+			}))
+			{
+				p.Run(delegate { Prober.Send(WohnbauProgramm.Finde<Control>(view, "ctlKredite"), "OnNew", null); });
+			}
+			p.Run(delegate
+			{
+				Assert.Null(meldung);
+				Assert.Equal(1, WohnbauProgramm.Finde<ListView>(view, "lv").Items.Count);
+				KreditAnnuitaet k = null;
+				foreach (Kredit x in b.Kredite) k = (KreditAnnuitaet)x;
+				Assert.Equal("Wohnkredit", k.Bezeichnung);
+				Assert.True(k.Rate > 0m, "Rate " + k.Rate);
+				Assert.True(k.Effektivzins > 3m, "Effektivzins " + k.Effektivzins);
+				p.Explorer.OnSave();
+			});
+			Assert.Equal(1, Convert.ToInt32(Wert("SELECT COUNT(*) FROM Kredit WHERE IdBeratung=@p0", b)));
+		}
+
+		// a number typed into a box and the box left, as the Tab key does
+		private static void Tippe(XNumericTextBox tb, decimal wert)
+		{
+			tb.Value = wert;
+			typeof(Control).GetMethod("OnLeave", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(tb, new object[] { EventArgs.Empty });
+		}
+
+		// the texts of a window and its controls (a message box's message)
+		private static string Texte(Control c)
+		{
+			string s = c.Text;
+			foreach (Control x in c.Controls) s += "/" + Texte(x);
+			return s;
+		}
+
 		private static void Klick2(Control c, string button)
 		{
 			WohnbauProgramm.Finde<Button>(c, button).PerformClick();
