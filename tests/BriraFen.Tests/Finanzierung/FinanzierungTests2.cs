@@ -235,6 +235,52 @@ namespace BriraFen.Tests.Finanzierung
 			Assert.Equal(1, Convert.ToInt32(Wert("SELECT COUNT(*) FROM Kredit WHERE IdBeratung=@p0", b)));
 		}
 
+		// W22: the loan wizard (Assistent of the Kredite screen) creates an annuity loan from the Mandant's template and
+		// opens it in DlgKredit, where its rate and effective rate are computed; the loan is listed and saved.
+		[Fact]
+		public void KreditassistentErstelltKredit()
+		{
+			Beratung b = NeueBeratung("F22");
+			Control view = Oeffne(b, "ViewKredite");
+			string meldung = null;
+			using (p.Antworte("DlgKreditAssistent", delegate(Form f)
+			{
+				ListView vorlagen = WohnbauProgramm.Finde<ListView>(f, "lv");
+				Assert.NotEmpty(vorlagen.Items);
+				vorlagen.Items[0].Selected = true;
+				Klick(f, "pbForward");
+				WohnbauProgramm.Finde<TextBox>(f, "tbBezeichnung").Text = "Assistentkredit";
+				Tippe(WohnbauProgramm.Finde<XNumericTextBox>(f, "tbAuszahlungsbetrag"), 150000m);
+				// Fertigstellen opens the new loan in DlgKredit, computed, for a last look
+				using (p.Antworte("MessageBoxForm", delegate(Form m) { meldung = Texte(m); m.DialogResult = DialogResult.OK; }))
+				using (p.Antworte("DlgKredit", delegate(Form k)
+				{
+					Control data = WohnbauProgramm.Finde<Control>(k, "data");
+					Klick2(data, "pbRate1");
+					Klick2(data, "pbEffektivzins");
+					Klick(k, "pbOK");
+					if (k.DialogResult != DialogResult.OK) { meldung = WohnbauProgramm.Finde<TextBox>(k, "tbValidation").Text; k.DialogResult = DialogResult.Cancel; }
+				}))
+					Klick(f, "pbForward");
+				if (f.DialogResult != DialogResult.OK) f.DialogResult = DialogResult.Cancel;
+			}))
+			{
+				p.Run(delegate { Prober.Send(WohnbauProgramm.Finde<Control>(view, "ctlKredite"), "OnAssistent", null); });
+			}
+			p.Run(delegate
+			{
+				Assert.Null(meldung);
+				Kredit k = null;
+				foreach (Kredit x in b.Kredite) k = x;
+				Assert.IsType<KreditAnnuitaet>(k);
+				Assert.Equal("Assistentkredit", k.Bezeichnung);
+				Assert.Equal(150000m, k.Auszahlung);
+				Assert.Equal(1, WohnbauProgramm.Finde<ListView>(view, "lv").Items.Count);
+				p.Explorer.OnSave();
+			});
+			Assert.Equal(1, Convert.ToInt32(Wert("SELECT COUNT(*) FROM Kredit WHERE IdBeratung=@p0", b)));
+		}
+
 		// a number typed into a box and the box left, as the Tab key does
 		private static void Tippe(XNumericTextBox tb, decimal wert)
 		{
