@@ -23,7 +23,7 @@ namespace BriraFen.Tests.Foerderungen
 			// 012 loads the plug-in from the folder of the business layer (the program folder); xunit runs a shadow copy of it
 			string folder = Path.GetDirectoryName(typeof(Bundesland).Assembly.Location);
 			string plugin = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "BriraFen.Wohnbau.Foerderungen.dll");
-			if (!File.Exists(Path.Combine(folder, Path.GetFileName(plugin)))) File.Copy(plugin, Path.Combine(folder, Path.GetFileName(plugin)));
+			File.Copy(plugin, Path.Combine(folder, Path.GetFileName(plugin)), true);
 
 			// the images of the resource assembly, registered as WohnbauExplorer does at start
 			string root = AppDomain.CurrentDomain.BaseDirectory;

@@ -22,8 +22,7 @@ namespace BriraFen.Tests.SqlAdmin
 			string folder = Application.StartupPath;
 			string root = AppDomain.CurrentDomain.BaseDirectory;
 			while (!Directory.Exists(Path.Combine(root, "stubs"))) root = Path.GetDirectoryName(root);
-			if (!File.Exists(Path.Combine(folder, "BriraFen.Dallelio.Resourcen.dll")))
-				File.Copy(Path.Combine(root, "bin", "BriraFen.Dallelio.Resourcen.dll"), Path.Combine(folder, "BriraFen.Dallelio.Resourcen.dll"));
+			File.Copy(Path.Combine(root, "bin", "BriraFen.Dallelio.Resourcen.dll"), Path.Combine(folder, "BriraFen.Dallelio.Resourcen.dll"), true);
 
 			Manager = new SqlManager();
 			Manager.ConnectionInfo = new ConnectionInfo();

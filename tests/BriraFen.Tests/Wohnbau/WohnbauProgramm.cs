@@ -49,8 +49,7 @@ namespace BriraFen.Tests.Wohnbau
 			string folder = Path.GetDirectoryName(Application.ExecutablePath);
 			string root = AppDomain.CurrentDomain.BaseDirectory;
 			while (!Directory.Exists(Path.Combine(root, "stubs"))) root = Path.GetDirectoryName(root);
-			if (!File.Exists(Path.Combine(folder, "BriraFen.Wohnbau.Resourcen.dll")))
-				File.Copy(Path.Combine(root, "bin", "BriraFen.Wohnbau.Resourcen.dll"), Path.Combine(folder, "BriraFen.Wohnbau.Resourcen.dll"));
+			File.Copy(Path.Combine(root, "bin", "BriraFen.Wohnbau.Resourcen.dll"), Path.Combine(folder, "BriraFen.Wohnbau.Resourcen.dll"), true);
 
 			ManualResetEvent bereit = new ManualResetEvent(false);
 			ui = new Thread(delegate()
