@@ -281,6 +281,34 @@ namespace BriraFen.Tests.Finanzierung
 			Assert.Equal(1, Convert.ToInt32(Wert("SELECT COUNT(*) FROM Kredit WHERE IdBeratung=@p0", b)));
 		}
 
+		// W24: a grant paid over a term, entered through Neu of the Sonstiges screen (DlgZuschuss), is listed and saved.
+		[Fact]
+		public void ZuschussEingeben()
+		{
+			Beratung b = NeueBeratung("F24");
+			Control view = Oeffne(b, "ViewZuschuesse");
+			string meldung = null;
+			using (p.Antworte("DlgZuschuss", delegate(Form f)
+			{
+				WohnbauProgramm.Finde<TextBox>(f, "tbBezeichnung").Text = "Landeszuschuss";
+				Tippe(WohnbauProgramm.Finde<XNumericTextBox>(f, "tbBetrag"), 10000m);
+				Tippe(WohnbauProgramm.Finde<XNumericTextBox>(f, "tbLaufzeit"), 120m);
+				using (p.Antworte("MessageBoxForm", delegate(Form m) { meldung = Texte(m); m.DialogResult = DialogResult.OK; }))
+					Klick(f, "pbOK");
+				if (f.DialogResult != DialogResult.OK) f.DialogResult = DialogResult.Cancel;
+			}))
+			{
+				p.Run(delegate { Prober.Send(view, "OnNew", null); });
+			}
+			p.Run(delegate
+			{
+				Assert.Null(meldung);
+				Assert.Equal(1, WohnbauProgramm.Finde<ListView>(view, "lvZuschuesse").Items.Count);
+				p.Explorer.OnSave();
+			});
+			Assert.Equal(1, Convert.ToInt32(Wert("SELECT COUNT(*) FROM SonstigeDZ WHERE IdBeratung=@p0", b)));
+		}
+
 		// a number typed into a box and the box left, as the Tab key does
 		private static void Tippe(XNumericTextBox tb, decimal wert)
 		{
