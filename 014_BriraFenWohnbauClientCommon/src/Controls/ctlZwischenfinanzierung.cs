@@ -27,7 +27,7 @@ namespace BriraFen.Wohnbau.Client.Common.Controls
 		protected System.Windows.Forms.Label lbKosten;
 		#endregion
 
-		Zwischenfinanzierung zwischenfinanzierung = new Zwischenfinanzierung();
+		Zwischenfinanzierung zwischenfinanzierung;
 		Beratung beratung;
 
 		public ctlZwischenfinanzierung()
@@ -38,7 +38,7 @@ namespace BriraFen.Wohnbau.Client.Common.Controls
 		#region properties
 		public Zwischenfinanzierung Zwischenfinanzierung
 		{
-			get { return this.zwischenfinanzierung; }
+			get { if (this.zwischenfinanzierung == null) this.zwischenfinanzierung = new Zwischenfinanzierung(); return this.zwischenfinanzierung; }
 			set { this.zwischenfinanzierung = value; }
 		}
 

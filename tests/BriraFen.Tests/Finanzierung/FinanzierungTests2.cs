@@ -147,7 +147,7 @@ namespace BriraFen.Tests.Finanzierung
 
 		// W17: own work (Eigenleistung) and own funds (Barmittel) with a bridge financing until they are paid out, each
 		// added through Neu of its screen, shown in its list and saved.
-		[Fact(Skip = "014 ctlZwischenfinanzierung: the designer of DlgBarmittel_vo sets its Zwischenfinanzierung to null, DlgBarmittel_Load then writes its Betrag (NullReferenceException)")]
+		[Fact]
 		public void EigenmittelMitZwischenfinanzierungUndEigenleistung()
 		{
 			Beratung b = NeueBeratung("F17");
