@@ -50,6 +50,8 @@ namespace BriraFen.Tests.Wohnbau
 			string root = AppDomain.CurrentDomain.BaseDirectory;
 			while (!Directory.Exists(Path.Combine(root, "stubs"))) root = Path.GetDirectoryName(root);
 			File.Copy(Path.Combine(root, "bin", "BriraFen.Wohnbau.Resourcen.dll"), Path.Combine(folder, "BriraFen.Wohnbau.Resourcen.dll"), true);
+			// and the subsidy plug-in from the folder of the business layer (xunit runs a shadow copy of it)
+			File.Copy(Path.Combine(root, "bin", "BriraFen.Wohnbau.Foerderungen.dll"), Path.Combine(Path.GetDirectoryName(typeof(Bundesland).Assembly.Location), "BriraFen.Wohnbau.Foerderungen.dll"), true);
 
 			ManualResetEvent bereit = new ManualResetEvent(false);
 			ui = new Thread(delegate()
