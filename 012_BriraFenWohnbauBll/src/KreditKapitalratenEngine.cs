@@ -105,13 +105,13 @@ namespace BriraFen.Wohnbau.Bll
 					}
 				}
 
-				public decimal GetEffektivzinssatz (int periodeRueckzahlung)
+				public decimal GetEffektivzinssatz (int periodeRueckzahlung, decimal einmalspesen = 0.0M)
 				{
 					decimal result;
 					decimal summeAnnuitaeten;
 					List<double> doubleItems = null;
 
-					summeAnnuitaeten = items[0].ARestschuld;
+					summeAnnuitaeten = items[0].ARestschuld - einmalspesen;
 					doubleItems = new List<double> ();
 					foreach (TilgungsplanItem t in this.Items)
 					{
@@ -238,7 +238,7 @@ namespace BriraFen.Wohnbau.Bll
 			{
 				get
 				{
-					decimal result = this.TilgungsplanInstance.GetEffektivzinssatz (this.RueckzahlungPeriode.Tag);
+					decimal result = this.TilgungsplanInstance.GetEffektivzinssatz (this.RueckzahlungPeriode.Tag, this.Einmalspesen);
 					return result;
 				}
 			}  // Effektivzinssatz
