@@ -214,6 +214,7 @@ namespace BriraFen.Wohnbau.Bll.Mapper
       v.Id = (Guid)row["Id"];
       v.Kunde = this.ObjectFactory.OpenObject(typeof(Kunde), key) as Kunde;
       v.Bundesland = this.ObjectFactory.OpenObject(typeof(Bundesland), new Key((Guid)row["IdBundesland"])) as Bundesland;
+      v.Bundesland.Mandant = v.Kunde.Mandant;
       v.Bezeichnung = row["Bezeichnung"].ToString();
       v.Ordinal = (int)row["Ordinal"];
       v.Plz = (string)row["Plz"];
