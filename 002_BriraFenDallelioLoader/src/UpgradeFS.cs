@@ -116,10 +116,10 @@ namespace BriraFen.Dallelio.Loader
         private void MoveScriptToBackup(DirectoryInfo info)
         {
             FileInfo file = null;
-            file = new FileInfo(info.FullName + "\\dallelio.settings.xml");
-            // Overwrites any settings file already in app\config; if the old folder has no
-            // dallelio.settings.xml, CopyTo throws and Move's catch ends the upgrade.
-            file.CopyTo(info.Parent.FullName + "\\app\\config\\dallelio.settings.xml", true);
+            file = new FileInfo(info.FullName + "\\Dallelio.Settings.xml");
+            // Overwrites the settings file in app\Config (named as the program reads it); if the old
+            // folder has no Dallelio.Settings.xml, CopyTo throws and Move's catch ends the upgrade.
+            file.CopyTo(info.Parent.FullName + "\\app\\Config\\Dallelio.Settings.xml", true);
             Log(string.Format("Verschiebe {0} nach {1}", info.FullName, info.Parent.FullName + "\\backup"));
             // The target name is lowercased, so Config ends as backup\config; MoveTo throws
             // IOException if that target already exists.
@@ -137,11 +137,11 @@ namespace BriraFen.Dallelio.Loader
         private void MoveDocuments(DirectoryInfo info)
         {
             FileInfo file = null;
-            file = new FileInfo(info.FullName + "\\vorlage.rtf");
+            file = new FileInfo(info.FullName + "\\Vorlage.rtf");
             // Unlike the settings file, a missing template is skipped and the folder is still
             // moved.
             if (file.Exists)
-                file.CopyTo(info.Parent.FullName + "\\app\\dokumente\\vorlage.rtf", true);
+                file.CopyTo(info.Parent.FullName + "\\app\\Dokumente\\Vorlage.rtf", true);
             Log(string.Format("Verschiebe {0} nach {1}", info.FullName, info.Parent.FullName + "\\backup\\"));
             info.MoveTo(info.Parent.FullName + "\\backup\\" + info.Name.ToLower()); 
         }
