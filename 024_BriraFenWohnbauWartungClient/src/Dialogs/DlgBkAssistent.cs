@@ -437,7 +437,7 @@ namespace BriraFen.Wohnbau.Wartung.Client.Dialogs
 					{
 						foreach(TextValuePair ausstattung in Baukostenassistent.Ausstattung)
 						{
-							wert = Baukostenassistent.GetAusstattung(new Guid(gebaeudeteil.Tag.ToString()), Baukostenassistent.SehrGut);
+							wert = Baukostenassistent.GetAusstattung(new Guid(gebaeudeteil.Tag.ToString()), Convert.ToInt32(ausstattung.Tag));
 
 							if (wert == new decimal(0.0))
 							{

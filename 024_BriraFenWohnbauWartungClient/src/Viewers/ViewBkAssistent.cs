@@ -145,6 +145,7 @@ namespace BriraFen.Wohnbau.Wartung.Client.Viewers
             {
                 assistent = lv.SelectedItem.Tag as Baukostenassistent;
                 lv.Items.Remove(lv.SelectedItem);
+                this.Assistenten.Remove(assistent);
                 assistent.Remove();
                 this.Adam.Commit();
             }
@@ -169,6 +170,7 @@ namespace BriraFen.Wohnbau.Wartung.Client.Viewers
 
                 if(dlg.DialogResult == DialogResult.OK)
                 {
+                    this.Assistenten.Add(assistent);
                     FillListViewItem(assistent, true);
                 }
                 else
