@@ -49,7 +49,7 @@ namespace BriraFen.Tests.Finanzierung
 		}
 
 		// Opens the node of the Beratung whose screen is the given viewer (a click on it) and answers the screen.
-		private Control Oeffne(Beratung beratung, string viewer)
+		private Control Oeffne(object beratung, string viewer)
 		{
 			return p.Run(delegate
 			{
@@ -116,6 +116,9 @@ namespace BriraFen.Tests.Finanzierung
 				p.Explorer.OnSave();
 			});
 			Assert.Contains("Gehalt", (string)Wert("SELECT Einkommen FROM Beratung WHERE Id=@p0", b));
+			b = FinanzierungTests3.Neustart(p, b);
+			view = Oeffne(b, "ViewEinkommen");
+			p.Run(delegate { Assert.Equal("Gehalt", WohnbauProgramm.Finde<ListView>(view, "lv").Items[0].Text); });
 		}
 			// W16: renovation costs entered as a lump sum and taken over from the Sanierungskostenassistent; the Projektkosten
 		// screen totals them and the costs are saved.
@@ -152,6 +155,14 @@ namespace BriraFen.Tests.Finanzierung
 				p.Explorer.OnSave();
 			});
 			Assert.Equal(angebot > 0 ? 2 : 1, Convert.ToInt32(Wert("SELECT COUNT(*) FROM KostenItem a, KostenItemAbsolut b WHERE a.Id=b.Id AND a.IdBeratung=@p0", b)));
+			decimal summe = b.Projektkosten.Sanierungskosten.Value;
+			b = FinanzierungTests3.Neustart(p, b);
+			view = Oeffne(b, "ViewProjektkosten");
+			p.Run(delegate
+			{
+				Assert.Equal(angebot > 0 ? 2 : 1, WohnbauProgramm.Finde<ListView>(view, "lvSanierungskosten").Items.Count);
+				Assert.Equal(summe, b.Projektkosten.Sanierungskosten.Value);
+			});
 		}
 
 		// W27: a Kreditreferat with a Sicherheit (Liegenschaft at its Belehnwert) and a Vorlast; the sums are shown and saved.
@@ -194,6 +205,14 @@ namespace BriraFen.Tests.Finanzierung
 			});
 
 			Assert.Equal(1, Convert.ToInt32(Wert("SELECT COUNT(*) FROM Kreditreferat WHERE IdBeratung=@p0", b)));
+			b = FinanzierungTests3.Neustart(p, b);
+			view = Oeffne(b.Kreditreferat, "ViewKreditreferat");
+			p.Run(delegate
+			{
+				ctl = WohnbauProgramm.Finde<Control>(view, "ctlKreditreferat");
+				Assert.Single(b.Kreditreferat.Items.Sicherheiten);
+				Assert.Equal(Format.Betrag(20000m, 2), WohnbauProgramm.Finde<Label>(ctl, "lbSumVorlasten").Text);
+			});
 		}
 
 		// W25: the financing overview of a Beratung with an income draws its chart and shows the income.
@@ -227,6 +246,10 @@ namespace BriraFen.Tests.Finanzierung
 				p.Explorer.OnSave();
 			});
 			Assert.Equal(1, Convert.ToInt32(Wert("SELECT COUNT(*) FROM Szenario WHERE IdBeratung=@p0", b)));
+			b = FinanzierungTests3.Neustart(p, b);
+			view = Oeffne(b, "ViewSzenarien");
+			p.Run(delegate { Assert.Single(WohnbauProgramm.Finde<ListView>(view, "lv").Items); });
+			foreach (Szenario s in b.Szenarien) Oeffne(s, "ViewSzenario");
 		}
 	}
 }

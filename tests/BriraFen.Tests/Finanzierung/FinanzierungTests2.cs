@@ -143,6 +143,9 @@ namespace BriraFen.Tests.Finanzierung
 				p.Explorer.OnSave();
 			});
 			Assert.Equal(1, Convert.ToInt32(Wert("SELECT COUNT(*) FROM Haushaltbudget WHERE IdBeratung=@p0", b)));
+			b = FinanzierungTests3.Neustart(p, b);
+			view = Oeffne(b, "ViewHaushaltsbudget");
+			p.Run(delegate { Assert.Equal(450m, WohnbauProgramm.Finde<XNumericTextBox>(view, "tbAusgaben").Value); });
 		}
 
 		// W17: own work (Eigenleistung) and own funds (Barmittel) with a bridge financing until they are paid out, each
@@ -193,6 +196,15 @@ namespace BriraFen.Tests.Finanzierung
 			Assert.Equal(30000m, Convert.ToDecimal(Wert("SELECT Betrag FROM Barmittel WHERE IdBeratung=@p0", b)));
 			Assert.Equal(1, Convert.ToInt32(Wert("SELECT COUNT(*) FROM Zwischenfinanzierung z, Barmittel m WHERE z.IdContext=m.Id AND m.IdBeratung=@p0", b)));
 			Assert.Equal(1, Convert.ToInt32(Wert("SELECT COUNT(*) FROM Eigenleistung WHERE IdBeratung=@p0", b)));
+			b = FinanzierungTests3.Neustart(p, b);
+			view = Oeffne(b, "ViewBarmittel");
+			p.Run(delegate
+			{
+				Assert.Single(WohnbauProgramm.Finde<ListView>(view, "lvBarmittel").Items);
+				Assert.Equal(4m, ((Barmittel)b.Barmittel.List[0]).Zwischenfinanzierung.Zinssatz);
+			});
+			view = Oeffne(b, "ViewEigenleistungen");
+			p.Run(delegate { Assert.Single(WohnbauProgramm.Finde<ListView>(view, "lvEigenleistung").Items); });
 		}
 
 		// W21: an annuity loan with a one-off fee entered through Neu of the Kredite screen (DlgKredit); its rate and an
@@ -203,6 +215,7 @@ namespace BriraFen.Tests.Finanzierung
 			Beratung b = NeueBeratung("F21");
 			Control view = Oeffne(b, "ViewKredite");
 			string meldung = null;
+			decimal rate = 0m;
 			using (p.Antworte("DlgKredit", delegate(Form f)
 			{
 				Control data = WohnbauProgramm.Finde<Control>(f, "data");
@@ -229,10 +242,18 @@ namespace BriraFen.Tests.Finanzierung
 				foreach (Kredit x in b.Kredite) k = (KreditAnnuitaet)x;
 				Assert.Equal("Wohnkredit", k.Bezeichnung);
 				Assert.True(k.Rate > 0m, "Rate " + k.Rate);
+				rate = k.Rate;
 				Assert.True(k.Effektivzins > 3m, "Effektivzins " + k.Effektivzins);
 				p.Explorer.OnSave();
 			});
 			Assert.Equal(1, Convert.ToInt32(Wert("SELECT COUNT(*) FROM Kredit WHERE IdBeratung=@p0", b)));
+			b = FinanzierungTests3.Neustart(p, b);
+			view = Oeffne(b, "ViewKredite");
+			p.Run(delegate
+			{
+				Assert.Single(WohnbauProgramm.Finde<ListView>(view, "lv").Items);
+				foreach (Kredit x in b.Kredite) Assert.Equal(rate, ((KreditAnnuitaet)x).Rate);
+			});
 		}
 
 		// W22: the loan wizard (Assistent of the Kredite screen) creates an annuity loan from the Mandant's template and
@@ -307,6 +328,9 @@ namespace BriraFen.Tests.Finanzierung
 				p.Explorer.OnSave();
 			});
 			Assert.Equal(1, Convert.ToInt32(Wert("SELECT COUNT(*) FROM SonstigeDZ WHERE IdBeratung=@p0", b)));
+			b = FinanzierungTests3.Neustart(p, b);
+			view = Oeffne(b, "ViewZuschuesse");
+			p.Run(delegate { Assert.Single(WohnbauProgramm.Finde<ListView>(view, "lvZuschuesse").Items); });
 		}
 
 		// a number typed into a box and the box left, as the Tab key does

@@ -69,6 +69,11 @@ namespace BriraFen.Tests.Finanzierung
 			p.Anmelden();
 			return p.Run(delegate
 			{
+				// the search keeps its dates in the per-user preferences in the culture of the run that wrote them (the
+				// program's own, or that of a test part run without it): its defaults in the culture of this run
+				string suche = typeof(BriraFen.Wohnbau.Client.Controls.ctlSearch).ToString();
+				Adam.Preferences.WriteString(suche, "DateBegin", DateTime.Today.AddMonths(-3).ToShortDateString());
+				Adam.Preferences.WriteString(suche, "DateEnd", DateTime.Today.AddMonths(3).ToShortDateString());
 				p.Antworte("DlgSearch", delegate(Form f)
 				{
 					WohnbauProgramm.Finde<TextBox>(f, "tbSearch").Text = kdnr;
