@@ -1,0 +1,256 @@
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using BriraFen.Tests.Wohnbau;
+using BriraFen.Wohnbau.Bll;
+using BriraFen.Wohnbau.Utility.Windows.Gui;
+using BriraFen.Wohnbau.Wartung.Client;
+using BriraFen.Wohnbau.Wartung.Client.Controls;
+using BriraFen.Wohnbau.Wartung.Client.Viewers;
+using Xunit;
+
+namespace BriraFen.Tests.Wartung
+{
+	// Jobs M14, M17, M18 and M19 of the maintenance client (024), opened from the running Wohnbau program as its
+	// Optionen command does; what is saved is read back by a new session, as the Wohnbau screens that use it read it.
+	[Collection("Wohnbau")]
+	public class WartungTests3
+	{
+		private readonly WohnbauProgramm p;
+
+		public WartungTests3(WohnbauProgramm programm)
+		{
+			p = programm;
+			p.Anmelden();
+		}
+
+		private WartungExplorer Oeffne()
+		{
+			return p.Run(delegate
+			{
+				WartungExplorer ex = new WartungExplorer(p.Explorer.Adam);
+				ex.OnViewerLoad();
+				ex.Show(p.Explorer);
+				return ex;
+			});
+		}
+
+		// Closing leaves the area, whose screen may save on leaving: in the program's number format too.
+		private void Schliesse(WartungExplorer ex)
+		{
+			p.Run(delegate { Oesterreich(); ex.Close(); });
+		}
+
+		// Selects the area in the tree as a click does, with the program's number format (the screens read and write
+		// amounts with it); a message box (an area that fails) fails the test.
+		private T Zeige<T>(WartungExplorer ex, string bereich) where T : class
+		{
+			List<string> meldungen = new List<string>();
+			T viewer = null;
+			using (p.Antworte("MessageBoxForm", delegate(Form f) { meldungen.Add(f.Text + ": " + Feld<object>(f, "msgbox_text")); f.DialogResult = DialogResult.OK; }))
+			{
+				viewer = p.Run(delegate
+				{
+					Oesterreich();
+					TreeView tv = WohnbauProgramm.Finde<TreeView>(ex, "tvWartung");
+					tv.SelectedNode = Suche(tv.Nodes, bereich);
+					return ex.CurrentViewer as T;
+				});
+			}
+			Assert.Empty(meldungen);
+			Assert.NotNull(viewer);
+			return viewer;
+		}
+
+		private static TreeNode Suche(TreeNodeCollection nodes, string text)
+		{
+			foreach (TreeNode n in nodes)
+			{
+				if (n.Text == text) return n;
+				TreeNode found = Suche(n.Nodes, text);
+				if (found != null) return found;
+			}
+			return null;
+		}
+
+		private static T Feld<T>(object o, string name)
+		{
+			for (Type t = o.GetType(); t != null; t = t.BaseType)
+			{
+				FieldInfo fi = t.GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
+				if (fi != null) return (T)fi.GetValue(o);
+			}
+			throw new MissingFieldException(o.GetType().Name, name);
+		}
+
+		private static void Klicke(LinkLabel link)
+		{
+			typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(link, new object[] { new LinkLabelLinkClickedEventArgs(link.Links[0]) });
+		}
+
+		// A new session of the Mandant, as the Wohnbau screens read the saved templates; the Registry stays with the program.
+		private Mandant NeueSitzung()
+		{
+			Adam adam = new Adam();
+			adam.ConnectionString = p.Connection;
+			Assert.NotNull(adam.Login(Mandant.Default, "Admin", Benutzer.DefaultAdminPasswort));
+			typeof(Registry).GetProperty("Adam", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(Registry.Instance, p.Explorer.Adam, null);
+			return adam.Mandant;
+		}
+
+		// The number format the program sets at its start (Splash.Main).
+		private static void Oesterreich()
+		{
+			CultureInfo at = new CultureInfo("de-AT");
+			NumberFormatInfo nf = new NumberFormatInfo();
+			nf.NumberDecimalSeparator = nf.CurrencyDecimalSeparator = nf.PercentDecimalSeparator = ",";
+			nf.NumberGroupSeparator = nf.CurrencyGroupSeparator = nf.PercentGroupSeparator = ".";
+			at.NumberFormat = nf;
+			Thread.CurrentThread.CurrentCulture = Thread.CurrentThread.CurrentUICulture = at;
+		}
+
+		// M14: the template of a new database lists its categories; a benchmark value edited in the item's dialog is
+		// what the budget assistant of a consultation (DlgAusgaben) offers.
+		[Fact]
+		public void HouseholdBudgetBenchmarkIsSaved()
+		{
+			WartungExplorer ex = Oeffne();
+			ViewHhbAssistent view = Zeige<ViewHhbAssistent>(ex, "Haushaltsbudget");
+			ctlHhbAssistent ctl = WohnbauProgramm.Finde<ctlHhbAssistent>(view, "ctlHhbAssistent");
+			ComboBox kategorien = Feld<ComboBox>(ctl, "cboKategorie");
+			ListView lv = Feld<ListView>(ctl, "lv");
+			p.Run(delegate
+			{
+				Assert.Equal(10, kategorien.Items.Count);
+				Assert.Equal("Wohnen", ((Haushaltbudget.Kategorie)kategorien.SelectedItem).Bezeichnung);
+				lv.Items[0].Selected = true;
+				lv.Items[0].Focused = true;
+			});
+			using (p.Antworte("DlgHaushaltsbudgetAbsolut", delegate(Form f)
+			{
+				Oesterreich();
+				WohnbauProgramm.Finde<XNumericTextBox>(f, "tbBetrag").Value = 175m;
+				WohnbauProgramm.Finde<Button>(f, "pbOk").PerformClick();
+			}))
+			{
+				p.Run(delegate { Klicke(Feld<LinkLabel>(ctl, "lnkBearbeiten")); });
+			}
+			Mandant m = NeueSitzung();
+			List<string> werte = new List<string>();
+			p.Run(delegate
+			{
+				Oesterreich();
+				foreach (Haushaltbudget.Kategorie.Item item in m.HaushaltsbudgetTemplate.Kategorien[0].Items) werte.Add(item.Bezeichnung + " " + item.Wert1.ToString("0.##", CultureInfo.InvariantCulture));
+			});
+			Assert.Equal(new string[] { "Betriebskosten 175" }, werte.ToArray());
+			Schliesse(ex);
+		}
+
+		// M17: a header/footer template is made from an RTF file chosen in the file dialog; the report screens list it.
+		[Fact]
+		public void HeaderFooterTemplateIsImportedFromAnRtfFile()
+		{
+			WartungExplorer ex = Oeffne();
+			ViewHeaderFooter view = Zeige<ViewHeaderFooter>(ex, "Kopf- und Fußzeilen");
+			string name = "Briefkopf " + Guid.NewGuid().ToString("N").Substring(0, 6);
+			string datei = Path.Combine(Path.GetTempPath(), name + ".rtf");
+			File.WriteAllText(datei, @"{\rtf1\ansi Filiale Linz\par}");
+			using (p.Antworte("DlgHeaderFooter", delegate(Form f)
+			{
+				using (p.Antworte("DialogForm", delegate(Form d)
+				{
+					FileDialog fd = Feld<FileDialog>(d, "owner");
+					Feld<ComboBox>(fd, "fileNameComboBox").Text = datei;
+					Feld<Button>(fd, "openSaveButton").PerformClick();
+				}))
+				{
+					Klicke(WohnbauProgramm.Finde<LinkLabel>(f, "lnkFile"));
+				}
+				WohnbauProgramm.Finde<Button>(f, "pb_ok").PerformClick();
+			}))
+			{
+				p.Run(delegate { view.OnNew(); });
+			}
+			File.Delete(datei);
+			HeaderFooterTemplate gefunden = null;
+			foreach (HeaderFooterTemplate hf in NeueSitzung().HeaderFooterTemplates)
+				if (hf.Bezeichnung == name) gefunden = hf;
+			Assert.NotNull(gefunden);
+			Assert.Contains("Filiale Linz", gefunden.Content);
+			Schliesse(ex);
+		}
+
+		// M18: a new format template with a centred first style; the report screens list it with that style.
+		[Fact]
+		public void FormatTemplateIsSavedWithItsStyle()
+		{
+			WartungExplorer ex = Oeffne();
+			ViewFormatvorlagen view = Zeige<ViewFormatvorlagen>(ex, "Formatvorlagen");
+			string name = "Format " + Guid.NewGuid().ToString("N").Substring(0, 6);
+			string stil = null;
+			using (p.Antworte("DlgFormatvorlage", delegate(Form f)
+			{
+				WohnbauProgramm.Finde<TextBox>(f, "tbName").Text = name;
+				ListView lv = WohnbauProgramm.Finde<ListView>(f, "lvStyles");
+				stil = ((TemplateStyle)lv.Items[0].Tag).Name;
+				lv.Items[0].Focused = true;
+				lv.Items[0].Selected = true;
+				WohnbauProgramm.Finde<ComboBox>(f, "cboAlignment").SelectedIndex = 2;
+				WohnbauProgramm.Finde<Button>(f, "pb_ok").PerformClick();
+			}))
+			{
+				p.Run(delegate { view.OnNew(); });
+			}
+			Formatvorlage gefunden = null;
+			foreach (Formatvorlage fv in NeueSitzung().Formatvorlagen)
+				if (fv.Bezeichnung == name) gefunden = fv;
+			Assert.NotNull(gefunden);
+			Assert.Equal(stil, gefunden.Styles[0].Name);
+			Assert.Equal(HorizontalAlignment.Center, gefunden.Styles[0].Alignment);
+			Schliesse(ex);
+		}
+
+		// M19: the subsidy defaults of the first Bundesland's newest Stichtag are entered in its screen (019) and saved;
+		// they show again when the area is opened anew and are what a new session's Stichtag holds.
+		[Fact]
+		public void SubsidyDefaultsOfAStichtagAreSaved()
+		{
+			WartungExplorer ex = Oeffne();
+			ViewFoerderungDefault view = Zeige<ViewFoerderungDefault>(ex, "Förderungen");
+			FoerderStichtag stichtag = null;
+			p.Run(delegate
+			{
+				Oesterreich();
+				WohnbauProgramm.Finde<ComboBox>(view, "cboBundesland").SelectedIndex = 0;
+				stichtag = (FoerderStichtag)WohnbauProgramm.Finde<ComboBox>(view, "cboStichtag").SelectedItem;
+				Panel panel = WohnbauProgramm.Finde<Panel>(view, "panelFoerderdaten");
+				WohnbauProgramm.Finde<XNumericTextBox>(panel, "tbProzent").Value = 3.25m;
+				WohnbauProgramm.Finde<Button>(view, "pb_save").PerformClick();
+				ex.Refresh();
+			});
+			Schliesse(ex);
+
+			ex = Oeffne();
+			view = Zeige<ViewFoerderungDefault>(ex, "Förderungen");
+			p.Run(delegate
+			{
+				Oesterreich();
+				Assert.Equal(3.25m, WohnbauProgramm.Finde<XNumericTextBox>(WohnbauProgramm.Finde<Panel>(view, "panelFoerderdaten"), "tbProzent").Value);
+			});
+			Schliesse(ex);
+
+			decimal gespeichert = 0m;
+			foreach (Bundesland land in NeueSitzung().Bundeslaender)
+			{
+				if (!land.Id.Equals(stichtag.Bundesland.Id)) continue;
+				foreach (FoerderStichtag st in land.FoerderStichtage)
+					if (st.Bezeichnung == stichtag.Bezeichnung) gespeichert = p.Run(delegate { Oesterreich(); return st.Template.GetDecimal("Hypothekar", "Zinssatz", 0m); });
+			}
+			Assert.Equal(3.25m, gespeichert);
+		}
+	}
+}
