@@ -290,7 +290,9 @@ namespace BriraFen.Wohnbau.Wartung.Client.Controls
             else
             {
                 // On cancel the created object is removed again so it does not stay in the
-                // Mandant.
+                // Mandant, with the fees entered for it.
+                ka.SpesenEinmalig.Clear();
+                ka.SpesenAbschluss.Clear();
                 ka.Remove();
             }
         }
@@ -313,6 +315,8 @@ namespace BriraFen.Wohnbau.Wartung.Client.Controls
             }
             else
             {
+                ka.SpesenEinmalig.Clear();
+                ka.SpesenAbschluss.Clear();
                 ka.Remove();
             }
         }
@@ -335,6 +339,8 @@ namespace BriraFen.Wohnbau.Wartung.Client.Controls
             }
             else
             {
+                ka.SpesenEinmalig.Clear();
+                ka.SpesenAbschluss.Clear();
                 ka.Remove();
             }
         }

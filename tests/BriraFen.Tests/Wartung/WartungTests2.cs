@@ -145,6 +145,11 @@ namespace BriraFen.Tests.Wartung
 				WohnbauProgramm.Finde<TextBox>(inhalt, "tbName1").Text = "Transfer";
 				p.Explorer.OnSave();
 			});
+			// closed again, as the Optionen command does before it opens the maintenance client
+			using (p.AntworteMessageBox(DialogResult.No))
+			{
+				p.Run(delegate { p.Explorer.OnClose(); });
+			}
 			Guid admin = (Guid)p.Explorer.Adam.User.Id;
 			int anzahl = (int)p.Scalar("SELECT COUNT(*) FROM [dbo].[Beratung] WHERE [IdBenutzer] = @p0", admin);
 			Assert.True(anzahl > 0);
@@ -279,6 +284,35 @@ namespace BriraFen.Tests.Wartung
 			SpesenAssistentAbsolut gebuehr = Assert.IsType<SpesenAssistentAbsolut>(Assert.Single(vorlage.SpesenEinmalig));
 			Assert.Equal("Bearbeitungsgebühr", gebuehr.Bezeichnung);
 			Assert.Equal(150m, gebuehr.Betrag);
+			Schliesse(ex);
+		}
+
+		// A new template that is cancelled after a fee was entered for it leaves nothing behind: the next save
+		// (of the maintenance client or of the program, which share the session) goes through.
+		[Fact]
+		public void CancelledLoanAssistantTemplateLeavesNoFee()
+		{
+			WartungExplorer ex = Oeffne();
+			ctlKreditAssistenten ctl = Zeige<ctlKreditAssistenten>(ex, "Kreditassistenten");
+			using (p.Antworte("DlgKreditAssistentAnnuitaet", delegate(Form f)
+			{
+				using (p.Antworte("DlgSpesen", delegate(Form d)
+				{
+					Oesterreich();
+					WohnbauProgramm.Finde<TextBox>(d, "tbBezeichnung").Text = "Verworfene Gebühr";
+					WohnbauProgramm.Finde<XNumericTextBox>(d, "tbBetrag").Value = 10m;
+					WohnbauProgramm.Finde<Button>(d, "pbOk").PerformClick();
+				}))
+				{
+					WohnbauProgramm.Finde<ctlSpesenAssistent>(f, "ctlSpesenAssistent1").OnAbsolut();
+				}
+				WohnbauProgramm.Finde<Button>(f, "pbAbbrechen").PerformClick();
+			}))
+			{
+				p.Run(delegate { ctl.OnNew(); });
+			}
+			p.Run(delegate { p.Explorer.Adam.Commit(); });
+			Assert.Equal(0, (int)p.Scalar("SELECT COUNT(*) FROM [dbo].[SpesenAssistent] WHERE [Bezeichnung] = @p0", "Verworfene Gebühr"));
 			Schliesse(ex);
 		}
 
