@@ -238,14 +238,9 @@ namespace BriraFen.Dallelio.Gui
 
             try
             {
-                // Reads the whole file as text in the system default code page and turns it back
-                // into bytes with the same encoding. Dokument.Content is replaced only after the
-                // read has succeeded.
-                using (StreamReader sr = new StreamReader(filename, System.Text.Encoding.Default))
-                {
-                    tmp = sr.ReadToEnd();
-                    b = System.Text.Encoding.Default.GetBytes(tmp);
-                }
+                // Reads the file's bytes as they are (pictures, pdf and doc files are binary).
+                // Dokument.Content is replaced only after the read has succeeded.
+                b = File.ReadAllBytes(filename);
                 Dokument.Content = b;
             } 
             catch
