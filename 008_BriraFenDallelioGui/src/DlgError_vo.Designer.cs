@@ -171,9 +171,7 @@ namespace BriraFen.Dallelio.Gui
             // 
             // grpFehlerbericht
             // 
-            this.grpFehlerbericht.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
-                        | System.Windows.Forms.AnchorStyles.Left)
-                        | System.Windows.Forms.AnchorStyles.Right)));
+            this.grpFehlerbericht.Dock = System.Windows.Forms.DockStyle.Fill;
             this.grpFehlerbericht.BackColor = System.Drawing.SystemColors.Control;
             this.grpFehlerbericht.Controls.Add(this.lnkReportError);
             this.grpFehlerbericht.Controls.Add(this.chkContact);
