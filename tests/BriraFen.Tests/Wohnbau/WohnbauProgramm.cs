@@ -56,6 +56,14 @@ namespace BriraFen.Tests.Wohnbau
 			ManualResetEvent bereit = new ManualResetEvent(false);
 			ui = new Thread(delegate()
 			{
+				// the number format Splash.Main sets on the UI thread at the start: comma decimals, dot grouping (Mono
+				// drops a culture taken from the default once code on the thread sets its UI culture, as the VKI form does)
+				System.Globalization.CultureInfo at = new System.Globalization.CultureInfo("de-AT");
+				System.Globalization.NumberFormatInfo nf = new System.Globalization.NumberFormatInfo();
+				nf.NumberDecimalSeparator = nf.CurrencyDecimalSeparator = nf.PercentDecimalSeparator = ",";
+				nf.NumberGroupSeparator = nf.CurrencyGroupSeparator = nf.PercentGroupSeparator = ".";
+				at.NumberFormat = nf;
+				Thread.CurrentThread.CurrentCulture = Thread.CurrentThread.CurrentUICulture = at;
 				Application.SetUnhandledExceptionMode(UnhandledExceptionMode.CatchException);
 				Application.ThreadException += delegate(object sender, ThreadExceptionEventArgs e) { lock (fehler) fehler.Add(e.Exception); };
 				Explorer = new MainForm();
