@@ -36,7 +36,9 @@ namespace BriraFen.Wohnbau.Client.Dialogs
 					throw new NullReferenceException("DlgVerbraucherkreditinformation.Vki nicht initialisiert!");
 				return vki;
 			}
-			set { vki = value; }
+			// the form is handed over before the dialog is shown: ctlVki builds its fields in its own Load,
+			// which runs before the dialog's
+			set { vki = value; this.ctlVki.FormularProviderContainer = value.CurrentFormularProviderContainer; }
 		}
 
 		private void DlgVerbraucherkreditinformation_Load(object sender, EventArgs e)
@@ -44,8 +46,6 @@ namespace BriraFen.Wohnbau.Client.Dialogs
 			this.Icon = Resourcer.GetObject("BriraFen.Wohnbau.Resourcen.Images", "ico_app") as Icon;
 			if (Vki.VkiVorlage != null) this.Text = "Verbraucherkreditinformation - " + Vki.VkiVorlage.Name;
 
-			this.ctlVki.FormularProviderContainer = Vki.CurrentFormularProviderContainer;
-			this.ctlVki.Initialize();
 
 			this.pbOk.Click += new EventHandler(pbOk_Click);
 			this.pbEntfernen.Click += new EventHandler(pbEntfernen_Click);
