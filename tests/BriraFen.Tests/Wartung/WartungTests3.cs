@@ -176,10 +176,10 @@ namespace BriraFen.Tests.Wartung
 				p.Run(delegate { view.OnNew(); });
 			}
 			File.Delete(datei);
-			HeaderFooterTemplate gefunden = null;
+			List<HeaderFooterTemplate> liste = new List<HeaderFooterTemplate>();
 			foreach (HeaderFooterTemplate hf in NeueSitzung().HeaderFooterTemplates)
-				if (hf.Bezeichnung == name) gefunden = hf;
-			Assert.NotNull(gefunden);
+				if (hf.Bezeichnung == name) liste.Add(hf);
+			HeaderFooterTemplate gefunden = Assert.Single(liste);
 			Assert.Contains("Filiale Linz", gefunden.Content);
 			Schliesse(ex);
 		}
@@ -205,10 +205,10 @@ namespace BriraFen.Tests.Wartung
 			{
 				p.Run(delegate { view.OnNew(); });
 			}
-			Formatvorlage gefunden = null;
+			List<Formatvorlage> liste = new List<Formatvorlage>();
 			foreach (Formatvorlage fv in NeueSitzung().Formatvorlagen)
-				if (fv.Bezeichnung == name) gefunden = fv;
-			Assert.NotNull(gefunden);
+				if (fv.Bezeichnung == name) liste.Add(fv);
+			Formatvorlage gefunden = Assert.Single(liste);
 			Assert.Equal(stil, gefunden.Styles[0].Name);
 			Assert.Equal(HorizontalAlignment.Center, gefunden.Styles[0].Alignment);
 			Schliesse(ex);
