@@ -2,18 +2,22 @@ using System;
 using System.Windows.Forms;
 using BriraFen.Wohnbau.Bll;
 using BriraFen.Wohnbau.Utility;
+using BriraFen.Wohnbau.Utility.Windows.Gui;
+using BriraFen.Wohnbau.Utility.Windows.Interfaces;
 using Kategorie = BriraFen.Wohnbau.Bll.Haushaltbudget.Kategorie;
 
 namespace BriraFen.Wohnbau.Wartung.Client.Controls
 {
 	/// <summary>
-	/// Richtwerte des Haushaltsbudget-Assistenten je Kategorie: Liste der Musterpositionen des Mandanten, Bearbeiten
-	/// im Dialog des Positionstyps (DlgHaushaltsbudget* der Client.Common im Wartungsmodus).
+	/// Richtwerte des Haushaltsbudget-Assistenten je Kategorie: Liste der Musterpositionen des Mandanten, Neu,
+	/// Bearbeiten und Löschen über das Kontextmenü der Ausgaben (Bearbeiten im Dialog des Positionstyps,
+	/// DlgHaushaltsbudget* der Client.Common im Wartungsmodus).
 	/// </summary>
-	public class ctlHhbAssistent : ctlHhbAssistent_vo
+	public class ctlHhbAssistent : ctlHhbAssistent_vo, IXMenuContext
 	{
 		#region Members
 		private Adam adam = null;
+		private XContextMenu menu = null;
 		#endregion
 
 		#region Konstruktoren
@@ -53,6 +57,9 @@ namespace BriraFen.Wohnbau.Wartung.Client.Controls
 			this.lv.Columns.Add("Einheit", 70, HorizontalAlignment.Left);
 			this.lv.SmallImageList = WartungExplorer.GetSmallImageList("listview");
 			this.lv.DoubleClick += new EventHandler(this.lv_DoubleClick);
+			this.menu = new XContextMenu(WartungExplorer.Instance.GetMenu("contextAusgaben", this));
+			this.menu.Popup += new EventHandler(this.menu_Popup);
+			this.lv.ContextMenu = this.menu;
 			this.cboKategorie.DisplayMember = "Bezeichnung";
 			this.cboKategorie.SelectedIndexChanged += new EventHandler(this.cboKategorie_SelectedIndexChanged);
 			this.lnkBearbeiten.LinkClicked += new LinkLabelLinkClickedEventHandler(this.lnkBearbeiten_LinkClicked);
@@ -107,21 +114,108 @@ namespace BriraFen.Wohnbau.Wartung.Client.Controls
 		/// </summary>
 		private void Edit()
 		{
-			Kategorie.Item item = null;
-			Form dlg = null;
-
 			if (this.lv.SelectedItem == null) return;
-			item = this.lv.SelectedItem.Tag as Kategorie.Item;
-			dlg = typeof(BriraFen.Wohnbau.Client.Common.Dialogs.DlgBaseClass).Assembly.CreateInstance("BriraFen.Wohnbau.Client.Common.Dialogs." + item.Typ.Viewer) as Form;
+			if (this.EditItem(this.lv.SelectedItem.Tag as Kategorie.Item))
+			{
+				this.FillLVI(this.lv.SelectedItem, this.lv.SelectedItem.Tag as Kategorie.Item);
+				this.Save();
+			}
+		}
+
+		/// <summary>
+		/// Neue Musterposition des Typs in der gewählten Kategorie.
+		/// </summary>
+		private void New(int typ)
+		{
+			Kategorie.Item item = null;
+			ListViewItem lvi = null;
+
+			if (this.Current == null) return;
+			item = this.Current.Items.Create(Haushaltbudget.Typ.GetTyp(typ));
+			if (this.EditItem(item))
+			{
+				this.Current.Add(item);
+				lvi = new ListViewItem();
+				lvi.Tag = item;
+				lvi.ImageIndex = 0;
+				this.FillLVI(lvi, item);
+				this.lv.Items.Add(lvi);
+				this.Save();
+			}
+		}
+
+		private bool EditItem(Kategorie.Item item)
+		{
+			Form dlg = typeof(BriraFen.Wohnbau.Client.Common.Dialogs.DlgBaseClass).Assembly.CreateInstance("BriraFen.Wohnbau.Client.Common.Dialogs." + item.Typ.Viewer) as Form;
 			if (dlg == null) throw new NullReferenceException(string.Format("Viewer {0} konnte nicht geladen werden!", item.Typ.Viewer));
 			Prober.NoIVarPut(dlg, "Item", item);
 			Prober.NoIVarPut(dlg, "IsWartung", true);
-			if (dlg.ShowDialog(this) == DialogResult.OK)
+			return dlg.ShowDialog(this) == DialogResult.OK;
+		}
+
+		private void Save()
+		{
+			this.Template.SetChanged();
+			this.Adam.Commit();
+		}
+		#endregion
+
+		#region Menü
+		public void OnMenuItemClick(object sender, EventArgs e)
+		{
+			XMenuItem m = sender as XMenuItem;
+			if (m != null && Prober.IsMethod(this, m.MethodName))
 			{
-				this.FillLVI(this.lv.SelectedItem, item);
-				this.Template.SetChanged();
-				this.Adam.Commit();
+				Prober.Send(this, m.MethodName);
 			}
+		}
+
+		public void OnAbsolut()
+		{
+			this.New(Haushaltbudget.Typ.ID_Absolut);
+		}
+
+		public void OnProzent()
+		{
+			this.New(Haushaltbudget.Typ.ID_Prozent);
+		}
+
+		public void OnEinheit()
+		{
+			this.New(Haushaltbudget.Typ.ID_Einheit);
+		}
+
+		public void OnEdit()
+		{
+			this.Edit();
+		}
+
+		public void OnDelete()
+		{
+			if (this.lv.SelectedItem == null) return;
+			this.Current.Items.Remove(this.lv.SelectedItem.Tag as Kategorie.Item);
+			this.lv.Items.Remove(this.lv.SelectedItem);
+			this.Save();
+		}
+
+		public void OnDeleteAll()
+		{
+			if (this.Current == null) return;
+			this.Current.Items.Clear();
+			this.lv.Items.Clear();
+			this.Save();
+		}
+
+		private void menu_Popup(object sender, EventArgs e)
+		{
+			this.menu.SetMenuItemStateVirtual("OnAbsolut", this.Current == null ? 0 : 1);
+			this.menu.SetMenuItemStateVirtual("OnProzent", this.Current == null ? 0 : 1);
+			this.menu.SetMenuItemStateVirtual("OnEinheit", this.Current == null ? 0 : 1);
+			this.menu.SetMenuItemStateVirtual("OnWizard", 0);
+			this.menu.SetMenuItemStateVirtual("OnEdit", this.lv.SelectedItem == null ? 0 : 1);
+			this.menu.SetMenuItemStateVirtual("OnDelete", this.lv.SelectedItem == null ? 0 : 1);
+			this.menu.SetMenuItemStateVirtual("OnDeleteAll", this.lv.Items.Count == 0 ? 0 : 1);
+			this.menu.SetMenuItemState();
 		}
 		#endregion
 

@@ -113,8 +113,8 @@ namespace BriraFen.Tests.Wartung
 			Thread.CurrentThread.CurrentCulture = Thread.CurrentThread.CurrentUICulture = at;
 		}
 
-		// M14: the template of a new database lists its categories; a benchmark value edited in the item's dialog is
-		// what the budget assistant of a consultation (DlgAusgaben) offers.
+		// M14: the template of a new database lists its ten categories; a benchmark added to a category through the
+		// list's context menu (Absolut) is what the budget assistant of a consultation (DlgAusgaben) offers.
 		[Fact]
 		public void HouseholdBudgetBenchmarkIsSaved()
 		{
@@ -127,26 +127,28 @@ namespace BriraFen.Tests.Wartung
 			{
 				Assert.Equal(10, kategorien.Items.Count);
 				Assert.Equal("Wohnen", ((Haushaltbudget.Kategorie)kategorien.SelectedItem).Bezeichnung);
-				lv.Items[0].Selected = true;
-				lv.Items[0].Focused = true;
+				kategorien.SelectedIndex = 2;
+				Assert.Equal("Lebensmittel", ((Haushaltbudget.Kategorie)kategorien.SelectedItem).Bezeichnung);
 			});
 			using (p.Antworte("DlgHaushaltsbudgetAbsolut", delegate(Form f)
 			{
 				Oesterreich();
+				WohnbauProgramm.Finde<TextBox>(f, "tbBezeichnung").Text = "Einkauf";
 				WohnbauProgramm.Finde<XNumericTextBox>(f, "tbBetrag").Value = 175m;
 				WohnbauProgramm.Finde<Button>(f, "pbOk").PerformClick();
 			}))
 			{
-				p.Run(delegate { Klicke(Feld<LinkLabel>(ctl, "lnkBearbeiten")); });
+				p.Run(delegate { lv.ContextMenu.MenuItems[0].PerformClick(); });
 			}
+			Assert.Equal(1, p.Run(delegate { return lv.Items.Count; }));
 			Mandant m = NeueSitzung();
 			List<string> werte = new List<string>();
 			p.Run(delegate
 			{
 				Oesterreich();
-				foreach (Haushaltbudget.Kategorie.Item item in m.HaushaltsbudgetTemplate.Kategorien[0].Items) werte.Add(item.Bezeichnung + " " + item.Wert1.ToString("0.##", CultureInfo.InvariantCulture));
+				foreach (Haushaltbudget.Kategorie.Item item in m.HaushaltsbudgetTemplate.Kategorien[2].Items) werte.Add(item.Bezeichnung + " " + item.Wert1.ToString("0.##", CultureInfo.InvariantCulture));
 			});
-			Assert.Equal(new string[] { "Betriebskosten 175" }, werte.ToArray());
+			Assert.Equal(new string[] { "Einkauf 175" }, werte.ToArray());
 			Schliesse(ex);
 		}
 
