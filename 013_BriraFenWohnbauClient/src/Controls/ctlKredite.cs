@@ -360,9 +360,8 @@ namespace BriraFen.Wohnbau.Client.Controls {
 				}
 				item.Tag = k;
 				item.ImageIndex = 0;
-				if (!blnNew)
-					lv.Items[lv.Items.IndexOf(item)] = item;
-				else
+				// an item of the list is updated in place (Mono refuses to set an item at its own index again)
+				if (blnNew)
 					lv.Items.Add(item);
 			}
 			catch (Exception ex) {

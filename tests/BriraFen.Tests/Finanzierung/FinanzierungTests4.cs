@@ -170,7 +170,9 @@ namespace BriraFen.Tests.Finanzierung
 				bezeichnung = WohnbauProgramm.Finde<TextBox>(data, "tbBezeichnung").Text;
 				eff = WohnbauProgramm.Finde<XNumericTextBox>(data, "tbEffektivzins").Value;
 				wieder = WohnbauProgramm.Finde<Control>(data, eigenesFeld).Text;
-				f.DialogResult = DialogResult.Cancel;
+				// OK on the loan opened again updates its line in the list
+				Klick(f, "pbOK");
+				if (f.DialogResult != DialogResult.OK) { meldung = WohnbauProgramm.Finde<TextBox>(f, "tbValidation").Text; f.DialogResult = DialogResult.Cancel; }
 			}))
 			{
 				p.Run(delegate
@@ -181,6 +183,8 @@ namespace BriraFen.Tests.Finanzierung
 					Prober.Send(WohnbauProgramm.Finde<Control>(view, "ctlKredite"), "OnOpen", null);
 				});
 			}
+			Assert.Null(meldung);
+			Assert.Equal(1, p.Run(delegate { return WohnbauProgramm.Finde<ListView>(view, "lv").Items.Count; }));
 			Assert.Equal(art.ToString(), typ);
 			Assert.Equal("Kredit " + art, bezeichnung);
 			Assert.Equal(effektiv, eff);
@@ -261,6 +265,63 @@ namespace BriraFen.Tests.Finanzierung
 				});
 			}
 			Assert.Equal("Kauf einer Wohnung", zweck);
+		}
+
+		// W24: another loan (Darlehen of the Sonstiges screen) whose rate changes at a date: the movement entered in
+		// DlgBewegung from the loan's Raten page, saved with the loan, and listed again after a new login.
+		[Fact]
+		public void SonstigesDarlehenMitBewegung()
+		{
+			Beratung b = NeueBeratung("F24B");
+			Control view = Oeffne(b, "ViewZuschuesse");
+			string meldung = null;
+			DateTime datum = new DateTime(2030, 1, 1);
+			using (p.Antworte("DlgDarlehen", delegate(Form f)
+			{
+				WohnbauProgramm.Finde<TextBox>(f, "tbBezeichnung").Text = "Arbeitgeberdarlehen";
+				Tippe(WohnbauProgramm.Finde<XNumericTextBox>(f, "tbBetrag"), 20000m);
+				Tippe(WohnbauProgramm.Finde<XNumericTextBox>(f, "tbLaufzeit"), 120m);
+				using (p.Antworte("DlgBewegung", delegate(Form d)
+				{
+					WohnbauProgramm.Finde<DateTimePicker>(d, "dtDate").Value = datum;
+					Tippe(WohnbauProgramm.Finde<XNumericTextBox>(d, "tbBetrag"), 150m);
+					Klick(d, "pbOk");
+				}))
+					Prober.Send(WohnbauProgramm.Finde<Control>(f, "ctlZuschuesseKondition"), "OnNew", null);
+				using (p.Antworte("MessageBoxForm", delegate(Form m) { meldung = Texte(m); m.DialogResult = DialogResult.OK; }))
+					Klick(f, "pbOK");
+				if (f.DialogResult != DialogResult.OK) f.DialogResult = DialogResult.Cancel;
+			}))
+			{
+				p.Run(delegate { Prober.Send(view, "OnDarlehen", null); });
+			}
+			p.Run(delegate
+			{
+				Assert.Null(meldung);
+				Assert.Equal(1, WohnbauProgramm.Finde<ListView>(view, "lvZuschuesse").Items.Count);
+				p.Explorer.OnSave();
+			});
+			Assert.Equal(1, Convert.ToInt32(Wert("SELECT COUNT(*) FROM SonstigeDZ s, BewegungDZ m WHERE m.IdSonstigeDZ=s.Id AND s.IdBeratung=@p0", b)));
+
+			b = NeuGeladen(b);
+			view = Oeffne(b, "ViewZuschuesse");
+			string[] bewegung = null;
+			using (p.Antworte("DlgDarlehen", delegate(Form f)
+			{
+				ListView lv = WohnbauProgramm.Finde<ListView>(f, "lvKondition");
+				if (lv.Items.Count == 1) bewegung = new string[] { lv.Items[0].Text, lv.Items[0].SubItems[1].Text, lv.Items[0].SubItems[3].Text };
+				Klick(f, "pbAbbrechen");
+			}))
+			{
+				p.Run(delegate
+				{
+					WohnbauProgramm.Finde<ListView>(view, "lvZuschuesse").Items[0].Selected = true;
+					Prober.Send(view, "OnEdit", null);
+				});
+			}
+			Assert.NotNull(bewegung);
+			Assert.Equal("Absolut", bewegung[1]);
+			Assert.Equal(Format.Betrag(150m, 2), bewegung[2]);
 		}
 
 		private static void Tippe(XNumericTextBox tb, decimal wert)
