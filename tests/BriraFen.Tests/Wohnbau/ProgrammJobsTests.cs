@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using BriraFen.Wohnbau;
 using BriraFen.Wohnbau.Bll;
 using BriraFen.Wohnbau.Client;
+using BriraFen.Wohnbau.Client.Helpers;
 using BriraFen.Wohnbau.Datenbank.Neu;
 using BriraFen.Wohnbau.Utility.Windows.Gui;
 using DbUpdater = BriraFen.Wohnbau.Datenbank.Update.DbUpdater;
@@ -291,6 +292,14 @@ namespace BriraFen.Tests.Wohnbau
 				p.Explorer.OnToggleToolBarButtonStyle();
 				Assert.NotEqual(style, Adam.Preferences.GetString("ToolBar", "ButtonStyle", "Large"));
 				p.Explorer.OnToggleToolBarButtonStyle();
+			});
+
+			// "Was ist neu?" hands its page to the shell, which opens nothing here; Hilfe is offered only while its help file is
+			// in the program folder
+			p.Run(delegate
+			{
+				p.Explorer.OnWhatIsNew();
+				Assert.Equal(File.Exists(Path.Combine(Application.StartupPath, "wohnbau.chm")), ((WohnbauMenu)p.Explorer.Menu).GetMenuItemByMethod("OnHelp").Enabled);
 			});
 
 			using (Meldungen(texte, DialogResult.OK)) p.Run(delegate { p.Explorer.OnSicherWohnen(); });
