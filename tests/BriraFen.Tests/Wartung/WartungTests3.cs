@@ -216,6 +216,37 @@ namespace BriraFen.Tests.Wartung
 			Schliesse(ex);
 		}
 
+		// The standard header/footer and format templates of a new database, which the reports open by default, are
+		// refused when deleted.
+		[Fact]
+		public void StandardTemplatesAreNotDeleted()
+		{
+			WartungExplorer ex = Oeffne();
+			ViewHeaderFooter hf = Zeige<ViewHeaderFooter>(ex, "Kopf- und Fußzeilen");
+			using (p.AntworteMessageBox(DialogResult.OK))
+			{
+				p.Run(delegate { Waehle(Feld<ListView>(hf, "lv"), "Standard"); hf.OnDelete(); });
+			}
+			ViewFormatvorlagen fv = Zeige<ViewFormatvorlagen>(ex, "Formatvorlagen");
+			using (p.AntworteMessageBox(DialogResult.OK))
+			{
+				p.Run(delegate { Waehle(Feld<ListView>(fv, "lv"), "Standard"); fv.OnDelete(); });
+			}
+			Assert.Equal(1, (int)p.Scalar("SELECT COUNT(*) FROM [dbo].[HeaderFooterTemplate] WHERE [Id] = @p0", HeaderFooterManager.DefaultId));
+			Assert.Equal(1, (int)p.Scalar("SELECT COUNT(*) FROM [dbo].[Formatvorlage] WHERE [Id] = @p0", FormatvorlagenManager.DefaultId));
+			Schliesse(ex);
+		}
+
+		private static void Waehle(ListView lv, string text)
+		{
+			foreach (ListViewItem lvi in lv.Items)
+			{
+				if (lvi.Text != text) continue;
+				lvi.Focused = true;
+				lvi.Selected = true;
+			}
+		}
+
 		// M19: the subsidy defaults of the first Bundesland's newest Stichtag are entered in its screen (019) and saved;
 		// they show again when the area is opened anew and are what a new session's Stichtag holds.
 		[Fact]
