@@ -12,8 +12,9 @@ using Xunit;
 
 namespace BriraFen.Tests.Finanzierung
 {
-	// Jobs W21 (endfällig and Kapitalraten loans), W23 (Kodex and VKI of a loan) and W24 (movements of another loan):
-	// entered through the screens of the running Wohnbau program, saved, and shown again after a new login.
+	// Jobs W21 (endfällig and Kapitalraten loans), W23 (VKI of a loan; the Kodex button is hidden in this version) and W24
+	// (movements of another loan): entered through the screens of the running Wohnbau program, saved, and shown again
+	// after a new login.
 	[Collection("Wohnbau")]
 	public class FinanzierungTests4 : IDisposable
 	{
