@@ -4,6 +4,9 @@ INSERT INTO [dbo].[Mandant] ( [Id], [Name], [InstitutDaten] ) VALUES ( '{Mandant
 GO
 INSERT INTO [dbo].[Benutzer] ( [Id], [IdMandant], [Name], [LoginName], [Passwort], [Rollen], [InstitutDaten] ) VALUES ( '0E249061-1908-4813-8D48-6029B6538533', '{Mandant.Id}', 'Administrator', 'Admin', 'J+j20nZ0+zMF0obwtM8NTQ==', '4', '' )
 GO
+-- seine allgemeinen Einstellungen (Registry.Settings, leer = Vorgaben): /tarifupdate liest und schreibt sie ohne Anmeldung, also ohne Benutzer, der sie anlegen könnte
+INSERT INTO [dbo].[Registry] ( [Id], [IdMandant], [Content] ) VALUES ( 'B64A8100-52FE-416D-BDF6-6814FEEA0F7A', '{Mandant.Id}', '' )
+GO
 INSERT INTO [dbo].[BaukostenAssistentWbf] ( [Id], [IdMandant], [Content], [Version] ) VALUES ( '9EFAA2B3-1E0D-4625-9A2B-370115A0C036', '{Mandant.Id}', '<BaukostenassistentWbf><AuswahlCollection><Auswahl Bezeichnung="Normale Ausstattung" Betrag="1500" /><Auswahl Bezeichnung="Gehobene Ausstattung" Betrag="1800" /></AuswahlCollection><Daten><Text Bezeichnung="Baukosten nach Wohnbauförderung" /></Daten><GaragenCollection><Garage Bezeichnung="Oberirdisch" Betrag="8000" /><Garage Bezeichnung="Tiefgarage" Betrag="15000" /></GaragenCollection></BaukostenassistentWbf>', 7 )
 GO
 INSERT INTO [dbo].[KreditAssistent] ( [Id], [IdMandant], [Bezeichnung], [SpesenAbschlussGB], [Zinssatz], [Zinstage], [Monate], [Info], [Ordinal], [ZinsBezeichnung] ) VALUES ( 'D4000001-0000-4000-8000-000000000001', '{Mandant.Id}', 'Annuitätendarlehen', 0, 3.5, 0, 300, 'Annuitätendarlehen mit monatlicher Rückzahlung', 0, 'Sollzinssatz' )

@@ -8,21 +8,15 @@ using Xunit;
 
 namespace BriraFen.Tests.Wohnbau
 {
-	// W4: in a database that has been used, "BriraFen.Wohnbau.exe /tarifupdate /file=... /c=..." reads a newer tariff file into the database without a window
+	// W4: "BriraFen.Wohnbau.exe /tarifupdate /file=... /c=..." reads a newer tariff file into the database without a window
 	// and writes the result to the event log.
 	public class TarifUpdateTests
 	{
 		[SqlServerFact]
 		public void NewerTariffFileIsReadIntoTheDatabase()
 		{
+			// a new database, never logged in: the Mandant's settings (Registry, LastTarifUpdate) come with it
 			string connection = DatenbankTests.CreateDatabase();
-			// the program has been used once: the first login keeps the settings of the Mandant (Registry)
-			Adam adam = new Adam();
-			adam.ConnectionString = connection;
-			adam.Login(Mandant.Default, "Admin", Benutzer.DefaultAdminPasswort);
-			Registry.Instance.Settings.LastTarifUpdate = new DateTime(2020, 1, 1);
-			adam.Commit();
-			adam.Logout();
 			string root = AppDomain.CurrentDomain.BaseDirectory;
 			while (!Directory.Exists(Path.Combine(root, "stubs"))) root = Path.GetDirectoryName(root);
 			string folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
