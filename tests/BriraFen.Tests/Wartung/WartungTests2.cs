@@ -19,9 +19,10 @@ namespace BriraFen.Tests.Wartung
 	// Jobs M3, M6, M7, M9 and M10 of the maintenance client (024), opened from the running Wohnbau program as
 	// WartungTests does; each area is opened by selecting its node in the tree, the dialogs are answered as a user would.
 	[Collection("Wohnbau")]
-	public class WartungTests2
+	public class WartungTests2 : IDisposable
 	{
 		private readonly WohnbauProgramm p;
+		private readonly List<WartungExplorer> offen = new List<WartungExplorer>();
 
 		public WartungTests2(WohnbauProgramm programm)
 		{
@@ -31,13 +32,22 @@ namespace BriraFen.Tests.Wartung
 
 		private WartungExplorer Oeffne()
 		{
-			return p.Run(delegate
+			WartungExplorer ex = p.Run(delegate
 			{
-				WartungExplorer ex = new WartungExplorer(p.Explorer.Adam);
-				ex.OnViewerLoad();
-				ex.Show(p.Explorer);
-				return ex;
+				WartungExplorer w = new WartungExplorer(p.Explorer.Adam);
+				w.OnViewerLoad();
+				w.Show(p.Explorer);
+				return w;
 			});
+			offen.Add(ex);
+			return ex;
+		}
+
+		// A test that fails leaves no maintenance window open for the next one (M1 answers the window by its type).
+		public void Dispose()
+		{
+			foreach (WartungExplorer ex in offen)
+				if (!ex.IsDisposed) p.Run(delegate { ex.Close(); });
 		}
 
 		private void Schliesse(WartungExplorer ex)
