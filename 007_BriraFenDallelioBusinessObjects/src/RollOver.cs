@@ -61,10 +61,12 @@ namespace BriraFen.Dallelio.BusinessObjects
 		{
 			get 
 			{
+				// the key of this rollover's own account: the persister's key item is shared by all accounts
+				// and holds the key of the account stored last
 				if (ParentObject == null)
 					return Guid.Empty;
 				else
-					return (Guid)ParentObject.PrimaryKeyItem.PropertyValue;
+					return Konto.ObjectID;
 			}
 			set { } 
 		}
