@@ -236,7 +236,8 @@ namespace BriraFen.Tests.Wartung
 			string zf = (string)p.Scalar("SELECT [Content] FROM [dbo].[Registry] WHERE [Id] = @p0", new Guid("E97B00B8-71E8-4883-9233-45D7FDA7146F"));
 			Assert.Contains("\"Zinssatz\" value=\"3,25", zf);
 			string ws = (string)p.Scalar("SELECT [Content] FROM [dbo].[Registry] WHERE [Id] = @p0", new Guid("1b9981b0-8df2-11dd-ad8b-0800200c9a66"));
-			Assert.True(ws.Contains("\"CHF\" value=\"1,9"), ws);
+			Assert.Contains("<section name=\"Zinsmarge\">", ws);
+			Assert.Contains("\"CHF\" value=\"1,9", ws);
 
 			// shown again when the area's loan type is chosen again
 			decimal wieder = p.Run(delegate
@@ -248,7 +249,8 @@ namespace BriraFen.Tests.Wartung
 			Assert.Equal(300m, wieder);
 			Schliesse(ex);
 		}
-			// M7: an annuity loan assistant template with a one-time fee and an info text is entered in
+
+		// M7: an annuity loan assistant template with a one-time fee and an info text is entered in
 		// DlgKreditAssistentAnnuitaet; the loan wizard's start page lists the Mandant's templates of the type.
 		[Fact]
 		public void LoanAssistantTemplateWithFeeAndInfoIsSaved()
