@@ -1057,7 +1057,8 @@ namespace BriraFen.Dallelio.Gui
 		{
 			Konto k = null;
 			k = (Konto) EditObject;
-			k.NotifyObservers(new ObserverUpdateEventArgs(this, "tabKonto_DescriptionChanged"));
+			// the observers read the description of the account page (tabKonto) that holds this editor
+			k.NotifyObservers(new ObserverUpdateEventArgs(this.Parent.Parent, "tabKonto_DescriptionChanged"));
 		}
 
 
