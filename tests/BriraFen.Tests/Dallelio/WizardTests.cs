@@ -18,8 +18,17 @@ namespace BriraFen.Tests.Dallelio
 	// The rollover wizard (D7) and the switch wizard (D8) as a user runs them: the main window of the program on a
 	// new database of the SQL Server stand-in, the customer opened in the tree, the account selected, the wizard
 	// started from the menu, its pages answered, then "Speichern".
-	public class WizardTests
+	public class WizardTests : IClassFixture<WizardTests.Hauptfenster>
 	{
+		// the main window ends with the tests of this class, as the program ends
+		public sealed class Hauptfenster : IDisposable
+		{
+			public void Dispose()
+			{
+				if (explorer != null) explorer.Dispose();
+			}
+		}
+
 		private static readonly string Folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
 
 		private static string ProgramFolder()
@@ -31,10 +40,16 @@ namespace BriraFen.Tests.Dallelio
 
 		static WizardTests()
 		{
-			// the trial library beside the assembly that calls it, the resource assembly in the program folder
+			// the trial library beside the assembly that calls it, the resource assembly in the program folder (a library
+			// that the process has loaded already is not written over)
 			string programm = ProgramFolder();
-			File.Copy(Path.Combine(programm, "registerit.dll"), Path.Combine(Path.GetDirectoryName(typeof(RegisterIT).Assembly.Location), "registerit.dll"), true);
-			File.Copy(Path.Combine(programm, "BriraFen.Dallelio.Resourcen.dll"), Path.Combine(Application.StartupPath, "BriraFen.Dallelio.Resourcen.dll"), true);
+			// DallelioTests writes the library over in its static constructor: that runs first, before the library is loaded
+			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(DallelioTests).TypeHandle);
+			string registerit = Path.Combine(Path.GetDirectoryName(typeof(RegisterIT).Assembly.Location), "registerit.dll");
+			if (!File.Exists(registerit)) File.Copy(Path.Combine(programm, "registerit.dll"), registerit);
+			string resourcen = Path.Combine(Application.StartupPath, "BriraFen.Dallelio.Resourcen.dll");
+			if (File.Exists(resourcen)) File.Delete(resourcen);
+			File.Copy(Path.Combine(programm, "BriraFen.Dallelio.Resourcen.dll"), resourcen);
 			Directory.CreateDirectory(Path.Combine(Application.StartupPath, "Config"));
 			Directory.CreateDirectory(Folder);
 			Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(Folder, "config"));
