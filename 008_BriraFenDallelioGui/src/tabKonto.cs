@@ -373,7 +373,7 @@ namespace BriraFen.Dallelio.Gui
 			}
 		}
 
-		public void OnSave() { this.Konto.Kunde.Save(); }
+		public void OnSave() { if (this.OnViewerDeActivate()) this.Konto.Kunde.Save(); }
 
 		public bool OnViewerLoad()
 		{
