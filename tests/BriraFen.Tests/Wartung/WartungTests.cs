@@ -140,8 +140,6 @@ namespace BriraFen.Tests.Wartung
 				Sammle(tv.Nodes, nodes);
 				foreach (TreeNode n in nodes)
 				{
-					// the subsidy defaults (M19) show the Stichtag screens of 019, which is not complete yet
-					if (n.Text == "Förderungen") continue;
 					aktuell = n.Text;
 					tv.SelectedNode = n;
 					if (((WartungExplorer)f).CurrentViewer != null && ((WartungExplorer)f).CurrentViewer.GetType().FullName == ((BriraFen.Wohnbau.Wartung.Client.Helpers.WartungTreeNode)n).Viewer)
