@@ -645,6 +645,7 @@ sealed class Session(TcpClient client)
 		var db = NameAt(t, 2);
 		var file = Server.FileOf(db) ?? throw new SqlError(911, $"Database '{db}' does not exist.");
 		var target = DiskPath(t);
+		if (!Directory.Exists(Path.GetDirectoryName(target))) throw new SqlError(3201, $"Cannot open backup device '{target}'. Operating system error 3(The system cannot find the path specified.).");
 		using var source = Server.Open(file, null);
 		File.Delete(target);
 		using (var dest = new SqliteConnection(new SqliteConnectionStringBuilder { DataSource = target, Pooling = false }.ToString()))
