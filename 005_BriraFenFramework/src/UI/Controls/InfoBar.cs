@@ -150,7 +150,11 @@ namespace BriraFen.Framework.UI.Controls
 				e.Graphics.DrawString(text2, font2, fore2, t2);
 			}
 
-			ControlPaint.DrawBorder3D(e.Graphics, r, borderStyle, borderSide);
+			// a flat border is a plain line: Mono's DrawBorder3D fills the whole rectangle for this style
+			if (borderStyle == Border3DStyle.Flat)
+				ControlPaint.DrawBorder(e.Graphics, r, SystemColors.ControlDark, ButtonBorderStyle.Solid);
+			else
+				ControlPaint.DrawBorder3D(e.Graphics, r, borderStyle, borderSide);
 		}
 	}
 }
