@@ -25,10 +25,10 @@ namespace BriraFen.Tests.Wohnbau
 			p = programm;
 		}
 
-		// Answers every message box until disposed and keeps its text.
+		// Answers every message box until disposed and keeps its text (a timer of the program's UI thread, where the boxes run).
 		private IDisposable Meldungen(List<string> texte, DialogResult result)
 		{
-			Timer timer = new Timer();
+			Timer timer = p.Run(() => new Timer());
 			timer.Interval = 100;
 			timer.Tick += delegate
 			{
@@ -43,7 +43,7 @@ namespace BriraFen.Tests.Wohnbau
 					}
 				}
 			};
-			timer.Start();
+			p.Run(delegate { timer.Start(); });
 			return timer;
 		}
 
