@@ -130,6 +130,12 @@ namespace BriraFen.Wohnbau.Client.Common.Controls
 		
 		protected override bool ProcessCmdKey(ref Message msg, Keys keys)
 		{
+			// F1: Mono hands the help request to the focused field only, not on to its screen as Windows does
+			if (keys == Keys.F1)
+			{
+				this.OnHelpRequested(this, new HelpEventArgs(Control.MousePosition));
+				return true;
+			}
 			if ((keys & Keys.KeyCode) == Keys.F2)  
 			{
 				if (ModifierKeys==Keys.Control)

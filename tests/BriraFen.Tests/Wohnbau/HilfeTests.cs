@@ -74,10 +74,9 @@ namespace BriraFen.Tests.Wohnbau
 					Control inhalt = WohnbauProgramm.Finde<Panel>(p.Explorer, "content");
 					TextBox strasse = WohnbauProgramm.Finde<TextBox>(inhalt, "tbStrasse");
 					strasse.Select();
-					Control c = strasse;
-					while (!(c is ctlBaseClass)) c = c.Parent;
-					// the F1 handler of the screen (its HelpRequested)
-					((ctlBaseClass)c).OnHelpRequested(c, new HelpEventArgs(Point.Empty));
+					// the F1 key as the field receives it (WM_KEYDOWN)
+					Message taste = Message.Create(strasse.Handle, 0x100, (IntPtr)Keys.F1, IntPtr.Zero);
+					strasse.PreProcessMessage(ref taste);
 				});
 				Assert.Contains("foerder.chm, Thema 4711", aufruf);
 			}
