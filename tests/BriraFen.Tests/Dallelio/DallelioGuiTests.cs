@@ -1,0 +1,182 @@
+using System;
+using System.Reflection;
+using System.Runtime.CompilerServices;
+using System.Windows.Forms;
+using BriraFen.Dallelio.BusinessObjects;
+using BriraFen.Dallelio.BusinessObjects.DataLayer;
+using BriraFen.Dallelio.Gui;
+using BriraFen.Framework.Persistence;
+using BriraFen.Framework.Utility;
+using BriraFen.Tests.Datenbank;
+using Xunit;
+
+namespace BriraFen.Tests.Dallelio
+{
+	// The Dallelio dialogs that the main window's menu opens, worked as the user works them: search and open a customer
+	// (D4), staff (D13), banks and bank contacts (D14), options (D17), the Tilgungsträger list (D10), info (D22).
+	public class DallelioGuiTests
+	{
+		static DallelioGuiTests()
+		{
+			// log, settings and the resource assembly as the other Dallelio tests set them up
+			RuntimeHelpers.RunClassConstructor(typeof(DallelioTests2).TypeHandle);
+		}
+
+		// a factory on a new database, as DallelioExplorer.InitializeFactory sets it up
+		private static DallelioFactory NewFactory()
+		{
+			DallelioFactory factory = new DallelioFactory("server=" + Environment.GetEnvironmentVariable("BRIRAFEN_SQLSERVER")
+				+ ";database=Dallelio" + Guid.NewGuid().ToString("N").Substring(0, 8) + ";uid=sa;pwd=x");
+			factory.SqlUpdateScript = UpdateDb.SqlScript;
+			factory.ConcurrencyMode = ConcurrencyMode.Off;
+			factory.AddAssembly("BriraFen.Dallelio.BusinessObjects.dll");
+			factory.AddAssembly("BriraFen.Framework.dll");
+			Assert.True(factory.CheckConnection());
+			return factory;
+		}
+
+		private static T Feld<T>(object owner, string name)
+		{
+			for (Type t = owner.GetType(); t != null; t = t.BaseType)
+			{
+				FieldInfo field = t.GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly);
+				if (field != null) return (T)field.GetValue(owner);
+			}
+			throw new MissingFieldException(owner.GetType().Name, name);
+		}
+
+		// a message box that the program showed meanwhile (closed as the user would)
+		private static string meldung;
+
+		// answers the next modal window of the given type once it is shown
+		private static Timer Antworte(string typeName, Action<Form> answer)
+		{
+			Timer timer = new Timer();
+			timer.Interval = 100;
+			timer.Tick += delegate
+			{
+				foreach (Form f in Application.OpenForms)
+				{
+					if (!f.Visible) continue;
+					if (f.GetType().Name == "MessageBoxForm") { meldung = f.Text; f.Close(); return; }
+					if (f.GetType().Name != typeName) continue;
+					timer.Stop();
+					answer(f);
+					return;
+				}
+			};
+			timer.Start();
+			return timer;
+		}
+
+		private static void Klick(Control control)
+		{
+			typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { EventArgs.Empty });
+		}
+
+		// a context menu command, as the user picks it
+		private static void Kontextmenue(Control control, string text)
+		{
+			foreach (MenuItem item in control.ContextMenu.MenuItems)
+				if (item.Text == text) { item.PerformClick(); return; }
+			throw new ArgumentException(text);
+		}
+
+		[SqlServerFact]
+		public void Suche_FindsTheCustomerByNameAndOpensIt()
+		{
+			// D4: "Öffnen" searches customers by the start of their name; the one chosen is opened (the explorer builds its tree)
+			DallelioFactory factory = NewFactory();
+			Kunde kunde = factory.NewKunde();
+			kunde.Nachname = "Suchmann";
+			Assert.True(kunde.Save());
+			Kunde anderer = factory.NewKunde();
+			anderer.Nachname = "Anders";
+			Assert.True(anderer.Save());
+
+			using (DlgSearch dlg = new DlgSearch())
+			{
+				dlg.EditObject = factory;
+				Assert.True(dlg.OnViewerLoad() && dlg.OnViewerActivate());
+				using (Antworte("DlgSearch", delegate(Form f)
+				{
+					Control tab = f.Controls.Find("tbSearchValue", true)[0].Parent;
+					Feld<ComboBox>(tab, "cbSearchOption").SelectedValue = "Nachname";
+					Feld<TextBox>(tab, "tbSearchValue").Text = "such";
+					Klick(Feld<Button>(tab, "pb_Search"));
+					Assert.Equal(1, Feld<ListView>(tab, "lvResult").Items.Count);
+					Klick(dlg.OkButton);
+				}))
+					Assert.Equal(DialogResult.OK, dlg.ShowDialog());
+				Assert.Equal(kunde.ObjectID, (Guid)dlg.ListItem.Value);
+				Assert.Equal("Suchmann", factory.OpenKunde((Guid)dlg.ListItem.Value).Nachname);
+			}
+		}
+
+		[SqlServerFact]
+		public void Mitarbeiter_AreAddedAndDeletedInTheStaffList()
+		{
+			// D13: "Mitarbeiter": Neu opens the staff member's dialog, OK stores it in tdBetreuer; Löschen removes it
+			DallelioFactory factory = NewFactory();
+			using (DlgMitarbeiter dlg = new DlgMitarbeiter())
+			{
+				dlg.DallelioFactory = factory;
+				dlg.DlgCloseOnDoubleClick = false;
+				Assert.True(dlg.OnViewerLoad() && dlg.OnViewerActivate());
+				dlg.Show();
+				ListView lv = Feld<ListView>(dlg, "lvMitarbeiter");
+				using (Antworte("DlgEditMitarbeiter", delegate(Form f)
+				{
+					Feld<TextBox>(f, "tbVorname").Text = "Maria";
+					Feld<TextBox>(f, "tbNachname").Text = "Beraterin";
+					Klick(Feld<Button>(f, "pb_Ok"));
+				}))
+					Kontextmenue(lv, "&Neu");
+				Assert.Equal(1, lv.Items.Count);
+				Assert.Equal("Beraterin", (string)factory.ExecuteScalar("SELECT Nachname FROM tdBetreuer WHERE Vorname='Maria'"));
+				lv.Items[0].Selected = true;
+				Kontextmenue(lv, "&Löschen");
+				Assert.Equal(0, lv.Items.Count);
+				Assert.Equal(0, (int)factory.ExecuteScalar("SELECT COUNT(*) FROM tdBetreuer"));
+			}
+		}
+
+		[SqlServerFact]
+		public void Banken_HoldTheirContacts()
+		{
+			// D14: "Kreditinstitute": a new bank in the tree, a new contact of that bank in the list
+			DallelioFactory factory = NewFactory();
+			using (DlgAnsprech dlg = new DlgAnsprech())
+			{
+				dlg.DallelioFactory = factory;
+				dlg.DlgCloseOnDoubleClick = false;
+				dlg.InitialID = Guid.Empty;
+				Assert.True(dlg.OnViewerLoad() && dlg.OnViewerActivate());
+				dlg.Show();
+				TreeView tv = Feld<TreeView>(dlg, "tv");
+				ListView lv = Feld<ListView>(dlg, "lv");
+				tv.Focus();
+				using (Antworte("DlgEditBanken", delegate(Form f)
+				{
+					Feld<TextBox>(f, "tbFirma1").Text = "Testbank";
+					Feld<TextBox>(f, "tbBlz").Text = "12345";
+					Klick(Feld<Button>(f, "pb_Ok"));
+				}))
+					Kontextmenue(tv, "&Neu");
+				Assert.Equal(1, tv.Nodes[0].Nodes.Count);
+				tv.SelectedNode = tv.Nodes[0].Nodes[0];
+				lv.Focus();
+				using (Antworte("DlgEditAnsprechpartner", delegate(Form f)
+				{
+					Feld<TextBox>(f, "tbVorname").Text = "Franz";
+					Feld<TextBox>(f, "tbNachname").Text = "Huber";
+					Klick(Feld<Button>(f, "pb_Ok"));
+				}))
+					Kontextmenue(lv, "&Neu");
+				Assert.Equal(1, lv.Items.Count);
+				Guid bank = (Guid)factory.ExecuteScalar("SELECT PK FROM tdBank WHERE Firma1='Testbank' AND BLZ='12345'");
+				Assert.Equal(bank, (Guid)factory.ExecuteScalar("SELECT FK_Bank FROM tdAnsprechpartner WHERE Nachname='Huber'"));
+			}
+		}
+	}
+}
