@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Reflection;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
@@ -67,6 +68,17 @@ namespace BriraFen.Tests.Dallelio
 			};
 			timer.Start();
 			return timer;
+		}
+
+		// answers the next file dialog (Mono's own, a form of the FileDialog) with the file given
+		private static Timer AntworteDatei(string file)
+		{
+			return Antworte("DialogForm", delegate(Form f)
+			{
+				FileDialog dialog = Feld<FileDialog>(f, "owner");
+				Feld<ComboBox>(dialog, "fileNameComboBox").Text = file;
+				typeof(FileDialog).GetMethod("OnClickOpenSaveButton", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dialog, new object[] { dialog, EventArgs.Empty });
+			});
 		}
 
 		private static void Klick(Control control)
@@ -177,6 +189,47 @@ namespace BriraFen.Tests.Dallelio
 				Guid bank = (Guid)factory.ExecuteScalar("SELECT PK FROM tdBank WHERE Firma1='Testbank' AND BLZ='12345'");
 				Assert.Equal(bank, (Guid)factory.ExecuteScalar("SELECT FK_Bank FROM tdAnsprechpartner WHERE Nachname='Huber'"));
 			}
+		}
+
+		[SqlServerFact]
+		public void Tilgungstraegerliste_FiltersAndExportsCsv()
+		{
+			// D10: "Tilgungsträger": the filter "Bezeichnung enthält" narrows the list; "Datei speichern unter..." writes
+			// the rows shown as CSV (and then opens it, which Mono cannot: see README)
+			DallelioFactory factory = NewFactory();
+			Kunde kunde = factory.NewKunde();
+			kunde.Nachname = "Sparer";
+			foreach (string bezeichnung in new string[] { "Lebenspolizze Nord", "Fondssparplan" })
+			{
+				// as the customer's tab "Tilgungsträger" adds them
+				TTraeger tt = (TTraeger)kunde.Tilgungstraeger.NewObject();
+				tt.TTraegerID = 1;
+				tt.Bezeichnung = bezeichnung;
+				tt.Betrag = 5000m;
+				tt.Stichtag = new DateTime(2030, 6, 30);
+				kunde.Tilgungstraeger.Add(tt);
+			}
+			Assert.True(kunde.Save());
+			string csv = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".csv");
+			using (DlgTTListe dlg = new DlgTTListe())
+			{
+				dlg.Liste = new Tilgungstraegerliste(factory);
+				dlg.Show();
+				ListView lv = Feld<ListView>(dlg, "lv");
+				Control suche = Feld<Control>(dlg, "searchBar");
+				Feld<ComboBox>(suche, "cboOperator").SelectedIndex = 2;
+				suche.Controls.Find("tbText", true)[0].Text = "polizze";
+				Klick(Feld<Button>(suche, "pb_Search"));
+				Assert.Equal(1, lv.Items.Count);
+				lv.Items[0].Selected = true;
+				using (AntworteDatei(csv))
+					try { Kontextmenue(lv, "Datei speichern unter..."); }
+					catch (System.ComponentModel.Win32Exception) { }
+			}
+			Assert.Null(meldung);
+			string text = File.ReadAllText(csv, System.Text.Encoding.Default);
+			Assert.Contains("Lebenspolizze Nord", text);
+			Assert.DoesNotContain("Fondssparplan", text);
 		}
 	}
 }
