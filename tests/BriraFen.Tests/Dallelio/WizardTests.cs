@@ -59,7 +59,7 @@ namespace BriraFen.Tests.Dallelio
 		private static DallelioExplorer explorer;
 
 		// the main window connected to a new database (created and brought up to date by the program), with rates
-		private static DallelioExplorer Start()
+		internal static DallelioExplorer Start()
 		{
 			if (explorer != null) return explorer;
 			explorer = new DallelioExplorer();
