@@ -231,5 +231,25 @@ namespace BriraFen.Tests.Dallelio
 			Assert.Contains("Lebenspolizze Nord", text);
 			Assert.DoesNotContain("Fondssparplan", text);
 		}
+
+		[SqlServerFact]
+		public void Optionen_AreKeptInTheSettingsAndTheCurrencyTable()
+		{
+			// D17: "Optionen" of the main window: the account defaults and the proxy go to the settings files, the
+			// exchange-rate margins to tkWaehrung
+			DallelioExplorer explorer = WizardTests.Start();
+			using (Antworte("DlgOptionen", delegate(Form f)
+			{
+				((BriraFen.Framework.UI.Controls.XNumericTextBox)f.Controls.Find("tbDKomm", true)[0]).Value = 0.25m;
+				((BriraFen.Framework.UI.Controls.XNumericTextBox)f.Controls.Find("tbJPY", true)[0]).Value = 0.4m;
+				f.Controls.Find("tbUri", true)[0].Text = "http://127.0.0.1:3128";
+				Klick(Feld<Button>(f, "pb_ok"));
+			}))
+				explorer.OnOptions();
+			Assert.Null(meldung);
+			Assert.Equal(0.25m, AppSettings.Devisenkommission);
+			Assert.Equal("http://127.0.0.1:3128", UserSettings.ProxyUri);
+			Assert.Equal(0.4m, Convert.ToDecimal(explorer.Factory.ExecuteScalar("SELECT KSpanne FROM tkWaehrung WHERE PK='JPY'")));
+		}
 	}
 }
