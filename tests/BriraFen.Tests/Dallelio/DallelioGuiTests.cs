@@ -251,5 +251,62 @@ namespace BriraFen.Tests.Dallelio
 			Assert.Equal("http://127.0.0.1:3128", UserSettings.ProxyUri);
 			Assert.Equal(0.4m, Convert.ToDecimal(explorer.Factory.ExecuteScalar("SELECT KSpanne FROM tkWaehrung WHERE PK='JPY'")));
 		}
+
+		// the main window's menu command, as a click on it
+		private static void Menue(Menu menu, string method)
+		{
+			foreach (MenuItem item in menu.MenuItems)
+			{
+				BriraFen.Framework.XTended.XMenuItem x = item as BriraFen.Framework.XTended.XMenuItem;
+				if (x != null && x.MethodName == method) { x.PerformClick(); return; }
+				if (item.MenuItems.Count > 0 && Array.Exists(Flach(item), m => m.MethodName == method)) { Menue(item, method); return; }
+			}
+			throw new ArgumentException(method);
+		}
+
+		private static BriraFen.Framework.XTended.XMenuItem[] Flach(Menu menu)
+		{
+			System.Collections.ArrayList all = new System.Collections.ArrayList();
+			foreach (MenuItem item in menu.MenuItems)
+			{
+				if (item is BriraFen.Framework.XTended.XMenuItem) all.Add(item);
+				all.AddRange(Flach(item));
+			}
+			return (BriraFen.Framework.XTended.XMenuItem[])all.ToArray(typeof(BriraFen.Framework.XTended.XMenuItem));
+		}
+
+		[SqlServerFact]
+		public void Info_ShowsProgramAndVersion()
+		{
+			// D22: "Hilfe" > "Info" shows the program's name and version
+			DallelioExplorer explorer = WizardTests.Start();
+			string version = null;
+			using (Antworte("DlgInfo", delegate(Form f)
+			{
+				version = Feld<Label>(f, "lbVersion").Text;
+				Klick(Feld<Button>(f, "pb_Ok"));
+			}))
+				Menue(explorer.Menu, "OnInfo");
+			Assert.Equal("Version : " + Application.ProductVersion, version);
+		}
+
+		[SqlServerFact]
+		public void Ansicht_IsKeptInTheUserSettings()
+		{
+			// D23: "Ansicht": toolbar style, list view mode and the tree pane are kept per user
+			DallelioExplorer explorer = WizardTests.Start();
+			ToolBar toolBar = Feld<ToolBar>(explorer, "toolBar");
+			ToolBarAppearance vorher = toolBar.Appearance;
+			string toc = UserSettings.Toc;
+			Menue(explorer.Menu, "OnToggleToolbarStyle");
+			Menue(explorer.Menu, "OnDetailsView");
+			Menue(explorer.Menu, "OnToggleToc");
+			Assert.NotEqual(vorher, toolBar.Appearance);
+			Assert.Equal(toolBar.Appearance.ToString(), UserSettings.ToolbarAppearance);
+			Assert.Equal("OnDetailsView", UserSettings.ListView);
+			Assert.NotEqual(toc, UserSettings.Toc);
+			Menue(explorer.Menu, "OnToggleToc");
+			Menue(explorer.Menu, "OnToggleToolbarStyle");
+		}
 	}
 }
