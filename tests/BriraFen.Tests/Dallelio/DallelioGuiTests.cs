@@ -249,7 +249,8 @@ namespace BriraFen.Tests.Dallelio
 			Assert.Null(meldung);
 			Assert.Equal(0.25m, AppSettings.Devisenkommission);
 			Assert.Equal("http://127.0.0.1:3128", UserSettings.ProxyUri);
-			Assert.Equal(0.4m, Convert.ToDecimal(explorer.Factory.ExecuteScalar("SELECT KSpanne FROM tkWaehrung WHERE PK='JPY'")));
+			// read back from tkWaehrung, as the accounts take their margin
+			Assert.Equal(0.4m, BriraFen.Dallelio.BusinessObjects.Initializers.DieKursspannen.GetKSpanne("JPY"));
 		}
 
 		// the main window's menu command, as a click on it
