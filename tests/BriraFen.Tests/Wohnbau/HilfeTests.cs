@@ -125,16 +125,12 @@ namespace BriraFen.Tests.Wohnbau
 			}
 		}
 
-		// W20: "Tarife aktualisieren" reads the newer tariffs from TarifeUrl into the Mandant's Bausparkassen and shows the
-		// file's date; a second click finds nothing newer.
+		// W20: "Tarife aktualisieren" reads the newer tariffs from TarifeUrl (the maintenance client's export with a new
+		// tariff) into the Mandant's Bausparkassen and shows the file's date; a second click finds nothing newer.
 		[Fact]
 		public void TarifeAktualisierenLiestNeuereTarife()
 		{
-			string root = AppDomain.CurrentDomain.BaseDirectory;
-			while (!Directory.Exists(Path.Combine(root, "stubs"))) root = Path.GetDirectoryName(root);
-			string xml = File.ReadAllText(Path.Combine(root, "017_BriraFenWohnbauDatenbankNeu", "Resourcen", "Mandant", "BausparTarife.xml"))
-				.Replace("<xs:element name=\"Daten\" msdata:IsDataSet=\"true\">", "<xs:element name=\"Daten\" msdata:IsDataSet=\"true\" xmlns:msprop=\"urn:schemas-microsoft-com:xml-msprop\" msprop:Datum=\"2099-01-01\">")
-				.Replace("<Name>Bausparkasse Standard</Name>", "<Name>Bausparkasse Neu</Name>");
+			string xml = TarifUpdateTests.Tarifdatei(p, '2');
 			// the program's setting TarifeUrl (appSettings of the process's configuration, which Mono reads on each access)
 			// points at the server of this test
 			object system = typeof(ConfigurationManager).GetField("configSystem", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
@@ -155,7 +151,8 @@ namespace BriraFen.Tests.Wohnbau
 					Assert.Equal("ViewBauspardarlehen", view.GetType().Name);
 					LinkLabel link = p.Run(() => WohnbauProgramm.Finde<LinkLabel>(view, "lnkUpdate"));
 					Assert.Equal("Bausparkassentarife\r\nerfolgreich aktualisiert!", Klicke(link));
-					Assert.Equal("Bausparkasse Neu", p.Scalar("SELECT [Name] FROM [dbo].[Bausparkasse] WHERE [Id] = 'C3000001-0000-4000-8000-000000000001'"));
+					Assert.Equal("Darlehen 20 Jahre", p.Scalar("SELECT [Name] FROM [dbo].[TarifVorlage] WHERE [Id] = 'C3000022-0000-4000-8000-000000000001'"));
+					Assert.Equal(2, p.Scalar("SELECT COUNT(*) FROM [dbo].[TarifKondition] WHERE [IdTarifVorlage] = 'C3000022-0000-4000-8000-000000000001'"));
 					Assert.True(p.Run(() => WohnbauProgramm.Finde<Label>(view, "lbInfo").Text.Contains(new DateTime(2099, 1, 1).ToShortDateString())));
 					Assert.Equal("Keine neue Version verfügbar!", Klicke(link));
 				}

@@ -2,6 +2,7 @@ using System;
 using System.Data.SqlClient;
 using System.Diagnostics;
 using System.IO;
+using System.Text.RegularExpressions;
 using BriraFen.Tests.Datenbank;
 using BriraFen.Wohnbau.Bll;
 using Xunit;
@@ -10,8 +11,27 @@ namespace BriraFen.Tests.Wohnbau
 {
 	// W4: "BriraFen.Wohnbau.exe /tarifupdate /file=... /c=..." reads a newer tariff file into the database without a window
 	// and writes the result to the event log.
+	[Collection("Wohnbau")]
 	public class TarifUpdateTests
 	{
+		private readonly WohnbauProgramm p;
+
+		public TarifUpdateTests(WohnbauProgramm programm)
+		{
+			p = programm;
+		}
+
+		// The tariff file as the maintenance client exports it (M5, Bausparkasse.WriteToXml: tariffs and conditions nested
+		// in their Bausparkasse) from the program's database, dated 2099-01-01 (the export writes the date in the culture of
+		// the test's UI thread); the seeded tariff and its two conditions get new Ids (c30000<n>2-..., c30000<n>3-...).
+		internal static string Tarifdatei(WohnbauProgramm p, char n)
+		{
+			string file = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+			p.Anmelden();
+			p.Run(delegate { Bausparkasse.WriteToXml(p.Explorer.Adam.Mandant, file); });
+			return Regex.Replace(File.ReadAllText(file), "Datum=\"[^\"]*\"", "Datum=\"2099-01-01\"").Replace("c3000002-", "c30000" + n + "2-").Replace("c3000003-", "c30000" + n + "3-");
+		}
+
 		[SqlServerFact]
 		public void NewerTariffFileIsReadIntoTheDatabase()
 		{
@@ -22,9 +42,7 @@ namespace BriraFen.Tests.Wohnbau
 			string folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
 			Directory.CreateDirectory(folder);
 			string file = Path.Combine(folder, "tarife.xml");
-			File.WriteAllText(file, File.ReadAllText(Path.Combine(root, "017_BriraFenWohnbauDatenbankNeu", "Resourcen", "Mandant", "BausparTarife.xml"))
-				.Replace("<xs:element name=\"Daten\" msdata:IsDataSet=\"true\">", "<xs:element name=\"Daten\" msdata:IsDataSet=\"true\" xmlns:msprop=\"urn:schemas-microsoft-com:xml-msprop\" msprop:Datum=\"2099-01-01\">")
-				.Replace("<Name>Bausparkasse Standard</Name>", "<Name>Bausparkasse Neu</Name>"));
+			File.WriteAllText(file, Tarifdatei(p, '4'));
 
 			ProcessStartInfo start = new ProcessStartInfo("mono", string.Format("\"{0}\" /tarifupdate \"/file={1}\" \"/c={2}\"",
 				Path.Combine(root, "bin", "BriraFen.Wohnbau.exe"), file.Replace('/', '\\'), connection));
@@ -36,7 +54,8 @@ namespace BriraFen.Tests.Wohnbau
 			using (SqlConnection c = new SqlConnection(connection))
 			{
 				c.Open();
-				Assert.Equal("Bausparkasse Neu", new SqlCommand("SELECT [Name] FROM [dbo].[Bausparkasse] WHERE [Id] = 'C3000001-0000-4000-8000-000000000001'", c).ExecuteScalar());
+				Assert.Equal("Darlehen 20 Jahre", new SqlCommand("SELECT [Name] FROM [dbo].[TarifVorlage] WHERE [Id] = 'C3000042-0000-4000-8000-000000000001'", c).ExecuteScalar());
+				Assert.Equal(2, new SqlCommand("SELECT COUNT(*) FROM [dbo].[TarifKondition] WHERE [IdTarifVorlage] = 'C3000042-0000-4000-8000-000000000001'", c).ExecuteScalar());
 			}
 			Assert.Contains("Tarife wurden erfolgreich aktualisiert!", File.ReadAllText(Directory.GetFiles(Path.Combine(folder, "eventlog"), "*.log", SearchOption.AllDirectories)[0]));
 		}
