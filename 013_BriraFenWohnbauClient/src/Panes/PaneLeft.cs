@@ -1132,7 +1132,7 @@ namespace BriraFen.Wohnbau.Client.Panes
 
 					if(o == PaneLeft.Operation.Loeschen)
 					{
-						this.TV.Nodes.Remove(this.TV.SelectedNode);
+						this.TV.SelectedNode.Remove();
 						this.TV.Refresh();
 						this.TV.SelectedNode = this.TV.TopNode;
 					}

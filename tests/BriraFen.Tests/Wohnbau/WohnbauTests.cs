@@ -288,11 +288,17 @@ namespace BriraFen.Tests.Wohnbau
 			});
 		}
 
-		// W13: Schließen asks and saves the change; Löschen on the customer's node removes the customer with its projects and consultations.
+		// W13: Löschen on a Beratung's node takes it out of the tree and, saved, the database; Schließen asks and saves the
+		// change; Löschen on the customer's node removes the customer with its projects and consultations.
 		[Fact]
 		public void SchliessenSpeichertUndLoeschenEntferntDenKunden()
 		{
 			Kunde kunde = NeuerKunde("W13");
+			Beratung beratung = kunde.Vorhaben[0].Beratungen[0];
+			Oeffne(beratung);
+			p.Run(delegate { Baum.OnDelete(); p.Explorer.OnSave(); });
+			Assert.Null(p.Run(delegate { return Suche(WohnbauProgramm.Finde<TreeView>(Baum, "tv").Nodes, beratung); }));
+			Assert.Equal(0, Convert.ToInt32(p.Scalar("SELECT COUNT(*) FROM Beratung WHERE Id=@p0", beratung.Id)));
 			p.Run(delegate
 			{
 				WohnbauProgramm.Finde<TextBox>(Inhalt, "tbName1").Text = "Geändert";
