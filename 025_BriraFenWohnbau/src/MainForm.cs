@@ -609,6 +609,7 @@ namespace BriraFen.Wohnbau
 						// The new instance is started before this one exits.
 						System.Diagnostics.Process.Start(Application.ExecutablePath);
 						Application.Exit();
+						Environment.Exit(0);
 					}
 				}
 			}
