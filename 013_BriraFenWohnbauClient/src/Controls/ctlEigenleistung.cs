@@ -308,8 +308,8 @@ namespace BriraFen.Wohnbau.Client.Controls
 		{
 			try
 			{
-				FillListView();
 				tbBaukosten.Value = Adam.CurrentBeratung.Baukosten;
+				FillListView();
 
 				return true;
 			}
