@@ -74,6 +74,8 @@ def zins_at(date, ccycol, percol):
     return "ISNULL((SELECT TOP 1 CASE %s %s END FROM [tdZins] z WHERE z.[datum] <= %s ORDER BY z.[datum] DESC), 0)" % (ccycol, " ".join(whens), date)
 def dec(x): return "CAST(%s AS decimal(18,6))" % x
 
+# DatumRO holds the next rollover (the account editor's "nächster Rollover", set by the rollover wizard); the last one is a period before it
+LRO = "DATEADD(month, -k.[FK_ZinsArt], k.[DatumRO])"
 ROW = """
 	k.[FK_Kunde] AS KundeId, k.[PK] AS KontoId, b.[PK] AS BankId, a.[PK] AS AnsprechId, k.[FK_Betreuer] AS BetreuerId,
 	ku.[KundenNr] AS Kunde_Kundennummer, RTRIM(RTRIM(ISNULL(ku.[Nachname], '')) + ' ' + RTRIM(ISNULL(ku.[Vorname], ''))) AS Kunde_Name, ku.[Nachname] AS Kunde_Nachname,
@@ -95,11 +97,11 @@ ROW = """
 	be.[Anrede] AS Betreuer_Anrede, RTRIM(RTRIM(ISNULL(be.[Vorname], '')) + ' ' + RTRIM(ISNULL(be.[Nachname], ''))) AS Betreuer_Name, be.[Telefon1] AS Betreuer_Telefon1,
 	be.[Telefon2] AS Betreuer_Telefon2, be.[Email] AS Betreuer_EMail,
 	%s AS Kurs_Eroeffnung, %s AS Kurs_Letzter_Rollover, %s AS Zins_Eroeffnung, %s AS Zins_Letzter_Rollover,
-	k.[DatumRO] AS Datum_Grenze_Unten, DATEADD(month, k.[FK_ZinsArt], k.[DatumRO]) AS Datum_Grenze_Oben,
+	%s AS Datum_Grenze_Unten, k.[DatumRO] AS Datum_Grenze_Oben,
 	%s AS Kurs_Aktuell, %s AS Zins_Aktuell, %s AS Diff_Kurs_Eroeffnung_Aktuell, %s AS Diff_Kurs_Gewichtet_Aktuell, %s AS Diff_Kurs_Letzter_Rollover_Aktuell,
 	%s AS Diff_Zins_Eroeffnung_Aktuell, %s AS Diff_Zins_Letzter_Rollover_Aktuell""" % (
-    dec(kurs_at("k.[Datum]")), dec(kurs_at("k.[DatumRO]")), dec(zins_at("k.[Datum]", "k.[FK_Waehrung]", "k.[FK_ZinsArt]")), dec(zins_at("k.[DatumRO]", "k.[FK_Waehrung]", "k.[FK_ZinsArt]")),
-    *([dec("0")] * 7))
+    dec(kurs_at("k.[Datum]")), dec(kurs_at(LRO)), dec(zins_at("k.[Datum]", "k.[FK_Waehrung]", "k.[FK_ZinsArt]")), dec(zins_at(LRO, "k.[FK_Waehrung]", "k.[FK_ZinsArt]")),
+    LRO, *([dec("0")] * 7))
 FROM = """FROM [tdKonto] k
 	INNER JOIN [tdKunde] ku ON ku.[PK] = k.[FK_Kunde]
 	LEFT OUTER JOIN [tdAnsprechpartner] a ON a.[PK] = k.[FK_Ansprech]

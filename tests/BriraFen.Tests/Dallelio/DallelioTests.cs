@@ -262,7 +262,8 @@ namespace BriraFen.Tests.Dallelio
 		[SqlServerFact]
 		public void QuickInfo_ListsTheAccountsDueForRollover()
 		{
-			// D16: an active account whose interest period ends in the window, with today's rate and interest
+			// D16: an active account whose interest period ends in the window, with today's rate and interest; after the
+			// rollover due two months ago it is due at the next rollover that the rollover stored (DatumRO)
 			string database;
 			DallelioFactory factory = NewFactory(out database);
 			Kunde kunde = factory.NewKunde();
@@ -270,12 +271,14 @@ namespace BriraFen.Tests.Dallelio
 			Konto konto = NewKonto(factory, kunde, "JPY", "FW-7");
 			konto.DatumRO = DateTime.Today.AddMonths(-2);
 			konto.ZinsArtID = 3;
+			konto.RollOvers.MakeNextRollOver();
 			kunde.Save();
+			Assert.Equal(DateTime.Today.AddMonths(-2).AddMonths(3), konto.DatumRO);
 
 			DataTable due = factory.GetQuickRollover(DateTime.Today, DateTime.Today.AddMonths(2), DateTime.Today).Tables[0];
 			Assert.Equal(1, due.Rows.Count);
 			Assert.Equal("FW-7", due.Rows[0]["Konto_Kontonummer"]);
-			Assert.Equal(DateTime.Today.AddMonths(1), (DateTime)due.Rows[0]["Datum_Grenze_Oben"]);
+			Assert.Equal(konto.DatumRO, (DateTime)due.Rows[0]["Datum_Grenze_Oben"]);
 			Assert.Equal(102.75m - konto.KSpanne, (decimal)due.Rows[0]["Kurs_Aktuell"]);
 
 			Assert.Equal(0, factory.GetQuickRollover(DateTime.Today.AddMonths(2), DateTime.Today.AddMonths(4), DateTime.Today).Tables[0].Rows.Count);
