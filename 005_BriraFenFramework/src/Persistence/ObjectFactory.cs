@@ -203,6 +203,7 @@ namespace BriraFen.Framework.Persistence
 		/// <summary>
 		/// oeffnet die Verbindung, falls noch nicht geschehen; bei Erfolg wird das Update-Script
 		/// eingespielt und SqlConnectionSucceeded gemeldet, sonst SqlConnectionFailed/SqlConnectionError.
+		/// Setzt ein Empfaenger dieser Meldung eine andere Verbindung (Verbindungsdialog), wird diese versucht.
 		/// </summary>
 		public virtual bool CheckConnection()
 		{
@@ -233,7 +234,7 @@ namespace BriraFen.Framework.Persistence
 				{
 					fire( SqlConnectionFailed, new XEventArgs( ex.Message, "SqlConnectionFailed" ) );
 				}
-				return connected;
+				return tried == connectionString ? connected : CheckConnection();
 			}
 			catch( Exception ex )
 			{
@@ -242,7 +243,7 @@ namespace BriraFen.Framework.Persistence
 				{
 					fire( SqlConnectionError, new XEventArgs( ex.Message, "SqlConnectionError" ) );
 				}
-				return connected;
+				return tried == connectionString ? connected : CheckConnection();
 			}
 
 			connected = true;
