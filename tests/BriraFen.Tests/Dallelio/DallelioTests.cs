@@ -166,6 +166,8 @@ namespace BriraFen.Tests.Dallelio
 			// D3-D7: connect (database created and updated), new customer with a CHF and a Euro account, rollover
 			string database;
 			DallelioFactory factory = NewFactory(out database);
+			// the seed script is read in the locale's encoding (README: de_AT.UTF-8), so its umlauts arrive
+			Assert.Equal("Österreich", factory.ExecuteScalar("SELECT [NATION] FROM [tkNation] WHERE [PK] = 'AUT'").ToString().Trim());
 			Kunde kunde = factory.NewKunde();
 			kunde.Nachname = "Gruber";
 			kunde.KundNr = "2001";
