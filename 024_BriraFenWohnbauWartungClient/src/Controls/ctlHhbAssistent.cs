@@ -59,6 +59,7 @@ namespace BriraFen.Wohnbau.Wartung.Client.Controls
 			this.lv.DoubleClick += new EventHandler(this.lv_DoubleClick);
 			this.menu = new XContextMenu(WartungExplorer.Instance.GetMenu("contextAusgaben", this));
 			this.menu.Popup += new EventHandler(this.menu_Popup);
+			this.menu.GetMenuItemByMethod("OnWizard").Visible = false;
 			this.lv.ContextMenu = this.menu;
 			this.cboKategorie.DisplayMember = "Bezeichnung";
 			this.cboKategorie.SelectedIndexChanged += new EventHandler(this.cboKategorie_SelectedIndexChanged);
@@ -105,7 +106,7 @@ namespace BriraFen.Wohnbau.Wartung.Client.Controls
 			lvi.SubItems.Clear();
 			lvi.Text = item.Bezeichnung;
 			lvi.SubItems.Add(item.Typ.Text);
-			lvi.SubItems.Add(item.Wert1.ToString("N2"));
+			lvi.SubItems.Add((item.Typ.Tag == Haushaltbudget.Typ.ID_Prozent ? item.Wert2 : item.Wert1).ToString("N2"));
 			lvi.SubItems.Add(item.Einheit);
 		}
 
@@ -211,7 +212,6 @@ namespace BriraFen.Wohnbau.Wartung.Client.Controls
 			this.menu.SetMenuItemStateVirtual("OnAbsolut", this.Current == null ? 0 : 1);
 			this.menu.SetMenuItemStateVirtual("OnProzent", this.Current == null ? 0 : 1);
 			this.menu.SetMenuItemStateVirtual("OnEinheit", this.Current == null ? 0 : 1);
-			this.menu.SetMenuItemStateVirtual("OnWizard", 0);
 			this.menu.SetMenuItemStateVirtual("OnEdit", this.lv.SelectedItem == null ? 0 : 1);
 			this.menu.SetMenuItemStateVirtual("OnDelete", this.lv.SelectedItem == null ? 0 : 1);
 			this.menu.SetMenuItemStateVirtual("OnDeleteAll", this.lv.Items.Count == 0 ? 0 : 1);

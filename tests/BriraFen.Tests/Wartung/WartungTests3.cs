@@ -113,8 +113,9 @@ namespace BriraFen.Tests.Wartung
 			Thread.CurrentThread.CurrentCulture = Thread.CurrentThread.CurrentUICulture = at;
 		}
 
-		// M14: the template of a new database lists its ten categories; a benchmark added to a category through the
-		// list's context menu (Absolut) is what the budget assistant of a consultation (DlgAusgaben) offers.
+		// M14: the template of a new database lists its ten categories; benchmarks added to a category through the
+		// list's context menu (Absolut, and Prozent listed with its percentage) are what the budget assistant of a
+		// consultation (DlgAusgaben) offers.
 		[Fact]
 		public void HouseholdBudgetBenchmarkIsSaved()
 		{
@@ -140,15 +141,25 @@ namespace BriraFen.Tests.Wartung
 			{
 				p.Run(delegate { lv.ContextMenu.MenuItems[0].PerformClick(); });
 			}
-			Assert.Equal(1, p.Run(delegate { return lv.Items.Count; }));
+			using (p.Antworte("DlgHaushaltsbudgetProzent", delegate(Form f)
+			{
+				Oesterreich();
+				WohnbauProgramm.Finde<TextBox>(f, "tbBezeichnung").Text = "Bio";
+				WohnbauProgramm.Finde<XNumericTextBox>(f, "tbProzent").Value = 7.5m;
+				WohnbauProgramm.Finde<Button>(f, "pbOk").PerformClick();
+			}))
+			{
+				p.Run(delegate { Oesterreich(); lv.ContextMenu.MenuItems[1].PerformClick(); });
+			}
+			Assert.Equal("7,50", p.Run(delegate { return lv.Items[1].SubItems[2].Text; }));
 			Mandant m = NeueSitzung();
 			List<string> werte = new List<string>();
 			p.Run(delegate
 			{
 				Oesterreich();
-				foreach (Haushaltbudget.Kategorie.Item item in m.HaushaltsbudgetTemplate.Kategorien[2].Items) werte.Add(item.Bezeichnung + " " + item.Wert1.ToString("0.##", CultureInfo.InvariantCulture));
+				foreach (Haushaltbudget.Kategorie.Item item in m.HaushaltsbudgetTemplate.Kategorien[2].Items) werte.Add(item.Bezeichnung + " " + (item.Wert1 + item.Wert2).ToString("0.##", CultureInfo.InvariantCulture));
 			});
-			Assert.Equal(new string[] { "Einkauf 175" }, werte.ToArray());
+			Assert.Equal(new string[] { "Einkauf 175", "Bio 7.5" }, werte.ToArray());
 			Schliesse(ex);
 		}
 
