@@ -174,10 +174,12 @@ namespace TXTextControl
 			Load(s, type == StreamType.PlainText ? StringStreamType.PlainText : StringStreamType.RichTextFormat);
 		}
 
+		/// <summary>Saves the selection; with nothing selected, the whole document (as the callers read a viewer's text).</summary>
 		public void Save(out string text, StringStreamType type)
 		{
 			owner.Sync();
-			text = type == StringStreamType.PlainText ? Text : RtfWriter.Write(owner.Model, start, start + length, false, false);
+			int s = length == 0 ? 0 : start, e = length == 0 ? Doc.Length : start + length;
+			text = type == StringStreamType.PlainText ? Doc.GetText(s, e - s) : RtfWriter.Write(owner.Model, s, e, false, false);
 		}
 		#endregion
 	}

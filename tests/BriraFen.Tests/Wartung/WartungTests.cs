@@ -359,7 +359,7 @@ namespace BriraFen.Tests.Wartung
 			Schliesse(ex);
 		}
 
-		// M16: a Kodex template with a group and a text block of the group is entered and saved.
+		// M16: a Kodex template loaded from an RTF file, with a group and a text block of the group, is entered and saved.
 		[Fact]
 		public void KodexTemplateWithGroupAndTextBlockIsSaved()
 		{
@@ -367,15 +367,27 @@ namespace BriraFen.Tests.Wartung
 			ViewKodexVorlagen view = Zeige<ViewKodexVorlagen>(ex, "Kodex-Vorlagen");
 			string name = "Kodex " + Guid.NewGuid().ToString("N").Substring(0, 6);
 			ListView[] listen = p.Run(delegate { return new ListView[] { Feld<ListView>(view, "lvVorlagen"), Feld<ListView>(view, "lvGruppen"), Feld<ListView>(view, "lvTextbausteine") }; });
+			string datei = Path.Combine(Path.GetTempPath(), name + ".rtf");
+			File.WriteAllText(datei, @"{\rtf1\ansi Darlehensvertrag Linz\par}");
 
 			using (p.Antworte("DlgKodexVorlage", delegate(Form f)
 			{
 				Feld<TextBox>(f, "tbKodex").Text = name;
+				using (p.Antworte("DialogForm", delegate(Form d)
+				{
+					FileDialog fd = Feld<FileDialog>(d, "owner");
+					Feld<ComboBox>(fd, "fileNameComboBox").Text = datei;
+					Feld<Button>(fd, "openSaveButton").PerformClick();
+				}))
+				{
+					Klicke(Feld<LinkLabel>(f, "lnkLoadDocument"));
+				}
 				Feld<Button>(f, "pb_ok").PerformClick();
 			}))
 			{
 				p.Run(delegate { view.OnNew(); });
 			}
+			File.Delete(datei);
 			using (p.Antworte("DlgKodexGroup", delegate(Form f)
 			{
 				Feld<TextBox>(f, "tbName").Text = "Sicherheiten";
@@ -400,6 +412,7 @@ namespace BriraFen.Tests.Wartung
 
 			object id = p.Scalar("SELECT [Id] FROM [dbo].[KodexVorlage] WHERE [Name] = @p0", name);
 			Assert.NotNull(id);
+			Assert.Contains("Darlehensvertrag Linz", (string)p.Scalar("SELECT [Content] FROM [dbo].[KodexVorlage] WHERE [Id] = @p0", id));
 			object gruppe = p.Scalar("SELECT [Id] FROM [dbo].[KodexGroupVorlage] WHERE [IdVorlage] = @p0 AND [Kuerzel] = 'SI'", id);
 			Assert.NotNull(gruppe);
 			Assert.Equal("Hypothek", p.Scalar("SELECT [Name] FROM [dbo].[KodexTextbausteinVorlage] WHERE [IdGruppe] = @p0", gruppe));
