@@ -153,7 +153,7 @@ namespace BriraFen.Wohnbau.Bll
 			}
 		}
 
-		public ArrayList ParameterList
+		public virtual ArrayList ParameterList
 		{
 			get { return parameterList; }
 		}

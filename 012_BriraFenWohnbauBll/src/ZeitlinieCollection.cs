@@ -71,6 +71,14 @@ namespace BriraFen.Wohnbau.Bll
 		}
 
 		/// <summary>
+		/// Die eigenen Parameter und die der aufgenommenen Zeitlinien (wie in der kumulierten Zeitlinie)
+		/// </summary>
+		public override ArrayList ParameterList
+		{
+			get { return Zeitlinie.ParameterList; }
+		}
+
+		/// <summary>
 		/// Die aufgenommenen Zeitlinien, nach Namen sortiert
 		/// </summary>
 		public SortedList Zeitlinien
