@@ -149,7 +149,8 @@ namespace BriraFen.Wohnbau.Bll
 			MemoryStream mem = null;
 			using (mem = new MemoryStream()) {
 				using (StreamWriter w = new StreamWriter(mem, System.Text.Encoding.Default)) {
-					w.Write(s);
+					// Mono's SoapFormatter reads a member typed xsd:decimal as 0; untyped, GetDecimal converts its text
+					w.Write(s.Replace(" xsi:type=\"xsd:decimal\"", ""));
 					w.Flush();
 					mem.Position = 0;
 					f = new SoapFormatter();
