@@ -232,13 +232,38 @@ namespace BriraFen.Tests.Finanzierung
 			});
 		}
 
-		// W26: Neu on the Szenarien screen adds a scenario of the Beratung to the tree, and it is saved.
+		// W26: Neu on the Szenarien screen adds a scenario of the Beratung (with a loan) to the tree, its items are entered
+		// through DlgSzenario and it is saved; reopened, the items keep their amounts and the scenario's Zeitlinie opens.
 		[Fact]
 		public void SzenarioHinzufuegen()
 		{
 			Beratung b = NeueBeratung("F26");
+			p.Run(delegate
+			{
+				KreditAnnuitaet k = (KreditAnnuitaet)b.Kredite.Create(typeof(KreditAnnuitaet));
+				k.Auszahlung = 100000m; k.Monate = 120; k.Zinssatz = 3m; k.Rate = k.RateKalkulatorisch;
+			});
 			Control view = Oeffne(b, "ViewSzenarien");
 			p.Run(delegate { Prober.Send(view, "OnNew", null); });
+			string[] namen = { "Kinderbetreuung", "Zinsanstieg" };
+			decimal[] betraege = { 150m, 200m };
+			// the amount box reads its text in the program's number format
+			System.Globalization.CultureInfo.DefaultThreadCurrentCulture = FinanzierungTests3.Oesterreich();
+			try
+			{
+				for (int i = 0; i < 2; i++)
+					using (p.Antworte("DlgSzenario", delegate(Form f)
+					{
+						WohnbauProgramm.Finde<TextBox>(f, "tbBezeichnung").Text = namen[i];
+						WohnbauProgramm.Finde<XNumericTextBox>(f, "tbBetrag").Value = betraege[i];
+						WohnbauProgramm.Finde<CheckBox>(f, "chkBaW").Checked = true;
+						Klick(f, "pb_Ok");
+					}))
+					{
+						p.Run(delegate { Prober.Send(WohnbauProgramm.Finde<Control>((Control)Baum.CurrentViewer, "ctlSzenario"), "OnNew", null); });
+					}
+			}
+			finally { System.Globalization.CultureInfo.DefaultThreadCurrentCulture = null; }
 			p.Run(delegate
 			{
 				Assert.Equal(1, b.Szenarien.Count);
@@ -249,7 +274,16 @@ namespace BriraFen.Tests.Finanzierung
 			b = FinanzierungTests3.Neustart(p, b);
 			view = Oeffne(b, "ViewSzenarien");
 			p.Run(delegate { Assert.Single(WohnbauProgramm.Finde<ListView>(view, "lv").Items); });
-			foreach (Szenario s in b.Szenarien) Oeffne(s, "ViewSzenario");
+			foreach (Szenario s in b.Szenarien) view = Oeffne(s, "ViewSzenario");
+			int monate = 0;
+			p.Run(delegate
+			{
+				ListView lv = WohnbauProgramm.Finde<ListView>(view, "lv");
+				for (int i = 0; i < 2; i++) Assert.Equal(Format.Betrag(betraege[i], 2), lv.Items[i].SubItems[1].Text);
+				using (p.Antworte("DlgZeitlinie", delegate(Form z) { monate = WohnbauProgramm.Finde<ListView>(z, "lvTimeline").Items.Count; Klick(z, "pb_Ende"); }))
+					FinanzierungTests3.Klicke(WohnbauProgramm.Finde<Control>(view, "lbZeitlinie"));
+			});
+			Assert.True(monate > 0);
 		}
 	}
 }

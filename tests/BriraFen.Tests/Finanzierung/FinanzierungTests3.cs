@@ -125,7 +125,7 @@ namespace BriraFen.Tests.Finanzierung
 			return p.Scalar(sql, (Guid)b.Id);
 		}
 
-		private static CultureInfo Oesterreich()
+		internal static CultureInfo Oesterreich()
 		{
 			CultureInfo at = new CultureInfo("de-AT");
 			NumberFormatInfo nf = new NumberFormatInfo();
@@ -142,7 +142,7 @@ namespace BriraFen.Tests.Finanzierung
 		}
 
 		// a click on a link or label
-		private static void Klicke(Control c)
+		internal static void Klicke(Control c)
 		{
 			typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(c, new object[] { EventArgs.Empty });
 		}
