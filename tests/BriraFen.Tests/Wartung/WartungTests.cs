@@ -88,6 +88,12 @@ namespace BriraFen.Tests.Wartung
 			typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(link, new object[] { new LinkLabelLinkClickedEventArgs(link.Links[0]) });
 		}
 
+		// raises the context menu's Popup, as a right-click on its list does
+		private static void Popup(ContextMenu menu)
+		{
+			typeof(ContextMenu).GetMethod("OnPopup", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(menu, new object[] { EventArgs.Empty });
+		}
+
 		private static T Feld<T>(object o, string name)
 		{
 			for (Type t = o.GetType(); t != null; t = t.BaseType)
@@ -266,12 +272,15 @@ namespace BriraFen.Tests.Wartung
 			Schliesse(ex);
 		}
 
-		// M8: a default fee for a loan type is entered in DlgSpesen and is what new loans of that type get.
+		// M8: a default fee for a loan type is entered in DlgSpesen through the list's context menu "Absolut..." and is
+		// what new loans of that type get; with a fee in the list the menu offers "Alle löschen".
 		[Fact]
 		public void DefaultFeeIsSavedForTheLoanType()
 		{
 			WartungExplorer ex = Oeffne();
 			ViewSpesen view = Zeige<ViewSpesen>(ex, "Spesen");
+			ContextMenu menu = p.Run(delegate { return Feld<ListView>(view, "lv").ContextMenu; });
+			Assert.True(p.Run(delegate { Popup(menu); return menu.MenuItems[0].Enabled; }));
 			using (p.Antworte("DlgSpesen", delegate(Form f)
 			{
 				Oesterreich();
@@ -280,8 +289,9 @@ namespace BriraFen.Tests.Wartung
 				WohnbauProgramm.Finde<Button>(f, "pbOk").PerformClick();
 			}))
 			{
-				p.Run(delegate { view.OnAbsolut(); });
+				p.Run(delegate { menu.MenuItems[0].PerformClick(); });
 			}
+			Assert.True(p.Run(delegate { Popup(menu); return menu.MenuItems[5].Enabled; }));
 			Kredit.KreditTyp typ = (Kredit.KreditTyp)Kredit.KreditTyp.List[0];
 			bool gefunden = false;
 			foreach (SpesenDefault sd in NeueSitzung().Mandant.SpesenDefaultEinmalig(typ))
