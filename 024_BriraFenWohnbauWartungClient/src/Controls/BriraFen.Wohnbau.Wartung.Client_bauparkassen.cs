@@ -117,6 +117,7 @@ namespace BriraFen.Wohnbau.Wartung.Client.Controls
             // lnkLoadFromUrl
             // 
             this.lnkLoadFromUrl.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.lnkLoadFromUrl.AutoSize = true;
             this.lnkLoadFromUrl.Location = new System.Drawing.Point(136, 282);
             this.lnkLoadFromUrl.Name = "lnkLoadFromUrl";
             this.lnkLoadFromUrl.Size = new System.Drawing.Size(170, 23);
@@ -128,6 +129,7 @@ namespace BriraFen.Wohnbau.Wartung.Client.Controls
             // lnkWriteTarife
             // 
             this.lnkWriteTarife.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.lnkWriteTarife.AutoSize = true;
             this.lnkWriteTarife.Location = new System.Drawing.Point(6, 282);
             this.lnkWriteTarife.Name = "lnkWriteTarife";
             this.lnkWriteTarife.Size = new System.Drawing.Size(112, 23);
@@ -139,6 +141,7 @@ namespace BriraFen.Wohnbau.Wartung.Client.Controls
             // lnkLoadTarife
             // 
             this.lnkLoadTarife.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.lnkLoadTarife.AutoSize = true;
             this.lnkLoadTarife.Location = new System.Drawing.Point(308, 282);
             this.lnkLoadTarife.Name = "lnkLoadTarife";
             this.lnkLoadTarife.Size = new System.Drawing.Size(104, 23);
