@@ -124,7 +124,7 @@ namespace BriraFen.Wohnbau.Wartung.Client.Controls
             this.lnkLoadFromUrl.TabIndex = 4;
             this.lnkLoadFromUrl.TabStop = true;
             this.lnkLoadFromUrl.Text = "&Internetaktualisierung Tarife";
-            this.lnkLoadFromUrl.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.lnkLoadFromUrl.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
             // lnkWriteTarife
             // 
@@ -136,7 +136,7 @@ namespace BriraFen.Wohnbau.Wartung.Client.Controls
             this.lnkWriteTarife.TabIndex = 2;
             this.lnkWriteTarife.TabStop = true;
             this.lnkWriteTarife.Text = "Tarifdatei erstellen...";
-            this.lnkWriteTarife.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.lnkWriteTarife.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
             // lnkLoadTarife
             // 
@@ -148,7 +148,7 @@ namespace BriraFen.Wohnbau.Wartung.Client.Controls
             this.lnkLoadTarife.TabIndex = 3;
             this.lnkLoadTarife.TabStop = true;
             this.lnkLoadTarife.Text = "&Tarifdatei laden...";
-            this.lnkLoadTarife.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.lnkLoadTarife.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
             // BausparkassenControl_vo
             // 
