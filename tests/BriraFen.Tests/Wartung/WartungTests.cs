@@ -222,7 +222,8 @@ namespace BriraFen.Tests.Wartung
 			Schliesse(ex);
 		}
 
-		// M5: a tariff with a condition is entered for a Bausparkasse, exported to a tariff file, deleted and imported again.
+		// M5: a tariff with a condition is entered for a Bausparkasse, exported to a tariff file through "Tarifdatei
+		// erstellen...", deleted and imported again.
 		[Fact]
 		public void TariffWithConditionIsEnteredExportedAndImportedAgain()
 		{
@@ -258,7 +259,22 @@ namespace BriraFen.Tests.Wartung
 			Assert.Equal(120, (int)p.Scalar("SELECT [Laufzeit] FROM [dbo].[TarifKondition] WHERE [IdTarifVorlage] = @p0", id));
 
 			string datei = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".tarife");
-			p.Run(delegate { Bausparkasse.WriteToXml(p.Explorer.Adam.Mandant, datei); });
+			// "Tarifdatei erstellen..." (shown with TarifWartung=1) is clicked in its middle, as the mouse does
+			LinkLabel link = p.Run(delegate { LinkLabel l = WohnbauProgramm.Finde<LinkLabel>(view, "lnkWriteTarife"); l.Visible = true; return l; });
+			using (p.Antworte("DialogForm", delegate(Form d)
+			{
+				FileDialog fd = Feld<FileDialog>(d, "owner");
+				Feld<ComboBox>(fd, "fileNameComboBox").Text = datei;
+				Feld<Button>(fd, "openSaveButton").PerformClick();
+			}))
+			{
+				p.Run(delegate
+				{
+					MouseEventArgs m = new MouseEventArgs(MouseButtons.Left, 1, link.Width / 2, link.Height / 2, 0);
+					typeof(Control).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(link, new object[] { m });
+					typeof(Control).GetMethod("OnMouseUp", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(link, new object[] { m });
+				});
+			}
 			using (p.AntworteMessageBox(DialogResult.Yes))
 			{
 				p.Run(delegate { tarife.OnDelete(); });
