@@ -117,35 +117,38 @@ namespace BriraFen.Wohnbau.Wartung.Client.Controls
             // lnkLoadFromUrl
             // 
             this.lnkLoadFromUrl.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.lnkLoadFromUrl.AutoSize = true;
             this.lnkLoadFromUrl.Location = new System.Drawing.Point(136, 282);
             this.lnkLoadFromUrl.Name = "lnkLoadFromUrl";
             this.lnkLoadFromUrl.Size = new System.Drawing.Size(170, 23);
             this.lnkLoadFromUrl.TabIndex = 4;
             this.lnkLoadFromUrl.TabStop = true;
             this.lnkLoadFromUrl.Text = "&Internetaktualisierung Tarife";
-            this.lnkLoadFromUrl.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.lnkLoadFromUrl.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
             // lnkWriteTarife
             // 
             this.lnkWriteTarife.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.lnkWriteTarife.AutoSize = true;
             this.lnkWriteTarife.Location = new System.Drawing.Point(6, 282);
             this.lnkWriteTarife.Name = "lnkWriteTarife";
             this.lnkWriteTarife.Size = new System.Drawing.Size(112, 23);
             this.lnkWriteTarife.TabIndex = 2;
             this.lnkWriteTarife.TabStop = true;
             this.lnkWriteTarife.Text = "Tarifdatei erstellen...";
-            this.lnkWriteTarife.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.lnkWriteTarife.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
             // lnkLoadTarife
             // 
             this.lnkLoadTarife.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.lnkLoadTarife.AutoSize = true;
             this.lnkLoadTarife.Location = new System.Drawing.Point(308, 282);
             this.lnkLoadTarife.Name = "lnkLoadTarife";
             this.lnkLoadTarife.Size = new System.Drawing.Size(104, 23);
             this.lnkLoadTarife.TabIndex = 3;
             this.lnkLoadTarife.TabStop = true;
             this.lnkLoadTarife.Text = "&Tarifdatei laden...";
-            this.lnkLoadTarife.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.lnkLoadTarife.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
             // BausparkassenControl_vo
             // 

@@ -88,6 +88,12 @@ namespace BriraFen.Tests.Wartung
 			typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(link, new object[] { new LinkLabelLinkClickedEventArgs(link.Links[0]) });
 		}
 
+		// raises the context menu's Popup, as a right-click on its list does
+		private static void Popup(ContextMenu menu)
+		{
+			typeof(ContextMenu).GetMethod("OnPopup", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(menu, new object[] { EventArgs.Empty });
+		}
+
 		private static T Feld<T>(object o, string name)
 		{
 			for (Type t = o.GetType(); t != null; t = t.BaseType)
@@ -216,7 +222,8 @@ namespace BriraFen.Tests.Wartung
 			Schliesse(ex);
 		}
 
-		// M5: a tariff with a condition is entered for a Bausparkasse, exported to a tariff file, deleted and imported again.
+		// M5: a tariff with a condition is entered for a Bausparkasse, exported to a tariff file through "Tarifdatei
+		// erstellen...", deleted and imported again.
 		[Fact]
 		public void TariffWithConditionIsEnteredExportedAndImportedAgain()
 		{
@@ -252,7 +259,22 @@ namespace BriraFen.Tests.Wartung
 			Assert.Equal(120, (int)p.Scalar("SELECT [Laufzeit] FROM [dbo].[TarifKondition] WHERE [IdTarifVorlage] = @p0", id));
 
 			string datei = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".tarife");
-			p.Run(delegate { Bausparkasse.WriteToXml(p.Explorer.Adam.Mandant, datei); });
+			// "Tarifdatei erstellen..." (shown with TarifWartung=1) is clicked in its middle, as the mouse does
+			LinkLabel link = p.Run(delegate { LinkLabel l = WohnbauProgramm.Finde<LinkLabel>(view, "lnkWriteTarife"); l.Visible = true; return l; });
+			using (p.Antworte("DialogForm", delegate(Form d)
+			{
+				FileDialog fd = Feld<FileDialog>(d, "owner");
+				Feld<ComboBox>(fd, "fileNameComboBox").Text = datei;
+				Feld<Button>(fd, "openSaveButton").PerformClick();
+			}))
+			{
+				p.Run(delegate
+				{
+					MouseEventArgs m = new MouseEventArgs(MouseButtons.Left, 1, link.Width / 2, link.Height / 2, 0);
+					typeof(Control).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(link, new object[] { m });
+					typeof(Control).GetMethod("OnMouseUp", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(link, new object[] { m });
+				});
+			}
 			using (p.AntworteMessageBox(DialogResult.Yes))
 			{
 				p.Run(delegate { tarife.OnDelete(); });
@@ -266,12 +288,15 @@ namespace BriraFen.Tests.Wartung
 			Schliesse(ex);
 		}
 
-		// M8: a default fee for a loan type is entered in DlgSpesen and is what new loans of that type get.
+		// M8: a default fee for a loan type is entered in DlgSpesen through the list's context menu "Absolut..." and is
+		// what new loans of that type get; with a fee in the list the menu offers "Alle löschen".
 		[Fact]
 		public void DefaultFeeIsSavedForTheLoanType()
 		{
 			WartungExplorer ex = Oeffne();
 			ViewSpesen view = Zeige<ViewSpesen>(ex, "Spesen");
+			ContextMenu menu = p.Run(delegate { return Feld<ListView>(view, "lv").ContextMenu; });
+			Assert.True(p.Run(delegate { Popup(menu); return menu.MenuItems[0].Enabled; }));
 			using (p.Antworte("DlgSpesen", delegate(Form f)
 			{
 				Oesterreich();
@@ -280,8 +305,9 @@ namespace BriraFen.Tests.Wartung
 				WohnbauProgramm.Finde<Button>(f, "pbOk").PerformClick();
 			}))
 			{
-				p.Run(delegate { view.OnAbsolut(); });
+				p.Run(delegate { menu.MenuItems[0].PerformClick(); });
 			}
+			Assert.True(p.Run(delegate { Popup(menu); return menu.MenuItems[5].Enabled; }));
 			Kredit.KreditTyp typ = (Kredit.KreditTyp)Kredit.KreditTyp.List[0];
 			bool gefunden = false;
 			foreach (SpesenDefault sd in NeueSitzung().Mandant.SpesenDefaultEinmalig(typ))
