@@ -149,8 +149,8 @@ namespace BriraFen.Wohnbau.Bll
 			MemoryStream mem = null;
 			using (mem = new MemoryStream()) {
 				using (StreamWriter w = new StreamWriter(mem, System.Text.Encoding.Default)) {
-					// Mono's SoapFormatter reads a member typed xsd:decimal as 0; untyped, GetDecimal converts its text
-					w.Write(s.Replace(" xsi:type=\"xsd:decimal\"", ""));
+					// Mono's SoapFormatter reads a member typed xsd:decimal or Kategorie as its default; untyped, GetDecimal and Enum.Parse convert its text
+					w.Write(System.Text.RegularExpressions.Regex.Replace(s.Replace(" xsi:type=\"xsd:decimal\"", ""), " xsi:type=\"\\w+:Szenario_x002B_Item_x002B_Kategorie\"", ""));
 					w.Flush();
 					mem.Position = 0;
 					f = new SoapFormatter();
@@ -199,7 +199,7 @@ namespace BriraFen.Wohnbau.Bll
 				this.Ende = (Szenario.Item.Periode) info.GetValue("Ende", typeof(Szenario.Item.Periode));
 				this.Betrag = info.GetDecimal("Betrag");
 				if (info.MemberCount == 5) {
-					o = info.GetValue("ItemKategorie", typeof(Szenario.Item.Kategorie));
+					o = Enum.Parse(typeof(Szenario.Item.Kategorie), info.GetString("ItemKategorie"));
 					this.ItemKategorie = (Szenario.Item.Kategorie) o;
 				}
 			
