@@ -233,30 +233,34 @@ namespace BriraFen.Tests.Finanzierung
 		}
 
 		// W26: Neu on the Szenarien screen adds a scenario of the Beratung (with a loan) to the tree, its items are entered
-		// through DlgSzenario and it is saved; reopened, the items keep their amounts and the scenario's Zeitlinie opens.
+		// through DlgSzenario and it is saved; reopened, the items keep their amounts and categories, and the scenario's
+		// Zeitlinie adds the income and takes off the expenses and the loan charge.
 		[Fact]
 		public void SzenarioHinzufuegen()
 		{
 			Beratung b = NeueBeratung("F26");
+			decimal rate = 0;
 			p.Run(delegate
 			{
 				KreditAnnuitaet k = (KreditAnnuitaet)b.Kredite.Create(typeof(KreditAnnuitaet));
-				k.Auszahlung = 100000m; k.Monate = 120; k.Zinssatz = 3m; k.Rate = k.RateKalkulatorisch;
+				k.Auszahlung = 100000m; k.Monate = 120; k.Zinssatz = 3m; rate = k.Rate = k.RateKalkulatorisch;
 			});
 			Control view = Oeffne(b, "ViewSzenarien");
 			p.Run(delegate { Prober.Send(view, "OnNew", null); });
-			string[] namen = { "Kinderbetreuung", "Zinsanstieg" };
-			decimal[] betraege = { 150m, 200m };
+			string[] namen = { "Gehalt", "Kinderbetreuung", "Zinsanstieg" };
+			decimal[] betraege = { 300m, 250m, 120m };
+			Szenario.Item.Kategorie[] kategorien = { Szenario.Item.Kategorie.Einkommen, Szenario.Item.Kategorie.Ausgaben, Szenario.Item.Kategorie.Finanzierungsbelastung };
 			// the amount box reads its text in the program's number format
 			System.Globalization.CultureInfo.DefaultThreadCurrentCulture = FinanzierungTests3.Oesterreich();
 			try
 			{
-				for (int i = 0; i < 2; i++)
+				for (int i = 0; i < 3; i++)
 					using (p.Antworte("DlgSzenario", delegate(Form f)
 					{
 						WohnbauProgramm.Finde<TextBox>(f, "tbBezeichnung").Text = namen[i];
 						WohnbauProgramm.Finde<XNumericTextBox>(f, "tbBetrag").Value = betraege[i];
 						WohnbauProgramm.Finde<CheckBox>(f, "chkBaW").Checked = true;
+						WohnbauProgramm.Finde<ComboBox>(f, "cboKategorie").SelectedValue = kategorien[i];
 						Klick(f, "pb_Ok");
 					}))
 					{
@@ -275,15 +279,17 @@ namespace BriraFen.Tests.Finanzierung
 			view = Oeffne(b, "ViewSzenarien");
 			p.Run(delegate { Assert.Single(WohnbauProgramm.Finde<ListView>(view, "lv").Items); });
 			foreach (Szenario s in b.Szenarien) view = Oeffne(s, "ViewSzenario");
-			int monate = 0;
+			string erster = null;
 			p.Run(delegate
 			{
 				ListView lv = WohnbauProgramm.Finde<ListView>(view, "lv");
-				for (int i = 0; i < 2; i++) Assert.Equal(Format.Betrag(betraege[i], 2), lv.Items[i].SubItems[1].Text);
-				using (p.Antworte("DlgZeitlinie", delegate(Form z) { monate = WohnbauProgramm.Finde<ListView>(z, "lvTimeline").Items.Count; Klick(z, "pb_Ende"); }))
+				for (int i = 0; i < 3; i++) Assert.Equal(Format.Betrag(betraege[i], 2), lv.Items[i].SubItems[1].Text);
+				for (int i = 0; i < 3; i++) Assert.Equal(kategorien[i], ((Szenario.Item)lv.Items[i].Tag).ItemKategorie);
+				using (p.Antworte("DlgZeitlinie", delegate(Form z) { erster = WohnbauProgramm.Finde<ListView>(z, "lvTimeline").Items[0].SubItems[1].Text; Klick(z, "pb_Ende"); }))
 					FinanzierungTests3.Klicke(WohnbauProgramm.Finde<Control>(view, "lbZeitlinie"));
 			});
-			Assert.True(monate > 0);
+			// the first month: the income item less the expense, the loan charge item and the loan's rate
+			Assert.Equal(Format.Betrag(betraege[0] - betraege[1] - betraege[2] - rate, 2), erster);
 		}
 	}
 }
