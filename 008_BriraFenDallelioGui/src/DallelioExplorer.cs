@@ -860,18 +860,10 @@ namespace BriraFen.Dallelio.Gui
 						MessageBoxIcon.Question,
 						MessageBoxDefaultButton.Button2);
 
-					if (dlgResult == DialogResult.Yes)
-					{
-						Application.Exit();
-					}
-					else
+					if (dlgResult != DialogResult.Yes)
 					{
 						e.Cancel = true;
 					}
-				}
-				else
-				{
-					Application.Exit();
 				}
 			}
 			catch
@@ -2021,31 +2013,7 @@ namespace BriraFen.Dallelio.Gui
 
 		public void OnExit()
 		{
-			try
-			{
-				this.OnCheckKunde();
-
-				if (UserSettings.AskBeforeClose)
-				{
-					DialogResult dlgResult = MessageBox.Show(
-						"Möchten Sie das Programm\r\n"+this.Text+"\r\nwirklich verlassen?",
-						"Oh Schreck",
-						MessageBoxButtons.YesNo,
-						MessageBoxIcon.Question,
-						MessageBoxDefaultButton.Button2);
-					if (dlgResult == DialogResult.Yes)
-					{
-						Application.Exit();
-					}
-				}
-				else
-				{
-					Application.Exit();
-				}
-			}
-			catch
-			{
-			}
+			this.Close();
 		}
 
 		public void OnReportError()
