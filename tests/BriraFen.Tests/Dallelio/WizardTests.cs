@@ -132,7 +132,7 @@ namespace BriraFen.Tests.Dallelio
 		}
 
 		// the menu command of the running program, as a click on it
-		private static void Menu(DallelioExplorer explorer, string method)
+		internal static void Menu(DallelioExplorer explorer, string method)
 		{
 			XMenuItem item = Find(explorer.Menu.MenuItems, method);
 			Assert.True(item != null, method);
