@@ -319,18 +319,38 @@ namespace BriraFen.Tests.Wartung
 			Schliesse(ex);
 		}
 
-		// M15: a text block is added and named; it is what the editors' text-block dialog lists for its type.
+		// M15: a text block is added, named and written; it is what the editors' text-block dialog lists for its type:
+		// a right-click in the next block's editor (its menu's Popup) offers Textbausteine..., which inserts it.
 		[Fact]
 		public void TextBlockIsSavedForItsType()
 		{
 			WartungExplorer ex = Oeffne();
 			ViewTextbausteine view = Zeige<ViewTextbausteine>(ex, "Textbausteine");
 			ctlTextbaustein ctl = WohnbauProgramm.Finde<ctlTextbaustein>(view, "ctlTextbaustein");
+			ctlEditor editor = p.Run(delegate { return Feld<ctlEditor>(ctl, "editor"); });
 			p.Run(delegate
 			{
 				Klicke(Feld<LinkLabel>(ctl, "lnkNeu"));
 				WohnbauProgramm.Finde<TextBox>(ctl, "tbBezeichnung").Text = "Einleitung Wohnbau";
+				editor.TextControl.Text = "Sehr geehrte Damen und Herren";
+				Klicke(Feld<LinkLabel>(ctl, "lnkNeu"));
 			});
+			using (p.Antworte("DlgTextbaustein", delegate(Form f)
+			{
+				ListView lv = Feld<ListView>(f, "lv");
+				foreach (ListViewItem i in lv.Items) i.Selected = i.Text == "Einleitung Wohnbau";
+				Feld<Button>(f, "pb_Ok").PerformClick();
+			}))
+			{
+				p.Run(delegate
+				{
+					typeof(ContextMenu).GetMethod("OnPopup", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(editor.Menu, new object[] { EventArgs.Empty });
+					XMenuItem item = editor.Menu.GetMenuItemByMethod("OnOpenTextbaustein");
+					Assert.True(item.Enabled);
+					item.PerformClick();
+				});
+			}
+			Assert.Contains("Sehr geehrte Damen und Herren", p.Run(delegate { return editor.TextControl.Text; }));
 			Zeige<ViewFirst>(ex, "Dokumente");
 
 			bool gefunden = false;
