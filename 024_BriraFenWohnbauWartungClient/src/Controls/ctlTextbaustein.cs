@@ -65,6 +65,8 @@ namespace BriraFen.Wohnbau.Wartung.Client.Controls
 		public bool OnViewerLoad()
 		{
 			this.editor.OnViewerLoad();
+			// Textbausteine... of the editor's menu lists the blocks of TextbausteinTyp.Current: those of the type edited here
+			this.editor.Menu_Popup += delegate { TextbausteinTyp.Current = this.CurrentTyp; };
 			this.cboTyp.DataSource = TextbausteinTyp.List;
 			this.cboTyp.DisplayMember = "Text";
 			this.CurrentTyp = this.cboTyp.SelectedItem as TextbausteinTyp;

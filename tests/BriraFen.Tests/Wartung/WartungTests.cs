@@ -319,8 +319,8 @@ namespace BriraFen.Tests.Wartung
 			Schliesse(ex);
 		}
 
-		// M15: a text block is added, named and written; it is what the editors' text-block dialog lists for its type:
-		// a right-click in the next block's editor (its menu's Popup) offers Textbausteine..., which inserts it.
+		// M15: a Nachspann text block is added, named and written; it is what the editors' text-block dialog lists for its
+		// type: a right-click in the next block's editor (its menu's Popup) offers Textbausteine..., which inserts it.
 		[Fact]
 		public void TextBlockIsSavedForItsType()
 		{
@@ -330,15 +330,17 @@ namespace BriraFen.Tests.Wartung
 			ctlEditor editor = p.Run(delegate { return Feld<ctlEditor>(ctl, "editor"); });
 			p.Run(delegate
 			{
+				WohnbauProgramm.Finde<ComboBox>(ctl, "cboTyp").SelectedIndex = 1;
 				Klicke(Feld<LinkLabel>(ctl, "lnkNeu"));
-				WohnbauProgramm.Finde<TextBox>(ctl, "tbBezeichnung").Text = "Einleitung Wohnbau";
-				editor.TextControl.Text = "Sehr geehrte Damen und Herren";
+				WohnbauProgramm.Finde<TextBox>(ctl, "tbBezeichnung").Text = "Schluss Wohnbau";
+				editor.TextControl.Text = "Mit besten Empfehlungen";
 				Klicke(Feld<LinkLabel>(ctl, "lnkNeu"));
 			});
 			using (p.Antworte("DlgTextbaustein", delegate(Form f)
 			{
-				ListView lv = Feld<ListView>(f, "lv");
-				foreach (ListViewItem i in lv.Items) i.Selected = i.Text == "Einleitung Wohnbau";
+				ListViewItem gewaehlt = null;
+				foreach (ListViewItem i in Feld<ListView>(f, "lv").Items) if (i.Text == "Schluss Wohnbau") gewaehlt = i;
+				gewaehlt.Selected = true;
 				Feld<Button>(f, "pb_Ok").PerformClick();
 			}))
 			{
@@ -350,12 +352,12 @@ namespace BriraFen.Tests.Wartung
 					item.PerformClick();
 				});
 			}
-			Assert.Contains("Sehr geehrte Damen und Herren", p.Run(delegate { return editor.TextControl.Text; }));
+			Assert.Contains("Mit besten Empfehlungen", p.Run(delegate { return editor.TextControl.Text; }));
 			Zeige<ViewFirst>(ex, "Dokumente");
 
 			bool gefunden = false;
-			foreach (Textbaustein tb in NeueSitzung().Mandant.GetTextbausteine(TextbausteinTyp.GetTextbausteinTyp(TextbausteinTyp.Id_Vorspann)))
-				gefunden |= tb.Bezeichnung == "Einleitung Wohnbau";
+			foreach (Textbaustein tb in NeueSitzung().Mandant.GetTextbausteine(TextbausteinTyp.GetTextbausteinTyp(TextbausteinTyp.Id_Nachspann)))
+				gefunden |= tb.Bezeichnung == "Schluss Wohnbau";
 			Assert.True(gefunden);
 			Schliesse(ex);
 		}
