@@ -372,7 +372,7 @@ namespace BriraFen.Tests.Wartung
 			{
 				p.Run(delegate
 				{
-					typeof(ContextMenu).GetMethod("OnPopup", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(editor.Menu, new object[] { EventArgs.Empty });
+					Popup(editor.Menu);
 					XMenuItem item = editor.Menu.GetMenuItemByMethod("OnOpenTextbaustein");
 					Assert.True(item.Enabled);
 					item.PerformClick();
