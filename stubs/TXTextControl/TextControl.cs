@@ -37,6 +37,8 @@ namespace TXTextControl
 			tables = new TableCollection(this);
 			images = new ImageCollection(this);
 			headersAndFooters = new HeadersAndFooters(this);
+			// a new document holds the default paragraph style, which the styles dialog offers
+			paragraphStyles.Add(new ParagraphStyle("[Normal]"));
 			base.DetectUrls = false;
 		}
 
