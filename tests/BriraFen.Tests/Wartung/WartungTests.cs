@@ -295,8 +295,8 @@ namespace BriraFen.Tests.Wartung
 		{
 			WartungExplorer ex = Oeffne();
 			ViewSpesen view = Zeige<ViewSpesen>(ex, "Spesen");
-			ContextMenu menu = p.Run(delegate { return Feld<ListView>(view, "lv").ContextMenu; });
-			Assert.True(p.Run(delegate { Popup(menu); return menu.MenuItems[0].Enabled; }));
+			XContextMenu menu = p.Run(delegate { return (XContextMenu)Feld<ListView>(view, "lv").ContextMenu; });
+			Assert.True(p.Run(delegate { Popup(menu); return menu.GetMenuItemByMethod("OnAbsolut").Enabled; }));
 			using (p.Antworte("DlgSpesen", delegate(Form f)
 			{
 				Oesterreich();
@@ -305,9 +305,9 @@ namespace BriraFen.Tests.Wartung
 				WohnbauProgramm.Finde<Button>(f, "pbOk").PerformClick();
 			}))
 			{
-				p.Run(delegate { menu.MenuItems[0].PerformClick(); });
+				p.Run(delegate { menu.GetMenuItemByMethod("OnAbsolut").PerformClick(); });
 			}
-			Assert.True(p.Run(delegate { Popup(menu); return menu.MenuItems[5].Enabled; }));
+			Assert.True(p.Run(delegate { Popup(menu); return menu.GetMenuItemByMethod("OnDeleteAll").Enabled; }));
 			Kredit.KreditTyp typ = (Kredit.KreditTyp)Kredit.KreditTyp.List[0];
 			bool gefunden = false;
 			foreach (SpesenDefault sd in NeueSitzung().Mandant.SpesenDefaultEinmalig(typ))
