@@ -2013,7 +2013,8 @@ namespace BriraFen.Dallelio.Gui
 
 		public void OnExit()
 		{
-			this.Close();
+			// after the menu command, whose UpdateMenu must not reach a closed window
+			this.BeginInvoke(new MethodInvoker(this.Close));
 		}
 
 		public void OnReportError()

@@ -91,7 +91,7 @@ namespace BriraFen.Tests.Dallelio
 
 		// a customer with a JPY account (staff member and bank contact as DlgMitarbeiter / DlgAnsprech give them),
 		// opened in the tree, the account selected
-		private static Konto OpenKonto(DallelioExplorer explorer)
+		internal static Konto OpenKonto(DallelioExplorer explorer)
 		{
 			DallelioFactory factory = explorer.Factory;
 			Betreuer betreuer = (Betreuer)factory.NewObject("Betreuer");

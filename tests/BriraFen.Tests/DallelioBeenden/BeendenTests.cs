@@ -14,9 +14,10 @@ namespace BriraFen.Tests.DallelioBeenden
 		[SqlServerFact]
 		public void Beenden_AsksOnceAndEndsTheProgramsLoop()
 		{
-			// with "vor dem Beenden fragen" on, "Nein" to the close button keeps the main window open, "Ja" to
-			// "Beenden" ends the program's loop (Application.Run of the window, as DallelioExplorer.Start runs it)
+			// with a customer open and "vor dem Beenden fragen" on, "Nein" to the close button keeps the main window
+			// open, "Ja" to "Beenden" ends the program's loop (Application.Run of the window, as DallelioExplorer.Start runs it)
 			DallelioExplorer fenster = WizardTests.Start();
+			WizardTests.OpenKonto(fenster);
 			UserSettings.AskBeforeClose = true;
 			int fragen = 0;
 			Timer antwort = new Timer();
@@ -26,6 +27,8 @@ namespace BriraFen.Tests.DallelioBeenden
 				foreach (Form f in Application.OpenForms)
 					if (f.GetType().Name == "MessageBoxForm" && f.Visible && f.DialogResult == DialogResult.None)
 					{
+						// "Nein" to saving the customer (OnCheckKunde asks first)
+						if (f.Text == "Änderungen speichern?") { f.DialogResult = DialogResult.No; return; }
 						// "Nein" to the close button, "Ja" to "Beenden" (and to a repeated question, up to a last "Nein")
 						f.DialogResult = ++fragen == 1 || fragen > 4 ? DialogResult.No : DialogResult.Yes;
 						return;
