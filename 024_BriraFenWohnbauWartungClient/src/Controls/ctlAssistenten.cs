@@ -205,6 +205,7 @@ namespace BriraFen.Wohnbau.Wartung.Client.Controls
 			this.menu.SetMenuItemStateVirtual("OnProzent", this.Current == null ? 0 : 1);
 			this.menu.SetMenuItemStateVirtual("OnEdit", this.CurrentItem == null ? 0 : 1);
 			this.menu.SetMenuItemStateVirtual("OnDelete", this.CurrentItem == null ? 0 : 1);
+			this.menu.SetMenuItemStateVirtual("OnDeleteAll", this.lvItems.Items.Count == 0 ? 0 : 1);
 			this.menu.SetMenuItemState();
 		}
 

@@ -505,7 +505,8 @@ namespace BriraFen.Tests.Wartung
 			Schliesse(ex);
 		}
 
-		// M13: a cost assistant is created for the selected cost type in DlgAssistent.
+		// M13: a cost assistant is created for the selected cost type in DlgAssistent; an item entered through its list's
+		// context menu "Absolut..." is saved with it, and "Alle löschen" of that menu removes it again.
 		[Fact]
 		public void CostAssistantIsCreatedForTheCostType()
 		{
@@ -520,6 +521,20 @@ namespace BriraFen.Tests.Wartung
 				p.Run(delegate { Klicke(Feld<LinkLabel>(ctl, "lnkNeu")); });
 			}
 			Assert.Equal(1, (int)p.Scalar("SELECT COUNT(*) FROM [dbo].[KostenItemAssistent] WHERE [Bezeichnung] = @p0 AND [IdKostenTyp] = @p1", "Kauf Wohnung", ((KostenTyp)KostenTyp.List[0]).Tag));
+			XContextMenu menu = p.Run(delegate { return (XContextMenu)Feld<ListView>(ctl, "lvItems").ContextMenu; });
+			using (p.Antworte("DlgKostenItemDefault", delegate(Form f)
+			{
+				WohnbauProgramm.Finde<TextBox>(f, "tbBezeichnung").Text = "Notar";
+				WohnbauProgramm.Finde<Button>(f, "pbOk").PerformClick();
+			}))
+			{
+				p.Run(delegate { Popup(menu); menu.GetMenuItemByMethod("OnAbsolut").PerformClick(); });
+			}
+			string sql = "SELECT COUNT(*) FROM [dbo].[KostenItemAssistent] WHERE [Bezeichnung] = @p0 AND [Content] LIKE @p1";
+			Assert.Equal(1, (int)p.Scalar(sql, "Kauf Wohnung", "%Notar%"));
+			Assert.True(p.Run(delegate { Popup(menu); return menu.GetMenuItemByMethod("OnDeleteAll").Enabled; }));
+			p.Run(delegate { menu.GetMenuItemByMethod("OnDeleteAll").PerformClick(); });
+			Assert.Equal(0, (int)p.Scalar(sql, "Kauf Wohnung", "%Notar%"));
 			Schliesse(ex);
 		}
 
