@@ -150,9 +150,9 @@ namespace BriraFen.Wohnbau.Wartung.Client.Controls
 				this.current.Content = rtf;
 				if (!this.current.IsNew) this.current.SetChanged();
 				this.Adam.Commit();
-				if (this.lv.SelectedItem != null && this.lv.SelectedItem.Tag == this.current)
+				foreach (ListViewItem item in this.lv.Items)
 				{
-					this.lv.SelectedItem.Text = this.current.Bezeichnung;
+					if (item.Tag == this.current) item.Text = this.current.Bezeichnung;
 				}
 			}
 		}

@@ -347,6 +347,7 @@ namespace BriraFen.Tests.Wartung
 
 		// M15: a Nachspann text block is added, named and written; it is what the editors' text-block dialog lists for its
 		// type: a right-click in the next block's editor (its menu's Popup) offers Textbausteine..., which inserts it.
+		// That block, renamed, shows its new name in the list when the first one is selected.
 		[Fact]
 		public void TextBlockIsSavedForItsType()
 		{
@@ -379,6 +380,15 @@ namespace BriraFen.Tests.Wartung
 				});
 			}
 			Assert.Contains("Mit besten Empfehlungen", p.Run(delegate { return editor.TextControl.Text; }));
+			List<string> namen = p.Run(delegate
+			{
+				WohnbauProgramm.Finde<TextBox>(ctl, "tbBezeichnung").Text = "Schluss Bausparen";
+				foreach (ListViewItem i in Feld<ListView>(ctl, "lv").Items) if (i.Text == "Schluss Wohnbau") i.Selected = true;
+				List<string> texte = new List<string>();
+				foreach (ListViewItem i in Feld<ListView>(ctl, "lv").Items) texte.Add(i.Text);
+				return texte;
+			});
+			Assert.Contains("Schluss Bausparen", namen);
 			Zeige<ViewFirst>(ex, "Dokumente");
 
 			bool gefunden = false;
