@@ -347,6 +347,7 @@ namespace BriraFen.Tests.Wartung
 
 		// M15: a Nachspann text block is added, named and written; it is what the editors' text-block dialog lists for its
 		// type: a right-click in the next block's editor (its menu's Popup) offers Textbausteine..., which inserts it.
+		// That block, renamed, shows its new name in the list when the first one is selected.
 		[Fact]
 		public void TextBlockIsSavedForItsType()
 		{
@@ -379,6 +380,15 @@ namespace BriraFen.Tests.Wartung
 				});
 			}
 			Assert.Contains("Mit besten Empfehlungen", p.Run(delegate { return editor.TextControl.Text; }));
+			List<string> namen = p.Run(delegate
+			{
+				WohnbauProgramm.Finde<TextBox>(ctl, "tbBezeichnung").Text = "Schluss Bausparen";
+				foreach (ListViewItem i in Feld<ListView>(ctl, "lv").Items) if (i.Text == "Schluss Wohnbau") i.Selected = true;
+				List<string> texte = new List<string>();
+				foreach (ListViewItem i in Feld<ListView>(ctl, "lv").Items) texte.Add(i.Text);
+				return texte;
+			});
+			Assert.Contains("Schluss Bausparen", namen);
 			Zeige<ViewFirst>(ex, "Dokumente");
 
 			bool gefunden = false;
@@ -505,7 +515,8 @@ namespace BriraFen.Tests.Wartung
 			Schliesse(ex);
 		}
 
-		// M13: a cost assistant is created for the selected cost type in DlgAssistent.
+		// M13: a cost assistant is created for the selected cost type in DlgAssistent; an item entered through its list's
+		// context menu "Absolut..." is saved with it, and "Alle löschen" of that menu removes it again.
 		[Fact]
 		public void CostAssistantIsCreatedForTheCostType()
 		{
@@ -520,6 +531,20 @@ namespace BriraFen.Tests.Wartung
 				p.Run(delegate { Klicke(Feld<LinkLabel>(ctl, "lnkNeu")); });
 			}
 			Assert.Equal(1, (int)p.Scalar("SELECT COUNT(*) FROM [dbo].[KostenItemAssistent] WHERE [Bezeichnung] = @p0 AND [IdKostenTyp] = @p1", "Kauf Wohnung", ((KostenTyp)KostenTyp.List[0]).Tag));
+			XContextMenu menu = p.Run(delegate { return (XContextMenu)Feld<ListView>(ctl, "lvItems").ContextMenu; });
+			using (p.Antworte("DlgKostenItemDefault", delegate(Form f)
+			{
+				WohnbauProgramm.Finde<TextBox>(f, "tbBezeichnung").Text = "Notar";
+				WohnbauProgramm.Finde<Button>(f, "pbOk").PerformClick();
+			}))
+			{
+				p.Run(delegate { Popup(menu); menu.GetMenuItemByMethod("OnAbsolut").PerformClick(); });
+			}
+			string sql = "SELECT COUNT(*) FROM [dbo].[KostenItemAssistent] WHERE [Bezeichnung] = @p0 AND [Content] LIKE @p1";
+			Assert.Equal(1, (int)p.Scalar(sql, "Kauf Wohnung", "%Notar%"));
+			Assert.True(p.Run(delegate { Popup(menu); return menu.GetMenuItemByMethod("OnDeleteAll").Enabled; }));
+			p.Run(delegate { menu.GetMenuItemByMethod("OnDeleteAll").PerformClick(); });
+			Assert.Equal(0, (int)p.Scalar(sql, "Kauf Wohnung", "%Notar%"));
 			Schliesse(ex);
 		}
 
