@@ -288,7 +288,7 @@ namespace BriraFen.Wohnbau.Utility.Windows.Gui
 			this.miUndo.Enabled = this.CanUndo;
 			miCut.Enabled = miCopy.Enabled = (this.SelectionLength>0);
 			IDataObject dataObject = (DataObject)Clipboard.GetDataObject();
-			miPaste.Enabled = dataObject.GetDataPresent(typeof(string));
+			miPaste.Enabled = dataObject != null && dataObject.GetDataPresent(typeof(string));
 		}
 
 		private void handleMenuUndoOnClick(object sender, System.EventArgs ea)
@@ -352,7 +352,7 @@ namespace BriraFen.Wohnbau.Utility.Windows.Gui
 		{
 			System.String text = System.String.Empty;
 			IDataObject data  = Clipboard.GetDataObject();
-			if (data.GetDataPresent(DataFormats.Text))
+			if (data != null && data.GetDataPresent(DataFormats.Text))
 			{
 				text = data.GetData(DataFormats.Text).ToString();
 				if(!this.allowNegativeNumbers && this.containsSingleChar(text,this.NumberFormatInfoObject.NegativeSign))

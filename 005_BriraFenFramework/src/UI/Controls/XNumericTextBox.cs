@@ -370,7 +370,7 @@ namespace BriraFen.Framework.UI.Controls
 			miCut.Enabled = miCopy.Enabled = base.SelectionLength > 0;
 			System.Windows.Forms.DataObject dataObject =
 				(System.Windows.Forms.DataObject) Clipboard.GetDataObject();
-			miPaste.Enabled = dataObject.GetDataPresent(typeof(string));
+			miPaste.Enabled = dataObject != null && dataObject.GetDataPresent(typeof(string));
 		}
 
 
@@ -463,7 +463,7 @@ namespace BriraFen.Framework.UI.Controls
 		{
 			string clipText = string.Empty;
 			IDataObject data = Clipboard.GetDataObject();
-			if (data.GetDataPresent(DataFormats.Text)) 
+			if (data != null && data.GetDataPresent(DataFormats.Text)) 
 			{
 				clipText = data.GetData(DataFormats.Text).ToString();
 			

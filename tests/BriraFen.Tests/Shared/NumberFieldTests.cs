@@ -1,0 +1,29 @@
+using System;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace BriraFen.Tests.Shared
+{
+	// The number fields of Dallelio (005) and Wohnbau (023): a right-click while the clipboard is empty (Mono's
+	// clipboard object is then null) offers the menu with "Einfügen" disabled, and no error (issue #28).
+	public class NumberFieldTests
+	{
+		// raises the field's context menu Popup, as a right-click does, and tells whether "Einfügen" is enabled
+		private static bool EinfuegenNachRechtsklick(TextBox field)
+		{
+			Clipboard.Clear();
+			typeof(ContextMenu).GetMethod("OnPopup", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(field.ContextMenu, new object[] { EventArgs.Empty });
+			foreach (MenuItem item in field.ContextMenu.MenuItems)
+				if (item.Text == "Einfügen") return item.Enabled;
+			throw new MissingMemberException("Einfügen");
+		}
+
+		[Fact]
+		public void RightClickWithEmptyClipboardOffersNoPaste()
+		{
+			Assert.False(EinfuegenNachRechtsklick(new BriraFen.Framework.UI.Controls.XNumericTextBox()));
+			Assert.False(EinfuegenNachRechtsklick(new BriraFen.Wohnbau.Utility.Windows.Gui.XNumericTextBox()));
+		}
+	}
+}
