@@ -6,7 +6,7 @@ using Xunit;
 namespace BriraFen.Tests.Shared
 {
 	// The number fields of Dallelio (005) and Wohnbau (023): a right-click while the clipboard is empty (Mono's
-	// clipboard object is then null) offers the menu with "Einfügen" disabled, and no error (issue #28).
+	// clipboard object is then null) offers the menu with "Einfügen" disabled, and no error.
 	public class NumberFieldTests
 	{
 		// raises the field's context menu Popup, as a right-click does, and tells whether "Einfügen" is enabled
