@@ -1,5 +1,4 @@
 using System;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -13,7 +12,7 @@ namespace BriraFen.Tests.Shared
 		private static bool EinfuegenNachRechtsklick(TextBox field)
 		{
 			Clipboard.Clear();
-			typeof(ContextMenu).GetMethod("OnPopup", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(field.ContextMenu, new object[] { EventArgs.Empty });
+			BriraFen.Tests.Wartung.WartungTests.Popup(field.ContextMenu);
 			foreach (MenuItem item in field.ContextMenu.MenuItems)
 				if (item.Text == "Einfügen") return item.Enabled;
 			throw new MissingMemberException("Einfügen");

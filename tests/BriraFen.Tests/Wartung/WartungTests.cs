@@ -89,7 +89,7 @@ namespace BriraFen.Tests.Wartung
 		}
 
 		// raises the context menu's Popup, as a right-click on its list does
-		private static void Popup(ContextMenu menu)
+		internal static void Popup(ContextMenu menu)
 		{
 			typeof(ContextMenu).GetMethod("OnPopup", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(menu, new object[] { EventArgs.Empty });
 		}
