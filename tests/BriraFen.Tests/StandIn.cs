@@ -2,7 +2,6 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Net.Sockets;
-using System.Threading;
 
 namespace BriraFen.Tests
 {
@@ -21,12 +20,9 @@ namespace BriraFen.Tests
 			while (!Directory.Exists(Path.Combine(root, "stubs"))) root = Path.GetDirectoryName(root);
 			string dll = Path.Combine(root, "bin", "stubs", name, name + ".dll");
 			process = Process.Start(new ProcessStartInfo("dotnet", string.Format("\"{0}\" {1} \"{2}\"", dll, Port, Folder)) { UseShellExecute = false, RedirectStandardOutput = true });
-			for (int i = 0; i < 100; i++)
-			{
-				try { using (new TcpClient("127.0.0.1", Port)) return; }
-				catch (SocketException) { Thread.Sleep(100); }
-			}
-			throw new InvalidOperationException(name + " did not start");
+			// Each stand-in prints its first line once it listens; a connection made while .NET's HttpListener
+			// starts ends the stand-in (ArgumentNullException in HttpEndPointListener.ProcessAccept), so none is tried.
+			if (process.StandardOutput.ReadLine() == null) throw new InvalidOperationException(name + " did not start");
 		}
 
 		public string Url { get { return "http://127.0.0.1:" + Port + "/"; } }
