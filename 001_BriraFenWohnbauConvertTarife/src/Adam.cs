@@ -32,6 +32,7 @@ namespace BriraFen.Wohnbau.ConvertTarife
 
 
 			GetBauspardarlehen();
+			ret = true;
 
 			return ret;
 		}
