@@ -123,6 +123,7 @@ namespace BriraFen.Come2Gether
             this.ProductList.Add(this.CurrentProduct);
 
             // update xml
+            RemoveXmlNode(this.CurrentProduct);
             AddXmlNode(this.CurrentProduct);
         }
 
@@ -173,6 +174,14 @@ namespace BriraFen.Come2Gether
 
                 reader = XmlReader.Create(new StringReader(this.Doc.InnerXml), settings);
                 while (reader.Read()) ;
+            }
+            catch (IOException e)
+            {
+                if (!(e is FileNotFoundException) && !(e is DirectoryNotFoundException))
+                {
+                    throw;
+                }
+                isValid = false;
             }
             catch   // validation error
             {
@@ -339,8 +348,9 @@ namespace BriraFen.Come2Gether
             {
                 bytes = Convert.FromBase64String(data);
                 using (MemoryStream ms = new MemoryStream(bytes))
+                using (Bitmap temp = new Bitmap(ms))
                 {
-                    bitmap = new Bitmap(ms);
+                    bitmap = new Bitmap(temp);
                 }
             }
 
