@@ -96,10 +96,11 @@ namespace BriraFen.Come2Gether
 
             // get the process based on process id
             ObjectQuery query = new ObjectQuery("Select * From Win32_Process where Handle='" + pid + "'");
-            ManagementObjectSearcher search = new ManagementObjectSearcher(query);
-
+            using (ManagementObjectSearcher search = new ManagementObjectSearcher(query))
+            using (ManagementObjectCollection results = search.Get())
+            {
             // get the owner of the process
-            foreach (ManagementObject info in search.Get())
+            foreach (ManagementObject info in results)
             {
                 try
                 {
@@ -111,6 +112,7 @@ namespace BriraFen.Come2Gether
                 catch (Exception)
                 {
                 }
+            }
             }
             return owner;
         }
