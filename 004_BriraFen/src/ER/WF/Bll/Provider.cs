@@ -160,7 +160,14 @@ namespace BriraFen.ER.WF.Bll
             {
                 if (client != null)
                 {
-                    client.Close();
+                    try
+                    {
+                        client.Close();
+                    }
+                    catch (Exception)
+                    {
+                        client.Abort();
+                    }
                 }
             }
 
