@@ -47,6 +47,7 @@ namespace BriraFen.ER.WF
             }
 
             dlg.ShowDialog(owner);
+            dlg.Dispose();
 
 
         }
