@@ -118,6 +118,7 @@ namespace BriraFen.Framework.Help{
 					}
 				}
 
+				tv.Nodes.Clear();
 				tv.Nodes.Add(root);
 				root.Expand();
 				if(root.Nodes.Count > 0 ){
@@ -125,6 +126,7 @@ namespace BriraFen.Framework.Help{
 				}else{
 					tv.SelectedNode = root;
 				}
+				tv.BeforeSelect -=new TreeViewCancelEventHandler(tv_BeforeSelect);
 				tv.BeforeSelect +=new TreeViewCancelEventHandler(tv_BeforeSelect);
 				
 				updateStatusbar();
