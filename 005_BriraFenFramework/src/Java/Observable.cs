@@ -42,20 +42,21 @@ namespace BriraFen.Framework.Java{
 		/// <param name="e"></param>
 		public void NotifyObservers(ObserverUpdateEventArgs e) {
 			IObserver observer = null;
-			ArrayList observerListCopy = new ArrayList();
+			ArrayList observerListCopy = new ArrayList(observerList);
 
 			try {
-				// Collect the notified observers in a new list
-				for (int index=0; index < observerList.Count; index++) {
-					observer = (IObserver)observerList[index];
+				// Notify the observers from a copy of the list
+				for (int index=0; index < observerListCopy.Count; index++) {
+					observer = (IObserver)observerListCopy[index];
 					if (observer != null) {
 						observer.ObserverUpdate(this, e);
-						observerListCopy.Add( observer );
 					}
 				}
-				// overwrite list with copy of list.
-				// needed because recipients can change list during notification.
-				observerList = observerListCopy;
+				// drop null entries from the list.
+				// the copy is needed because recipients can change list during notification.
+				while (observerList.Contains(null)) {
+					observerList.Remove(null);
+				}
 			}catch (Exception ex) {
 				throw ex;
 			}
