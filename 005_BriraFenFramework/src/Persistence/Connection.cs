@@ -161,6 +161,8 @@ namespace BriraFen.Framework.Persistence{
 				throw sqlex;
 			}catch(Exception ex){
 				throw ex;
+			}finally{
+				if (dr == null && conn != null) conn.Close();
 			}
 		} // end GetDataReader
 		#endregion
