@@ -170,7 +170,12 @@ namespace BriraFen.Framework.Persistence
 				
 				for ( int i=0; i<_objectMap.SqlFieldAttributeList.Count; i++ )
 				{
-					item = (ObjectPersisterItem) _objectMap.SqlFieldAttributeList[i];
+					ObjectPersisterItem mapItem = (ObjectPersisterItem) _objectMap.SqlFieldAttributeList[i];
+					item = new ObjectPersisterItem();
+					item.PropertyName	= mapItem.PropertyName;
+					item.FieldName		= mapItem.FieldName;
+					item.PrimaryKey		= mapItem.PrimaryKey;
+					item.ForeignKey		= mapItem.ForeignKey;
 				
 					// lese Wert des Properties 
 					item.PropertyValue = _obj2persist.GetType().InvokeMember( item.PropertyName, BindingFlags.GetProperty, null, _obj2persist, null );
@@ -238,7 +243,8 @@ namespace BriraFen.Framework.Persistence
 					}
 
 					if ( property.PropertyType.BaseType != null 
-						&& property.PropertyType.BaseType.FullName.IndexOf( "PersistentObject" ) > 0 )
+						&& property.PropertyType.BaseType.FullName.IndexOf( "PersistentObject" ) > 0
+						&& property.PropertyType.BaseType.FullName.IndexOf( "PersistentObjectCollection" ) < 0 )
 					{
 						_objectMap.PersistentObjectList.Add( property.Name );
 					}
