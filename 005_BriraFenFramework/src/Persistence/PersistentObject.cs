@@ -184,6 +184,11 @@ namespace BriraFen.Framework.Persistence
 						ArrayList oldList	= propertyList;
 						ArrayList newList	= PropertyList;
 
+						if ( oldList == null )
+						{
+							return true;
+						}
+
 						PropertyItem oldItem = null;
 						PropertyItem newItem = null;
 
@@ -192,9 +197,9 @@ namespace BriraFen.Framework.Persistence
 							oldItem = (PropertyItem) oldList[i];
 							newItem = (PropertyItem) newList[i];
 
-							if ( oldItem.PropertyValue != null )
+							if ( oldItem.PropertyValue != null || newItem.PropertyValue != null )
 							{
-								if ( oldItem.PropertyValue.GetHashCode() != newItem.PropertyValue.GetHashCode() )
+								if ( oldItem.PropertyValue == null || newItem.PropertyValue == null || oldItem.PropertyValue.GetHashCode() != newItem.PropertyValue.GetHashCode() )
 								{
 									isChanged = true;
 									NotifyObservers( new ObserverUpdateEventArgs( this, "Changed" ) );
@@ -543,7 +548,7 @@ namespace BriraFen.Framework.Persistence
 		/// </summary>
 		public virtual void Delete()
 		{
-			isDeleted = true;
+			IsDeleted = true;
 		}
 
 		/// ==========
@@ -654,6 +659,7 @@ namespace BriraFen.Framework.Persistence
 			set
 			{
 				parentObject = value;
+				root = null;
 			}
 			get
 			{
@@ -727,7 +733,7 @@ namespace BriraFen.Framework.Persistence
 					{
 						propertyItem = (PropertyItem)ary[i];
 
-						dataTable.Columns.Add( propertyItem.PropertyName, propertyItem.PropertyValue.GetType() );
+						dataTable.Columns.Add( propertyItem.PropertyName, propertyItem.PropertyValue == null ? typeof(object) : propertyItem.PropertyValue.GetType() );
 					}
 				}
 
@@ -737,7 +743,7 @@ namespace BriraFen.Framework.Persistence
 				{
 					propertyItem = (PropertyItem)ary[i];
 
-					dataRow[propertyItem.PropertyName] = propertyItem.PropertyValue;
+					dataRow[propertyItem.PropertyName] = propertyItem.PropertyValue == null ? DBNull.Value : propertyItem.PropertyValue;
 				}
 
 				dataTable.Rows.Add( dataRow );
