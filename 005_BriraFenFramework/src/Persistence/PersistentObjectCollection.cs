@@ -272,7 +272,7 @@ namespace BriraFen.Framework.Persistence
 		/// <param name="i"></param>
 		public virtual void Delete( int i )
 		{
-			PersistentObject obj = (PersistentObject)objectList[i];
+			PersistentObject obj = this[i];
 
 			objectList.RemoveAt( i );
 
