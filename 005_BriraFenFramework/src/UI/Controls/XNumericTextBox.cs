@@ -297,6 +297,7 @@ namespace BriraFen.Framework.UI.Controls
 			{
 				base.SelectionStart = 0;
 				this.SelectionLength = this.Text.Length;
+				this.isNegative = false;
 				this.InsertString(value);
 				this.onPropertyChanged(new PropertyChangedEventArgs("Text"));
 			}
@@ -771,12 +772,12 @@ namespace BriraFen.Framework.UI.Controls
 				// decimal separator... parse
 				if ((ushort) keyCode == this.CurrencyDecimalSeparator[0])
 					this.HandleDecimalKey();
-				if ((ushort) keyCode == '-')
+				else if ((ushort) keyCode == '-')
 					this.handleSubtractKey();
-				if (this.IsValidCharacter((char) keyCode))
+				else if (this.IsValidCharacter((char) keyCode))
 					this.HandleCharacterKey((char) keyCode);
 				//abgelehnte Eingaben signalisieren, die Eingabe der UV abwarten
-				else if (this.CausesValidation)
+				else if (this.CausesValidation && (ushort) keyCode != 8)
 				{
 					try
 					{
@@ -864,7 +865,7 @@ namespace BriraFen.Framework.UI.Controls
 			try 
 			{
 				string convertedToNumerals = this.RemoveFormatting(prePositionStr);
-				rawValue = Convert.ToDecimal(convertedToNumerals);
+				rawValue = Decimal.Parse(convertedToNumerals, NumberStyles.Any, this.NumberFormatInfoObject);
 			}
 			catch 
 			{
@@ -940,7 +941,7 @@ namespace BriraFen.Framework.UI.Controls
 				return true;
 			}
 
-			if (charactersMayBeInserted <= textToInsert.Length) 
+			if (charactersMayBeInserted < textToInsert.Length) 
 			{
 				if (this.CausesValidation)
 				{
@@ -1124,7 +1125,7 @@ namespace BriraFen.Framework.UI.Controls
 			isNegative = !isNegative;	
 		
 			//ermitteln von aktuellen Daten
-			rawValue = this.getDecimalValue(this.Text, 0);
+			rawValue = Math.Abs(this.getDecimalValue(this.Text, 0));
 
 			// ggf negativen Wert erzeugen
 			if (isNegative && rawValue > 0)
