@@ -45,7 +45,7 @@ namespace BriraFen.Framework.UI.Controls
 		public virtual void DrawPanel(System.Windows.Forms.StatusBarDrawItemEventArgs e)
 		{
 			Graphics gfx = e.Graphics;
-			RectangleF newBounds = new RectangleF(Convert.ToInt16(e.Bounds.X + 1), Convert.ToInt16( e.Bounds.Y + e.Bounds.Height-e.Font.Height)/2, e.Bounds.Width - 2, (e.Bounds.Height - (e.Bounds.Height - e.Font.Height)));
+			RectangleF newBounds = new RectangleF(Convert.ToInt16(e.Bounds.X + 1), Convert.ToInt16( e.Bounds.Y + (e.Bounds.Height-e.Font.Height)/2), e.Bounds.Width - 2, (e.Bounds.Height - (e.Bounds.Height - e.Font.Height)));
 
 			switch(Alignment)
 			{
