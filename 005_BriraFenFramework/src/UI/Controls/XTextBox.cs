@@ -180,14 +180,14 @@ namespace BriraFen.Framework.UI.Controls
 		/// <param name="e">Event args</param>
 		protected override void OnKeyPress(System.Windows.Forms.KeyPressEventArgs e)
 		{
-			if ( this.Text.Trim().Length < this.Length)
+			if ( this.Text.Length < this.Length || this.SelectionLength > 0)
 			{
 				e.Handled = false;
 				base.OnKeyPress(e);
 			}
 			else
 			{
-				if ((char.IsLetterOrDigit(e.KeyChar) == true) || (char.IsPunctuation(e.KeyChar) == true))
+				if (char.IsControl(e.KeyChar) == false)
 				{
 					// don't receive this keypress
 					e.Handled = true;
@@ -204,5 +204,14 @@ namespace BriraFen.Framework.UI.Controls
 
 
 		#endregion Other Overridden Events
+
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing && errorProvider != null)
+			{
+				errorProvider.Dispose();
+			}
+			base.Dispose(disposing);
+		}
     }
 }
