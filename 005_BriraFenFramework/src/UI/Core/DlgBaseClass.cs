@@ -47,7 +47,7 @@ namespace BriraFen.Framework.UI.Core
 		/// <returns></returns>
 		public Control GetActiveControl(Control c)
 		{
-			while(c is ContainerControl)
+			while(c is ContainerControl && ((ContainerControl)c).ActiveControl != null)
 			{
 				c = ((ContainerControl)c).ActiveControl;
 			}
@@ -182,6 +182,13 @@ namespace BriraFen.Framework.UI.Core
 			{
 				throw new Exception(string.Format("Fehler in {0}.OpenHelpManager()) -> {1}",this.GetType().FullName,ex.ToString()));
 			}
+			finally
+			{
+				if(dlg!=null)
+				{
+					dlg.Dispose();
+				}
+			}
 		}
 	
 		#endregion
@@ -218,7 +225,7 @@ namespace BriraFen.Framework.UI.Core
                 returnValue = true;
 			}
 
-			return returnValue;
+			return returnValue || base.ProcessCmdKey(ref msg, keys);
 		}
 
 
