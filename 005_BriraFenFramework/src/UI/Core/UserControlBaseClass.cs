@@ -46,7 +46,7 @@ namespace BriraFen.Framework.UI.Core
 		/// <returns></returns>
 		public Control GetActiveControl(Control c)
 		{
-			while(c is ContainerControl)
+			while(c is ContainerControl && ((ContainerControl)c).ActiveControl != null)
 			{
 				c = ((ContainerControl)c).ActiveControl;
 			}
@@ -176,6 +176,7 @@ namespace BriraFen.Framework.UI.Core
 				dlg = new Help.DlgHelpManager();
 				dlg.CurrentControl = ctrl;
 				dlg.ShowDialog();
+				dlg.Dispose();
 			}
 			catch(Exception ex)
 			{
@@ -210,14 +211,14 @@ namespace BriraFen.Framework.UI.Core
                 if (setting == "true")
                 {
                     OpenHelpManager();
+                    returnValue = true;
                 }
 
 				#endregion 
 
-                returnValue = true;
 			}
 
-			return returnValue;
+			return returnValue || base.ProcessCmdKey(ref msg, keys);
 		}
 
 
