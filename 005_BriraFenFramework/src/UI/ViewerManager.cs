@@ -160,7 +160,7 @@ namespace BriraFen.Framework.UI
 				}
 
 				if(className == string.Empty)
-					throw new Exception("Die Klasse ["+className+"] des ViewerClients "+obj.Description+" wurde in den angemeldeten (Gui)Assemblies nicht gefunden!");
+					throw new Exception("Die Klasse ["+obj.ViewerName+"] des ViewerClients "+obj.Description+" wurde in den angemeldeten (Gui)Assemblies nicht gefunden!");
 
 				#endregion 
 
