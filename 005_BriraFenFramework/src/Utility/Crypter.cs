@@ -47,7 +47,7 @@ namespace BriraFen.Framework.Utility
 
 			#endregion
 
-			byte[] plainText = System.Text.Encoding.ASCII.GetBytes(src.ToCharArray());
+			byte[] plainText = System.Text.Encoding.UTF8.GetBytes(src.ToCharArray());
 			byte[] cipherText;
 
 			MemoryStream ms = new MemoryStream();
@@ -97,7 +97,7 @@ namespace BriraFen.Framework.Utility
 			{ ms.Close(); cs.Close(); }
 
 			StringBuilder sb = new StringBuilder();
-			for (int n = 0; n < count; n++) { sb.Append((char)plainText[n]); }
+			sb.Append(System.Text.Encoding.UTF8.GetString(plainText, 0, count));
 
 			return sb.ToString();
 		}
