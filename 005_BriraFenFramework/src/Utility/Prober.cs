@@ -30,6 +30,10 @@ namespace BriraFen.Framework.Utility
 				}
 				return bReturn;
 			}
+			catch(AmbiguousMatchException)
+			{
+				return true;
+			}
 			catch(Exception ex) 
 			{
 				throw ex;
