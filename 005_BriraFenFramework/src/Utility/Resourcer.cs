@@ -57,7 +57,7 @@ namespace BriraFen.Framework.Utility
 
 			sgReturn = item.ResourceManager.GetString(name);
 
-			if(sgReturn.IndexOf("{lf}") >= 0) 
+			if(sgReturn != null && sgReturn.IndexOf("{lf}") >= 0) 
 			{
 				sgReturn = sgReturn.Replace("{lf}", System.Environment.NewLine);
 			}
