@@ -56,9 +56,9 @@ namespace BriraFen.Framework.Utility
 				
 				try
 				{
-					if (list.ContainsKey(typeName.ToUpper()))
+					if (list.ContainsKey((fileName + "|" + typeName).ToUpper()))
 					{
-						item = (TypeFinderItem)list[typeName.ToUpper()];
+						item = (TypeFinderItem)list[(fileName + "|" + typeName).ToUpper()];
 						assembly = item.Assembly;
 						sgReturn = item.QualifiedTypeName;
  					}
@@ -70,7 +70,7 @@ namespace BriraFen.Framework.Utility
 						}
 						catch(Exception ex) 
 						{
-							throw new Exception(string.Format("Fehler beim Laden von: {0} des Typs {1} -> ", fileName, typeName) + ex.Message, ex.InnerException);
+							throw new Exception(string.Format("Fehler beim Laden von: {0} des Typs {1} -> ", fileName, typeName) + ex.Message, ex);
 						}
 
 						assembly = curAssemply;
@@ -85,7 +85,7 @@ namespace BriraFen.Framework.Utility
 								type = t; // type ist der aktuelle Type Name
 								if (type.FullName.ToUpper().EndsWith(typeName.ToUpper())) 
 								{
-									list.Add(typeName.ToUpper(), new TypeFinderItem(assembly, typeName, type.FullName));
+									list.Add((fileName + "|" + typeName).ToUpper(), new TypeFinderItem(assembly, typeName, type.FullName));
 									sgReturn = type.FullName;
 									break;
 								}
