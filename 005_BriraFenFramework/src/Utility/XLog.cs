@@ -29,7 +29,7 @@ namespace BriraFen.Framework.Utility
 		public static string FileName
 		{
 			get { return fileName; }
-			set { fileName = value; }
+			set { fileName = value; logfile = null; }
 		}
 		#endregion
 
@@ -56,12 +56,16 @@ namespace BriraFen.Framework.Utility
 		}
 		#endregion
 		#region private static string entryName
+		private static string lastEntryBase = string.Empty;
+		private static int entrySeq = 0;
 		private static string entryName
 		{
 			get 
 			{ 
 				string sgReturn = string.Empty;
 				sgReturn = DateTime.Now.Hour.ToString() + ":" + DateTime.Now.Minute.ToString() + ":" + DateTime.Now.Second.ToString() + ":" + DateTime.Now.Millisecond.ToString();
+				if (sgReturn == lastEntryBase) { entrySeq++; } else { entrySeq = 0; lastEntryBase = sgReturn; }
+				if (entrySeq > 0) { sgReturn = sgReturn + "." + entrySeq.ToString(); }
 				return sgReturn; 
 			}
 		}
