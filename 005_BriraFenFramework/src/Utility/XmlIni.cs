@@ -149,7 +149,7 @@ namespace BriraFen.Framework.Utility
 				if( !caseSensitive )
 					sectionName = sectionName.ToUpper();
 				// Setze das Suchfilter
-				elem = (XmlElement)doc.SelectSingleNode( "//section[@name='"+ sectionName +"']" );
+				elem = (XmlElement)doc.SelectSingleNode( "//section[@name="+ xpathLiteral( sectionName ) +"]" );
 				// Rückgabe
 				return elem;
 			}
@@ -316,6 +316,7 @@ namespace BriraFen.Framework.Utility
 					sectionElem.ParentNode.RemoveChild( sectionElem );
 					updateSections();
 					save();
+					retVal = true;
 				}
 				return retVal;
 			}
@@ -349,6 +350,16 @@ namespace BriraFen.Framework.Utility
 			catch( Exception e ) { throw e; }
 		}
 
+		// Builds an XPath string literal that may contain either quote character
+		private static string xpathLiteral( string value )
+		{
+			if( value.IndexOf( '\'' ) < 0 )
+				return "'" + value + "'";
+			if( value.IndexOf( '"' ) < 0 )
+				return "\"" + value + "\"";
+			return "concat('" + value.Replace( "'", "',\"'\",'" ) + "')";
+		}
+
 		// Methode liefert eine Inizeile anhand SectionName und AttributeName
 		private XmlElement getItem( string sectionName, string attributeName ) 
 		{
@@ -369,7 +380,7 @@ namespace BriraFen.Framework.Utility
 				if( attributeName == string.Empty )	
 					return( retVal );
 				// Setze das Kriterium
-				retVal = (XmlElement)sectionElem.SelectSingleNode("item[@key='"+ attributeName +"']");
+				retVal = (XmlElement)sectionElem.SelectSingleNode("item[@key="+ xpathLiteral( attributeName ) +"]");
 				return retVal;
 			}
 			catch( Exception e ){ throw e;}
