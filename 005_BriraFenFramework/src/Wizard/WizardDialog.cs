@@ -169,7 +169,7 @@ namespace BriraFen.Framework.Wizard
 
         if(counter<this.Count)
         {
-          if(counter>0)
+          if(counter>=0)
             panel = this[counter];
 
           counter++;
