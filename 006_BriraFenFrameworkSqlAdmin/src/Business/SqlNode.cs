@@ -67,8 +67,8 @@ namespace BriraFen.Framework.SqlAdmin.Business
             {
                 conn = new SqlConnection();
                 conn.ConnectionString = 
-                    String.Format("server={0};uid={1};pwd={2}", 
-                        serverName, userID, userPW);
+                    new SqlConnectionStringBuilder { DataSource = serverName, 
+                        UserID = userID, Password = userPW }.ConnectionString;
                 conn.Open();
                 lastMessage = "Verbindung erfolgreich!";
                 return true;
@@ -95,8 +95,8 @@ namespace BriraFen.Framework.SqlAdmin.Business
             {
                 conn = new SqlConnection();
                 conn.ConnectionString =
-                    String.Format("server={0};uid={1};pwd={2}",
-                        serverName, userID, userPW);
+                    new SqlConnectionStringBuilder { DataSource = serverName, 
+                        UserID = userID, Password = userPW }.ConnectionString;
                 conn.Open();
                 if (script.Length == 0) 
                     throw new Exception("Kein Script übergeben");
@@ -114,6 +114,7 @@ namespace BriraFen.Framework.SqlAdmin.Business
             }
             finally
             {
+                if (conn != null) conn.Close();
             }
         }
 
@@ -126,8 +127,8 @@ namespace BriraFen.Framework.SqlAdmin.Business
             {
                 conn = new SqlConnection();
                 conn.ConnectionString =
-                    String.Format("server={0};uid={1};pwd={2}",
-                        serverName, userID, userPW);
+                    new SqlConnectionStringBuilder { DataSource = serverName, 
+                        UserID = userID, Password = userPW }.ConnectionString;
                 conn.Open();
                 if (script.Length == 0) 
                     throw new Exception("Kein Script übergeben");
@@ -148,6 +149,7 @@ namespace BriraFen.Framework.SqlAdmin.Business
             }
             finally
             {
+                if (conn != null) conn.Close();
             }
         }
 
@@ -160,8 +162,8 @@ namespace BriraFen.Framework.SqlAdmin.Business
             {
                 conn = new SqlConnection();
                 conn.ConnectionString =
-                    String.Format("server={0};uid={1};pwd={2}",
-                        serverName, userID, userPW);
+                    new SqlConnectionStringBuilder { DataSource = serverName, 
+                        UserID = userID, Password = userPW }.ConnectionString;
                 conn.Open();
                 if (script.Length == 0) 
                     throw new Exception("kein Script übergeben!");
@@ -182,6 +184,7 @@ namespace BriraFen.Framework.SqlAdmin.Business
             }
             finally
             {
+                if (conn != null) conn.Close();
             }
         }
 
@@ -241,6 +244,7 @@ namespace BriraFen.Framework.SqlAdmin.Business
             }
             finally 
             {
+                if (conn != null) conn.Close();
             }
         }
 
