@@ -46,9 +46,9 @@ namespace BriraFen.Framework.SqlAdmin.Business
 					version=(XmlElement)versions[i];
 					scriptItem=new SqlScriptItem(version.GetAttribute("number"));
 					sqlScripts[i]=scriptItem;
-					// Scripts are looked up by number across the whole document, so two versions
-					// with the same number each receive the scripts of both.
-					scripts=doc.SelectNodes("//versions//version[@number='"+version.GetAttribute("number")+"']//script");
+					// Scripts are looked up beneath this version element only, so each version
+					// receives only its own scripts.
+					scripts=version.SelectNodes(".//script");
 					foreach(XmlElement script in scripts)
 						scriptItem.Scripts.Add(script.InnerText.Trim());
 				}
