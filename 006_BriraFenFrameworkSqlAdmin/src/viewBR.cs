@@ -179,7 +179,10 @@ namespace BriraFen.Framework.SqlAdmin
 				Xerces.XLog.WriteLine("onSelectBackupFile -> " + ex.Message, ex.InnerException);
 			}
 			finally
-			{}
+			{
+				if (dialog != null)
+					dialog.Dispose();
+			}
 		}
 
 		public void onSelectRestoreFile()
@@ -207,7 +210,10 @@ namespace BriraFen.Framework.SqlAdmin
 				Xerces.XLog.WriteLine("onSelectRestoreFile -> " + ex.Message, ex.InnerException);
 			}
 			finally
-			{}
+			{
+				if (dialog != null)
+					dialog.Dispose();
+			}
 		}
 
 		#endregion
