@@ -93,6 +93,10 @@ namespace BriraFen.Framework.SqlAdmin
 			}
 			finally 
 			{
+				if(myProcess!=null)
+				{
+					myProcess.Dispose();
+				}
 			}
 
 
