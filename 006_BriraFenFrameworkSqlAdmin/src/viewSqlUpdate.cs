@@ -125,7 +125,7 @@ namespace BriraFen.Framework.SqlAdmin
 				sPassword=this.tbPasswort.Text.Trim();
 
 				sUsrName="uid=" + sUsrName + ";";
-                sPassword="pwd=" + sPassword + ";";
+                sPassword=new System.Data.SqlClient.SqlConnectionStringBuilder { Password = sPassword }.ConnectionString + ";";
 
 				sConnection=string.Format(Root.ConnectionInfo.ConnectionTemplate, sServerName, this.tbDatabaseName.Text.Trim(), sUsrName, sPassword);
 
@@ -157,11 +157,11 @@ namespace BriraFen.Framework.SqlAdmin
 			catch (Exception ex)
 			{
 				XLog.WriteLine("SqlUpdate.pb_update_click -> " + ex.Message, ex.InnerException);
+				this.tbInfo.Text=(si != null) ? this.Root.SqlEngine.LastMessage : "Fehler bei der Aktualisierung: " + ex.Message;
 			}
 			finally
 			{
-				conn.Close();
-				this.tbInfo.Text=this.Root.SqlEngine.LastMessage;
+				if (conn != null) conn.Close();
 			}
 		
 		}
