@@ -40,15 +40,23 @@ namespace BriraFen.Dallelio.BusinessObjects.DataLayer
 
 		
 			
-			if (connection.State == ConnectionState.Closed)
+			try
 			{
-				connection.Open();
+				if (connection.State == ConnectionState.Closed)
+				{
+					connection.Open();
+				}
+				cmd = new SqlCommand(stmt, connection);
+				cmd.CommandTimeout = connection.ConnectionTimeout;
+				cmd.CommandType = CommandType.Text;
+				cmd.CommandTimeout = connection.ConnectionTimeout;
+				dr = cmd.ExecuteReader(CommandBehavior.CloseConnection);
 			}
-			cmd = new SqlCommand(stmt, connection);
-			cmd.CommandTimeout = connection.ConnectionTimeout;
-			cmd.CommandType = CommandType.Text;
-			cmd.CommandTimeout = connection.ConnectionTimeout;
-			dr = cmd.ExecuteReader(CommandBehavior.CloseConnection);
+			catch
+			{
+				connection.Dispose();
+				throw;
+			}
 			
 			return dr;
 		}
