@@ -76,6 +76,7 @@ namespace BriraFen.Dallelio.BusinessObjects.DataLayer
 			catch (SqlException ex)
 			{
 				XLog.WriteLine($"DallelioFactory.Connect() -> {ex.ToString()}");
+				throw;
 			}
 		}
 		
@@ -1213,6 +1214,8 @@ namespace BriraFen.Dallelio.BusinessObjects.DataLayer
 				case "E":	t_spalte = string.Format("{0}_Eroeffnung", kurs_oder_zins);
 					break;
 				case "R":	t_spalte = string.Format("{0}_Letzter_Rollover", kurs_oder_zins);
+					break;
+				default:	t_spalte = string.Format("{0}_Eroeffnung", kurs_oder_zins);
 					break;
 			}
 			anzahl = dt.Rows.Count - 1;
