@@ -23,6 +23,13 @@ namespace BriraFen.Dallelio.BusinessObjects.DataLayer
 			set { connectionString = value; }
 		}
 
+		private static object ToRate(object value)
+		{
+			if(value == DBNull.Value || (value is string && ((string) value).Trim().Length == 0))
+				return DBNull.Value;
+			return Convert.ToDecimal(value);
+		}
+
 
 
 
@@ -135,7 +142,7 @@ namespace BriraFen.Dallelio.BusinessObjects.DataLayer
 			
 					try
 					{
-						cmd.Parameters[1].Value = (decimal) dt.Rows[i]["chf_1"];
+						cmd.Parameters[1].Value = ToRate(dt.Rows[i]["chf_1"]);
 					}
 					catch
 					{
@@ -143,7 +150,7 @@ namespace BriraFen.Dallelio.BusinessObjects.DataLayer
 					}
 					try
 					{
-						cmd.Parameters[2].Value = (decimal) dt.Rows[i]["chf_3"];
+						cmd.Parameters[2].Value = ToRate(dt.Rows[i]["chf_3"]);
 					}
 					catch
 					{
@@ -151,7 +158,7 @@ namespace BriraFen.Dallelio.BusinessObjects.DataLayer
 					}
 					try
 					{
-						cmd.Parameters[3].Value = (decimal) dt.Rows[i]["chf_6"];
+						cmd.Parameters[3].Value = ToRate(dt.Rows[i]["chf_6"]);
 					}
 					catch
 					{
@@ -159,7 +166,7 @@ namespace BriraFen.Dallelio.BusinessObjects.DataLayer
 					}
 					try
 					{
-						cmd.Parameters[4].Value = (decimal) dt.Rows[i]["chf_9"];
+						cmd.Parameters[4].Value = ToRate(dt.Rows[i]["chf_9"]);
 					}
 					catch
 					{
@@ -167,7 +174,7 @@ namespace BriraFen.Dallelio.BusinessObjects.DataLayer
 					}
 					try
 					{
-						cmd.Parameters[5].Value = (decimal) dt.Rows[i]["chf_12"];
+						cmd.Parameters[5].Value = ToRate(dt.Rows[i]["chf_12"]);
 					}
 					catch
 					{
@@ -180,7 +187,7 @@ namespace BriraFen.Dallelio.BusinessObjects.DataLayer
 
 					try
 					{
-						cmd.Parameters[6].Value = (decimal) dt.Rows[i]["jpy_1"];
+						cmd.Parameters[6].Value = ToRate(dt.Rows[i]["jpy_1"]);
 					}
 					catch
 					{
@@ -188,7 +195,7 @@ namespace BriraFen.Dallelio.BusinessObjects.DataLayer
 					}
 					try
 					{
-						cmd.Parameters[7].Value = (decimal) dt.Rows[i]["jpy_3"];
+						cmd.Parameters[7].Value = ToRate(dt.Rows[i]["jpy_3"]);
 					}
 					catch
 					{
@@ -196,7 +203,7 @@ namespace BriraFen.Dallelio.BusinessObjects.DataLayer
 					}
 					try
 					{
-						cmd.Parameters[8].Value = (decimal) dt.Rows[i]["jpy_6"];
+						cmd.Parameters[8].Value = ToRate(dt.Rows[i]["jpy_6"]);
 					}
 					catch
 					{
@@ -204,7 +211,7 @@ namespace BriraFen.Dallelio.BusinessObjects.DataLayer
 					}
 					try
 					{
-						cmd.Parameters[9].Value = (decimal) dt.Rows[i]["jpy_9"];
+						cmd.Parameters[9].Value = ToRate(dt.Rows[i]["jpy_9"]);
 					}
 					catch
 					{
@@ -212,7 +219,7 @@ namespace BriraFen.Dallelio.BusinessObjects.DataLayer
 					}
 					try
 					{
-						cmd.Parameters[10].Value = (decimal) dt.Rows[i]["jpy_12"];
+						cmd.Parameters[10].Value = ToRate(dt.Rows[i]["jpy_12"]);
 					}
 					catch
 					{
@@ -227,7 +234,7 @@ namespace BriraFen.Dallelio.BusinessObjects.DataLayer
 
 					try
 					{
-						cmd.Parameters[11].Value = (decimal) dt.Rows[i]["usd_1"];
+						cmd.Parameters[11].Value = ToRate(dt.Rows[i]["usd_1"]);
 					}
 					catch
 					{
@@ -235,7 +242,7 @@ namespace BriraFen.Dallelio.BusinessObjects.DataLayer
 					}
 					try
 					{
-						cmd.Parameters[12].Value = (decimal) dt.Rows[i]["usd_3"];
+						cmd.Parameters[12].Value = ToRate(dt.Rows[i]["usd_3"]);
 					}
 					catch
 					{
@@ -243,7 +250,7 @@ namespace BriraFen.Dallelio.BusinessObjects.DataLayer
 					}
 					try
 					{
-						cmd.Parameters[13].Value = (decimal) dt.Rows[i]["usd_6"];
+						cmd.Parameters[13].Value = ToRate(dt.Rows[i]["usd_6"]);
 					}
 					catch
 					{
@@ -251,7 +258,7 @@ namespace BriraFen.Dallelio.BusinessObjects.DataLayer
 					}
 					try
 					{
-						cmd.Parameters[14].Value = (decimal) dt.Rows[i]["usd_9"];
+						cmd.Parameters[14].Value = ToRate(dt.Rows[i]["usd_9"]);
 					}
 					catch
 					{
@@ -259,7 +266,7 @@ namespace BriraFen.Dallelio.BusinessObjects.DataLayer
 					}
 					try
 					{
-						cmd.Parameters[15].Value = (decimal) dt.Rows[i]["usd_12"];
+						cmd.Parameters[15].Value = ToRate(dt.Rows[i]["usd_12"]);
 					}
 					catch
 					{
@@ -273,7 +280,7 @@ namespace BriraFen.Dallelio.BusinessObjects.DataLayer
 
 					try
 					{
-						cmd.Parameters[16].Value = (decimal) dt.Rows[i]["eur_1"];
+						cmd.Parameters[16].Value = ToRate(dt.Rows[i]["eur_1"]);
 					}
 					catch
 					{
@@ -281,7 +288,7 @@ namespace BriraFen.Dallelio.BusinessObjects.DataLayer
 					}
 					try
 					{
-						cmd.Parameters[17].Value = (decimal) dt.Rows[i]["eur_3"];
+						cmd.Parameters[17].Value = ToRate(dt.Rows[i]["eur_3"]);
 					}
 					catch
 					{
@@ -289,7 +296,7 @@ namespace BriraFen.Dallelio.BusinessObjects.DataLayer
 					}
 					try
 					{
-						cmd.Parameters[18].Value = (decimal) dt.Rows[i]["eur_6"];
+						cmd.Parameters[18].Value = ToRate(dt.Rows[i]["eur_6"]);
 					}
 					catch
 					{
@@ -297,7 +304,7 @@ namespace BriraFen.Dallelio.BusinessObjects.DataLayer
 					}
 					try
 					{
-						cmd.Parameters[19].Value = (decimal) dt.Rows[i]["eur_9"];
+						cmd.Parameters[19].Value = ToRate(dt.Rows[i]["eur_9"]);
 					}
 					catch
 					{
@@ -305,7 +312,7 @@ namespace BriraFen.Dallelio.BusinessObjects.DataLayer
 					}
 					try
 					{
-						cmd.Parameters[20].Value = (decimal) dt.Rows[i]["eur_12"];
+						cmd.Parameters[20].Value = ToRate(dt.Rows[i]["eur_12"]);
 					}
 					catch
 					{
@@ -318,7 +325,7 @@ namespace BriraFen.Dallelio.BusinessObjects.DataLayer
 
 					try
 					{
-						cmd.Parameters[21].Value = (decimal) dt.Rows[i]["czk_1"];
+						cmd.Parameters[21].Value = ToRate(dt.Rows[i]["czk_1"]);
 					}
 					catch
 					{
@@ -326,7 +333,7 @@ namespace BriraFen.Dallelio.BusinessObjects.DataLayer
 					}
 					try
 					{
-						cmd.Parameters[22].Value = (decimal) dt.Rows[i]["czk_3"];
+						cmd.Parameters[22].Value = ToRate(dt.Rows[i]["czk_3"]);
 					}
 					catch
 					{
@@ -334,7 +341,7 @@ namespace BriraFen.Dallelio.BusinessObjects.DataLayer
 					}
 					try
 					{
-						cmd.Parameters[23].Value = (decimal) dt.Rows[i]["czk_6"];
+						cmd.Parameters[23].Value = ToRate(dt.Rows[i]["czk_6"]);
 					}
 					catch
 					{
@@ -342,7 +349,7 @@ namespace BriraFen.Dallelio.BusinessObjects.DataLayer
 					}
 					try
 					{
-						cmd.Parameters[24].Value = (decimal) dt.Rows[i]["czk_9"];
+						cmd.Parameters[24].Value = ToRate(dt.Rows[i]["czk_9"]);
 					}
 					catch
 					{
@@ -350,7 +357,7 @@ namespace BriraFen.Dallelio.BusinessObjects.DataLayer
 					}
 					try
 					{
-						cmd.Parameters[25].Value = (decimal) dt.Rows[i]["czk_12"];
+						cmd.Parameters[25].Value = ToRate(dt.Rows[i]["czk_12"]);
 					}
 					catch
 					{
@@ -363,7 +370,7 @@ namespace BriraFen.Dallelio.BusinessObjects.DataLayer
 
 					try
 					{
-						cmd.Parameters[26].Value = (decimal) dt.Rows[i]["gbp_1"];
+						cmd.Parameters[26].Value = ToRate(dt.Rows[i]["gbp_1"]);
 					}
 					catch
 					{
@@ -371,7 +378,7 @@ namespace BriraFen.Dallelio.BusinessObjects.DataLayer
 					}
 					try
 					{
-						cmd.Parameters[27].Value = (decimal) dt.Rows[i]["gbp_3"];
+						cmd.Parameters[27].Value = ToRate(dt.Rows[i]["gbp_3"]);
 					}
 					catch
 					{
@@ -379,7 +386,7 @@ namespace BriraFen.Dallelio.BusinessObjects.DataLayer
 					}
 					try
 					{
-						cmd.Parameters[28].Value = (decimal) dt.Rows[i]["gbp_6"];
+						cmd.Parameters[28].Value = ToRate(dt.Rows[i]["gbp_6"]);
 					}
 					catch
 					{
@@ -387,7 +394,7 @@ namespace BriraFen.Dallelio.BusinessObjects.DataLayer
 					}
 					try
 					{
-						cmd.Parameters[29].Value = (decimal) dt.Rows[i]["gbp_9"];
+						cmd.Parameters[29].Value = ToRate(dt.Rows[i]["gbp_9"]);
 					}
 					catch
 					{
@@ -395,7 +402,7 @@ namespace BriraFen.Dallelio.BusinessObjects.DataLayer
 					}
 					try
 					{
-						cmd.Parameters[30].Value = (decimal) dt.Rows[i]["gbp_12"];
+						cmd.Parameters[30].Value = ToRate(dt.Rows[i]["gbp_12"]);
 					}
 					catch
 					{
@@ -407,7 +414,7 @@ namespace BriraFen.Dallelio.BusinessObjects.DataLayer
 
 					try
 					{
-						cmd.Parameters[31].Value = (decimal) dt.Rows[i]["cad_1"];
+						cmd.Parameters[31].Value = ToRate(dt.Rows[i]["cad_1"]);
 					}
 					catch
 					{
@@ -415,7 +422,7 @@ namespace BriraFen.Dallelio.BusinessObjects.DataLayer
 					}
 					try
 					{
-						cmd.Parameters[32].Value = (decimal) dt.Rows[i]["cad_3"];
+						cmd.Parameters[32].Value = ToRate(dt.Rows[i]["cad_3"]);
 					}
 					catch
 					{
@@ -423,7 +430,7 @@ namespace BriraFen.Dallelio.BusinessObjects.DataLayer
 					}
 					try
 					{
-						cmd.Parameters[33].Value = (decimal) dt.Rows[i]["cad_6"];
+						cmd.Parameters[33].Value = ToRate(dt.Rows[i]["cad_6"]);
 					}
 					catch
 					{
@@ -431,7 +438,7 @@ namespace BriraFen.Dallelio.BusinessObjects.DataLayer
 					}
 					try
 					{
-						cmd.Parameters[34].Value = (decimal) dt.Rows[i]["cad_9"];
+						cmd.Parameters[34].Value = ToRate(dt.Rows[i]["cad_9"]);
 					}
 					catch
 					{
@@ -439,7 +446,7 @@ namespace BriraFen.Dallelio.BusinessObjects.DataLayer
 					}
 					try
 					{
-						cmd.Parameters[35].Value = (decimal) dt.Rows[i]["cad_12"];
+						cmd.Parameters[35].Value = ToRate(dt.Rows[i]["cad_12"]);
 					}
 					catch
 					{
@@ -452,7 +459,7 @@ namespace BriraFen.Dallelio.BusinessObjects.DataLayer
 
 					try
 					{
-						cmd.Parameters[36].Value = (decimal) dt.Rows[i]["sek_1"];
+						cmd.Parameters[36].Value = ToRate(dt.Rows[i]["sek_1"]);
 					}
 					catch
 					{
@@ -460,7 +467,7 @@ namespace BriraFen.Dallelio.BusinessObjects.DataLayer
 					}
 					try
 					{
-						cmd.Parameters[37].Value = (decimal) dt.Rows[i]["sek_3"];
+						cmd.Parameters[37].Value = ToRate(dt.Rows[i]["sek_3"]);
 					}
 					catch
 					{
@@ -468,7 +475,7 @@ namespace BriraFen.Dallelio.BusinessObjects.DataLayer
 					}
 					try
 					{
-						cmd.Parameters[38].Value = (decimal) dt.Rows[i]["sek_6"];
+						cmd.Parameters[38].Value = ToRate(dt.Rows[i]["sek_6"]);
 					}
 					catch
 					{
@@ -476,7 +483,7 @@ namespace BriraFen.Dallelio.BusinessObjects.DataLayer
 					}
 					try
 					{
-						cmd.Parameters[39].Value = (decimal) dt.Rows[i]["sek_9"];
+						cmd.Parameters[39].Value = ToRate(dt.Rows[i]["sek_9"]);
 					}
 					catch
 					{
@@ -484,7 +491,7 @@ namespace BriraFen.Dallelio.BusinessObjects.DataLayer
 					}
 					try
 					{
-						cmd.Parameters[40].Value = (decimal) dt.Rows[i]["sek_12"];
+						cmd.Parameters[40].Value = ToRate(dt.Rows[i]["sek_12"]);
 					}
 					catch
 					{
