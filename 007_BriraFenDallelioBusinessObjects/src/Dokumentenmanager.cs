@@ -124,16 +124,22 @@ namespace BriraFen.Dallelio.BusinessObjects
 			Dokument			doc = null;
 
 			reader = Dal.ExecuteReader( cmd );
-			while( reader.Read() )
+			try
 			{
-				doc = Dokument.Create();
-				doc.Id = reader.GetGuid(0);
-				doc.Bezeichnung = reader.GetString(1);
-				doc.Kurzbeschreibung = reader.GetString(2);
-				doc.DocTyp = Dokument.Typ.GetTypById( reader.GetInt32(3) );
-				list.Add( doc );
-			}	
-			reader.Close();			
+				while( reader.Read() )
+				{
+					doc = Dokument.Create();
+					doc.Id = reader.GetGuid(0);
+					doc.Bezeichnung = reader.GetString(1);
+					doc.Kurzbeschreibung = reader.GetString(2);
+					doc.DocTyp = Dokument.Typ.GetTypById( reader.GetInt32(3) );
+					list.Add( doc );
+				}	
+			}
+			finally
+			{
+				reader.Close();			
+			}
 			return list;
 		}
 
@@ -245,8 +251,15 @@ namespace BriraFen.Dallelio.BusinessObjects
 			cmd.Parameters.Add( param );
 
 			param = new SqlParameter("@Content", System.Data.SqlDbType.Image );
-			param.Value = doc.Content;
-			param.Size = doc.Content.Length;
+			if( doc.Content != null )
+			{
+				param.Value = doc.Content;
+				param.Size = doc.Content.Length;
+			}
+			else
+			{
+				param.Value = DBNull.Value;
+			}
 			cmd.Parameters.Add( param );
 
 			param = new SqlParameter("@Typ", System.Data.SqlDbType.Int  );
