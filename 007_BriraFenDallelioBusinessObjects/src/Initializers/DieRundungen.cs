@@ -51,7 +51,7 @@ namespace BriraFen.Dallelio.BusinessObjects.Initializers
 			string bezeichnung = "<undefiniert>";
 			foreach(ListItem rundungItem in List)
 			{
-				if((string)rundungItem.Value == idRundung)
+				if(Convert.ToString(rundungItem.Value) == idRundung)
 				{
 					bezeichnung = rundungItem.TextValue;
 					break;
