@@ -32,7 +32,8 @@ namespace BriraFen.Dallelio.BusinessObjects.Initializers
 		
 		public static void Clear()
 		{
-			list.Clear();
+			if(list != null)
+				list.Clear();
 			list = null;
 		}
 
@@ -51,7 +52,7 @@ namespace BriraFen.Dallelio.BusinessObjects.Initializers
 			string bezeichnung = "<undefiniert>";
 			foreach(ListItem zinsArtItem in List)
 			{
-				if((string)zinsArtItem.Value == idZinsArt)
+				if(zinsArtItem.Value.ToString() == idZinsArt)
 				{
 					bezeichnung = zinsArtItem.TextValue;
 					break;
