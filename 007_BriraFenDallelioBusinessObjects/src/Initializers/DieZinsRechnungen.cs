@@ -21,6 +21,7 @@ namespace BriraFen.Dallelio.BusinessObjects.Initializers
 			Hashtable hashtable = new Hashtable();	
 
 			hashtable = GetAlleZinsRechnungen();
+			zinsRechnungString = string.Empty;
 				
 			IDictionaryEnumerator myEnumerator = hashtable.GetEnumerator();
 			while ( myEnumerator.MoveNext() )
