@@ -539,7 +539,7 @@ namespace BriraFen.Dallelio.BusinessObjects
 				loopTest ++;
 				datum = datum.Subtract(new TimeSpan(1, 0, 0, 0, 0));
 				z = GetZins(datum);
-				value = z.GetZins(currency, zinsperiode);
+				value = (z != null) ? z.GetZins(currency, zinsperiode) : 0;
 				if (value > 0)
 				{
 					break;
@@ -1273,6 +1273,11 @@ namespace BriraFen.Dallelio.BusinessObjects
 			return erg;
 		}
 
+		private bool IsSwitchDateTooEarly(DateTime datum, decimal wert, string curr)
+		{
+			return wert > 0 && IsOneOfNewCurrencys(curr) && datum < WaehrungDatumChecker.Instance.GetMinForCurrency(curr);
+		}
+
 		public bool Switch(SimpleSwitch simpleSwitch)
 		{
 			Konto myKonto  = null;
@@ -1291,6 +1296,16 @@ namespace BriraFen.Dallelio.BusinessObjects
 				fwSaldo = this.FWSaldo;
 				
 
+
+				if (IsSwitchDateTooEarly(simpleSwitch.Datum, simpleSwitch.Wert2, simpleSwitch.Curr2)
+					|| IsSwitchDateTooEarly(simpleSwitch.Datum, simpleSwitch.Wert3, simpleSwitch.Curr3)
+					|| IsSwitchDateTooEarly(simpleSwitch.Datum, simpleSwitch.Wert4, simpleSwitch.Curr4)
+					|| IsSwitchDateTooEarly(simpleSwitch.Datum, simpleSwitch.Wert5, simpleSwitch.Curr5)
+					|| IsSwitchDateTooEarly(simpleSwitch.Datum, simpleSwitch.Wert6, simpleSwitch.Curr6)
+					|| IsSwitchDateTooEarly(simpleSwitch.Datum, simpleSwitch.Wert7, simpleSwitch.Curr7))
+				{
+					return false;
+				}
 
 				// Konto 1
 				if (IsOneOfNewCurrencys(simpleSwitch.Curr1))
@@ -1739,7 +1754,7 @@ namespace BriraFen.Dallelio.BusinessObjects
 			DateTime bis		= DateTime.MinValue;
 
 			von = this.Datum;
-			if (this.RollOvers.Count == 1)
+			if (this.RollOvers.Count == 0)
 			{
 				bis = this.DatumRO;
 				if (stichtag < bis)
@@ -1778,7 +1793,7 @@ namespace BriraFen.Dallelio.BusinessObjects
 			DateTime bis		= DateTime.MinValue;
 
 			von = this.Datum;
-			if (this.RollOvers.Count == 1)
+			if (this.RollOvers.Count == 0)
 			{
 				bis = this.DatumRO;
 				if (stichtag < bis)
