@@ -554,7 +554,7 @@ namespace BriraFen.Dallelio.BusinessObjects
 				DatumRO = Datum.AddMonths(Konto.ZinsArtID);
 				if(DatumRO.Month == 2)
 				{
-					tmpDate = new DateTime(DatumRO.Year, DatumRO.Month, 28);
+					tmpDate = new DateTime(DatumRO.Year, DatumRO.Month, DateTime.DaysInMonth(DatumRO.Year, DatumRO.Month));
 				}
 				else
 				{
