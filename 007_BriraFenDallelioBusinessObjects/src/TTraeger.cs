@@ -174,7 +174,7 @@ namespace BriraFen.Dallelio.BusinessObjects
 				f3 = mnth + (mnth + 1) * rendite / 200;
 
 
-				k1	= ( ( f2 - 1)/(f1 - 1) )*arate;
+				k1	= (f1 == 1) ? jahre * arate : ( ( f2 - 1)/(f1 - 1) )*arate;
 				k2	= erlag * f2;
 
 				aktuellerWert = f3 * k1 + k2;
