@@ -212,7 +212,7 @@ namespace BriraFen.Dallelio.BusinessObjects
 					dr = zinssatz * 1000 / int_rundung;
 					if(dr == Convert.ToDecimal(0.5))
 						dr += Convert.ToDecimal(0.1);
-					br1 = Math.Round(dr,0);
+					br1 = Math.Round(dr,0,MidpointRounding.AwayFromZero);
 					zinssatz =  Math.Round((br1  * int_rundung) / 1000 ,decimal_round);
 				}
 			}
