@@ -149,6 +149,11 @@ namespace BriraFen.Dallelio.Gui.Core
 				throw new Exception(string.Format("Fehler in {0}.OpenHelpManager()) -> {1}",
 					this.GetType().FullName, ex.ToString()));
 			}
+			finally
+			{
+				if (dlg != null)
+					dlg.Dispose();
+			}
 		}
 
 		//--------------------------------------------------------------------
@@ -160,7 +165,7 @@ namespace BriraFen.Dallelio.Gui.Core
 
 				return true;
 			}
-			return false;
+			return base.ProcessCmdKey(ref msg, keys);
 		}
 
 		
