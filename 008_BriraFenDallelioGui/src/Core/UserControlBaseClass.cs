@@ -42,6 +42,8 @@ namespace BriraFen.Dallelio.Gui.Core
 			try
 			{
 				c = GetActiveControl((Control)sender);
+				if (c == null)
+					c = (Control)sender;
 							
 				// create help-context-string
 				id = getIdFromControl(c, true);
@@ -136,7 +138,7 @@ namespace BriraFen.Dallelio.Gui.Core
 
 				return true;
 			}
-			return false;
+			return base.ProcessCmdKey(ref msg, keys);
 		}
 
 		#endregion
