@@ -188,7 +188,7 @@ namespace BriraFen.Dallelio.Gui
 			else if(tv.Focused)
 			{
 				node = tv.SelectedNode;
-				if( (node != null) && (node != tv.TopNode) )
+				if( (node != null) && (node != tv.Nodes[0]) )
 					onEdit(node, (ListItem) node.Tag);
 			}
 		}
@@ -263,7 +263,7 @@ namespace BriraFen.Dallelio.Gui
 			if(lv.Focused)
 			{
 				// wir müssen einen Knoten markiert haben
-				if( (tv.SelectedNode != null) && (tv.SelectedNode != tv.TopNode) ) 
+				if( (tv.SelectedNode != null) && (tv.SelectedNode != tv.Nodes[0]) ) 
 					onEdit((ListViewItem) null, (ListItem) null);
 				else
 					return;
@@ -365,7 +365,7 @@ namespace BriraFen.Dallelio.Gui
 					{
 						node		= new TreeNode();
 						node.Tag	= new ListItem("Bank", bank.ObjectID);
-						tv.TopNode.Nodes.Add(node);
+						tv.Nodes[0].Nodes.Add(node);
 					}
 					onDescNode(node, bank);
 				}
