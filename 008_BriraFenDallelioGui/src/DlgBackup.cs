@@ -109,7 +109,7 @@ namespace BriraFen.Dallelio.Gui
             // Example: database "dallelio" gives C:\dallelio_<short date>.dat, where the date text follows
             // the current culture.
             this.tbBackupFile.Text = "C:\\" + Database + "_" +
-                                            DateTime.Today.ToShortDateString() + ".dat";
+                                            DateTime.Today.ToShortDateString().Replace('/', '-').Replace('\\', '-') + ".dat";
         }
 
         private void pb_exit_Click(object sender, System.EventArgs e)
@@ -117,6 +117,15 @@ namespace BriraFen.Dallelio.Gui
 			this.DialogResult = DialogResult.OK;
 			this.Close();
 		}
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                tt.Dispose();
+            }
+            base.Dispose(disposing);
+        }
 		#endregion
 
         #region Knöpfe
