@@ -88,6 +88,8 @@ namespace BriraFen.Dallelio.Gui
       AnsprechPartner.Fax         = this.tbFax.Text.Trim();
       AnsprechPartner.Telefon1    = this.tbTel.Text.Trim();
       AnsprechPartner.Vorname     = this.tbVorname.Text.Trim();
+      if(this.tbNachname.Text.Trim() == "<undefiniert>")
+        this.tbNachname.Text = string.Empty;
       AnsprechPartner.Nachname    = this.tbNachname.Text.ToString().Trim();
       AnsprechPartner.BankID      = BankId;
 
