@@ -49,7 +49,7 @@ namespace BriraFen.Dallelio.Gui {
 		}
 		public bool OnViewerDeActivate() {
 			Bank.Blz = tbBlz.Text.Trim();
-			Bank.Firma1 = tbFirma1.Text.Trim();
+			Bank.Firma1 = tbFirma1.Text.Trim() == "<undefiniert>" ? string.Empty : tbFirma1.Text.Trim();
 			Bank.Firma2 = tbFirma2.Text.Trim();
 			Bank.Ort = tbOrt.Text.Trim();
 			Bank.Plz = tbPlz.Text.Trim();
