@@ -101,12 +101,15 @@ namespace BriraFen.Dallelio.Gui
 			this.cboKontakttyp.DataSource=DieKontaktTypen.List;
 			this.cboKontakttyp.DisplayMember="TextValue";
 			this.cboKontakttyp.ValueMember="Value";
-			this.cboKontaktart.SelectedIndex=0;
+			this.cboKontakttyp.SelectedIndex=0;
 
 			this.cboBetreuer.DataSource=Mitarbeiter;
 			this.cboBetreuer.DisplayMember="TextValue";
 			this.cboBetreuer.ValueMember="Value";
-			this.cboBetreuer.SelectedIndex=0;
+			if(this.cboBetreuer.Items.Count>0)
+			{
+				this.cboBetreuer.SelectedIndex=0;
+			}
 			list=kunde.Konten.KontenAsList;
 			listItem=(ListItem)list[0];
 			if((Guid)listItem.Value!=System.Guid.Empty)
@@ -127,6 +130,11 @@ namespace BriraFen.Dallelio.Gui
 				tbBeschreibung.Text=this.Kontakt.Beschreibung;
 				this.cboKontaktart.SelectedValue=this.Kontakt.KontaktArtId;
 				this.cboKontakttyp.SelectedValue=this.Kontakt.KontaktTypId;
+				this.cboBetreuer.SelectedValue=this.Kontakt.BetreuerId;
+				if(this.cboBetreuer.SelectedIndex<0 && this.cboBetreuer.Items.Count>0)
+				{
+					this.cboBetreuer.SelectedIndex=0;
+				}
 			
 			
 			
