@@ -92,7 +92,7 @@ namespace BriraFen.Dallelio.Gui
 		public bool OnViewerDeActivate() 
 		{
 			Betreuer.Anrede				= tbAnrede.Text.Trim();
-			Betreuer.Vorname			= tbVorname.Text.Trim();
+			Betreuer.Vorname			= (tbVorname.Text.Trim() == "<undefiniert>") ? string.Empty : tbVorname.Text.Trim();
 			Betreuer.Nachname			= tbNachname.Text.Trim();
 			Betreuer.Telefon1			= tbTelefon.Text.Trim();
 			Betreuer.Telefon2			= tbTelefon2.Text.Trim();
