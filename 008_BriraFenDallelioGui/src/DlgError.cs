@@ -81,7 +81,7 @@ namespace BriraFen.Dallelio.Gui
 		{
 			try 
 			{
-				if (tbEMail.Text.Length == 0 || tbBeschreibung.Text.Length == 0) 
+				if (tbEMail.Text.Trim().Length == 0 || tbEMail.Text == "< Ihre eMailadresse >" || tbBeschreibung.Text.Length == 0) 
 				{
 					MessageBox.Show(this, "Sie müssen Ihre eMail Adresse und eine\r\nFehlerbeschreibung eintragen!", "Hinweis", MessageBoxButtons.OK, MessageBoxIcon.Information);
 				}
@@ -199,6 +199,7 @@ namespace BriraFen.Dallelio.Gui
 			catch (Exception ex) 
 			{
 				XLog.WriteLine("Fehler in DlgError.buildEMail(): " + ex.ToString());
+				lbError.Text							= "Fehler: " + ex.Message;
 			}
 		} // report
 
