@@ -36,6 +36,7 @@ namespace BriraFen.Dallelio.Gui
 		public bool OnViewerActivate()		
 		{ 
 			timer.Interval = 500;
+			timer.SynchronizingObject = this;
 			timer.Enabled = true;
 
 			this.llWeb.Links.Add(10,25,"http://www.example-software.example");
@@ -87,12 +88,26 @@ namespace BriraFen.Dallelio.Gui
 
 		public bool OnViewerDeActivate()	
 		{ 
+			timer.Enabled = false;
 			return true; 
 		}
 
 		private void onOk(object sender, System.EventArgs e)
 		{
 			Close();
+		}
+
+		protected override void OnClosed(EventArgs e)
+		{
+			timer.Enabled = false;
+			base.OnClosed(e);
+		}
+
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing)
+				timer.Dispose();
+			base.Dispose(disposing);
 		}
 
 
