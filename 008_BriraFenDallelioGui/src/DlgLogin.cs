@@ -52,8 +52,8 @@ namespace BriraFen.Dallelio.Gui
 			if(Commit())
 			{
 				Scatter();
+				this.DialogResult = DialogResult.OK;
 			}
-			this.DialogResult = DialogResult.OK;
 		}
 		#endregion
 
@@ -114,7 +114,7 @@ namespace BriraFen.Dallelio.Gui
 			foreach(string s1 in s)
 			{
                 string s2 = s1;
-				string[] s3 = s2.Split("=".ToCharArray());
+				string[] s3 = s2.Split("=".ToCharArray(), 2);
 				string key = s3[0].ToLower();
 				if(key=="server")
 					this.tbServer.Text = s3[1];
