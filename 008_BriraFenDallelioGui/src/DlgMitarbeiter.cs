@@ -194,8 +194,8 @@ namespace BriraFen.Dallelio.Gui
 			}
 			if (betreuer == null)
 			{
-				throw new Exception("Objekt der Klasse " + listItem.TextValue + " mit dem PK " + 
-					listItem.Value.ToString() + " konnte nicht erstellt werden!");
+				throw new Exception("Objekt der Klasse " + (listItem != null ? listItem.TextValue : "Betreuer") + " mit dem PK " + 
+					(listItem != null ? listItem.Value.ToString() : string.Empty) + " konnte nicht erstellt werden!");
 			}			
 			dlg = new DlgEditMitarbeiter();
 			dlg.EditObject = betreuer;
@@ -230,6 +230,7 @@ namespace BriraFen.Dallelio.Gui
 			{
 				dlg.Close();
 			}
+			dlg.Dispose();
 
 		}
 
