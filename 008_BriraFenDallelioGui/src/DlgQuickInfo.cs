@@ -358,6 +358,7 @@ namespace BriraFen.Dallelio.Gui
                     dlg.ShowDialog(this);
                 }
             }
+            dlg.Dispose();
         }
     }
 }
