@@ -29,6 +29,7 @@ namespace BriraFen.Dallelio.Gui
         public DlgRestore()
         {
             this.Load += new EventHandler(DlgRestore_Load);
+            this.Disposed += delegate(object sender, EventArgs e) { this.tt.Dispose(); };
 
             this.pb_exit.Click += new EventHandler(this.pb_exit_Click);
             this.pb_restore.Click += new EventHandler(this.pb_restore_Click);
