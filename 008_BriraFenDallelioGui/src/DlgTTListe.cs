@@ -138,6 +138,7 @@ namespace BriraFen.Dallelio.Gui
             FileStream fs = null;
 
             string fn = string.Empty;
+            bool saved = false;
             
             //
             // Block zum Speichern der Tilgungsträgerliste
@@ -161,6 +162,7 @@ namespace BriraFen.Dallelio.Gui
                     fs = new FileStream(fn, System.IO.FileMode.Create);
                     excelData = GetDataAsByteArray();
                     fs.Write(excelData, 0, excelData.Length);
+                    saved = true;
                 }
                 catch
                 {
@@ -174,7 +176,10 @@ namespace BriraFen.Dallelio.Gui
                     if (fs != null)
                     {
                         fs.Close();
-                        System.Diagnostics.Process.Start(fn);
+                        if (saved)
+                        {
+                            System.Diagnostics.Process.Start(fn);
+                        }
                     }
                 }
             }
@@ -275,7 +280,7 @@ namespace BriraFen.Dallelio.Gui
             {
                 foreach (ListViewItem.ListViewSubItem subitem in item.SubItems)
                 {
-                    sb.Append(string.Format("{0}", subitem.Text.Replace("\"", "'")).Replace("\r\n", " " ));
+                    sb.Append(string.Format(subitem.Text.IndexOf(";") >= 0 ? "\"{0}\"" : "{0}", subitem.Text.Replace("\"", "'")).Replace("\r\n", " " ));
 
                     if (i < item.SubItems.Count - 1)
                     {
@@ -579,6 +584,8 @@ namespace BriraFen.Dallelio.Gui
 					UpdateListViewItem(item, list);
 				}
 			}
+
+			dlg.Dispose();
 		}
 
 		private void LV_DoubleClick(object sender, EventArgs e)
