@@ -63,12 +63,19 @@ namespace BriraFen.Dallelio.Gui
 				return;
 			}
 			wz=new WizardSwitch();
-			wz.Konto=this.Konto;
-			if(!wz.OnViewerLoad())
+			try
 			{
-				throw new Exception("Fehler beim OnViewerLoad() von SwitzchRollOver");
+				wz.Konto=this.Konto;
+				if(!wz.OnViewerLoad())
+				{
+					throw new Exception("Fehler beim OnViewerLoad() von SwitzchRollOver");
+				}
+				wz.ShowDialog();
 			}
-			wz.ShowDialog();
+			finally
+			{
+				wz.Dispose();
+			}
 		}
 
 		public void OnRolloverWizard()
@@ -79,17 +86,24 @@ namespace BriraFen.Dallelio.Gui
 				return;
 			}
 			wz=new WizardRollOver();
-			wz.Konto=this.Konto;
-			if(!Konto.IsAlive)
+			try
 			{
-				MessageBox.Show("Für dieses Konto\r\nkönnen Sie keinen Rollover erfassen!\r\nMögliche Ursachen:\r\nKonto ist geschlossen.\r\nKonto wurde bereits zurückgezahlt.","Hinweis");
-				return;
+				wz.Konto=this.Konto;
+				if(!Konto.IsAlive)
+				{
+					MessageBox.Show("Für dieses Konto\r\nkönnen Sie keinen Rollover erfassen!\r\nMögliche Ursachen:\r\nKonto ist geschlossen.\r\nKonto wurde bereits zurückgezahlt.","Hinweis");
+					return;
+				}
+				if(!wz.OnViewerLoad())
+				{
+					throw new Exception("Fehler beim OnViewerLoad() von WizardRollOver");
+				}
+				wz.ShowDialog();
 			}
-			if(!wz.OnViewerLoad())
+			finally
 			{
-				throw new Exception("Fehler beim OnViewerLoad() von WizardRollOver");
+				wz.Dispose();
 			}
-			wz.ShowDialog();
 		}
 
 		public void OnNew()
@@ -158,6 +172,7 @@ namespace BriraFen.Dallelio.Gui
 				picEDatum.TextChanged+=new EventHandler(OnEDatumChanged);
 
 				Konto.NextRollOverDateChanged+=new XEventHandler(onNextRollOverDateChanged);
+				this.Disposed+=new EventHandler(onEditorDisposed);
 
 				lbStandardwerte.LinkClicked+=new LinkLabelLinkClickedEventHandler(lbStandardwerte_LinkClicked);
 
@@ -224,6 +239,14 @@ namespace BriraFen.Dallelio.Gui
 			catch(Exception ex)
 			{
 				throw ex;
+			}
+		}
+
+		private void onEditorDisposed(object sender, EventArgs e)
+		{
+			if(Konto!=null)
+			{
+				Konto.NextRollOverDateChanged-=new XEventHandler(onNextRollOverDateChanged);
 			}
 		}
 
