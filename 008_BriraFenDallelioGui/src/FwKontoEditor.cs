@@ -1021,6 +1021,7 @@ namespace BriraFen.Dallelio.Gui
 			{ 
 				dlg.Close();
 			}
+			dlg.Dispose();
 		}
 
 		private void onSetWarningMessage(object sender, System.EventArgs e)
