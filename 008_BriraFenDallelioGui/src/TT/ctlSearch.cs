@@ -173,6 +173,8 @@ namespace BriraFen.Dallelio.Gui.TT
             ctl = Assembly.GetExecutingAssembly().CreateInstance(this.Viewer) as Control;
             // Clearing first keeps the current editor as the panel's only control, which the
             // search handler reads as Controls[0].
+            while (this.panel.Controls.Count > 0)
+                this.panel.Controls[0].Dispose();
             this.panel.Controls.Clear();
             this.panel.Controls.Add(ctl);
             ctl.Dock = DockStyle.Fill;
