@@ -78,7 +78,7 @@ namespace BriraFen.Dallelio.Gui.Wrapper
                 // The second argument makes local addresses bypass the proxy.
                 proxy = new WebProxy(@UserSettings.ProxyUri, true);
                 // Proxy user name and password are taken from UserSettings.
-                proxy.Credentials = new NetworkCredential(UserSettings.ProxyUser, UserSettings.ProxyPassword, UserSettings.ProxyPassword);
+                proxy.Credentials = new NetworkCredential(UserSettings.ProxyUser, UserSettings.ProxyPassword);
                 updateService.Proxy = proxy;
             }
             else
