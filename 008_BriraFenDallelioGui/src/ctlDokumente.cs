@@ -217,8 +217,8 @@ namespace BriraFen.Dallelio.Gui
 			// Item positions matter: 0 save, 1 separator, 2 new, 3 edit, 4 separator, 5 delete.
 			// ContextMenu_Popup enables items by these indices.
 			MenuItem item_view			= new MenuItem("Datei speichern unter...",	new EventHandler(OnOpen),		Shortcut.None);
-			MenuItem item_new			= new MenuItem("&Neu",			new EventHandler(OnNew),		Shortcut.CtrlB);
-			MenuItem item_edit			= new MenuItem("&Bearbeiten",	new EventHandler(OnEdit),		Shortcut.CtrlN);
+			MenuItem item_new			= new MenuItem("&Neu",			new EventHandler(OnNew),		Shortcut.CtrlN);
+			MenuItem item_edit			= new MenuItem("&Bearbeiten",	new EventHandler(OnEdit),		Shortcut.CtrlB);
 			MenuItem item_delete		= new MenuItem("&Löschen",		new EventHandler(OnDelete),		Shortcut.CtrlL);
 
 			menu.MenuItems.Add(item_view);
@@ -235,6 +235,7 @@ namespace BriraFen.Dallelio.Gui
 			SaveFileDialog saveFile = null;
 			string filename = string.Empty;
 			System.IO.FileStream fs = null;
+			bool written = false;
 			
 			if(LV.SelectedItems.Count > 0 && LV.SelectedItems[0] != null)
 			{
@@ -257,6 +258,7 @@ namespace BriraFen.Dallelio.Gui
 							Dokumentenmanager.LoadDocumentContent(doc);
 						}
 						fs.Write(doc.Content,0,doc.Content.Length);
+						written = true;
 					}
 					catch
 					{
@@ -266,12 +268,15 @@ namespace BriraFen.Dallelio.Gui
 					}
 					finally
 					{
-						// The saved file is opened with its associated program only when the file
-						// stream was created.
+						// The saved file is opened with its associated program only when the content
+						// was written.
 						if(fs != null)
 						{
 							fs.Close();
-							System.Diagnostics.Process.Start(filename);
+							if(written)
+							{
+								System.Diagnostics.Process.Start(filename);
+							}
 						}
 					}
 				}
@@ -312,6 +317,10 @@ namespace BriraFen.Dallelio.Gui
 				{
 					dlg = new DlgDokument();
 				}
+				else
+				{
+					throw;
+				}
 			}
 
 			dlg.Dokument = doc;
@@ -345,6 +354,10 @@ namespace BriraFen.Dallelio.Gui
 					if(error is System.ArithmeticException)
 					{
 						dlg = new DlgDokument();
+					}
+					else
+					{
+						throw;
 					}
 				}
 
