@@ -57,6 +57,7 @@ namespace BriraFen.Dallelio.Gui
 			memStream = new System.IO.MemoryStream(this.Content,0,this.Content.Length);
 			this.picBox.Image = Image.FromStream(memStream);
 			// The box takes the image's width and height in pixels.
+			this.picBox.Dock = DockStyle.None;
 			this.picBox.Width = this.picBox.Image.Width;
 			this.picBox.Height = this.picBox.Image.Height;
 		}
