@@ -349,6 +349,7 @@ namespace BriraFen.Dallelio.Gui
 				kontakt = (BriraFen.Dallelio.BusinessObjects.Kontakt) dlg.EditObject;
 				this.fillLV();
 			}
+			dlg.Dispose();
 		}
 
 		/// <summary>
@@ -385,6 +386,7 @@ namespace BriraFen.Dallelio.Gui
 
 					this.fillLV();
 				}
+				dlg.Dispose();
 			}
 		}
 
