@@ -296,6 +296,7 @@ namespace BriraFen.Dallelio.Gui
 			this.lvKonten.View			 = UserSettings.ListView_View;
 			
 			MessageServer.OnMessageServerEvent += new MessageServerEvent(this.onMessageServerEvent);
+			this.Disposed += new EventHandler(this.onViewerDisposed);
 			this.lvKonten.DoubleClick		 += new EventHandler(this.onListViewDoubleClick);
 
 			return retVal; 
@@ -576,6 +577,10 @@ namespace BriraFen.Dallelio.Gui
 			{
 				lvi.SubItems[4].Text = konto.DatumRO.ToShortDateString() + " " + dateStr;
 				lvi.SubItems[4] = lvi.SubItems[4];
+			}
+			else
+			{
+				lvi.SubItems[4].Text = string.Empty;
 			}			
 
 			this.updateGui();
@@ -611,6 +616,17 @@ namespace BriraFen.Dallelio.Gui
 		private void onListViewDoubleClick(object sender, EventArgs e)
 		{		
 			this.Konten.NotifyObservers(new ObserverUpdateEventArgs(this.lvKonten.FocusedItem.Index, "OnKontoSelect"));			
+		}
+
+		/// <summary>
+		/// 
+		/// </summary>
+		/// <param name="sender"></param>
+		/// <param name="e"></param>
+		private void onViewerDisposed(object sender, EventArgs e)
+		{
+			MessageServer.OnMessageServerEvent -= new MessageServerEvent(this.onMessageServerEvent);
+			this.Disposed -= new EventHandler(this.onViewerDisposed);
 		}
 
 	}
