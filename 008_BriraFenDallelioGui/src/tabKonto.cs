@@ -304,6 +304,7 @@ namespace BriraFen.Dallelio.Gui
 			if (!l_Wiz.OnViewerLoad())
 				throw new Exception("Fehler beim OnViewerLoad() von SwitzchRollOver");
 			l_Wiz.ShowDialog();
+			l_Wiz.Dispose();
 		}
 
 		public void OnRolloverWizard()
@@ -604,6 +605,11 @@ namespace BriraFen.Dallelio.Gui
 			{
 				throw ex;
 			}		
+			finally
+			{
+				if (l_Ansprech != null)
+					l_Ansprech.Dispose();
+			}
 		}
 
 		protected void pb_Mitarbeiter_Click(object sender, EventArgs e)
@@ -638,6 +644,11 @@ namespace BriraFen.Dallelio.Gui
 			{
 				throw ex;
 			}		
+			finally
+			{
+				if (l_Mitarbeiter != null)
+					l_Mitarbeiter.Dispose();
+			}
 		}
 
 		private void onKtoNr_changed(object sender, EventArgs e)
