@@ -31,6 +31,12 @@ namespace BriraFen.Dallelio.Gui
 		public tabRollOvers()
 		{
 		}
+
+		protected override void Dispose(bool disposing)
+		{
+			MessageServer.OnMessageServerEvent-=new MessageServerEvent(onMessageServerEvent);
+			base.Dispose(disposing);
+		}
 		#endregion
 
         #region implement interfaces
@@ -108,6 +114,7 @@ namespace BriraFen.Dallelio.Gui
                 throw new Exception("Fehler beim OnViewerLoad() von SwitzchRollOver");
             }
             wizardSwitch.ShowDialog();
+            wizardSwitch.Dispose();
         }
 
         protected void onRollOverWizard(object sender, System.EventArgs e)
@@ -146,6 +153,7 @@ namespace BriraFen.Dallelio.Gui
             }
             finally
             {
+                if(wizardRollOver!=null) wizardRollOver.Dispose();
                 fillLV();
                 updateGui();
             }
@@ -178,6 +186,7 @@ namespace BriraFen.Dallelio.Gui
             lvRollOver.SmallImageList=AppConfig.GetSmallImageList("standard");
             lvRollOver.LargeImageList=AppConfig.GetLargeImageList("standard");
             lvRollOver.View=UserSettings.ListView_View;
+            MessageServer.OnMessageServerEvent-=new MessageServerEvent(onMessageServerEvent);
             MessageServer.OnMessageServerEvent+=new MessageServerEvent(onMessageServerEvent);
             lvRollOver.DoubleClick+=new System.EventHandler(onLVDoubleClick);  
 			return true;
@@ -238,7 +247,7 @@ namespace BriraFen.Dallelio.Gui
 			}
 			else
 			{
-				onEdit(null,null);	
+				this.OnNew();
 			}
 
 		}		
@@ -263,7 +272,7 @@ namespace BriraFen.Dallelio.Gui
 		{
 			if (lvRollOver.SelectedItems.Count>0)
 			{
-				onEdit(lvRollOver.SelectedItems[0],(ListItem)lvRollOver.FocusedItem.Tag);
+				onEdit(lvRollOver.SelectedItems[0],(ListItem)lvRollOver.SelectedItems[0].Tag);
 			}
 			else
 			{
@@ -412,6 +421,7 @@ namespace BriraFen.Dallelio.Gui
 			}
 			finally
 			{
+				if(editViewer!=null) ((Form)editViewer).Dispose();
 				updateGui();
 			}
             
