@@ -204,6 +204,7 @@ namespace BriraFen.Dallelio.Gui
 					}
 				}
 			}
+			dlg.Dispose();
 		}
 
         protected void onObjectChanged(object sender, XEventArgs e)
