@@ -91,8 +91,7 @@ namespace BriraFen.Dallelio.Reports.Business {
                             li = (ListItem)o;
                             kto = (System.Guid)li.Value;
                         } else {
-                            konto = (Konto)o;
-                            kto = konto.ObjectID;
+                            kto = ((Konto)o).ObjectID;
                         }
                         if(kto == kontoID ) {
                             konto = (Konto)k.Konten[i];
