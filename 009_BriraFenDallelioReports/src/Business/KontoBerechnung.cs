@@ -215,14 +215,16 @@ namespace BriraFen.Dallelio.Reports.Business {
 					FKov = new decimal(0);
 					// fiktiver Kurs-GoV
 					KursgoverlustGesamt = new decimal(0);
+					// Kurs- und Zins GoV
+					KursZinsGov = konto.KursundZinsGesamtGewinn( KursgoverlustGesamt,ZVN );
 				}
 				#endregion
 				#region HinweisSaldo
 				// besonders für letzten Rollovere oder Zinstermin wichtig
 				if(exportdatum == stichtag && FW_Stichtagssaldo == new decimal(0) ) {
-					if(konto.IsEuro) info = "Kein weiterer Rollovertermin!";
+					if(konto.IsEuro) info = "Kein weiterer Zinstermin!";
 					// Fremdwährungszins
-					else info = "Kein weiterer Zinstermin!";
+					else info = "Kein weiterer Rollovertermin!";
 				}
 				else {
 					if(konto.IsEuro) info =  "Nächster Zinstermin: " + stichtag.ToShortDateString();
