@@ -110,8 +110,12 @@ namespace BriraFen.Dallelio.Reports.Business {
 					// Makroeinsetzung
 					foreach(DictionaryEntry de in makros ) {
 						mk =  (ReportMakro)de.Value;
-						while(doc.Find( mk.Name,0,TXTextControl.FindOptions.NoMessageBox ) != -1 ) {
-							doc.Selection.Text = mk.ToString();
+						int pos = 0;
+						int found;
+						while((found = doc.Find( mk.Name,pos,TXTextControl.FindOptions.NoMessageBox )) != -1 ) {
+							string text = mk.ToString();
+							doc.Selection.Text = text;
+							pos = found + text.Length;
 						}
 					}
 					makros.Clear();
@@ -120,6 +124,7 @@ namespace BriraFen.Dallelio.Reports.Business {
 				} catch {
 					MessageBox.Show( "Fehler beim Öffnen der Datei!\nBitte überprüfen Sie, ob die Datei\nvon einem anderen Programm verwendet wird!","Fehler",
 						MessageBoxButtons.OK,MessageBoxIcon.Error );
+					return false;
 				}
 				return true;
 			} catch( Exception ex ) {
@@ -140,8 +145,12 @@ namespace BriraFen.Dallelio.Reports.Business {
 				// Makroeinsetzung
 				foreach(DictionaryEntry de in makros ) {
 					mk =  (ReportMakro)de.Value;
-					while(doc.Find( mk.Name,0,TXTextControl.FindOptions.NoMessageBox) != -1 ) {
-						doc.Selection.Text = mk.ToString();
+					int pos = 0;
+					int found;
+					while((found = doc.Find( mk.Name,pos,TXTextControl.FindOptions.NoMessageBox)) != -1 ) {
+						string text = mk.ToString();
+						doc.Selection.Text = text;
+						pos = found + text.Length;
 					}
 				}
 				// Mit Seitenumbruch abschließen
