@@ -183,6 +183,10 @@ namespace BriraFen.Dallelio.Reports.Business
                             case "CHF":	KZ ="Schweizer Franken"; break;
                             case "JPY":	KZ ="Japanische Yen"; break;
                             case "EUR":	KZ ="Euro"; break;
+                            case "CZK": KZ ="Tschechische Kronen"; break;
+                            case "GBP": KZ ="Britischer Pfund"; break;
+                            case "CAD": KZ ="Kanadischer Dollar"; break;
+                            case "SEK": KZ ="Schwedische Kronen"; break;
                             default :	KZ ="";break;
                         }
                         if(KZ.Length>0)
