@@ -208,6 +208,8 @@ namespace BriraFen.Dallelio.Reports.Business {
 					}
 					if(saldokurs > 0) {
 						fwsaldokurs_sum = k.FWSaldo / saldokurs;
+					} else {
+						fwsaldokurs_sum = 0.0M;
 					}
 					fwsaldo_sum += fwsaldokurs_sum;
 					// SummeFKursGewinnVerlust
