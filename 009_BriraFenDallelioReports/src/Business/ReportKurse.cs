@@ -97,9 +97,12 @@ namespace BriraFen.Dallelio.Reports.Business {
 				
 				
 				count = table.Rows.Count;
-				max = (decimal)table.Compute("MAX(" + waehrungID + ")",waehrungID + ">0");
-				min = (decimal)table.Compute("MIN(" + waehrungID + ")",waehrungID + ">0");
-				avg = (decimal)table.Compute("AVG(" + waehrungID + ")",waehrungID + ">0");
+				object result = table.Compute("MAX(" + waehrungID + ")",waehrungID + ">0");
+				max = (result == DBNull.Value) ? 0.00M : (decimal)result;
+				result = table.Compute("MIN(" + waehrungID + ")",waehrungID + ">0");
+				min = (result == DBNull.Value) ? 0.00M : (decimal)result;
+				result = table.Compute("AVG(" + waehrungID + ")",waehrungID + ">0");
+				avg = (result == DBNull.Value) ? 0.00M : (decimal)result;
 				
 				image = ChartGenerator.LoadKursChart(ChartGenerator.GetChart(),MethodName,waehrungID,dataset);
 				
