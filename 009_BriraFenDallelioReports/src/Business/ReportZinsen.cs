@@ -112,6 +112,12 @@ namespace BriraFen.Dallelio.Reports.Business
 			return true;
 		}
 
+		private static decimal computeDecimal(DataTable dt, string expression, string filter)
+		{
+			object result = dt.Compute(expression, filter);
+			return result == DBNull.Value ? 0 : (decimal) result;
+		}
+
 		private void loadData()
 		{
 			DataSet Zinschart = null;
@@ -160,9 +166,9 @@ namespace BriraFen.Dallelio.Reports.Business
 				//Chart erzeugen
 				count = dt.Rows.Count;
 				waehrung = waehrungID + "_" + periode;
-				max = (decimal) dt.Compute("MAX(" + waehrung+ ")", waehrung + ">0");
-				min = (decimal) dt.Compute("MIN(" + waehrung + ")", waehrung + ">0");
-				avg = (decimal) dt.Compute("AVG(" + waehrung + ")", waehrung + ">0");
+				max = computeDecimal(dt, "MAX(" + waehrung+ ")", waehrung + ">0");
+				min = computeDecimal(dt, "MIN(" + waehrung + ")", waehrung + ">0");
+				avg = computeDecimal(dt, "AVG(" + waehrung + ")", waehrung + ">0");
 				imgStream = BriraFen.Dallelio.Reports.Charting.ChartGenerator.LoadZinsChart(BriraFen.Dallelio.Reports.Charting.ChartGenerator.GetChart(), MethodName, waehrungID, periode, Zinschart);
 
 				//DataSet/ Collection/ Bild füllen und an die Preview übergeben
