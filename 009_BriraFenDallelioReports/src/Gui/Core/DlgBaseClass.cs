@@ -128,6 +128,7 @@ namespace BriraFen.Dallelio.Reports.Gui.Core
 				dlg = new DlgHelpManager();
 				dlg.CurrentControl = current;
 				dlg.ShowDialog();
+				dlg.Dispose();
 			}
 			catch (Exception ex)
 			{
@@ -148,7 +149,7 @@ namespace BriraFen.Dallelio.Reports.Gui.Core
 			} 
 			else
 			{
-				return false;
+				return base.ProcessCmdKey(ref msg, keys);
 			}
 		}
 	}
