@@ -134,6 +134,11 @@ namespace BriraFen.Dallelio.Reports.Gui.Core
 				throw new Exception(string.Format("Fehler in {0}.OpenHelpManager()) -> {1}", 
 					this.GetType().FullName, ex.ToString()));
 			}
+			finally
+			{
+				if (dlg != null)
+					dlg.Dispose();
+			}
 		}
 
 		protected override bool ProcessCmdKey(ref Message msg, Keys keys)
