@@ -100,6 +100,8 @@ namespace BriraFen.Dallelio.Reports.Gui
                 this.lbInfo.Text = string.Empty;
 
                 this.timer.Interval = 500;
+                this.timer.SynchronizingObject = this;
+                this.Closed += new System.EventHandler(this.OnDialogClosed);
                 this.timer.Enabled = true;
                 this.timer.Elapsed +=new ElapsedEventHandler(this.OnMarqueeChanged);
                 
@@ -111,6 +113,12 @@ namespace BriraFen.Dallelio.Reports.Gui
                 XLog.WriteLine("Fehler in DlgReportManager.OnViewerLoad() -> " + ex.Message);
                 return false;
             }
+        }
+
+        private void OnDialogClosed(object sender, EventArgs e)
+        {
+            this.timer.Stop();
+            this.timer.Dispose();
         }
 
         private void OnMarqueeChanged(object sender, ElapsedEventArgs e)
@@ -226,7 +234,10 @@ namespace BriraFen.Dallelio.Reports.Gui
                         merge.Deckblatt = AppConfig.GetPath("Dokumente")  + node.Description + "Deckblatt.rtf";
                     merge.Vorlage = AppConfig.GetPath("Dokumente") + node.Description + ".rtf";
                     if (!File.Exists(merge.Vorlage))
+                    {
                         MessageBox.Show(this, string.Format("Die Vorlage {0}\r\nwurde nicht gefunden!",merge.Vorlage), "Fehler");
+                        return;
+                    }
 
                     node.OnMailMerge += new XEventHandler(OnMailMerge);
                     Cursor.Current = Cursors.WaitCursor;
@@ -262,6 +273,13 @@ namespace BriraFen.Dallelio.Reports.Gui
             finally
             {
                 Cursor.Current = Cursors.Default;
+                if (node != null)
+                    node.OnMailMerge -= new XEventHandler(OnMailMerge);
+                if (kundenNode != null)
+                {
+                    kundenNode.OnKontoMerged  -= new XEventHandler(OnReportKundenKontoMerged);
+                    kundenNode.OnKundeMerged  -= new XEventHandler(OnReportKundenKundeMerged);
+                }
                 gauge.Maximum = 0;
                 gauge.Minimum = 0;
             }
@@ -371,6 +389,8 @@ namespace BriraFen.Dallelio.Reports.Gui
                 gauge.Maximum = 0;
                 gauge.Minimum = 0;
                 gauge.Value = 0;
+                if (rptNode != null)
+                    rptNode.OnRowExported -= new XEventHandler(OnExportCsvRow);
                 if (writer != null)
                     writer.Close();
             }
