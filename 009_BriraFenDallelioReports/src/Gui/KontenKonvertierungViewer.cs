@@ -52,6 +52,7 @@ namespace BriraFen.Dallelio.Reports.Gui
 		{
 			if( disposing )
 			{
+				MessageServer.OnMessageServerEvent -=new MessageServerEvent(onMessageServerEvent);
 				if (components != null) 
 				{
 					components.Dispose();
