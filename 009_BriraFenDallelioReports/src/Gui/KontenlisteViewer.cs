@@ -182,15 +182,27 @@ namespace BriraFen.Dallelio.Reports.Gui
 			this.cboWaehrung.SelectedValue = Report.WaehrungID;
 
 			// Betreuer
-			this.cboBetreuer.SelectedValue = Report.BetreuerID;
+			SelectListItem(this.cboBetreuer, Report.BetreuerID);
 
             // Kreditinstitut
-			this.cboKreditinstitut.SelectedValue = Report.KreditinstitutID;
+			SelectListItem(this.cboKreditinstitut, Report.KreditinstitutID);
 
 			// Kunde
-			this.cboKunde.SelectedValue = Report.KundeID;
+			SelectListItem(this.cboKunde, Report.KundeID);
 
 			return true;
+		}
+
+		private static void SelectListItem(BriraFen.Framework.UI.Controls.XComboBox cbo, object value)
+		{
+			for(int i = 0; i < cbo.Items.Count; i++)
+			{
+				if(cbo.Items[i] is ListItem && object.Equals(((ListItem) cbo.Items[i]).Value, value))
+				{
+					cbo.SelectedIndex = i;
+					return;
+				}
+			}
 		}
 
 		public bool OnViewerDeActivate()
