@@ -160,11 +160,6 @@ namespace BriraFen.Dallelio.Reports.Gui
 			this.stichtag.MinDate = FMin;
 			this.stichtag.MaxDate = FMax;
 
-			// Aktuelles Max von Table<Kurse> holen
-			this.Report.Stichtag = this.Root.Factory.Kurse.Max_Date;
-			this.Report.Kurs.CopyFrom(this.Root.Factory.Kurse.GetKurs(this.stichtag.Value));
-			this.Report.Zins.CopyFrom(this.Root.Factory.Zinsen.GetZins(this.stichtag.Value));
-
 			if ((System.DateTime.Now >= this.stichtag.MinDate)&&
 				(System.DateTime.Now <= this.stichtag.MaxDate))
 			{
@@ -174,6 +169,11 @@ namespace BriraFen.Dallelio.Reports.Gui
 			{
 				this.stichtag.Value = this.stichtag.MaxDate;
 			}
+
+			// Kurse und Zinsen zum Stichtag holen
+			this.Report.Stichtag = this.stichtag.Value;
+			this.Report.Kurs.CopyFrom(this.Root.Factory.Kurse.GetKurs(this.stichtag.Value));
+			this.Report.Zins.CopyFrom(this.Root.Factory.Zinsen.GetZins(this.stichtag.Value));
 
 			// combobox
 			cboNebengebuehr.DataSource = new ListItem[]
@@ -474,6 +474,7 @@ namespace BriraFen.Dallelio.Reports.Gui
 			{
 				dlg.Close();
 			}
+			dlg.Dispose();
 		}
 		#endregion
 	}
