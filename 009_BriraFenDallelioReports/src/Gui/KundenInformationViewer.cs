@@ -55,6 +55,7 @@ namespace BriraFen.Dallelio.Reports.Gui
 				{
 					components.Dispose();
 				}
+			MessageServer.OnMessageServerEvent -= new MessageServerEvent(this.onMessageServerEvent);
 			base.Dispose( disposing );
 		}
 
@@ -132,6 +133,7 @@ namespace BriraFen.Dallelio.Reports.Gui
 			this.listview.View = UserSettings.ListView_View;
 
 			// MessageServer aktivieren
+			MessageServer.OnMessageServerEvent -= new MessageServerEvent(this.onMessageServerEvent);
 			MessageServer.OnMessageServerEvent += new MessageServerEvent(this.onMessageServerEvent);
 
 			// Refresh per Event anschliessen
@@ -367,6 +369,8 @@ namespace BriraFen.Dallelio.Reports.Gui
 			{
 				of					= Report.Factory;
 				kunde				= (Kunde)of.OpenObject("Kunde", (System.Guid)currentDr["KundeId"]);
+				decimal dSumme_Saldo	= 0;
+				bool	bMitKurs		= false;
 
 
 				for(int i=0; i<kunde.Konten.Count; i++)
@@ -383,9 +387,14 @@ namespace BriraFen.Dallelio.Reports.Gui
 					if(konto_kurs > 0)
 					{
 						// Das Konto SALDO FW = 4500 TJ Kurs FW 30 -> EURO-SALDO = 4500/30 = EUR 150
-						currentDr["Euro_Saldo"]	= konto.FWSaldo / konto_kurs;
+						dSumme_Saldo	+= konto.FWSaldo / konto_kurs;
+						bMitKurs		= true;
 					}
 
+				}
+				if(bMitKurs)
+				{
+					currentDr["Euro_Saldo"]	= dSumme_Saldo;
 				}
 			}
 
@@ -564,6 +573,7 @@ namespace BriraFen.Dallelio.Reports.Gui
 					this.Report.Zins.CopyFrom(dlg.Zins);
 				}
 			}
+			dlg.Dispose();
 		}
 
 		private void lnkLoad_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
