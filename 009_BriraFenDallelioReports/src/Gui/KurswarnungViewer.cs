@@ -304,6 +304,8 @@ namespace BriraFen.Dallelio.Reports.Gui
 
 			if(dlg.DialogResult == DialogResult.OK)
 				Report.Kurs = dlg.Kurs;
+
+			dlg.Dispose();
 		}
 
 		private void onMarkAll(object sender, EventArgs e)
@@ -511,10 +513,11 @@ namespace BriraFen.Dallelio.Reports.Gui
 			liBasis = (ListItem)cboAuswertung.SelectedItem;
 			liWaehrung = (ListItem)cboWaehrung.SelectedItem;
 
-			if(liWaehrung.TextValue=="<Alle>")
-				liWaehrung.TextValue="";
+			string waehrung = liWaehrung.TextValue;
+			if(waehrung=="<Alle>")
+				waehrung="";
 
-			ds = Report.Factory.GetKurswarnListe(liWaehrung.TextValue, (string)liBasis.Value,Report.Kurs);
+			ds = Report.Factory.GetKurswarnListe(waehrung, (string)liBasis.Value,Report.Kurs);
 			lv.Items.Clear();
 
 			//Was soll gesucht werden: Eröffung oder letzer Rollover. E= Eröffnung sonst Rollover
