@@ -124,7 +124,7 @@ namespace BriraFen.Dallelio.Reports.Gui
 			this.cboBetreuer.ValueMember = "Value";
 			this.cboBetreuer.SelectedIndex = 0;
 
-            dtPicker.Value = picVon.Value;
+            dtPicker.Value = this.Report.StartDate;
             
 			list = DieWaehrungen.ListNew;
 			list.Insert(0, new ListItem("<Alle>", ""));
