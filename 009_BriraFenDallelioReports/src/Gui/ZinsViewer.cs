@@ -133,8 +133,10 @@ namespace BriraFen.Dallelio.Reports.Gui
 		public bool OnViewerActivate()
 		{
 			this.cboWaehrung.SelectedValue = Report.WaehrungID;
-			this.picVon.Value = Root.Factory.Zinsen.GetMinDate(Report.WaehrungID);
-			this.picBis.Value = Root.Factory.Zinsen.GetMaxDate(Report.WaehrungID);
+			minDate = Root.Factory.Zinsen.GetMinDate(Report.WaehrungID);
+			maxDate = Root.Factory.Zinsen.GetMaxDate(Report.WaehrungID);
+			this.picVon.Value = minDate;
+			this.picBis.Value = maxDate;
 
 			this.cboWaehrung.SelectedValue  = Report.WaehrungID;
 			this.cboPeriode.SelectedValue   = Report.PeriodenID; 
