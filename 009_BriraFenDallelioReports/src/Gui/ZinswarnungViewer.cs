@@ -173,6 +173,7 @@ namespace BriraFen.Dallelio.Reports.Gui
 
             this.Report.WaehrungID = (string)cboWaehrung.SelectedValue;
             this.Report.Basis = (string)cboAuswertung.SelectedValue;
+            this.Report.Stichtag = picStichtag.Value;
                 
 
             foreach (ListViewItem item in lv.CheckedItems)
@@ -439,14 +440,16 @@ namespace BriraFen.Dallelio.Reports.Gui
             Guid[] guids;
             string kunde = string.Empty;
             string sDiffZins = string.Empty;
+            string waehrung = string.Empty;
 
 
             li = (ListItem)cboAuswertung.SelectedItem;
             lih = (ListItem)cboWaehrung.SelectedItem;
-            if(lih.TextValue == "<Alle>")
-                lih.TextValue = "";
+            waehrung = lih.TextValue;
+            if(waehrung == "<Alle>")
+                waehrung = "";
 
-            ds = Report.Factory.GetZinswarnListe(lih.TextValue, (string)li.Value, Report.Zins);
+            ds = Report.Factory.GetZinswarnListe(waehrung, (string)li.Value, Report.Zins);
 
             
             lv.Items.Clear();
@@ -531,6 +534,8 @@ namespace BriraFen.Dallelio.Reports.Gui
             {
                 this.Report.Zins = f.Zins;             
             }
+
+            f.Dispose();
         }
 
         #endregion
