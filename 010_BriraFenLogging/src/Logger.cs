@@ -74,14 +74,17 @@ namespace BriraFen.Logging
         {
             ILog l = null;
 
-            if (Loggers.ContainsKey(type))
+            lock (Loggers)
             {
-                l = Loggers[type];
-            }
-            else
-            {
-                l = LogManager.GetLogger(type);
-                Loggers.Add(type, l);
+                if (Loggers.ContainsKey(type))
+                {
+                    l = Loggers[type];
+                }
+                else
+                {
+                    l = LogManager.GetLogger(type);
+                    Loggers.Add(type, l);
+                }
             }
 
             return l;
