@@ -82,8 +82,8 @@ namespace BriraFen.Wohnbau.Bll
             AnfrageNr = "rs" + guid.ToString().Replace("-", "");
 
             sb.Append(string.Format("?anfrageNr={0}", AnfrageNr));
-            sb.Append(string.Format("&dabetrag={0}", Decimal2String(Darlehen)));
-            sb.Append(string.Format("&laufzeit={0}", Laufzeit.ToString()));
+            sb.Append(string.Format("&dabetrag={0}", Decimal2String(darlehen)));
+            sb.Append(string.Format("&laufzeit={0}", laufzeit.ToString()));
 
             return sb.ToString();
         }
@@ -117,7 +117,7 @@ namespace BriraFen.Wohnbau.Bll
                 {
                     using (StreamReader sr = new StreamReader(resp.GetResponseStream()))
                     {
-                        if (resp.ContentLength > 0)
+                        if (resp.ContentLength != 0)
                         {
                             xml = sr.ReadToEnd();
                         }
