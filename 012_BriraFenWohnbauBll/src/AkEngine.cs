@@ -445,13 +445,13 @@ namespace BriraFen.Wohnbau.Bll
                 pf = GetPeriodenFaktor(rueckzahlung, verzinsung);
                 for (int i = p_f; i < p; i++)
                 {
-                    rzb = Math.Round(i % pf, 5);
+                    rzb = Math.Round((i + 1) % pf, 5);
                     zb = Zinsbetrag(rs, rueckzahlung, verzinsung, r_var, this.Zinstage);
                     current_row = periodenList[i];
 
 
 
-                    if (i == 1)
+                    if (i == 0)
                         if (this.Zahlungsweise.Equals(1))
                             zb = 0;
 
@@ -469,7 +469,7 @@ namespace BriraFen.Wohnbau.Bll
 
                     m = Tilgung(zb, a);
 
-                    if (i == p)
+                    if (i == p - 1)
                     {
                         rs_alt = rs;
                         rs = rs - m;
@@ -497,7 +497,7 @@ namespace BriraFen.Wohnbau.Bll
 
                     if (pf < 1)
                         rzb_sum = 0;
-                    else if (i % pf == 0)
+                    else if ((i + 1) % pf == 0)
                         rzb_sum = 0;
                 }
             }
