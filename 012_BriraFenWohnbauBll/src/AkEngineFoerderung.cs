@@ -105,6 +105,11 @@ namespace BriraFen.Wohnbau.Bll
             decimal k_n_stern = new decimal();
 
             p = p * m_x;
+            if (p == 0 && n != 0)
+            {
+                r = this.Kreditbetrag / (n * Convert.ToDecimal(this.zahlung.Tag));
+                return r + Periode.PeriodenWert(this.Abschlussspesen, this.verzinsung, this.zahlung);
+            }
             Q = q(p);
             vn = Vor_Nach(this.zahlungsweise.Tag, this.verzinsung.Tag, this.zahlung.Tag);
             k_n_stern = Kn_Stern(this.Kreditbetrag, this.jahre, this.zinssatz, this.verzinsung, this.zinstage);
