@@ -103,7 +103,7 @@ namespace BriraFen.Wohnbau.Bll
                 if (this.kostenstellen == null)
                 {
                     this.kostenstellen = new ArrayList();
-                    BriraFen.Wohnbau.Bll.Mapper.BaukostenstellenMapper bkstm = new BriraFen.Wohnbau.Bll.Mapper.BaukostenstellenMapper();
+                    BriraFen.Wohnbau.Bll.Mapper.BaukostenstellenMapper bkstm = this.Mapper;
                     this.kostenstellen = bkstm.GetKostenstellen(this);
                 }
                 return this.kostenstellen;
