@@ -746,6 +746,8 @@ namespace BriraFen.Wohnbau.Bll
 						while (s.Length > lineLength)
 						{
 							s = s.TrimStart(' ');
+							if (s.Length <= lineLength)
+								break;
 							line = s.Substring(start, lineLength);
 
 							if (s.Length >= lineLength + 2)
@@ -1312,11 +1314,15 @@ namespace BriraFen.Wohnbau.Bll
 			wr = System.Net.WebRequest.Create(url);
 			wr.Proxy = proxy;
 
-			xmlReader = new System.Xml.XmlTextReader(wr.GetResponse().GetResponseStream());
-			xmlReader.XmlResolver = null;
+			using (System.Net.WebResponse response = wr.GetResponse())
+			using (System.IO.Stream stream = response.GetResponseStream())
+			using (xmlReader = new System.Xml.XmlTextReader(stream))
+			{
+				xmlReader.XmlResolver = null;
 
-			ds.Locale = new System.Globalization.CultureInfo("de-AT");
-			ds.ReadXml(xmlReader);
+				ds.Locale = new System.Globalization.CultureInfo("de-AT");
+				ds.ReadXml(xmlReader);
+			}
 
 			return BausparkasseMapper.ReadFromXml(m, ds);
 		}
