@@ -288,6 +288,7 @@ namespace BriraFen.Wohnbau.Bll
 			if(this.kreditreferat!=null)
 			{
 				this.kreditreferat.Remove();
+				this.kreditreferat = null;
 				this.hasKreditreferat = false;
                 
 			}
@@ -1349,7 +1350,7 @@ namespace BriraFen.Wohnbau.Bll
 		[Cloneable()]
 		public string Stammdaten
 		{
-			set{this.stammdaten = value;}
+			set{this.stammdaten = value; this.parser = null;}
 			get{return this.stammdaten;}
 		}
 		[Cloneable()]
@@ -1899,6 +1900,7 @@ namespace BriraFen.Wohnbau.Bll
 					foreach(Foerderung f in this.Foerderungen)
 					{
 						iRate = f.Vorlage as IZeitlinie;
+						f.Vorlage.Context = f;
 						f.Vorlage.FoerderStichtag.Context = this;
 						if(iRate!=null)
 						{
