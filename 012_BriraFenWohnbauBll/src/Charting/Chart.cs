@@ -243,6 +243,8 @@ namespace BriraFen.Wohnbau.Bll.Charting
 			set 
 			{ 
 				dataSource = value; 
+				maxYValue = Double.MinValue;
+				minYValue = Double.MaxValue;
 			}
 		}
 
