@@ -80,7 +80,8 @@ namespace BriraFen.Wohnbau.Bll.Charting
 
 		private void SetColors(Chart c)
 		{
-			Colors = new Color[]{Color.Red, Color.Blue, Color.Green, Color.Orange};
+			if (Colors == null)
+				Colors = new Color[]{Color.Red, Color.Blue, Color.Green, Color.Orange};
 			c.LineColors = Colors;
 			c.AxisFillColorFrom = AxisFillColorFrom;
 			c.AxisFillColorTo = AxisFillColorTo;
