@@ -116,7 +116,7 @@ namespace BriraFen.Wohnbau.Bll.Collections
 		{
 			KostenItem ki = null;
 			
-			if (!this.CanProzent && type.IsInstanceOfType(typeof(KostenItemProzent)))
+			if (!this.CanProzent && typeof(KostenItemProzent).IsAssignableFrom(type) && !KostenTyp.CanProzent(this.KostenTyp))
 			{
 				throw new ArgumentException ("KostenItemProzent darf nicht erstellt werden.");
 			}
