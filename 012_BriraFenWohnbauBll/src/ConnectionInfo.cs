@@ -121,7 +121,13 @@ namespace BriraFen.Wohnbau.Bll
                     }
                     catch ( XmlException ex )
                     {
+                        doc = null;
                         throw new XmlException( string.Format( "Fehler in servers.xml (Codierung/Umlaute?) --> Dokument konnte nicht geladen werden!: {0}", ex.ToString() ) );
+                    }
+                    catch
+                    {
+                        doc = null;
+                        throw;
                     }
                 }
 
@@ -199,13 +205,14 @@ namespace BriraFen.Wohnbau.Bll
             string content = string.Empty;
             
             content = Template;
-            content = content.Replace( "{server}", server );
-            content = content.Replace( "{connectionstring}", connectionstring );
+            content = content.Replace( "{server}", System.Security.SecurityElement.Escape( server ) );
+            content = content.Replace( "{connectionstring}", System.Security.SecurityElement.Escape( connectionstring ) );
 
-            using ( StreamWriter writer = new StreamWriter( this.File, false, System.Text.Encoding.Default ) )
+            using ( StreamWriter writer = new StreamWriter( this.File, false, System.Text.Encoding.UTF8 ) )
             {
                 writer.Write( content );
             }
+            this.doc = null;
         }
 
 
