@@ -101,8 +101,8 @@ namespace BriraFen.Wohnbau.Bll
 					a = Convert.ToDecimal((Convert.ToDouble(vorn / 2 * rate) * ((Math.Pow(Convert.ToDouble(q), Convert.ToDouble(n)) - 1) / Convert.ToDouble(i))));
 					b = (2 * m + vorn * i) / 2 * rate;
 					c = Convert.ToDecimal((Convert.ToDouble(i) * Convert.ToDouble(n) * Math.Pow(Convert.ToDouble(q), Convert.ToDouble(n - 1)) - Math.Pow(Convert.ToDouble(q), Convert.ToDouble(n)) + 1) / Math.Pow(Convert.ToDouble(i), 2));
-					d = Convert.ToDecimal(Convert.ToDouble(ko) * Convert.ToDouble(n) * Math.Pow(Convert.ToDouble(q), Convert.ToDouble(n - 1)));
 				}
+				d = Convert.ToDecimal(Convert.ToDouble(ko) * Convert.ToDouble(n) * Math.Pow(Convert.ToDouble(q), Convert.ToDouble(n - 1)));
 
 				kna = a + b * c + d;
 
@@ -166,7 +166,7 @@ namespace BriraFen.Wohnbau.Bll
 					decimal ieff = this.ieff(zinssatz / verzinsung, zahlungsweise, verzinsung, zinstage);
 
 
-					if (m > 1 && zahlungsweise != 0)
+					if (zahlungsweise != 0)
 					{
                         zins = m>1?zinssatz * zinstageid / zahlungsweise / 100:ieff;
 					    
