@@ -92,7 +92,10 @@ namespace BriraFen.Wohnbau.Bll.Formeln
                 double zaehler = 0.0;
 
                 nenner = Convert.ToDouble((Convert.ToDouble(this.RatenBasis) / (12.0 + 11.0 * Convert.ToDouble(this.rendite)/200.0)));
-                zaehler = (1.0 - ((Convert.ToDouble(this.rendite)/100.0 + 1.0)))/(1.0 - Math.Pow(Convert.ToDouble(this.rendite)/100.0 + 1.0, Convert.ToDouble(this.jahre)));
+                if (this.rendite == 0.0m)
+                    zaehler = 1.0 / Convert.ToDouble(this.jahre);
+                else
+                    zaehler = (1.0 - ((Convert.ToDouble(this.rendite)/100.0 + 1.0)))/(1.0 - Math.Pow(Convert.ToDouble(this.rendite)/100.0 + 1.0, Convert.ToDouble(this.jahre)));
 
                 ansparrate = Convert.ToDecimal(nenner * zaehler);
                 return ansparrate;
