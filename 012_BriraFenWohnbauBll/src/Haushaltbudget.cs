@@ -226,6 +226,7 @@ namespace BriraFen.Wohnbau.Bll {
 				this.id = id;
 				this.bezeichnung = bezeichnung;
 				this.wert = wert;
+				this.list.owner = this;
 			}
 			#endregion
 
@@ -678,6 +679,7 @@ namespace BriraFen.Wohnbau.Bll {
 					#region Members
 					private System.Collections.ArrayList list = new System.Collections.ArrayList();
 					private decimal basis = 0.0M;
+					internal Kategorie owner = null;
 					#endregion
 					#region Constructors
 					/// <summary>
@@ -805,8 +807,8 @@ namespace BriraFen.Wohnbau.Bll {
 					/// überschreiben der Add Methode für die ID assignment
 					/// </summary>
 					public void Add(Kategorie.Item item) {
-						this.List.Add(item);
 						item.Id = this.NextId;
+						this.List.Add(item);
 						item.Basis = this.Basis;
 					} // Add
 					#endregion
@@ -817,6 +819,9 @@ namespace BriraFen.Wohnbau.Bll {
 					/// </summary>
 					public void Remove(Kategorie.Item item) {
 						this.List.Remove(item);
+						if (this.owner != null) {
+							this.owner.Wert = this.Value;
+						}
 					} // Remove
 					#endregion
 
