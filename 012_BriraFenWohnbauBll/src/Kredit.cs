@@ -1688,7 +1688,7 @@ namespace BriraFen.Wohnbau.Bll
                             multi1000_genauigkeit += 0.1M;
                         }
                         
-                        decimal hook = System.Math.Round(multi1000_genauigkeit, 0);
+                        decimal hook = System.Math.Round(multi1000_genauigkeit, 0, MidpointRounding.AwayFromZero);
 
                         // Scales the rounded step count back to percent. For example, 3.07 with
                         // Achtel gives 3070 / 125 = 24.56, rounded to 25, and 25 * 125 / 1000 =
