@@ -285,7 +285,8 @@ namespace BriraFen.Wohnbau.Bll
             // Spesen Abschluss
             foreach (SpesenAssistent a in this.SpesenAbschluss)
             {
-                AbschlussSpesen += ((SpesenAssistentAbsolut)a).Betrag;
+                if (a is SpesenAssistentAbsolut)
+                { AbschlussSpesen += ((SpesenAssistentAbsolut)a).Betrag; }
             }
 
             ke.ZinsBezeichnung = this.ZinsBezeichnung;
@@ -391,7 +392,8 @@ namespace BriraFen.Wohnbau.Bll
             // Spesen Abschluss
             foreach (SpesenAssistent a in this.SpesenAbschluss)
             {
-                AbschlussSpesen += ((SpesenAssistentAbsolut)a).Betrag;
+                if (a is SpesenAssistentAbsolut)
+                { AbschlussSpesen += ((SpesenAssistentAbsolut)a).Betrag; }
             }
 
             ka.SpesenAbschlussAbsolut = AbschlussSpesen;
@@ -499,7 +501,8 @@ namespace BriraFen.Wohnbau.Bll
             // Spesen Abschluss
             foreach (SpesenAssistent a in this.SpesenAbschluss)
             {
-                AbschlussSpesen += ((SpesenAssistentAbsolut)a).Betrag;
+                if (a is SpesenAssistentAbsolut)
+                { AbschlussSpesen += ((SpesenAssistentAbsolut)a).Betrag; }
             }
 
             ke.ZinsBezeichnung = this.ZinsBezeichnung;
