@@ -584,6 +584,10 @@ namespace BriraFen.Wohnbau.Bll
 					{
 						k = k / (a * n);
 					}
+					else if (this.jahre != 0)
+					{
+						k = nenner / ((double) this.jahre * mz);
+					}
 					else
 					{
 						k = 0;
