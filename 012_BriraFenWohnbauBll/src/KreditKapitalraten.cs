@@ -317,7 +317,7 @@ namespace BriraFen.Wohnbau.Bll
 			eng = new Engine (this.Auszahlung, this.Kreditbetrag, this.Waehrung, this.Kurs, this.SpesenEinmalig.ProzentGesamtbelastung, this.SpesenEinmalig.AbsolutGesamtbelastung,
 				this.Monate, this.SpesenAbschlussGesamtbelastung ? this.Kommission : 0.0M, this.SpesenAbschlussGesamtbelastung ? this.SpesenAbschlussAbsolut : 0.0M,
 				this.ZinssatzGerundet, this.Verzinsung, this.Zinstage, this.rueckzahlungPeriode, this.SpesenAbschlussGesamtbelastung);
-			eng.TilgungsplanInstance = this.Tilgungsplan;
+			eng.TilgungsplanInstance = this.KreditEngine.TilgungsplanInstance;
 			return eng.Effektivzinssatz;
 		} // GetEffektivZinssatz
 
@@ -327,7 +327,7 @@ namespace BriraFen.Wohnbau.Bll
 			eng = new Engine (this.Auszahlung, this.Kreditbetrag, this.Waehrung, this.Kurs, this.SpesenEinmalig.ProzentNichtGesamtbelastung, this.SpesenEinmalig.AbsolutNichtGesamtbelastung,
 				this.Monate, this.SpesenAbschlussGesamtbelastung ? this.Kommission : 0.0M, this.SpesenAbschlussGesamtbelastung ? this.SpesenAbschlussAbsolut : 0.0M,
 				this.ZinssatzGerundet, this.Verzinsung, this.Zinstage, this.rueckzahlungPeriode, this.SpesenAbschlussGesamtbelastung);
-			eng.TilgungsplanInstance = this.Tilgungsplan;
+			eng.TilgungsplanInstance = this.KreditEngine.TilgungsplanInstance;
 			return eng.Gesamtbelastung;
 		} // GetGesamtbelastung
 
