@@ -530,7 +530,7 @@ namespace BriraFen.Wohnbau.Bll
 					annuitaet = zinsenratePeriode + periodeTilgung + abschlussspesenMonat;
 					devisenspesenPeriode = annuitaet + this.GetDevisenspesenPeriode (annuitaet);
 					restschuldEnde = restschuldAnfang - periodeTilgung;
-					decimal ds = GetDevisenspesenPeriode (devisenspesenPeriode);
+					decimal ds = GetDevisenspesenPeriode (annuitaet);
 					this.TilgungsplanInstance.Add(p + 1, restschuldAnfang, zinsenratePeriode, periodeTilgung, devisenspesenPeriode, restschuldEnde, ds, abschlussspesenMonat);
 				} // for p
 			} // FillTilgungsplan
