@@ -372,7 +372,7 @@ namespace BriraFen.Wohnbau.Bll
 					}
 					else
 					{
-						return (string)PropertyGet("Name1");
+						return (string)PropertyGet("Name2");
 					}
 				}
 			}
