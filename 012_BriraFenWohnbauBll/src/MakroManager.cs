@@ -71,6 +71,8 @@ namespace BriraFen.Wohnbau.Bll
 				lists.Add(ml);
 				foreach (XmlNode n in node.ChildNodes)
 				{
+					if (n.NodeType != XmlNodeType.Element)
+						continue;
 					ml.Add(new Makro(n.Attributes["name"].Value, n.Attributes["id"].Value, n.Attributes["property"].Value, n.Attributes["picture"].Value));
 				}
 			}
