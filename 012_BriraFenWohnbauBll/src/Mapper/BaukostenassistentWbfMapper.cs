@@ -84,6 +84,10 @@ namespace BriraFen.Wohnbau.Bll.Mapper
 			cmd = new SqlCommand(Stmt_GetBaukostenassistentWbf);
 			cmd.Parameters.Add(this.GetParameter("@IdMandant", m.Id));
 			datarow = this.Dal.GetDataRow(cmd);
+			if (datarow == null)
+			{
+				return null;
+			}
 			baukostenassistent =
 				this.ObjectFactory.OpenObject(
 					typeof (BriraFen.Wohnbau.Bll.BaukostenassistentWbf),
