@@ -63,6 +63,10 @@ namespace BriraFen.Wohnbau.Bll.Mapper {
                     parmIdBsk.Value = (Guid)row["Id"];
                     da.Fill(ds, "Tarifvorlage");
                 }
+                if (ds.Tables["Tarifvorlage"] == null) {
+                    parmIdBsk.Value = DBNull.Value;
+                    da.Fill(ds, "Tarifvorlage");
+                }
 
                 cmd = new SqlCommand(kondMapper.Stmt_GetTarifKonditionen, con);
                 parmIdTarif = new SqlParameter("@IdTarifVorlage", SqlDbType.UniqueIdentifier);
@@ -71,6 +75,10 @@ namespace BriraFen.Wohnbau.Bll.Mapper {
                 da = new SqlDataAdapter(cmd);
                 foreach (DataRow row in dtTarif.Rows) {
                     parmIdTarif.Value = (Guid)row["Id"];
+                    da.Fill(ds, "Tarifkondition");
+                }
+                if (ds.Tables["Tarifkondition"] == null) {
+                    parmIdTarif.Value = DBNull.Value;
                     da.Fill(ds, "Tarifkondition");
                 }
             }
