@@ -73,7 +73,7 @@ namespace BriraFen.Wohnbau.Bll.Mapper
 				if(nodeAssistent == null)
 				{
 					XmlNode doc = item.Assistent.XmlDoc.DocumentElement;
-					nodeAssistent = item.Assistent.XmlDoc.CreateElement("Kategorie");
+					nodeAssistent = item.Assistent.XmlDoc.CreateElement("Assistent");
 					attId = item.Assistent.XmlDoc.CreateAttribute("Id");
 					attId.Value = item.Assistent.Id.ToString();
 					attBezeichnung = item.Assistent.XmlDoc.CreateAttribute("Bezeichnung");
