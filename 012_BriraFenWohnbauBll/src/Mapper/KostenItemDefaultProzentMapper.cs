@@ -68,7 +68,7 @@ namespace BriraFen.Wohnbau.Bll.Mapper
 				if(nodeKategorie == null)
 				{
 					XmlNode doc = item.Assistent.XmlDoc.DocumentElement;
-					nodeKategorie = item.Assistent.XmlDoc.CreateElement("Kategorie");
+					nodeKategorie = item.Assistent.XmlDoc.CreateElement("Assistent");
 					attId = item.Assistent.XmlDoc.CreateAttribute("Id");
 					attId.Value = item.Assistent.Id.ToString();
 					attBezeichnung = item.Assistent.XmlDoc.CreateAttribute("Bezeichnung");
