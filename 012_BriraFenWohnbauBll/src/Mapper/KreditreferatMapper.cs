@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Data.SqlClient;
+using System.Globalization;
 using System.IO;
 using System.Xml;
 using BriraFen.Wohnbau.Core.Bll;
@@ -151,7 +152,7 @@ namespace BriraFen.Wohnbau.Bll.Mapper
             {
                 v = new Kreditreferat.Collection.Vorlast();
                 v.Text =  n.Attributes["Text"].Value;
-                v.Betrag = Convert.ToDecimal(n.Attributes["Betrag"].Value);
+                v.Betrag = ParseBetrag(n.Attributes["Betrag"].Value);
                 v.Description = n.Attributes["Description"].Value;
                 v.Typ = Convert.ToInt32(n.Attributes["Typ"].Value);
                 k.Items.Add( v );
@@ -162,11 +163,19 @@ namespace BriraFen.Wohnbau.Bll.Mapper
             {
                 s = new Kreditreferat.Collection.Sicherheit();
                 s.Text = n.Attributes["Text"].Value;
-                s.Betrag = Convert.ToDecimal(n.Attributes["Betrag"].Value);
+                s.Betrag = ParseBetrag(n.Attributes["Betrag"].Value);
                 s.Description = n.Attributes["Description"].Value;
                 s.Art = Convert.ToInt32(n.Attributes["Art"].Value);
                 k.Items.Add( s );
             }
+        }
+
+        private static decimal ParseBetrag(string value)
+        {
+            decimal result;
+            // decimal.ToString() writes no group separator, so a comma can only be the decimal separator
+            if ( decimal.TryParse( value.Replace( ',', '.' ), NumberStyles.AllowLeadingSign | NumberStyles.AllowDecimalPoint, CultureInfo.InvariantCulture, out result ) ) return result;
+            return Convert.ToDecimal( value );
         }
 
         private string SetItems(Kreditreferat k)
