@@ -96,7 +96,7 @@ namespace BriraFen.Wohnbau.Bll.Mapper
 			s.Beratung =  this.ObjectFactory.OpenObject( typeof( Beratung ), new Key( row["IdBeratung"] ) )  as Beratung ;
 			s.Name = (string) row["Name"] ;
 			s.Beschreibung = (string) row["Beschreibung"] ;
-			serialized = (string)row["Content"] ;
+			serialized = row["Content"] as string ;
 			if (serialized != null)
 			{
 				s.Items = Szenario.Deserialize(serialized) ;
