@@ -197,6 +197,7 @@ namespace BriraFen.Wohnbau.Bll.Mapper {
 					vki.Context = kredit;
 				} 
 				catch(VerbraucherkreditInformation.VorlageDeletedException) {
+					vki = null;
 					// Verknüpfung und VKI löschen
 					if(idVki!=Guid.Empty) {
 						this.RemoveLinkAndVki(kredit, idVki);
