@@ -153,13 +153,22 @@ namespace BriraFen.Wohnbau.Bll
 				foreach(System.Xml.XmlNode node in ratenNodes)
 				{
 					rate = new PrintableItem(node.Attributes["bezeichnung"].Value, 
-						this.Build_Description(string.Format("/foerderung/Raten/Rate[@bezeichnung='{0}']", node.Attributes["bezeichnung"].Value)).ToString(), 
+						this.Build_Description(string.Format("/foerderung/Raten/Rate[@bezeichnung={0}]", XPathLiteral(node.Attributes["bezeichnung"].Value))).ToString(), 
 						this.ToDecimal(node.Attributes["betrag"].Value));
 					raten.Add(rate);
 				}
 				return raten.ToArray();
 				
 			}
+		}
+
+		private static string XPathLiteral(string value)
+		{
+			if(value.IndexOf('\'') < 0)
+				return "'" + value + "'";
+			if(value.IndexOf('"') < 0)
+				return "\"" + value + "\"";
+			return "concat('" + value.Replace("'", "',\"'\",'") + "')";
 		}
 
 		private StringBuilder Build_Description(string xpath)
@@ -197,7 +206,7 @@ namespace BriraFen.Wohnbau.Bll
 				foreach(System.Xml.XmlNode node in zuschussNodes)
 				{
 					rate = new PrintableItem(node.Attributes["bezeichnung"].Value, 
-						this.Build_Description(string.Format("/foerderung/Zuschuesse/Zuschuss[@bezeichnung='{0}']", node.Attributes["bezeichnung"].Value)).ToString(), 
+						this.Build_Description(string.Format("/foerderung/Zuschuesse/Zuschuss[@bezeichnung={0}]", XPathLiteral(node.Attributes["bezeichnung"].Value))).ToString(), 
 						this.ToDecimal(node.Attributes["betrag"].Value));
 					zuschuss.Add(rate);
 				}
