@@ -898,8 +898,8 @@ namespace BriraFen.Wohnbau.Bll
 		    public IWebProxy GetProxy()
 		    {
 		        // Reads every setting from the singleton's Settings rather than from this
-		        // instance. When proxy use is off, or on with auto-detection, the result is
-		        // WebRequest.DefaultWebProxy, so null is returned only when that default is null.
+		        // instance. When proxy use is off the result is null; with auto-detection on it
+		        // is WebRequest.DefaultWebProxy.
 		        // Only proxy use on with auto-detection off builds a new WebProxy from the stored
 		        // address and bypass flag.
 		        IWebProxy proxy = null;
@@ -933,9 +933,8 @@ namespace BriraFen.Wohnbau.Bll
                 }
                 else
                 {
-                    // With proxy use switched off, the result is the same as the auto-detect
-                    // branch, not null.
-                    proxy = WebRequest.DefaultWebProxy;
+                    // With proxy use switched off, no proxy is returned.
+                    proxy = null;
                 }
                 return proxy;
             }
