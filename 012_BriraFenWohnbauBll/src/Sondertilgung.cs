@@ -85,6 +85,8 @@ namespace BriraFen.Wohnbau.Bll
 		public void CopyTo(Sondertilgung target)
 		{
 			target.Bezeichnung = this.Bezeichnung;
+			target.Betrag = this.Betrag;
+			target.datum = this.datum;
 		}
 		/// <summary>
 		/// Berechnet den abgezinsten Betrag der Sondertilgung bezogen auf das Datum der Beratung.
