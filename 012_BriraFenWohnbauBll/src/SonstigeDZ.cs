@@ -454,7 +454,7 @@ namespace BriraFen.Wohnbau.Bll
 			}
 			if (this.Typ.Tag == SonstigeDZTyp.ID_DarlehenZuschuss)
 			{
-				letzterBis			= bis.AddMonths( this.Sdz.Laufzeit);
+				letzterBis			= bis.AddMonths( this.Sdz.Laufzeit - 1);
 				zeitlinie.AddParameter(new Zeitlinie.Parameter(this.Sdz.Bezeichnung, bis, letzterBis, this.GetValueMonatlich(this.Sdz.Betrag, this.Sdz.Periode.Tag)));
 			}
 			return zeitlinie;
@@ -471,7 +471,7 @@ namespace BriraFen.Wohnbau.Bll
 			retZeitlinie							= new Zeitlinie();
 			if (this.Typ.Tag == SonstigeDZTyp.ID_Zuschuss || this.Typ.Tag == SonstigeDZTyp.ID_Belastung)
 				retZeitlinie						= this.GetZeitlinieZuschussBelastung();
-			else if (this.Typ.Tag == SonstigeDZTyp.ID_Darlehen)
+			else if (this.Typ.Tag == SonstigeDZTyp.ID_Darlehen || this.Typ.Tag == SonstigeDZTyp.ID_DarlehenZuschuss)
 				retZeitlinie						= this.GetZeitlinieDarlehen();
 			return retZeitlinie;
 		}
