@@ -169,6 +169,7 @@ namespace BriraFen.Wohnbau.Bll
 			Szenario s = null;
 			s =  base.Clone() as Szenario;
 			s.Items = this.Items.Clone();
+			s.Items.Szenario = s;
 			
 			return s;
 		}
@@ -478,8 +479,29 @@ namespace BriraFen.Wohnbau.Bll
 				{
 					Szenario.Item.Collection c = null;
 					c = new Collection(this.Szenario);
-					c.list = this.List.Clone() as ArrayList;
+					c.list = new ArrayList();
+					foreach (Item item in this.List) {
+						Item copy = new Item();
+						copy.Name = item.Name;
+						copy.Start = CopyPeriode(item.Start);
+						copy.Ende = CopyPeriode(item.Ende);
+						copy.Betrag = item.Betrag;
+						copy.ItemKategorie = item.ItemKategorie;
+						c.list.Add(copy);
+					}
 					return c;
+				}
+
+				private static Item.Periode CopyPeriode(Item.Periode p)
+				{
+					if (p == null) {
+						return null;
+					}
+					Item.Periode copy = new Item.Periode();
+					copy.Jahr = p.Jahr;
+					copy.Monat = p.Monat;
+					copy.IsBaW = p.IsBaW;
+					return copy;
 				}
 			}
 
