@@ -68,7 +68,7 @@ namespace BriraFen.Wohnbau.Bll
 				return	Convert.ToInt32(this.Formatvorlage.GetProperty(this.Name, "FontSize", "8"));
 			}
 			set {
-				if (value <= 5 || value >= 72) {
+				if (value < 5 || value > 72) {
 					throw new WohnbauException("Fontsize darf nicht kleiner als 5 pixel und größer als 72 pixel sein!");
 				}
 				this.Formatvorlage.SetProperty(this.Name, "FontSize", value.ToString());
