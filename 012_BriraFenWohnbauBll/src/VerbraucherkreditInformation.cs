@@ -82,8 +82,16 @@ namespace BriraFen.Wohnbau.Bll
                     // LoadVorlageFromMetadaten deserializes saved values, because SetItemWert only
                     // updates items it can find by classname and title.
                     this.formularProviderContainer = new FormularProviderContainer();
-                    InitializeFormularProviderContainer();
-                    LoadVorlageFromMetadaten();
+                    try
+                    {
+                        InitializeFormularProviderContainer();
+                        LoadVorlageFromMetadaten();
+                    }
+                    catch
+                    {
+                        this.formularProviderContainer = null;
+                        throw;
+                    }
                 }
                 return this.formularProviderContainer;
             }
@@ -2523,7 +2531,7 @@ namespace BriraFen.Wohnbau.Bll
             protected void UpdateSections()
             {
                 this.sections = new System.Collections.Specialized.StringCollection();
-                foreach (System.Xml.XmlElement element in doc.SelectNodes(String.Format("{0}/sections/section", this.IniSection)))
+                foreach (System.Xml.XmlElement element in doc.SelectNodes(String.Format("{0}/section", this.IniSection)))
                 {
                     this.Sections.Add(element.GetAttribute("name"));
                 }
