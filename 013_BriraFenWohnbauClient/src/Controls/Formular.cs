@@ -241,13 +241,13 @@ namespace BriraFen.Wohnbau.Client.Controls
 		public DateProvider()
 		{
 			this.Load += new EventHandler(DateProvider_Load);
+			date.Value = DateTime.Today.Date;
 		}
 
 		#region Ereignisse
 
 		private void DateProvider_Load(object sender, EventArgs e)
 		{
-			date.Value = DateTime.Today.Date;
 		}
 		#endregion
 
@@ -504,6 +504,7 @@ namespace BriraFen.Wohnbau.Client.Controls
 		public MultiLineProvider()
 		{
 			this.Load += new EventHandler(MultiLineProvider_Load);
+			Text = "";
 		}
 
 		#region NonVisibleProperties
@@ -563,10 +564,9 @@ namespace BriraFen.Wohnbau.Client.Controls
 			}
 		}
 
-        // textfeld leeren
+        // textfeld wird bereits im konstruktor geleert
 		private void MultiLineProvider_Load(object sender, EventArgs e)
 		{
-            Text = "";
 		}
 
 		#region Encoding
@@ -674,7 +674,7 @@ namespace BriraFen.Wohnbau.Client.Controls
 			//  wert im cbo suchen
 			int index = -1;
 
-			index = cboChoice.FindString(wert);
+			index = cboChoice.FindStringExact(wert);
  
 			if(index == -1)
 				return;
@@ -694,6 +694,7 @@ namespace BriraFen.Wohnbau.Client.Controls
 		public SingleLineProvider()
 		{
 			this.Load += new EventHandler(SingleLineProvider_Load);
+			Text = "";
 		}
 
 		public Hashtable Options
@@ -761,7 +762,7 @@ namespace BriraFen.Wohnbau.Client.Controls
         // ggf. defaulttext setzen
 		private void SingleLineProvider_Load(object sender, EventArgs e)
 		{
-            Text = ""; Text = GetDefaultValue(); 
+            if (Text.Length == 0) Text = GetDefaultValue(); 
 		}
 
         // Defaultwert, wenn in den Optionen ein 'defaultvalue' angegeben wurde
