@@ -138,7 +138,9 @@ namespace BriraFen.Wohnbau.Client.Controls
             this.cboGroups.SelectedIndex = 0;
 
             this.Editor.OnViewerLoad();
+            this.Editor.Menu_Popup -= new EventHandler(this.Editor_Menu_Popup);
             this.Editor.Menu_Popup += new EventHandler(this.Editor_Menu_Popup);
+            this.Editor.MenuItem_Clicked -= new XEventHandler(this.Editor_MenuItem_Clicked);
             this.Editor.MenuItem_Clicked += new XEventHandler(this.Editor_MenuItem_Clicked);
         }
         #endregion
