@@ -95,7 +95,7 @@ namespace BriraFen.Wohnbau.Client.Controls
 				Waehrung waehrung=null;
 				bool ret=false;
 				waehrung=this.CurrentCurrency;
-				if(waehrung.Id == Waehrung.Eur)
+				if(waehrung != null && waehrung.Id == Waehrung.Eur)
 					ret=true;
 				return ret;
 			}
@@ -717,6 +717,7 @@ namespace BriraFen.Wohnbau.Client.Controls
 				this.tbAuszahlung.Value = abszahlung;
 				this.tbAuszahlung_TextChanged(this.tbAuszahlung, EventArgs.Empty);
 			}
+			dlg.Dispose();
 		}
 
 		public string OnOpenMakros()
@@ -738,6 +739,7 @@ namespace BriraFen.Wohnbau.Client.Controls
 				if(dlg.DialogResult==DialogResult.OK)
 					retVal=dlg.Result;				
 			}
+			dlg.Dispose();
 			return retVal;
 		}
 		
@@ -781,6 +783,7 @@ namespace BriraFen.Wohnbau.Client.Controls
 				this.tbKurs.Value=dlg.Kurs;
 				this.tbZinssatz1.Value=dlg.Zins;	
 			}
+			dlg.Dispose();
 		}
 
 		private void pb_aspesen_Click(object sender, System.EventArgs e)
@@ -922,7 +925,10 @@ namespace BriraFen.Wohnbau.Client.Controls
 			this.Context.Auszahlung = 0;
 			this.Context.Auszahlung=this.Context.Beratung.BeratungStatus.FinanzierenderBetrag;
 			if(this.Context.Auszahlung < 0)
+			{
 				this.Context.Auszahlung = 0;
+				this.tbAuszahlung.Value = 0;
+			}
 			else
 				this.tbAuszahlung.Value=this.Context.Auszahlung;
 			this.tbAuszahlung.Focus();
