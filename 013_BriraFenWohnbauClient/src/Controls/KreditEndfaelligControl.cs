@@ -162,6 +162,7 @@ namespace BriraFen.Wohnbau.Client.Controls
 
 				this.SetAutoCalcWerte();
 			}
+			dlg.Dispose();
 		}
 
 		private void InitializeReferenceData()
@@ -238,7 +239,10 @@ namespace BriraFen.Wohnbau.Client.Controls
 			this.chkSpesenAbschlussGB.CheckedChanged += new EventHandler(chkSpesenAbschlussGB_CheckedChanged);
 			this.lbChangeKreditbetrag.Click += new EventHandler(lbChangeKreditbetrag_Click);
 
-			this.AutomatischRechnen = this.chkAutoCalc.Checked ? 1 : 0;
+			if (this.AutomatischRechnen < 0)
+			{
+				this.AutomatischRechnen = this.chkAutoCalc.Checked ? 1 : 0;
+			}
 
 			if (this.AutomatischRechnen > 0)
 			{
@@ -294,6 +298,7 @@ namespace BriraFen.Wohnbau.Client.Controls
 				this.tbKurs.Value = dlg.Kurs;
 				this.tbZinsbasis.Value = dlg.Zins;
 			}
+			dlg.Dispose();
 		}
 
 		public bool Commit()
@@ -462,6 +467,7 @@ namespace BriraFen.Wohnbau.Client.Controls
 				}
 			}
 
+			frm.Dispose();
 			return result;
 		}
 
