@@ -396,6 +396,7 @@ namespace BriraFen.Wohnbau.Client.Controls
 				// Recomputes per-period interest and repayment and the labels from the new payout.
 				this.CalculateValues();
 			}
+			dlg.Dispose();
 		}
 		#endregion
 		
@@ -558,6 +559,7 @@ namespace BriraFen.Wohnbau.Client.Controls
 				this.tbKurs.Value = dlg.Kurs;
 				this.tbZinsbasis.Value = dlg.Zins;
 			}
+			dlg.Dispose();
 		}
 
 		#endregion
@@ -815,6 +817,7 @@ namespace BriraFen.Wohnbau.Client.Controls
 			this.tbKommission.Enabled = !iseuro;
 			pb_fremdwaehrung.Enabled = !iseuro;
 			pb_kurs.Enabled = !iseuro;
+			pbDevisenspesen.Enabled = !iseuro;
 
 			// For euro the foreign fields are forced to neutral values (no foreign amount, rate 1,
 			// no commission) and disabled; choosing another currency re-enables them but keeps
