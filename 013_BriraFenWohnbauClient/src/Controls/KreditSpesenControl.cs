@@ -272,7 +272,7 @@ namespace BriraFen.Wohnbau.Client.Controls
 		{
 			DlgSpesen W = null;
 			bool ret = false;
-			spesenId = new Key(Guid.Empty);
+			spesenId = new Key(s.Id);
 
 			W = new DlgSpesen();
 			W.Collection = Collection;
