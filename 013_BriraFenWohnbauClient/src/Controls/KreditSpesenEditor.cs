@@ -161,6 +161,7 @@ namespace BriraFen.Wohnbau.Client.Controls
 				{
 					this.lbProzentInfo.Text = "ungültiger Wert";
 				}
+				spp.Prozent = backup;
 			}
 		}
 
