@@ -93,6 +93,15 @@ namespace BriraFen.Wohnbau.Client.Controls
             Core.Bll.DomainObject.OnValidate += new ValidationEventHandler(DomainObject_OnValidate);
         }
 
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                Core.Bll.DomainObject.OnValidate -= new ValidationEventHandler(DomainObject_OnValidate);
+            }
+            base.Dispose(disposing);
+        }
+
         void DomainObject_OnValidate(object sender, ValidationEventArgs e)
         {
             // Replaces the whole text, so only the most recent validation message stays visible.
