@@ -207,7 +207,7 @@ namespace BriraFen.Wohnbau.Client.Controls.VkiFormular
         {
             // Half the control's width, so at the designer size of 504 pixels Panel1 becomes 252
             // wide.
-            this.Splitter.Panel1.Size = new Size(this.Size.Width / 2, this.Size.Height);
+            this.Splitter.SplitterDistance = this.Size.Width / 2;
             this.Invalidate();
         }
         //Ende Events
