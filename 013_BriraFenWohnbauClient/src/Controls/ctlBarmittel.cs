@@ -265,6 +265,10 @@ namespace BriraFen.Wohnbau.Client.Controls
 			{
 				throw new WohnbauException("ctlBarmittel.OnNew", ex);
 			}
+			finally
+			{
+				if (dlg != null) dlg.Dispose();
+			}
 		}
 		public void OnDeleteAll()
 		{
@@ -333,6 +337,10 @@ namespace BriraFen.Wohnbau.Client.Controls
 			catch(Exception ex)
 			{
 				throw new WohnbauException("ctlBarmittel.OnOpen",ex);
+			}
+			finally
+			{
+				if (dlg != null) dlg.Dispose();
 			}
 		}
 		#region OnMenuItemClick
