@@ -59,8 +59,11 @@ namespace BriraFen.Wohnbau.Client.Controls
                     this.lvAssistententen.SelectedItem.Remove();
                 }
                 this.lvAssistententen.Items.Insert(index, listItem);
-                this.lvAssistententen.Items[index].Selected = true;
-                this.lvAssistententen.Items[index].Focused = true;
+                if (!isNew)
+                {
+                    this.lvAssistententen.Items[index].Selected = true;
+                    this.lvAssistententen.Items[index].Focused = true;
+                }
             }
             catch(Exception ex)
             {
