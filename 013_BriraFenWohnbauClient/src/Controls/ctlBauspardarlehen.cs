@@ -370,6 +370,7 @@ namespace BriraFen.Wohnbau.Client.Controls
         {
           components.Dispose();
         }
+        tt.Dispose();
       }
       base.Dispose(disposing);
     }	
