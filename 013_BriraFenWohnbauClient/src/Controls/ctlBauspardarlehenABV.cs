@@ -105,9 +105,13 @@ namespace BriraFen.Wohnbau.Client.Controls {
 			
 			// show web browser with abvpro url
 			xdlg = new DlgAbv();
-			xdlg.Url = abv.GetFullUrl( tbDarlehen.Value, (int)tbLaufzeit.Value );
+			DialogResult dlgResult;
+			using ( xdlg ) {
+				xdlg.Url = abv.GetFullUrl( tbDarlehen.Value, (int)tbLaufzeit.Value );
+				dlgResult = xdlg.ShowDialog();
+			}
 			
-			if ( xdlg.ShowDialog() == DialogResult.OK ) {
+			if ( dlgResult == DialogResult.OK ) {
 
 				// invoke abvPro web service
 				result = abv.Invoke();
