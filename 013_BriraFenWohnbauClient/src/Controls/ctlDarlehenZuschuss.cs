@@ -23,6 +23,7 @@ namespace BriraFen.Wohnbau.Client.Controls
 
 		public ctlDarlehenZuschuss()
 		{
+			this.Disposed += delegate { tt.Dispose(); };
 		}
 		#endregion
 
