@@ -189,6 +189,13 @@ namespace BriraFen.Wohnbau.Client.Controls
 			{
 				throw(new WohnbauException("Fehler in ctlEditor.OnOpenMakros() -> " + x.ToString()));
 			}
+			finally
+			{
+				if(objMakros != null)
+				{
+					objMakros.Dispose();
+				}
+			}
 		}
 		#endregion
 
@@ -214,6 +221,13 @@ namespace BriraFen.Wohnbau.Client.Controls
 			catch(Exception x)
 			{
 				throw(new WohnbauException("ctlEditor.OnOpenTextbaustein", x));
+			}
+			finally
+			{
+				if(objTextbausteine != null)
+				{
+					objTextbausteine.Dispose();
+				}
 			}
 		}
 		#endregion
