@@ -44,6 +44,15 @@ namespace BriraFen.Wohnbau.Client.Controls
 		{
 		}
 
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing)
+			{
+				FoerderStichtag.OnValidate -= new ValidationEventHandler(FoerderStichtag_OnValidate);
+			}
+			base.Dispose(disposing);
+		}
+
 		#endregion
 
 		#region IXMenuContext Members
@@ -350,7 +359,13 @@ namespace BriraFen.Wohnbau.Client.Controls
 
 		private void ShowControl(IViewerStichtag viewer)
 		{
+			Control[] oldControls = new Control[panelStammdaten.Controls.Count];
+			panelStammdaten.Controls.CopyTo(oldControls, 0);
 			panelStammdaten.Controls.Clear();
+			foreach (Control oldControl in oldControls)
+			{
+				oldControl.Dispose();
+			}
 			panelStammdaten.Controls.Add((Control)viewer);
 			panelStammdaten.Controls[0].Dock = DockStyle.Fill;
 
@@ -424,8 +439,10 @@ namespace BriraFen.Wohnbau.Client.Controls
 						}
 					}
 
-					if (!coll.Contains("OnNew"))
+					if (foerderung == null && !coll.Contains("OnNew"))
 						coll.Add("OnNew");
+					else if (foerderung != null && coll.Contains("OnNew"))
+						coll.Remove("OnNew");
 				}
 				else
 				{
