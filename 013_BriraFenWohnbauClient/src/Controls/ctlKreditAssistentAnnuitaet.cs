@@ -179,6 +179,7 @@ namespace BriraFen.Wohnbau.Client.Controls
 		{
 			get
 			{
+				error = "";
 				if(tbBezeichnung.Text.Length == 0)
 				{
 					error = "Bitte Bezeichnung eintragen!\n";
