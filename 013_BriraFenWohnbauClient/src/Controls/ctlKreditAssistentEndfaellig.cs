@@ -138,6 +138,7 @@ namespace BriraFen.Wohnbau.Client.Controls
 			{
 				// A missing name replaces the error text, while a bad amount appends to it; with
 				// an empty name and amount 0 the text holds both messages, separated by a newline.
+				this.error = "";
 				if (this.tbBezeichnung.Text.Length == 0)
 					this.error = "Bitte Bezeichnung eintragen!\n";
 
@@ -208,10 +209,10 @@ namespace BriraFen.Wohnbau.Client.Controls
 
 			offenerBetrag = Adam.CurrentBeratung.BeratungStatus.FinanzierenderBetrag;
 
-			// A negative open amount leaves the box as it was, while zero or more is written in;
-			// for example, -5000 changes nothing and 0 sets 0.
+			// A negative open amount is written in as zero, while zero or more is written in;
+			// for example, -5000 sets 0 and 0 sets 0.
 			if (offenerBetrag < 0)
-				offenerBetrag = 0;
+				tbAuszahlungsbetrag.Value = offenerBetrag = 0;
 			else
 				tbAuszahlungsbetrag.Value = offenerBetrag;
 
