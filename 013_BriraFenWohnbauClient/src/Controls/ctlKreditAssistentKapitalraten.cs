@@ -180,6 +180,7 @@ namespace BriraFen.Wohnbau.Client.Controls
 		{
 			get
 			{
+				error = "";
 				if(tbBezeichnung.Text.Length == 0)
 				{
 					error = "Bitte Bezeichnung eintragen!\n";
