@@ -148,6 +148,10 @@ namespace BriraFen.Wohnbau.Client.Controls
             {
                 throw new WohnbauException("ctlSanierungskosten.OnWizard()", ex); 
             }
+            finally
+            {
+                if (dlg != null) dlg.Dispose();
+            }
 
 
 		}
@@ -228,6 +232,10 @@ namespace BriraFen.Wohnbau.Client.Controls
             {
                 throw new WohnbauException("ctlSanierungskosten.OnPauschal", ex); 
             }
+            finally
+            {
+                if (dlg != null) dlg.Dispose();
+            }
 		}
 
 		public void OnKubatur()
@@ -262,6 +270,10 @@ namespace BriraFen.Wohnbau.Client.Controls
             {
                 throw new WohnbauException("ctlSanierungskosten.OnKubatur", ex); 
             }
+            finally
+            {
+                if (dlg != null) dlg.Dispose();
+            }
 		}
 
 		public void OnFlaeche()
@@ -294,6 +306,10 @@ namespace BriraFen.Wohnbau.Client.Controls
             {
                 throw new WohnbauException("ctlSanierungskosten.OnFlaeche", ex); 
             }
+            finally
+            {
+                if (dlg != null) dlg.Dispose();
+            }
 		}
 
         public void OnVerbauteFlaeche()
@@ -325,6 +341,10 @@ namespace BriraFen.Wohnbau.Client.Controls
             {
                 throw new WohnbauException("ctlSanierungskosten.OnVerbauteFlaeche", ex); 
             }
+            finally
+            {
+                if (dlg != null) dlg.Dispose();
+            }
 		}
         
 		public void OnOpen()
@@ -335,12 +355,12 @@ namespace BriraFen.Wohnbau.Client.Controls
 		public void OnEdit()
 		{
             KostenItemAbsolut item = null;
+            DlgFlaeche dlgFlaeche = null;
+            DlgVerbauteFlaeche dlgVerbauteFlaeche = null;
+            DlgKubatur dlgKubatur = null;
+            DlgPauschal dlgPauschal = null;
             try
             {
-                DlgFlaeche dlgFlaeche = null;
-                DlgVerbauteFlaeche dlgVerbauteFlaeche = null;
-                DlgKubatur dlgKubatur = null;
-                DlgPauschal dlgPauschal = null;
 
                 if (((KostenItemAbsolut)this.lvSanierungskosten.SelectedItem.Tag).KostenEinheit.Tag == KostenEinheit.ID_Flaeche)
                 {
@@ -418,6 +438,13 @@ namespace BriraFen.Wohnbau.Client.Controls
             catch (Exception ex)
             {
                 throw new WohnbauException("ctlSanierungskosten.OnEdit", ex); 
+            }
+            finally
+            {
+                if (dlgFlaeche != null) dlgFlaeche.Dispose();
+                if (dlgVerbauteFlaeche != null) dlgVerbauteFlaeche.Dispose();
+                if (dlgKubatur != null) dlgKubatur.Dispose();
+                if (dlgPauschal != null) dlgPauschal.Dispose();
             }
 		}
 
