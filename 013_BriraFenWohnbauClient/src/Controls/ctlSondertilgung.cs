@@ -145,6 +145,7 @@ namespace BriraFen.Wohnbau.Client.Controls
 					ret=false;
 				}
 			}
+			dlg.Dispose();
 			return ret;
 		}
 
