@@ -117,8 +117,8 @@ namespace BriraFen.Wohnbau.Client.Controls
 			// columns and handlers again.
 			CreateLV();
 
-			// The text handlers are attached after the menu and list setup, so setting the text
-			// later in OnViewerActivate goes through them.
+			// The text handlers are attached after the menu and list setup. OnViewerActivate
+			// detaches them while it copies the scenario into the text boxes.
 			this.tbBezeichnung.TextChanged += new EventHandler(tbBezeichnung_TextChanged);
 			this.tbBeschreibung.TextChanged += new EventHandler(tbBeschreibung_TextChanged);
 
@@ -137,8 +137,12 @@ namespace BriraFen.Wohnbau.Client.Controls
 
 		public bool OnViewerActivate()
 		{
+			this.tbBezeichnung.TextChanged -= new EventHandler(tbBezeichnung_TextChanged);
+			this.tbBeschreibung.TextChanged -= new EventHandler(tbBeschreibung_TextChanged);
 			this.tbBezeichnung.Text = this.Szenario.Name;
 			this.tbBeschreibung.Text = this.Szenario.Beschreibung;
+			this.tbBezeichnung.TextChanged += new EventHandler(tbBezeichnung_TextChanged);
+			this.tbBeschreibung.TextChanged += new EventHandler(tbBeschreibung_TextChanged);
 			this.FillLV();
 
 			return true;
@@ -232,6 +236,7 @@ namespace BriraFen.Wohnbau.Client.Controls
 				this.FillLV();
 				this.Szenario.SetChanged();
 			}
+			dlg.Dispose();
 
 		}
 
@@ -251,12 +256,13 @@ namespace BriraFen.Wohnbau.Client.Controls
 			if(dlg.ShowDialog(this)==DialogResult.OK)
 			{
 				this.FillLV();
+				this.Szenario.SetChanged();
 			}
 			else
 			{
 				this.Szenario.Items.Remove(item);
-				this.Szenario.SetChanged();
 			}
+			dlg.Dispose();
 		}
 
 		public void OnDelete()
@@ -299,13 +305,14 @@ namespace BriraFen.Wohnbau.Client.Controls
 			BriraFen.Wohnbau.Bll.Zeitlinie zeitlinie = null;
 
 			zeitlinie = this.Szenario.GetZeitlinie();
-			// The timeline takes Szenario.Name, which holds the textbox value only after a
-			// deactivate. The dialog opens only when the timeline has parameters.
-			zeitlinie.Name = this.Szenario.Name;
+			// The timeline takes the current text of the name textbox. The dialog opens only
+			// when the timeline has parameters.
+			zeitlinie.Name = this.tbBezeichnung.Text;
 			if(zeitlinie.ParameterList.Count>0)
 			{
 				dlg = new DlgZeitlinie(zeitlinie);
 				dlg.ShowDialog();
+				dlg.Dispose();
 			}
 		}
 
