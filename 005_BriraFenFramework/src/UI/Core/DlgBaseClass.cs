@@ -218,11 +218,11 @@ namespace BriraFen.Framework.UI.Core
 				if(setting == "true")
                 {
                     this.OpenHelpManager();
+                    returnValue = true;
                 }
 
 				#endregion 
 
-                returnValue = true;
 			}
 
 			return returnValue || base.ProcessCmdKey(ref msg, keys);
