@@ -168,11 +168,17 @@ namespace BriraFen.Dallelio.BusinessObjects
 			SqlDataReader		reader = null;
 
 			reader = Dal.ExecuteReader( cmd );
-			while( reader.Read() )
+			try
 			{
-				doc.Content = (byte[]) reader["Content"];
+				while( reader.Read() )
+				{
+					doc.Content = (byte[]) reader["Content"];
+				}
 			}
-			reader.Close();				
+			finally
+			{
+				reader.Close();				
+			}
 		}
 
 
