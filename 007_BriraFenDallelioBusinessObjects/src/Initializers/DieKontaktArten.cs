@@ -26,7 +26,8 @@ namespace BriraFen.Dallelio.BusinessObjects.Initializers
 		}
 		public static void Clear()
 		{
-			list.Clear();
+			if(list != null)
+				list.Clear();
 			list = null;
 
 		}
