@@ -144,8 +144,9 @@ namespace BriraFen.Dallelio.Reports.Gui.Core
 				if (ConfigurationSettings.AppSettings["HelpManager"] == "true")
 				{
 					OpenHelpManager();
+					return true;
 				}
-				return true;
+				return base.ProcessCmdKey(ref msg, keys);
 			} 
 			else
 			{

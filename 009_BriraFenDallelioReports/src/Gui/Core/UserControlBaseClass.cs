@@ -148,12 +148,13 @@ namespace BriraFen.Dallelio.Reports.Gui.Core
 				if (ConfigurationSettings.AppSettings["HelpManager"] == "true")
 				{
 					OpenHelpManager();
+					return true;
 				}
-				return true;
+				return base.ProcessCmdKey(ref msg, keys);
 			} 
 			else
 			{
-				return false;
+				return base.ProcessCmdKey(ref msg, keys);
 			}
 		}
 	}
