@@ -141,7 +141,9 @@ namespace BriraFen.Dallelio.Reports.Gui
             this.picVon.Value = this.Report.StartDate;
 			this.picBis.Value = this.Report.EndDate;
 			this.cboWaehrung.SelectedValue = this.Report.WaehrungID;
-			this.cboBetreuer.SelectedValue = this.Report.BetreuerID;
+			for (int i = 0; i < this.cboBetreuer.Items.Count; i++)
+				if (((ListItem)this.cboBetreuer.Items[i]).Value.Equals(this.Report.BetreuerID))
+					this.cboBetreuer.SelectedIndex = i;
 
 			return true;
 		}
