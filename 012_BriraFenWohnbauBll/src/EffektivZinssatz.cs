@@ -163,11 +163,12 @@ namespace BriraFen.Wohnbau.Bll
                     decimal zins =0.0m;
 					decimal zinstageid = GetZinstage(zinstage);
 					decimal m = Zinsen.m(zahlungsweise, verzinsung);
-					decimal ieff = this.ieff(zinssatz / verzinsung, zahlungsweise, verzinsung, zinstage);
+					decimal ieff = 0.0m;
 
 
 					if (zahlungsweise != 0)
 					{
+						ieff = this.ieff(zinssatz / verzinsung, zahlungsweise, verzinsung, zinstage);
                         zins = m>1?zinssatz * zinstageid / zahlungsweise / 100:ieff;
 					    
                         zinsbetrag = kreditsumme * zins;
