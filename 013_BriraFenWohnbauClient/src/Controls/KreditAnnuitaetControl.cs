@@ -368,7 +368,8 @@ namespace BriraFen.Wohnbau.Client.Controls
 			this.pbAbschlussspesen.Click += new EventHandler(this.pb_aspesen_Click);
             this.cbFixzinsperiode.Click += new EventHandler(cbFixzinsperiode_Click);
 
-            this.AutomatischRechnen = (this.chkAutoCalc.Checked) ? 1 : 0;
+            if (this.AutomatischRechnen < 0)
+                this.AutomatischRechnen = (this.chkAutoCalc.Checked) ? 1 : 0;
             if (this.AutomatischRechnen > 0)
             {
                 this.chkAutoCalc.Checked = true;
