@@ -565,6 +565,7 @@ namespace BriraFen.Wohnbau.Client.Controls
 			this.tbKommission.Enabled = !isEuro;
 			this.pb_fremdwaehrung.Enabled = !isEuro;
 			this.pb_kurs.Enabled = !isEuro;
+			this.pbDevisenspesen.Enabled = !isEuro;
 
 			if (isEuro == true)
 			{
