@@ -264,7 +264,7 @@ namespace BriraFen.Wohnbau.Client.Controls
 
 		/// <summary>
 		/// Copies the consultation's FinanzierenderBetrag into the amount field, e.g. 120000 shows
-		/// as 120.000,00 with the field's formatting. A negative amount leaves the field as it was.
+		/// as 120.000,00 with the field's formatting. A negative amount is written in as zero.
 		/// Focus moves to the field in both cases.
 		/// </summary>
 		private void pbBetrag_Click(object sender, EventArgs e)
@@ -273,7 +273,7 @@ namespace BriraFen.Wohnbau.Client.Controls
 			dFinBetrag = Adam.CurrentBeratung.BeratungStatus.FinanzierenderBetrag;
 			if (dFinBetrag < 0)
 			{
-				dFinBetrag = 0;
+				tbAuszahlungsbetrag.Value = dFinBetrag = 0;
 			}
 			else
 			{

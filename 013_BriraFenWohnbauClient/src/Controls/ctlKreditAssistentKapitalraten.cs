@@ -267,7 +267,7 @@ namespace BriraFen.Wohnbau.Client.Controls
 
 		/// <summary>
 		/// Puts the consultation's FinanzierenderBetrag into the amount field, e.g. 85000 appears
-		/// as 85.000,00. A negative value leaves the field unchanged. The field gets focus either
+		/// as 85.000,00. A negative value is written in as zero. The field gets focus either
 		/// way.
 		/// </summary>
 		private void pbBetrag_Click(object sender, EventArgs e)
@@ -276,7 +276,7 @@ namespace BriraFen.Wohnbau.Client.Controls
 			dFinBetrag = Adam.CurrentBeratung.BeratungStatus.FinanzierenderBetrag;
 			if (dFinBetrag < 0)
 			{
-				dFinBetrag = 0;
+				tbAuszahlungsbetrag.Value = dFinBetrag = 0;
 			}
 			else
 			{
