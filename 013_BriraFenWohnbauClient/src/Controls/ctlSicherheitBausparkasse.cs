@@ -84,7 +84,7 @@ namespace BriraFen.Wohnbau.Client.Controls
             bool rc = false;
             try
             {
-                if (this.tbBezeichnung.Text.Length > 0 && this.tbBetrag.Value > 0)
+                if (this.tbBezeichnung.Text.Trim().Length > 0 && this.tbBetrag.Value > 0)
                 {
                     this.EditObject.Text = this.tbBezeichnung.Text.Trim();
                     this.EditObject.Betrag = this.tbBetrag.Value;

@@ -97,7 +97,7 @@ namespace BriraFen.Wohnbau.Client.Controls
       bool abort = false;
       try
       {
-        if (tbBezeichnung.Text.Length > 0 && this.tbBetrag.Value > 0)
+        if (tbBezeichnung.Text.Trim().Length > 0 && this.tbBetrag.Value > 0)
         {
           this.EditObject.Text = tbBezeichnung.Text.Trim();
           this.EditObject.Betrag = this.tbBetrag.Value;

@@ -107,7 +107,7 @@ namespace BriraFen.Wohnbau.Client.Controls
             bool retVal = false;
             try
             {
-                if (tbBezeichnung.Text.Length > 0 && tbBetrag.Value > 0)
+                if (tbBezeichnung.Text.Trim().Length > 0 && tbBetrag.Value > 0)
                 {
                     EditObject.Text = tbBezeichnung.Text.Trim();
                     EditObject.Betrag = tbBetrag.Value;
