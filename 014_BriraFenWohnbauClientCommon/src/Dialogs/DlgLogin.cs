@@ -323,7 +323,9 @@ namespace BriraFen.Wohnbau.Client.Common.Dialogs
                             }
                         else
                             {
-                                connstr = string.Format(@"server={0};database={1};uid={2};pwd={3}", this.tbServer.Text.Trim(), this.tbDatenbank.Text.Trim(), this.tbBenutzer1.Text.Trim(), this.tbPasswort1.Text.Trim());
+                                System.Text.StringBuilder sb = new System.Text.StringBuilder(string.Format(@"server={0};database={1};uid={2}", this.tbServer.Text.Trim(), this.tbDatenbank.Text.Trim(), this.tbBenutzer1.Text.Trim()));
+                                System.Data.Common.DbConnectionStringBuilder.AppendKeyValuePair(sb, "pwd", this.tbPasswort1.Text.Trim());
+                                connstr = sb.ToString();
                             }
                         return connstr;
                     }
