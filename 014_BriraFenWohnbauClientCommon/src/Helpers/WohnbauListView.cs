@@ -42,6 +42,15 @@ namespace BriraFen.Wohnbau.Client.Common.Helpers
 			Notifier.NotifyEvent += new NotifyEventHandler(Notifier_NotifyEvent);
 			ctrl.Leave += new EventHandler(ctrl_Leave);
 		}
+
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing)
+			{
+				Notifier.NotifyEvent -= new NotifyEventHandler(Notifier_NotifyEvent);
+			}
+			base.Dispose(disposing);
+		}
     #endregion
 
     #region Properties
