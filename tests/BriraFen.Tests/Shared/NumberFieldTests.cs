@@ -24,5 +24,16 @@ namespace BriraFen.Tests.Shared
 			Assert.False(EinfuegenNachRechtsklick(new BriraFen.Framework.UI.Controls.XNumericTextBox()));
 			Assert.False(EinfuegenNachRechtsklick(new BriraFen.Wohnbau.Utility.Windows.Gui.XNumericTextBox()));
 		}
+
+		// Dallelio's field (005) that showed a negative amount shows the positive amount its viewer sets next
+		[Fact]
+		public void PositiveValueAfterANegativeOneStaysPositive()
+		{
+			BriraFen.Framework.UI.Controls.XNumericTextBox field = new BriraFen.Framework.UI.Controls.XNumericTextBox();
+			field.Value = -250m;
+			Assert.Equal(-250m, field.Value);
+			field.Value = 100m;
+			Assert.Equal(100m, field.Value);
+		}
 	}
 }
