@@ -215,6 +215,31 @@ namespace BriraFen.Tests.Dallelio
 		}
 
 		[SqlServerFact]
+		public void Kontakt_WithoutAccount_KeepsTheAccountChosenLater()
+		{
+			// D11: a contact kept without an account gets one later (DlgEditKontakt sets KontoId), saved with the customer
+			string database;
+			DallelioFactory factory = NewFactory(out database);
+			Kunde kunde = factory.NewKunde();
+			kunde.Nachname = "Lechner";
+			Konto konto = NewKonto(factory, kunde, "CHF", "FW-2");
+			Kontakt kontakt = kunde.Kontakte.NewObject();
+			kunde.Kontakte.Add(kontakt);
+			kontakt.KontaktArtId = new Guid("9161E1DB-58E3-470C-B4F1-E3A4539009BB");
+			kontakt.KontaktTypId = new Guid("BD8E8A80-E948-4FC9-8AA8-14CA904EE305");
+			kontakt.Beschreibung = "Anruf";
+			kontakt.KundeId = kunde.ObjectID;
+			Assert.True(kunde.Save());
+
+			Kunde wieder = factory.OpenKunde(kunde.ObjectID);
+			Kontakt gespeichert = (Kontakt)wieder.Kontakte[0];
+			Assert.Null(gespeichert.KontoId);
+			gespeichert.KontoId = konto.ObjectID;
+			wieder.Save();
+			Assert.Equal((object)konto.ObjectID, ((Kontakt)factory.OpenKunde(kunde.ObjectID).Kontakte[0]).KontoId);
+		}
+
+		[SqlServerFact]
 		public void Save_OfAnOutdatedCopy_IsRefusedWhenConcurrencyIsOptimistic()
 		{
 			string database;
@@ -284,6 +309,14 @@ namespace BriraFen.Tests.Dallelio
 			Assert.Equal(102.75m - konto.KSpanne, (decimal)due.Rows[0]["Kurs_Aktuell"]);
 
 			Assert.Equal(0, factory.GetQuickRollover(DateTime.Today.AddMonths(2), DateTime.Today.AddMonths(4), DateTime.Today).Tables[0].Rows.Count);
+		}
+
+		[Fact]
+		public void Zinssatz_IsRoundedCommerciallyToAnEighth()
+		{
+			// the rate rounding of the account editors and the accounts (rounding 1/8, "kfm. runden"): a rate halfway
+			// between two eighths is rounded up
+			Assert.Equal(2.375m, Zinsen.Zinssatz_gerundet(2.3125m, 2, "K"));
 		}
 
 		[SqlServerFact]
