@@ -220,6 +220,45 @@ namespace BriraFen.Tests.Dallelio
 		}
 
 		[SqlServerFact]
+		public void RolloverWizard_EndsAPeriodOnTheLastDayOfALeapFebruary()
+		{
+			// D7: rollovers on the 30th of a month; the period that ends in February 2028 ends on the 29th
+			DallelioExplorer explorer = Start();
+			// the wizard offers dates up to the last rate: rates of December 2027
+			DataTable kurse = new DataTable("tdKurs");
+			foreach (string c in new string[] { "datum", "sfr", "jpy", "usd", "czk", "gbp", "cad", "sek" }) kurse.Columns.Add(c, c == "datum" ? typeof(DateTime) : typeof(decimal));
+			explorer.Factory.KursLiveUpdate(kurse.Rows.Add(new DateTime(2027, 12, 1), 0.95m, 180m, 1.17m, 24.3m, 0.87m, 1.61m, 10.8m));
+			DataTable zinsen = new DataTable("tdZins");
+			zinsen.Columns.Add("datum", typeof(DateTime));
+			foreach (string w in new string[] { "chf", "jpy", "usd", "eur", "czk", "gbp", "cad", "sek" })
+				foreach (int p in new int[] { 1, 3, 6, 9, 12 }) zinsen.Columns.Add(w + "_" + p, typeof(decimal));
+			DataRow zins = zinsen.NewRow();
+			zins["datum"] = new DateTime(2027, 12, 1);
+			for (int i = 1; i < zinsen.Columns.Count; i++) zins[i] = 0.6m;
+			zinsen.Rows.Add(zins);
+			explorer.Factory.ZinsLiveUpdate(zins);
+
+			Konto konto = OpenKonto(explorer);
+			konto.DatumRO = new DateTime(2027, 5, 30);
+			ArrayList errors = new ArrayList();
+			using (Answer("WizardRollOver", delegate(Form f)
+			{
+				Control<Button>(f, "pb_next").PerformClick();
+				Control<DateTimePicker>(f, "dtLastRO").Value = new DateTime(2027, 12, 1);
+				Control<Button>(f, "pb_finnish").PerformClick();
+			}, errors))
+			{
+				Menu(explorer, "OnRolloverWizard");
+				Assert.Equal(3, konto.RollOvers.Count);
+				Assert.Equal(new DateTime(2027, 11, 30), konto.RollOvers.LastRollOver.Datum);
+				Assert.Equal(new DateTime(2028, 2, 29), konto.RollOvers.LastRollOver.DatumRO);
+				Menu(explorer, "OnSave");
+				Menu(explorer, "OnClose");
+			}
+			Assert.Empty(errors);
+		}
+
+		[SqlServerFact]
 		public void SwitchWizard_SplitsTheAccountIntoANewOne()
 		{
 			// D8: half of the Euro balance moves into a new CHF account, the old account is paid down by it
