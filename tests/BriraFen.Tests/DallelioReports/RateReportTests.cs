@@ -63,5 +63,47 @@ namespace BriraFen.Tests.DallelioReports
 					Assert.Equal(new Size(500, 400), chart.Size);
 			}
 		}
+
+		// A period without rates or interest rates (before the first stored day): both reports print empty figures.
+		[Fact]
+		public void RateAndInterestReportsOfAPeriodWithoutValues()
+		{
+			using (StandIn server = new StandIn("SqlServer"))
+			{
+				ReportManagerTests.Start();
+				DallelioFactory factory = new DallelioFactory("Data Source=127.0.0.1," + server.Port + ";Initial Catalog=Dallelio;User ID=sa;Password=x;Pooling=false");
+				factory.SqlUpdateScript = UpdateDb.SqlScript;
+				factory.ConcurrencyMode = ConcurrencyMode.Off;
+				Assert.True(factory.CheckConnection());
+
+				RootNode root = new RootNode();
+				root.Factory = factory;
+				root.Load();
+				ReportKurse kurse = null;
+				ReportZinsen zinsen = null;
+				for (int i = 0; i < root.Count; i++)
+					for (int j = 0; j < root[i].Count; j++)
+					{
+						if (root[i][j] is ReportKurse) kurse = (ReportKurse)root[i][j];
+						if (root[i][j] is ReportZinsen) zinsen = (ReportZinsen)root[i][j];
+					}
+				kurse.WaehrungID = zinsen.WaehrungID = "CHF";
+				kurse.StartDate = zinsen.StartDate = new DateTime(1990, 1, 1);
+				kurse.EndDate = zinsen.EndDate = new DateTime(1990, 2, 28);
+				kurse.MethodName = kurse.Report_Default;
+				zinsen.MethodName = zinsen.Report_Default;
+
+				Assert.True(kurse.OnPrint());
+				Assert.True(zinsen.OnPrint());
+
+				foreach (DataSet ds in new DataSet[] { (DataSet)kurse.DataSource, (DataSet)zinsen.DataSource })
+				{
+					DataRow row = ds.Tables["Images"].Rows[0];
+					Assert.Equal(0, row["Count"]);
+					Assert.Equal(0m, (decimal)row["Max"]);
+					Assert.Equal(0m, (decimal)row["Avg"]);
+				}
+			}
+		}
 	}
 }
