@@ -7,9 +7,11 @@ using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using BriraFen.Dallelio.BusinessObjects;
+using BriraFen.Dallelio.BusinessObjects.DataLayer;
 using BriraFen.Dallelio.Reports.Business;
 using BriraFen.Dallelio.Reports.Gui;
 using BriraFen.Dallelio.Reports.Interface;
+using BriraFen.Framework.Persistence;
 using CrystalDecisions.CrystalReports.Engine;
 using Xunit;
 
@@ -42,6 +44,12 @@ namespace BriraFen.Tests.DallelioReports
 			new UserSettings(Path.Combine(folder, "User.Settings.xml"));
 			File.WriteAllText(Path.Combine(folder, "Dallelio.Settings.xml"), "<sections><section name=\"UserSettings\"><item key=\"Ort\" value=\"Wien\"/></section></sections>");
 			new AppSettings(Path.Combine(folder, "Dallelio.Settings.xml"));
+			// the resource assembly of the program folder, as DallelioExplorer.OnViewerLoad registers it
+			string root = AppDomain.CurrentDomain.BaseDirectory;
+			while (!Directory.Exists(Path.Combine(root, "stubs"))) root = Path.GetDirectoryName(root);
+			Assembly resourcen = Assembly.LoadFrom(Path.Combine(root, "bin", "BriraFen.Dallelio.Resourcen.dll"));
+			foreach (string name in new[] { "Images", "Menu", "System", "Database" })
+				BriraFen.Framework.Utility.Resourcer.AddAssembly("BriraFen.Dallelio.Resourcen." + name, resourcen);
 		}
 
 		private static RootNode Tree(Guid kontoID)
@@ -195,6 +203,64 @@ namespace BriraFen.Tests.DallelioReports
 			Assert.Contains(standard, choice.ToArray().Select(o => (string)((BriraFen.Framework.Utility.ListItem)o).Value));
 			foreach (BriraFen.Framework.Utility.ListItem item in choice)
 				Assert.NotNull(source.GetMethod((string)item.Value, new Type[] { typeof(DateTime), typeof(DateTime) }));
+		}
+
+		// The customer list of the Kundeninformation viewer on a new database (accounts opened on the day of its seed
+		// rates): the Euro balance of a customer with two CHF accounts is twice that of a customer with one.
+		[Fact]
+		public void Kundeninformation_ListsTheEuroBalanceOfAllAccounts()
+		{
+			using (StandIn server = new StandIn("SqlServer"))
+			{
+				DallelioFactory factory = new DallelioFactory("Data Source=127.0.0.1," + server.Port + ";Initial Catalog=Dallelio;User ID=sa;Password=x;Pooling=false");
+				factory.SqlUpdateScript = UpdateDb.SqlScript;
+				factory.ConcurrencyMode = ConcurrencyMode.Off;
+				factory.AddAssembly("BriraFen.Dallelio.BusinessObjects.dll");
+				factory.AddAssembly("BriraFen.Framework.dll");
+				Assert.True(factory.CheckConnection());
+				Betreuer betreuer = (Betreuer)factory.NewObject("Betreuer");
+				betreuer.Nachname = "Beraterin";
+				betreuer.Save();
+				Bank bank = (Bank)factory.NewObject("Bank");
+				bank.Firma1 = "Testbank";
+				bank.Save();
+				AnsprechPartner partner = (AnsprechPartner)factory.NewObject("AnsprechPartner");
+				partner.BankID = bank.ObjectID;
+				partner.Nachname = "Huber";
+				partner.Save();
+				Kunde eins = factory.NewKunde();
+				eins.Nachname = "Eins";
+				Kunde zwei = factory.NewKunde();
+				zwei.Nachname = "Zwei";
+				foreach (Kunde kunde in new Kunde[] { eins, zwei, zwei })
+				{
+					Konto konto = kunde.Konten.NewObject();
+					kunde.Konten.Add(konto);
+					konto.Betreuer = betreuer;
+					konto.BetreuerID = betreuer.ObjectID;
+					konto.AnsprechPartner = partner;
+					konto.AnsprechID = partner.ObjectID;
+					konto.KtoNr = kunde.Nachname + kunde.Konten.Count;
+					konto.WaehrungID = "CHF";
+					konto.Datum = new DateTime(2000, 1, 3);
+					konto.DatumRO = konto.Datum;
+					konto.FWBetrag = 100000m;
+				}
+				Assert.True(eins.Save() && zwei.Save());
+
+				RootNode root = new RootNode();
+				root.Factory = factory;
+				root.Load();
+				KundenInformationViewer viewer = new KundenInformationViewer();
+				viewer.EditObject = Find(root, "Kundeninformation");
+				Assert.True(viewer.OnViewerLoad() && viewer.OnViewerActivate());
+				viewer.OnRefresh(viewer, EventArgs.Empty);
+
+				DataRow[] rows = viewer.DataSource.Select("", "Kunde_Nachname");
+				Assert.Equal(2, rows.Length);
+				Assert.True((decimal)rows[0]["Euro_Saldo"] > 0);
+				Assert.Equal(2 * (decimal)rows[0]["Euro_Saldo"], (decimal)rows[1]["Euro_Saldo"]);
+			}
 		}
 
 		[Fact]
