@@ -89,14 +89,14 @@ namespace BriraFen.Tests.SqlAdmin
 		}
 
 		// The configuration viewer: server (no instance), database, SQL login, then "Verbindungstest...".
-		private static viewSqlConfig Verbinde(SqlAdminProgramm p, string server, string database)
+		private static viewSqlConfig Verbinde(SqlAdminProgramm p, string server, string database, string passwort = "geheim")
 		{
 			viewSqlConfig view = p.Oeffne<viewSqlConfig>("Konfiguration");
 			SqlAdminProgramm.Feld<TextBox>(view, "tbServerName").Text = server;
 			SqlAdminProgramm.Feld<TextBox>(view, "tbInstanceName").Text = "";
 			SqlAdminProgramm.Feld<TextBox>(view, "tbDatabaseName").Text = database;
 			SqlAdminProgramm.Feld<TextBox>(view, "tbUserID").Text = "sa";
-			SqlAdminProgramm.Feld<TextBox>(view, "tbPasswort").Text = "geheim";
+			SqlAdminProgramm.Feld<TextBox>(view, "tbPasswort").Text = passwort;
 			SqlAdminProgramm.Klick(view, "onConnect");
 			return view;
 		}
@@ -191,6 +191,43 @@ namespace BriraFen.Tests.SqlAdmin
 
 				SqlAdminProgramm.Klick(view, "pb_update_click");
 				Assert.StartsWith("Fehler beim Aktualisieren der Datenbank!", SqlAdminProgramm.Feld<TextBox>(view, "tbInfo").Text);
+			}
+		}
+
+		// A password with a semicolon: the connection test, "Sichern ..." and "Update" log in with it.
+		[SqlServerFact]
+		public void APasswordWithASemicolonLogsInForTestBackupAndUpdate()
+		{
+			string database = NeueDatenbank();
+			string datei = Path.Combine(Path.GetTempPath(), database + ".dat");
+			using (SqlAdminProgramm p = new SqlAdminProgramm())
+			{
+				viewSqlConfig config = Verbinde(p, Host, database, "ge;heim");
+				Assert.Equal("Verbindung erfolgreich!", SqlAdminProgramm.Feld<TextBox>(config, "tbInfo").Text);
+
+				viewBR view = p.Oeffne<viewBR>("Sichern/Wiederherstellen");
+				SqlAdminProgramm.Feld<TextBox>(view, "tbTargetFile").Text = datei;
+				view.onBackup();
+				Assert.Equal("Datenbank erfolgreich gesichert!", SqlAdminProgramm.Feld<TextBox>(view, "tbInfo").Text);
+				File.Delete(datei);
+
+				viewSqlUpdate update = p.Oeffne<viewSqlUpdate>("Update");
+				SqlAdminProgramm.Klick(update, "pb_update_click");
+				Assert.Equal("Datenbank erfolgreich aktualisiert!", SqlAdminProgramm.Feld<TextBox>(update, "tbInfo").Text);
+			}
+		}
+
+		// "Update" on a server that does not answer says that the update failed (not the last test's success).
+		[SqlServerFact]
+		public void UpdateOnAServerThatDoesNotAnswerReportsTheError()
+		{
+			using (SqlAdminProgramm p = new SqlAdminProgramm())
+			{
+				Verbinde(p, Host, NeueDatenbank());
+				viewSqlUpdate view = p.Oeffne<viewSqlUpdate>("Update");
+				SqlAdminProgramm.Feld<TextBox>(view, "tbServerName").Text = "127.0.0.1,1";
+				SqlAdminProgramm.Klick(view, "pb_update_click");
+				Assert.StartsWith("Fehler bei der Aktualisierung", SqlAdminProgramm.Feld<TextBox>(view, "tbInfo").Text);
 			}
 		}
 
