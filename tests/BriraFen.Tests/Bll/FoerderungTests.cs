@@ -26,5 +26,15 @@ namespace BriraFen.Tests.Bll
 			Assert.Equal(965.61m, decimal.Round(monatlich.GetRate(), 2));
 			Assert.True(halbjaehrlich.GetRate() < monatlich.GetRate());
 		}
+
+		[Fact]
+		public void InterestFreeSubsidyLoanRepaysThePrincipalInEqualRates()
+		{
+			// 30.000 subsidy loan at 0 % over 15 years, half-yearly interest and payment: 30000 / 30 half-years
+			AkEngineFoerderung zinsfrei = new AkEngineFoerderung(30000m, 0m, 0m, 0m, Periode.GetPeriode(Periode.ID_HalbJahr), Tage30360,
+				Periode.GetPeriode(Periode.ID_HalbJahr), Nachschuessig, 15m);
+
+			Assert.Equal(1000m, decimal.Round(zinsfrei.GetRate(), 2));
+		}
 	}
 }
