@@ -62,6 +62,20 @@ namespace BriraFen.Tests.Bll
 		}
 
 		[Fact]
+		public void KapitalratenForeignCurrencyFeeIsTakenOnTheInstalmentWithoutTheFee()
+		{
+			// 12.000 over 12 months, 6 % p.a. 30/360, 1 % foreign-currency fee on each instalment
+			KreditKapitalraten.Engine engine = new KreditKapitalraten.Engine(12000m, 12000m, "EUR", 1m, 0m, 0m, 12m, 1m, 0m, 6m,
+				Kredit.Zinsperiode.GetPeriode(Kredit.Zinsperiode.EinMonat), Kredit.ZinstageTyp.GetZinstageTyp(Kredit.ZinstageTyp.Id_30360),
+				Periode.GetPeriode(Periode.ID_Monatlich), true);
+			KreditKapitalraten.Engine.TilgungsplanItem erste = engine.TilgungsplanInstance.GetItem(1);
+
+			// instalment 1.000 + 60 interest = 1.060, the fee 1 % of it, paid with it
+			Assert.Equal(10.60m, decimal.Round(erste.Devisenspesen, 2));
+			Assert.Equal(1070.60m, decimal.Round(erste.Annuitaet, 2));
+		}
+
+		[Fact]
 		public void EndfaelligPaysInterestOnlyPlusTheSavingsRateOfTheRepaymentVehicle()
 		{
 			// 100.000 bullet loan over 10 years, 3 % p.a. 30/360, quarterly interest; repayment vehicle at 4 % p.a.
@@ -74,6 +88,18 @@ namespace BriraFen.Tests.Bll
 			// saving 100.000 in 10 years at 4 % needs less than 100.000 / 120 a month, but more than 80 % of it
 			Assert.InRange(engine.Ansparrate, 100000m / 120m * 0.8m, 100000m / 120m);
 			Assert.Equal(engine.ZinsenrateMonatlich + engine.Ansparrate, engine.MonatlicheBelastung);
+		}
+
+		[Fact]
+		public void EndfaelligWithoutReturnOfTheRepaymentVehicleSavesTheCapitalInEqualRates()
+		{
+			// the same 100.000 bullet loan, repayment vehicle at 0 % (the default): 100.000 saved in 120 months
+			KreditEndfaellig.Engine engine = new KreditEndfaellig.Engine(100000m, 100000m, "EUR", 1m, 0m, 0m, 120m, 0m, 0m, 3m,
+				Kredit.Zinsperiode.GetPeriode(Kredit.Zinsperiode.DreiMonate), Kredit.ZinstageTyp.GetZinstageTyp(Kredit.ZinstageTyp.Id_30360),
+				0m, 0m, 0m);
+
+			Assert.Equal(833.33m, engine.Ansparrate);
+			Assert.Equal(250m + 833.33m, engine.MonatlicheBelastung);
 		}
 	}
 }
