@@ -100,5 +100,50 @@ namespace BriraFen.Tests.Bll
 				Assert.Equal("Kapitalraten", gelesen.Mandant.GetKreditAssistentenKapitalraten()[0].Bezeichnung);
 			}
 		}
+
+		// W2: the login dialog keeps the server and its connection in servers.xml (ConnectionInfo.Write); the next start
+		// reads the connection back, also when its password holds an ampersand.
+		[Fact]
+		public void ServerFileKeepsAConnectionWhosePasswordHoldsAnAmpersand()
+		{
+			string connection = "Data Source=127.0.0.1,14330;User ID=sa;Password=Haus&Hof;Initial Catalog=Wohnbau";
+			try
+			{
+				new ConnectionInfo().Write("127.0.0.1,14330", connection);
+				Assert.Equal(connection, new ConnectionInfo()["127.0.0.1,14330"]);
+			}
+			finally
+			{
+				File.Delete(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, ConnectionInfo.File_Name));
+			}
+		}
+
+		// M5: the tariff file of a Mandant whose Bausparkasse has no tariffs yet ("Tarifdatei erstellen...") holds the
+		// Bausparkasse and empty tariff and condition tables.
+		[Fact]
+		public void BausparkasseWithoutTariffsIsExported()
+		{
+			using (StandIn server = new StandIn("SqlServer"))
+			{
+				string master = "Data Source=127.0.0.1," + server.Port + ";User ID=sa;Password=x;Pooling=false";
+				string connection = master + ";Initial Catalog=Wohnbau";
+				Execute(master, "CREATE DATABASE Wohnbau");
+				Execute(connection, Schema());
+				Execute(connection, "INSERT INTO [dbo].[Mandant]([Id],[Name],[InstitutDaten]) VALUES ('" + Mandant.Default + "','Bank','');" +
+					"INSERT INTO [dbo].[Benutzer]([Id],[IdMandant],[Name],[LoginName],[Passwort],[Rollen],[InstitutDaten]) VALUES ('" + Guid.NewGuid() + "','" + Mandant.Default + "','Administrator','Admin','" + Benutzer.DefaultAdminPasswort + "','4','');" +
+					"INSERT INTO [dbo].[Bausparkasse]([Id],[IdMandant],[Name],[Kuerzel],[Ordinal]) VALUES ('" + Guid.NewGuid() + "','" + Mandant.Default + "','Bausparkasse A','A',0)");
+				Adam adam = new Adam();
+				adam.ConnectionString = connection;
+				string file = Path.GetTempFileName();
+
+				Bausparkasse.WriteToXml(adam.Login(Mandant.Default, "Admin", Benutzer.DefaultAdminPasswort).Mandant, file);
+
+				System.Data.DataSet ds = new System.Data.DataSet();
+				ds.ReadXml(file);
+				File.Delete(file);
+				Assert.Equal("Bausparkasse A", ds.Tables["Bausparkasse"].Rows[0]["Name"]);
+				Assert.Equal(0, ds.Tables["Tarifvorlage"].Rows.Count);
+			}
+		}
 	}
 }
