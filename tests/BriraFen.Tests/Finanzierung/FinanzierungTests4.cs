@@ -325,6 +325,50 @@ namespace BriraFen.Tests.Finanzierung
 			Assert.Equal(Format.Betrag(150m, 2), bewegung[2]);
 		}
 
+		// W24: a loan with grant (Darlehen mit Zuschuss) entered in DlgDarlehen: its time line ("Zeitlinie") holds the
+		// grant for the grant's term of 12 months, and the loan is saved.
+		[Fact]
+		public void SonstigesDarlehenMitZuschussZeitlinie()
+		{
+			Beratung b = NeueBeratung("F24C");
+			Control view = Oeffne(b, "ViewZuschuesse");
+			string meldung = null;
+			string[] monate = null;
+			using (p.Antworte("DlgDarlehen", delegate(Form f)
+			{
+				WohnbauProgramm.Finde<ComboBox>(f, "cboDarlehen").SelectedValue = SonstigeDZTyp.ID_DarlehenZuschuss;
+				WohnbauProgramm.Finde<TextBox>(f, "tbBezeichnung").Text = "Arbeitgeberdarlehen";
+				Tippe(WohnbauProgramm.Finde<XNumericTextBox>(f, "tbBetrag"), 20000m);
+				Tippe(WohnbauProgramm.Finde<XNumericTextBox>(f, "tbLaufzeit"), 120m);
+				WohnbauProgramm.Finde<TextBox>(f, "tbBezeichnungZuschuss").Text = "Zinsenzuschuss";
+				Tippe(WohnbauProgramm.Finde<XNumericTextBox>(f, "tbBetragZuschuss"), 100m);
+				Tippe(WohnbauProgramm.Finde<XNumericTextBox>(f, "tbLaufzeitZuschuss"), 12m);
+				using (p.Antworte("DlgZeitlinie", delegate(Form z)
+				{
+					ListView lv = WohnbauProgramm.Finde<ListView>(z, "lvTimeline");
+					if (lv.Items.Count > 12) monate = new string[] { lv.Items[0].SubItems[1].Text, lv.Items[11].SubItems[1].Text, lv.Items[12].SubItems[1].Text };
+					Klick(z, "pb_Ende");
+				}))
+					FinanzierungTests3.Klicke(WohnbauProgramm.Finde<Control>(f, "lbZeitlinie"));
+				using (p.Antworte("MessageBoxForm", delegate(Form m) { meldung = Texte(m); m.DialogResult = DialogResult.OK; }))
+					Klick(f, "pbOK");
+				if (f.DialogResult != DialogResult.OK) f.DialogResult = DialogResult.Cancel;
+			}))
+			{
+				p.Run(delegate { Prober.Send(view, "OnDarlehen", null); });
+			}
+			p.Run(delegate
+			{
+				Assert.Null(meldung);
+				p.Explorer.OnSave();
+			});
+			Assert.NotNull(monate);
+			// months 1 to 12 hold the grant, the 13th no longer
+			Assert.Equal(Format.Betrag(100m, 2), monate[0]);
+			Assert.Equal(Format.Betrag(100m, 2), monate[1]);
+			Assert.Equal(Format.Betrag(0m, 2), monate[2]);
+		}
+
 		private static void Tippe(XNumericTextBox tb, decimal wert)
 		{
 			tb.Value = wert;
