@@ -256,6 +256,67 @@ namespace BriraFen.Tests.Finanzierung
 			});
 		}
 
+		// W21: a new one-off fee of a loan whose dialog (DlgSpesen) is closed without OK is taken out of the loan again;
+		// the fees list of DlgKredit stays empty.
+		[Fact]
+		public void NeueSpesenAbgebrochen()
+		{
+			Beratung b = NeueBeratung("F21C");
+			Control view = Oeffne(b, "ViewKredite");
+			int spesen = -1, zeilen = -1;
+			using (p.Antworte("DlgKredit", delegate(Form f)
+			{
+				Control spesenControl = WohnbauProgramm.Finde<Control>(f, "kreditSpesenControl");
+				using (p.Antworte("DlgSpesen", delegate(Form d) { d.DialogResult = DialogResult.Cancel; }))
+					Prober.Send(spesenControl, "OnNew", null);
+				spesen = ((BriraFen.Wohnbau.Client.Dialogs.DlgKredit)f).Kredit.SpesenEinmalig.Count;
+				zeilen = WohnbauProgramm.Finde<ListView>(spesenControl, "lv").Items.Count;
+				f.DialogResult = DialogResult.Cancel;
+			}))
+			{
+				p.Run(delegate { Prober.Send(WohnbauProgramm.Finde<Control>(view, "ctlKredite"), "OnNew", null); });
+			}
+			Assert.Equal(0, spesen);
+			Assert.Equal(0, zeilen);
+		}
+
+		// W21: a percentage typed into the fee dialog of a fee and left with Ende (no OK) does not change the fee.
+		[Fact]
+		public void SpesenProzentOhneOkBleibt()
+		{
+			Beratung b = NeueBeratung("F21D");
+			Control view = Oeffne(b, "ViewKredite");
+			decimal prozent = 0m;
+			using (p.Antworte("DlgKredit", delegate(Form f)
+			{
+				Control data = WohnbauProgramm.Finde<Control>(f, "data");
+				Tippe(WohnbauProgramm.Finde<XNumericTextBox>(data, "tbAuszahlung"), 100000m);
+				Control spesenControl = WohnbauProgramm.Finde<Control>(f, "kreditSpesenControl");
+				using (p.Antworte("DlgSpesen", delegate(Form d)
+				{
+					WohnbauProgramm.Finde<TextBox>(d, "tbBezeichnung").Text = "Bearbeitung";
+					Tippe(WohnbauProgramm.Finde<XNumericTextBox>(d, "tbProzent"), 2m);
+					Klick(d, "pb_OK");
+				}))
+					Prober.Send(spesenControl, "OnNew", null);
+				// the fee is chosen in the list of the Spesen tab
+				WohnbauProgramm.Finde<TabControl>(data, "tc").SelectedTab = WohnbauProgramm.Finde<TabPage>(data, "tabSpesen");
+				WohnbauProgramm.Finde<ListView>(spesenControl, "lv").Items[0].Selected = true;
+				using (p.Antworte("DlgSpesen", delegate(Form d)
+				{
+					Tippe(WohnbauProgramm.Finde<XNumericTextBox>(d, "tbProzent"), 5m);
+					Klick(d, "pb_exit");
+				}))
+					Prober.Send(spesenControl, "OnOpen", null);
+				prozent = ((SpesenProzent)((BriraFen.Wohnbau.Client.Dialogs.DlgKredit)f).Kredit.SpesenEinmalig[0]).Prozent;
+				f.DialogResult = DialogResult.Cancel;
+			}))
+			{
+				p.Run(delegate { Prober.Send(WohnbauProgramm.Finde<Control>(view, "ctlKredite"), "OnNew", null); });
+			}
+			Assert.Equal(2m, prozent);
+		}
+
 		// W22: the loan wizard (Assistent of the Kredite screen) creates an annuity loan from the Mandant's template and
 		// opens it in DlgKredit, where its rate and effective rate are computed; the loan is listed and saved.
 		[Fact]
