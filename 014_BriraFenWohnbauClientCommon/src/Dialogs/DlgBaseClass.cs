@@ -100,6 +100,7 @@ namespace BriraFen.Wohnbau.Client.Common.Dialogs
 			hm = new DlgHelpManager();
 			hm.CurrentControl = c;
 			hm.ShowDialog();
+			hm.Dispose();
 		}
 
 		protected override bool ProcessCmdKey(ref Message msg, Keys keys)
@@ -113,8 +114,10 @@ namespace BriraFen.Wohnbau.Client.Common.Dialogs
 			if ((keys & Keys.KeyCode) == Keys.F2 && (keys & Keys.Control) == Keys.Control)
 			{
 				if (AppSettings.IsHelpDesigner)
+				{
 					OpenHelpManager();
-				return true;
+					return true;
+				}
 			}
 			return base.ProcessCmdKey(ref msg, keys);
 		}
