@@ -108,7 +108,7 @@ namespace BriraFen.Wohnbau.Client.Common.Dialogs
     {
       try
       {
-        if (this.tbEMail.Text.Length==0 || this.tbBeschreibung.Text.Length==0)
+        if (this.tbEMail.Text.Trim().Length==0 || this.tbEMail.Text=="< Ihre eMailadresse >" || this.tbBeschreibung.Text.Length==0)
         {
           MessageBox.Show(this,"Sie müssen Ihre E-Mail Adresse und eine\r\nFehlerbeschreibung eintragen!",
             "Hinweis",System.Windows.Forms.MessageBoxButtons.OK,System.Windows.Forms.MessageBoxIcon.Information);
@@ -248,6 +248,7 @@ namespace BriraFen.Wohnbau.Client.Common.Dialogs
       catch(Exception exc)
       {
         BriraFen.Wohnbau.Utility.XLog.WriteLine("Fehler in DlgError.buildEMail(): "+exc.ToString());
+        lbError.Text	= "Fehler: "+exc.Message;
       }
     }
 
