@@ -258,6 +258,11 @@ namespace BriraFen.Wohnbau.Wartung.Client.Controls
 			{
 				throw new WohnbauException("ctlEditor.OnOpenTextbaustein", e);
 			}
+			finally
+			{
+				if (dialog != null)
+					dialog.Dispose();
+			}
 		}
 
 		public void OnOpenMakros()
@@ -278,6 +283,11 @@ namespace BriraFen.Wohnbau.Wartung.Client.Controls
       catch (Exception e)
 			{
         throw new WohnbauException("Fehler in ctlEditor.OnOpenMakros() -> " +e.ToString());
+      }
+      finally
+      {
+        if (frm != null)
+          frm.Dispose();
       }
 }
 	}
