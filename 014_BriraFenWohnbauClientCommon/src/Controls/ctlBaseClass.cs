@@ -121,6 +121,7 @@ namespace BriraFen.Wohnbau.Client.Common.Controls
 				hm = new DlgHelpManager();
 				hm.CurrentControl = c;
 				hm.ShowDialog();
+				hm.Dispose();
 			}
 			catch (Exception ex)
 			{
@@ -141,18 +142,13 @@ namespace BriraFen.Wohnbau.Client.Common.Controls
 				if (ModifierKeys==Keys.Control)
 				{
 					if (AppSettings.IsHelpDesigner)
+					{
 						OpenHelpManager ();
-					return true ;
-				}
-				else
-				{
-					return false ;
+						return true ;
+					}
 				}
 			}
-			else
-			{
-				return false ;
-			}
+			return base.ProcessCmdKey(ref msg, keys);
 		}
 	}
 }
