@@ -34,6 +34,10 @@ namespace BriraFen.Wohnbau.Utility
 
 				return impl;
 			}
+			catch(AmbiguousMatchException)
+			{
+				return true;
+			}
 			catch(Exception x)
 			{
 				throw x;
