@@ -15,12 +15,27 @@ namespace BriraFen.Wohnbau.Utility
 			}
 		}
 
+		private static string lastEntryBase = string.Empty;
+		private static int entrySeq = 0;
 		private static string entryName
 		{
 			get
 			{
 				string result = string.Empty;
 				result =  System.DateTime.Now.Hour.ToString() + ":" + System.DateTime.Now.Minute.ToString() + ":" + System.DateTime.Now.Second.ToString() + ":" + System.DateTime.Now.Millisecond.ToString();
+				if(result == lastEntryBase)
+				{
+					entrySeq++;
+				}
+				else
+				{
+					entrySeq = 0;
+					lastEntryBase = result;
+				}
+				if(entrySeq > 0)
+				{
+					result = result + "." + entrySeq.ToString();
+				}
 				return result;
 			}
 		}
