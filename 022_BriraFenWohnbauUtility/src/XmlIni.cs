@@ -370,6 +370,7 @@ namespace BriraFen.Wohnbau.Utility
 					// the removal.
 					this.updateSections();
 					this.save();
+					ret = true;
 				}
 
 				return ret;
