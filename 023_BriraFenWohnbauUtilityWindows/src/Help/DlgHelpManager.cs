@@ -130,6 +130,7 @@ namespace BriraFen.Wohnbau.Utility.Windows.Help
 				}
 
 				// Hinzufügen des Root-Knotens zum Viewer-TreeView
+				tv.Nodes.Clear();
 				tv.Nodes.Add(root);
 				root.Expand();
 
@@ -138,6 +139,7 @@ namespace BriraFen.Wohnbau.Utility.Windows.Help
 				else
 					tv.SelectedNode = root;
 
+				tv.BeforeSelect -= new TreeViewCancelEventHandler(tv_BeforeSelect);
 				tv.BeforeSelect += new TreeViewCancelEventHandler(tv_BeforeSelect);
 				updateStatusbar();
 
