@@ -28,8 +28,8 @@ namespace BriraFen.Wohnbau.Utility.Windows.Gui
              RectangleF rect;
                 Rectangle bounds = e.Bounds;
              // The height reduces to the font height, and the top uses integer division: with
-             // bounds Y 2, height 22 and font 13, y = (24 - 13) / 2 = 5 and the height is 13.
-             rect = new RectangleF(Convert.ToInt16(bounds.X + 1),Convert.ToInt16((e.Bounds.Y + e.Bounds.Height) - e.Font.Height) / 2,e.Bounds.Width - 2,e.Bounds.Height - (e.Bounds.Height - e.Font.Height));
+             // bounds Y 2, height 22 and font 13, y = 2 + (22 - 13) / 2 = 6 and the height is 13.
+             rect = new RectangleF(Convert.ToInt16(bounds.X + 1),Convert.ToInt16(e.Bounds.Y + (e.Bounds.Height - e.Font.Height) / 2),e.Bounds.Width - 2,e.Bounds.Height - (e.Bounds.Height - e.Font.Height));
              // The single StringFormat is reused across paints, and both of its alignments are
              // reset on every call.
              switch (Alignment)
