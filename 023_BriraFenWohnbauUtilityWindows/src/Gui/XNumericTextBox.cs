@@ -225,6 +225,7 @@ namespace BriraFen.Wohnbau.Utility.Windows.Gui
 			{
 				this.SelectionStart = 0;
 				this.SelectionLength = this.Text.Length;
+				this.isNegative = false;
 				this.InsertString(value);
 				onPropertyChanged(new PropertyChangedEventArgs("Text"));
 			}
@@ -766,7 +767,7 @@ namespace BriraFen.Wohnbau.Utility.Windows.Gui
 			try
 			{
 				string s = this.RemoveFormatting(restText);
-				d = Convert.ToDecimal(s);
+				d = Decimal.Parse(s, NumberStyles.Any, this.NumberFormatInfoObject);
 			}
 			catch
 			{
@@ -1000,7 +1001,7 @@ namespace BriraFen.Wohnbau.Utility.Windows.Gui
 
 			this.isNegative = !this.isNegative;
 			//get decimal value
-			rawValue = getDecimalValue(Text,0);
+			rawValue = Math.Abs(getDecimalValue(Text,0));
 			if(this.isNegative && rawValue > 0)
 			{
 				rawValue = rawValue * -1;
