@@ -87,6 +87,7 @@ namespace BriraFen.Dallelio.Gui
 				throw new Exception("Fehler beim OnViewerLoad() von SwitzchRollOver");
  
 			switchWizard.ShowDialog();
+			switchWizard.Dispose();
 		}
 
 		public void OnRolloverWizard()
@@ -109,6 +110,7 @@ namespace BriraFen.Dallelio.Gui
 				throw new Exception("Fehler beim OnViewerLoad() von WizardRollOver");
  
 			rolloverWizard.ShowDialog();			
+			rolloverWizard.Dispose();
 		}
 
 		public void OnNew()
@@ -386,6 +388,7 @@ namespace BriraFen.Dallelio.Gui
 
 			//Überwache ob sich das Rückzahlungsdatum geändert hat
 			Konto.NextRollOverDateChanged += new XEventHandler(onNextRollOverDateChanged);
+			this.Disposed += new EventHandler(onEditorDisposed);
 
 			// Do not alloe changing the WaehrungID
 			cbWaehrung.Enabled = false;
@@ -417,6 +420,13 @@ namespace BriraFen.Dallelio.Gui
 		protected void onNextRollOverDateChanged(object sender, XEventArgs e)
 		{
 			picDatumRO.Value = (DateTime)Konto.DatumRO;
+		}
+
+		private void onEditorDisposed(object sender, EventArgs e)
+		{
+			AppSettings.PropertyChanged -= new XEventHandler(OnAppSettingsChanged);
+			if(Konto != null)
+				Konto.NextRollOverDateChanged -= new XEventHandler(onNextRollOverDateChanged);
 		}
 
 		protected void OnAppSettingsChanged(object sender, XEventArgs e)
