@@ -321,6 +321,7 @@ namespace BriraFen.Dallelio.Gui
 			if (!l_Wiz.OnViewerLoad())
 				throw new Exception("Fehler beim OnViewerLoad() von WizardRollOver");
 			l_Wiz.ShowDialog();
+			l_Wiz.Dispose();
 		}
 
 		/// <summary>
