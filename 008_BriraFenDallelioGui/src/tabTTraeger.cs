@@ -88,6 +88,7 @@ namespace BriraFen.Dallelio.Gui
             lvTTraeger.DoubleClick += new EventHandler(onListViewDoubleClick);
             ObjectChangedEvent+=new ObjectChanged(onObjectChanged);
             MessageServer.OnMessageServerEvent+=new MessageServerEvent(onMessageServerEvent);
+            this.Disposed+=new EventHandler(onViewerDisposed);
 
             createMenu();
 
@@ -109,6 +110,11 @@ namespace BriraFen.Dallelio.Gui
                     break;
             }
 
+        }
+
+        private void onViewerDisposed(object sender, EventArgs e)
+        {
+            MessageServer.OnMessageServerEvent-=new MessageServerEvent(onMessageServerEvent);
         }
 
         protected void onListViewDoubleClick(object sender,EventArgs e)
