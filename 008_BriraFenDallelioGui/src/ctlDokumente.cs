@@ -335,6 +335,7 @@ namespace BriraFen.Dallelio.Gui
 			}
 			// The list is refilled whatever the dialog returns.
 			this.FillLV();
+			dlg.Dispose();
 		}
 		private void OnEdit(Object sender, EventArgs e)
 		{
@@ -370,6 +371,7 @@ namespace BriraFen.Dallelio.Gui
 				{
 					this.FillLV();
 				}
+				dlg.Dispose();
 			}
 		}
 		#endregion
