@@ -276,7 +276,7 @@ namespace BriraFen.Dallelio.Gui
 			}
 			else
 			{
-				onEdit(null,null);
+				this.OnNew();
 			}
 		}
 		
