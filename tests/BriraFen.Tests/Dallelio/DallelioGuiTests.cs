@@ -233,6 +233,42 @@ namespace BriraFen.Tests.Dallelio
 		}
 
 		[SqlServerFact]
+		public void Tilgungstraegerliste_CsvKeepsABezeichnungWithASemicolonInItsColumn()
+		{
+			// D10: a Bezeichnung with the separator ";" stays one field of the exported row (quoted); the other fields
+			// are written as before
+			DallelioFactory factory = NewFactory();
+			Kunde kunde = factory.NewKunde();
+			kunde.Nachname = "Sparer";
+			TTraeger tt = (TTraeger)kunde.Tilgungstraeger.NewObject();
+			tt.TTraegerID = 1;
+			tt.Bezeichnung = "Polizze; Nord";
+			tt.Betrag = 5000m;
+			tt.Stichtag = new DateTime(2030, 6, 30);
+			kunde.Tilgungstraeger.Add(tt);
+			Assert.True(kunde.Save());
+			string csv = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".csv");
+			using (DlgTTListe dlg = new DlgTTListe())
+			{
+				dlg.Liste = new Tilgungstraegerliste(factory);
+				dlg.Show();
+				ListView lv = Feld<ListView>(dlg, "lv");
+				Control suche = Feld<Control>(dlg, "searchBar");
+				Feld<ComboBox>(suche, "cboOperator").SelectedIndex = 2;
+				suche.Controls.Find("tbText", true)[0].Text = "Nord";
+				Klick(Feld<Button>(suche, "pb_Search"));
+				lv.Items[0].Selected = true;
+				using (AntworteDatei(csv))
+					try { Kontextmenue(lv, "Datei speichern unter..."); }
+					catch (System.ComponentModel.Win32Exception) { }
+			}
+			Assert.Null(meldung);
+			string zeile = File.ReadAllLines(csv, System.Text.Encoding.Default)[1];
+			Assert.Contains(";\"Polizze; Nord\";", zeile);
+			Assert.DoesNotContain("\"Sparer", zeile);
+		}
+
+		[SqlServerFact]
 		public void Optionen_AreKeptInTheSettingsAndTheCurrencyTable()
 		{
 			// D17: "Optionen" of the main window: the account defaults and the proxy go to the settings files, the
