@@ -133,10 +133,10 @@ namespace BriraFen.Dallelio.Gui.Core
 		protected override bool ProcessCmdKey(ref Message msg, Keys keys) {
 
 			if ((keys & Keys.KeyCode) == Keys.F2) {
-				if (ConfigurationSettings.AppSettings["HelpManager"] == "true")
+				if (ConfigurationSettings.AppSettings["HelpManager"] == "true") {
 					OpenHelpManager();
-
-				return true;
+					return true;
+				}
 			}
 			return base.ProcessCmdKey(ref msg, keys);
 		}
