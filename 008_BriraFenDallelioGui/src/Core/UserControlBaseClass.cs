@@ -127,6 +127,11 @@ namespace BriraFen.Dallelio.Gui.Core
 				throw new Exception(string.Format("Fehler in {0}.OpenHelpManager()) -> {1}",
 					this.GetType().FullName, ex.ToString()));
 			}
+			finally
+			{
+				if (dlg != null)
+					dlg.Dispose();
+			}
 		}
 
 		//--------------------------------------------------------------------
