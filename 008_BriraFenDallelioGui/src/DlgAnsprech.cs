@@ -330,6 +330,7 @@ namespace BriraFen.Dallelio.Gui
 					updateGui();
 				}
 			}
+			dlb.Dispose();
 		}
 	
 		private void onEdit(TreeNode node, ListItem listItem)
@@ -370,6 +371,7 @@ namespace BriraFen.Dallelio.Gui
 					onDescNode(node, bank);
 				}
 			}
+			dlb.Dispose();
 
 		}
 		private void onDescNode(TreeNode node, Bank bank)
