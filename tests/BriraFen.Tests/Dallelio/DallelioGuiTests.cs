@@ -192,6 +192,40 @@ namespace BriraFen.Tests.Dallelio
 		}
 
 		[SqlServerFact]
+		public void Kontakt_KeepsItsStaffMemberWhenConfirmed()
+		{
+			// D11: OK in a contact's dialog (as tabKontakte opens it) keeps the staff member the contact has
+			DallelioFactory factory = NewFactory();
+			foreach (string vorname in new string[] { "Anna", "Berta" })
+			{
+				Betreuer betreuer = (Betreuer)factory.NewObject("Betreuer");
+				betreuer.Vorname = vorname;
+				betreuer.Nachname = "Beraterin";
+				Assert.True(betreuer.Save());
+			}
+			System.Data.DataTable mitarbeiter = factory.GetMitarbeiterList().Tables[0];
+			Guid letzte = (Guid)mitarbeiter.Rows[mitarbeiter.Rows.Count - 1]["PK"];
+			Kunde kunde = factory.NewKunde();
+			Konto konto = kunde.Konten.NewObject();
+			kunde.Konten.Add(konto);
+			konto.KtoNr = "FW-1";
+			Kontakt kontakt = kunde.Kontakte.NewObject();
+			kontakt.KontaktArtId = new Guid("9161E1DB-58E3-470C-B4F1-E3A4539009BB");
+			kontakt.KontaktTypId = new Guid("BD8E8A80-E948-4FC9-8AA8-14CA904EE305");
+			kontakt.BetreuerId = letzte;
+			using (DlgEditKontakt dlg = new DlgEditKontakt(factory))
+			{
+				dlg.EditObject = kontakt;
+				dlg.Kunde = kunde;
+				dlg.OnViewerLoad();
+				dlg.OnViewerActivate();
+				using (Antworte("DlgEditKontakt", delegate(Form f) { Klick(Feld<Button>(f, "pb_OK")); }))
+					Assert.Equal(DialogResult.OK, dlg.ShowDialog());
+			}
+			Assert.Equal(letzte, kontakt.BetreuerId);
+		}
+
+		[SqlServerFact]
 		public void Tilgungstraegerliste_FiltersAndExportsCsv()
 		{
 			// D10: "Tilgungsträger": the filter "Bezeichnung enthält" narrows the list; "Datei speichern unter..." writes
