@@ -192,6 +192,40 @@ namespace BriraFen.Tests.Dallelio
 		}
 
 		[SqlServerFact]
+		public void Ansprechpartner_WithoutLastName_IsNotSaved()
+		{
+			// D14: a new bank contact whose last name is left at "<undefiniert>" gets the required field's message, not saved
+			DallelioFactory factory = NewFactory();
+			Bank bank = (Bank)factory.NewObject("Bank");
+			bank.Firma1 = "Testbank";
+			Assert.True(bank.Save());
+			using (DlgAnsprech dlg = new DlgAnsprech())
+			{
+				dlg.DallelioFactory = factory;
+				dlg.InitialID = Guid.Empty;
+				Assert.True(dlg.OnViewerLoad() && dlg.OnViewerActivate());
+				dlg.Show();
+				TreeView tv = Feld<TreeView>(dlg, "tv");
+				ListView lv = Feld<ListView>(dlg, "lv");
+				tv.SelectedNode = tv.Nodes[0].Nodes[0];
+				lv.Focus();
+				meldung = null;
+				using (Antworte("-", delegate(Form f) { }))
+				using (Antworte("DlgEditAnsprechpartner", delegate(Form f)
+				{
+					Feld<TextBox>(f, "tbVorname").Text = "Franz";
+					Klick(Feld<Button>(f, "pb_Ok"));
+					Klick(Feld<Button>(f, "pb_Exit"));
+				}))
+					Kontextmenue(lv, "&Neu");
+				string hinweis = meldung;
+				meldung = null;
+				Assert.Equal("Hinweis", hinweis);
+				Assert.Equal(0, (int)factory.ExecuteScalar("SELECT COUNT(*) FROM tdAnsprechpartner"));
+			}
+		}
+
+		[SqlServerFact]
 		public void Kontakt_KeepsItsStaffMemberWhenConfirmed()
 		{
 			// D11: OK in a contact's dialog (as tabKontakte opens it) keeps the staff member the contact has
