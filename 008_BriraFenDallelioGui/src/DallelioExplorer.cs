@@ -1195,7 +1195,7 @@ namespace BriraFen.Dallelio.Gui
 					this.buildTree(item);
 				}
 
-				kundeNode = (DallelioNode)this.treeView.TopNode.Nodes[0];
+				kundeNode = (DallelioNode)this.treeView.Nodes[0].Nodes[0];
 				konten = (Konten)kundeNode.Tag;
 
 				for(int i=0;i<konten.Count;i++)
@@ -2091,7 +2091,7 @@ namespace BriraFen.Dallelio.Gui
 						return;
 					}
 
-					kunde = (Kunde)this.treeView.TopNode.Tag;
+					kunde = (Kunde)this.treeView.Nodes[0].Tag;
 
 					if (!this.viewerManager.CurrentViewer.OnViewerDeActivate())
 					{
@@ -2136,7 +2136,7 @@ namespace BriraFen.Dallelio.Gui
 					return;
 				}
 
-				kunde = (Kunde)this.treeView.TopNode.Tag;
+				kunde = (Kunde)this.treeView.Nodes[0].Tag;
 
 				if (!this.viewerManager.CurrentViewer.OnViewerDeActivate())
 				{
