@@ -340,7 +340,7 @@ namespace BriraFen.Wohnbau.Client.Panes
 					tn_vorhaben.Nodes.Add(tn_beratung);
 				}
 				
-				node = this.TV.TopNode as WohnbauTreeNode;
+				node = this.TV.Nodes[0] as WohnbauTreeNode;
 			}
 			catch(Exception e)
 			{				
@@ -504,8 +504,8 @@ namespace BriraFen.Wohnbau.Client.Panes
 				this.TV.SelectedNode = selectedNode;
 				this.CurrentNode = this.TV.SelectedNode as WohnbauTreeNode;
 				
-				this.TV.TopNode.Expand();
-				foreach (WohnbauTreeNode node in this.TV.TopNode.Nodes)
+				this.TV.Nodes[0].Expand();
+				foreach (WohnbauTreeNode node in this.TV.Nodes[0].Nodes)
 				{
 					node.Expand();
 				}		
@@ -930,7 +930,7 @@ namespace BriraFen.Wohnbau.Client.Panes
 					Beratung b = null;
 				
 					b = e.Tag as Beratung;
-					node = this.GetBeratungNode(b, this.TV.TopNode as WohnbauTreeNode);
+					node = this.GetBeratungNode(b, this.TV.Nodes[0] as WohnbauTreeNode);
 								
 					if (node != null)
 					{
@@ -943,7 +943,7 @@ namespace BriraFen.Wohnbau.Client.Panes
 					Beratung b = null;
 
 					b = e.Tag as Beratung;
-					node = this.GetBeratungNode(b, this.TV.TopNode as WohnbauTreeNode);
+					node = this.GetBeratungNode(b, this.TV.Nodes[0] as WohnbauTreeNode);
 
 					node.Remove();
 					this.TV.Refresh();
@@ -1059,7 +1059,7 @@ namespace BriraFen.Wohnbau.Client.Panes
 					 // In diesem Fall existiert kein Knoten zum Selektieren
 					 // wir müssen also den Knoten des neuen Vorhabens suchen
 			
-					foreach(WohnbauTreeNode anode in this.TV.TopNode.Nodes)
+					foreach(WohnbauTreeNode anode in this.TV.Nodes[0].Nodes)
 					{
 						vinfo = anode.Tag as ViewerInfo;
 						if(vinfo != null)
@@ -1087,7 +1087,7 @@ namespace BriraFen.Wohnbau.Client.Panes
 						if ((o == PaneLeft.Operation.ClonenOeffnen) || (o == PaneLeft.Operation.Clonen))
 						{
 							beratung = this.EditObject as Beratung;
-							foreach(WohnbauTreeNode anode in this.TV.TopNode.Nodes)
+							foreach(WohnbauTreeNode anode in this.TV.Nodes[0].Nodes)
 							{
 								vinfo = anode.Tag as ViewerInfo;
 								if(vinfo != null)
@@ -1116,7 +1116,7 @@ namespace BriraFen.Wohnbau.Client.Panes
 					{
 						if((o == PaneLeft.Operation.Einfuegen) || (o == PaneLeft.Operation.EinfuegenOhneOeffnen))
 						{	
-							tn_k = this.TV.TopNode as WohnbauTreeNode;
+							tn_k = this.TV.Nodes[0] as WohnbauTreeNode;
 							tn_v = new TreeNodeVorhaben("neues Vorhaben");
 							tn_v.EditObject = this.EditObject as Vorhaben;
 							tn_v.Tag = tn_v.ViewerInfo;
@@ -1165,7 +1165,7 @@ namespace BriraFen.Wohnbau.Client.Panes
 
 			beratung = kreditreferat.Beratung;
 
-			node = this.GetBeratungNode(beratung, this.TV.TopNode as WohnbauTreeNode);
+			node = this.GetBeratungNode(beratung, this.TV.Nodes[0] as WohnbauTreeNode);
 
 			container = new WohnbauTreeNode("Kreditreferat");
 
@@ -1196,7 +1196,7 @@ namespace BriraFen.Wohnbau.Client.Panes
 
 			beratung = szenario.Beratung;
 
-			node = this.GetBeratungNode(beratung, this.TV.TopNode as WohnbauTreeNode);
+			node = this.GetBeratungNode(beratung, this.TV.Nodes[0] as WohnbauTreeNode);
 
 			// Szenerien Container suchen
 			foreach(WohnbauTreeNode n in node.Nodes)
@@ -1226,7 +1226,7 @@ namespace BriraFen.Wohnbau.Client.Panes
 		{
 			// TopKnoten (das aktuelle Szenario noch nicht in der Collection)
 			WohnbauTreeNode tn = null;
-			tn = this.GetSzenarioNode(s, this.TV.TopNode as WohnbauTreeNode);
+			tn = this.GetSzenarioNode(s, this.TV.Nodes[0] as WohnbauTreeNode);
 
 			this.EditObject = s;
 			this.TV.SelectedNode = tn;
@@ -1237,7 +1237,7 @@ namespace BriraFen.Wohnbau.Client.Panes
 			ViewerInfo vinfo = null;
 			bool result = false;
 			
-			foreach(WohnbauTreeNode tn in this.TV.TopNode.Nodes)
+			foreach(WohnbauTreeNode tn in this.TV.Nodes[0].Nodes)
 			{
 				vinfo = tn.Tag as ViewerInfo;
 				if(vinfo != null)
