@@ -370,5 +370,29 @@ namespace BriraFen.Tests.Wohnbau
 			});
 			Assert.Equal(1, Convert.ToInt32(p.Scalar("SELECT COUNT(*) FROM Beratung WHERE IdVorhaben=@p0", vorhaben.Id)));
 		}
+
+		// W9: "Neues Vorhaben" in the tree's menu adds the project under the customer also when the tree is scrolled down.
+		[Fact]
+		public void NeuesVorhabenImGescrolltenBaum()
+		{
+			Kunde kunde = NeuerKunde("R3");
+			p.Run(delegate
+			{
+				TreeView tv = WohnbauProgramm.Finde<TreeView>(Baum, "tv");
+				int hoehe = p.Explorer.Height;
+				p.Explorer.Height = 250;
+				tv.SelectedNode = tv.Nodes[0];
+				TreeNode letzter = tv.Nodes[0];
+				while (letzter.LastNode != null) letzter = letzter.LastNode;
+				letzter.EnsureVisible();
+				Assert.NotSame(tv.Nodes[0], tv.TopNode);
+				BriraFen.Tests.Wartung.WartungTests.Popup(tv.ContextMenu);
+				foreach (XMenuItem item in tv.ContextMenu.MenuItems)
+					if (item.MethodName == "OnNewVorhaben" && item.Enabled) item.PerformClick();
+				p.Explorer.Height = hoehe;
+				Assert.Equal(2, tv.Nodes[0].Nodes.Count);
+			});
+			Assert.Equal(2, kunde.Vorhaben.Count);
+		}
 	}
 }
