@@ -304,6 +304,7 @@ namespace BriraFen.Dallelio.Gui
 			if (!l_Wiz.OnViewerLoad())
 				throw new Exception("Fehler beim OnViewerLoad() von SwitzchRollOver");
 			l_Wiz.ShowDialog();
+			l_Wiz.Dispose();
 		}
 
 		public void OnRolloverWizard()
@@ -320,6 +321,7 @@ namespace BriraFen.Dallelio.Gui
 			if (!l_Wiz.OnViewerLoad())
 				throw new Exception("Fehler beim OnViewerLoad() von WizardRollOver");
 			l_Wiz.ShowDialog();
+			l_Wiz.Dispose();
 		}
 
 		/// <summary>
@@ -604,6 +606,11 @@ namespace BriraFen.Dallelio.Gui
 			{
 				throw ex;
 			}		
+			finally
+			{
+				if (l_Ansprech != null)
+					l_Ansprech.Dispose();
+			}
 		}
 
 		protected void pb_Mitarbeiter_Click(object sender, EventArgs e)
@@ -638,6 +645,11 @@ namespace BriraFen.Dallelio.Gui
 			{
 				throw ex;
 			}		
+			finally
+			{
+				if (l_Mitarbeiter != null)
+					l_Mitarbeiter.Dispose();
+			}
 		}
 
 		private void onKtoNr_changed(object sender, EventArgs e)

@@ -101,8 +101,8 @@ namespace BriraFen.Wohnbau.Bll
 					a = Convert.ToDecimal((Convert.ToDouble(vorn / 2 * rate) * ((Math.Pow(Convert.ToDouble(q), Convert.ToDouble(n)) - 1) / Convert.ToDouble(i))));
 					b = (2 * m + vorn * i) / 2 * rate;
 					c = Convert.ToDecimal((Convert.ToDouble(i) * Convert.ToDouble(n) * Math.Pow(Convert.ToDouble(q), Convert.ToDouble(n - 1)) - Math.Pow(Convert.ToDouble(q), Convert.ToDouble(n)) + 1) / Math.Pow(Convert.ToDouble(i), 2));
-					d = Convert.ToDecimal(Convert.ToDouble(ko) * Convert.ToDouble(n) * Math.Pow(Convert.ToDouble(q), Convert.ToDouble(n - 1)));
 				}
+				d = Convert.ToDecimal(Convert.ToDouble(ko) * Convert.ToDouble(n) * Math.Pow(Convert.ToDouble(q), Convert.ToDouble(n - 1)));
 
 				kna = a + b * c + d;
 
@@ -163,11 +163,12 @@ namespace BriraFen.Wohnbau.Bll
                     decimal zins =0.0m;
 					decimal zinstageid = GetZinstage(zinstage);
 					decimal m = Zinsen.m(zahlungsweise, verzinsung);
-					decimal ieff = this.ieff(zinssatz / verzinsung, zahlungsweise, verzinsung, zinstage);
+					decimal ieff = 0.0m;
 
 
-					if (m > 1 && zahlungsweise != 0)
+					if (zahlungsweise != 0)
 					{
+						ieff = this.ieff(zinssatz / verzinsung, zahlungsweise, verzinsung, zinstage);
                         zins = m>1?zinssatz * zinstageid / zahlungsweise / 100:ieff;
 					    
                         zinsbetrag = kreditsumme * zins;

@@ -32,7 +32,8 @@ namespace BriraFen.Dallelio.BusinessObjects.Initializers
 		
 		public static void Clear()
 		{
-			list.Clear();
+			if(list != null)
+				list.Clear();
 			list = null;
 		}
 		
@@ -51,7 +52,7 @@ namespace BriraFen.Dallelio.BusinessObjects.Initializers
 			string bezeichnung = "<undefiniert>";
 			foreach(ListItem rundungItem in List)
 			{
-				if((string)rundungItem.Value == idRundung)
+				if(Convert.ToString(rundungItem.Value) == idRundung)
 				{
 					bezeichnung = rundungItem.TextValue;
 					break;

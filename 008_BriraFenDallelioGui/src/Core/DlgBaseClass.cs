@@ -149,18 +149,23 @@ namespace BriraFen.Dallelio.Gui.Core
 				throw new Exception(string.Format("Fehler in {0}.OpenHelpManager()) -> {1}",
 					this.GetType().FullName, ex.ToString()));
 			}
+			finally
+			{
+				if (dlg != null)
+					dlg.Dispose();
+			}
 		}
 
 		//--------------------------------------------------------------------
 		protected override bool ProcessCmdKey(ref Message msg, Keys keys) {
 
 			if ((keys & Keys.KeyCode) == Keys.F2) {
-				if (ConfigurationSettings.AppSettings["HelpManager"] == "true")
+				if (ConfigurationSettings.AppSettings["HelpManager"] == "true") {
 					OpenHelpManager();
-
-				return true;
+					return true;
+				}
 			}
-			return false;
+			return base.ProcessCmdKey(ref msg, keys);
 		}
 
 		

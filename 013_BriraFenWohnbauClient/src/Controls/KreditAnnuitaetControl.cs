@@ -95,7 +95,7 @@ namespace BriraFen.Wohnbau.Client.Controls
 				Waehrung waehrung=null;
 				bool ret=false;
 				waehrung=this.CurrentCurrency;
-				if(waehrung.Id == Waehrung.Eur)
+				if(waehrung != null && waehrung.Id == Waehrung.Eur)
 					ret=true;
 				return ret;
 			}
@@ -368,7 +368,8 @@ namespace BriraFen.Wohnbau.Client.Controls
 			this.pbAbschlussspesen.Click += new EventHandler(this.pb_aspesen_Click);
             this.cbFixzinsperiode.Click += new EventHandler(cbFixzinsperiode_Click);
 
-            this.AutomatischRechnen = (this.chkAutoCalc.Checked) ? 1 : 0;
+            if (this.AutomatischRechnen < 0)
+                this.AutomatischRechnen = (this.chkAutoCalc.Checked) ? 1 : 0;
             if (this.AutomatischRechnen > 0)
             {
                 this.chkAutoCalc.Checked = true;
@@ -717,6 +718,7 @@ namespace BriraFen.Wohnbau.Client.Controls
 				this.tbAuszahlung.Value = abszahlung;
 				this.tbAuszahlung_TextChanged(this.tbAuszahlung, EventArgs.Empty);
 			}
+			dlg.Dispose();
 		}
 
 		public string OnOpenMakros()
@@ -738,6 +740,7 @@ namespace BriraFen.Wohnbau.Client.Controls
 				if(dlg.DialogResult==DialogResult.OK)
 					retVal=dlg.Result;				
 			}
+			dlg.Dispose();
 			return retVal;
 		}
 		
@@ -781,6 +784,7 @@ namespace BriraFen.Wohnbau.Client.Controls
 				this.tbKurs.Value=dlg.Kurs;
 				this.tbZinssatz1.Value=dlg.Zins;	
 			}
+			dlg.Dispose();
 		}
 
 		private void pb_aspesen_Click(object sender, System.EventArgs e)
@@ -922,7 +926,10 @@ namespace BriraFen.Wohnbau.Client.Controls
 			this.Context.Auszahlung = 0;
 			this.Context.Auszahlung=this.Context.Beratung.BeratungStatus.FinanzierenderBetrag;
 			if(this.Context.Auszahlung < 0)
+			{
 				this.Context.Auszahlung = 0;
+				this.tbAuszahlung.Value = 0;
+			}
 			else
 				this.tbAuszahlung.Value=this.Context.Auszahlung;
 			this.tbAuszahlung.Focus();

@@ -192,6 +192,74 @@ namespace BriraFen.Tests.Dallelio
 		}
 
 		[SqlServerFact]
+		public void Ansprechpartner_WithoutLastName_IsNotSaved()
+		{
+			// D14: a new bank contact whose last name is left at "<undefiniert>" gets the required field's message, not saved
+			DallelioFactory factory = NewFactory();
+			Bank bank = (Bank)factory.NewObject("Bank");
+			bank.Firma1 = "Testbank";
+			Assert.True(bank.Save());
+			using (DlgAnsprech dlg = new DlgAnsprech())
+			{
+				dlg.DallelioFactory = factory;
+				dlg.InitialID = Guid.Empty;
+				Assert.True(dlg.OnViewerLoad() && dlg.OnViewerActivate());
+				dlg.Show();
+				TreeView tv = Feld<TreeView>(dlg, "tv");
+				ListView lv = Feld<ListView>(dlg, "lv");
+				tv.SelectedNode = tv.Nodes[0].Nodes[0];
+				lv.Focus();
+				meldung = null;
+				using (Antworte("-", delegate(Form f) { }))
+				using (Antworte("DlgEditAnsprechpartner", delegate(Form f)
+				{
+					Feld<TextBox>(f, "tbVorname").Text = "Franz";
+					Klick(Feld<Button>(f, "pb_Ok"));
+					Klick(Feld<Button>(f, "pb_Exit"));
+				}))
+					Kontextmenue(lv, "&Neu");
+				string hinweis = meldung;
+				meldung = null;
+				Assert.Equal("Hinweis", hinweis);
+				Assert.Equal(0, (int)factory.ExecuteScalar("SELECT COUNT(*) FROM tdAnsprechpartner"));
+			}
+		}
+
+		[SqlServerFact]
+		public void Kontakt_KeepsItsStaffMemberWhenConfirmed()
+		{
+			// D11: OK in a contact's dialog (as tabKontakte opens it) keeps the staff member the contact has
+			DallelioFactory factory = NewFactory();
+			foreach (string vorname in new string[] { "Anna", "Berta" })
+			{
+				Betreuer betreuer = (Betreuer)factory.NewObject("Betreuer");
+				betreuer.Vorname = vorname;
+				betreuer.Nachname = "Beraterin";
+				Assert.True(betreuer.Save());
+			}
+			System.Data.DataTable mitarbeiter = factory.GetMitarbeiterList().Tables[0];
+			Guid letzte = (Guid)mitarbeiter.Rows[mitarbeiter.Rows.Count - 1]["PK"];
+			Kunde kunde = factory.NewKunde();
+			Konto konto = kunde.Konten.NewObject();
+			kunde.Konten.Add(konto);
+			konto.KtoNr = "FW-1";
+			Kontakt kontakt = kunde.Kontakte.NewObject();
+			kontakt.KontaktArtId = new Guid("9161E1DB-58E3-470C-B4F1-E3A4539009BB");
+			kontakt.KontaktTypId = new Guid("BD8E8A80-E948-4FC9-8AA8-14CA904EE305");
+			kontakt.BetreuerId = letzte;
+			using (DlgEditKontakt dlg = new DlgEditKontakt(factory))
+			{
+				dlg.EditObject = kontakt;
+				dlg.Kunde = kunde;
+				dlg.OnViewerLoad();
+				dlg.OnViewerActivate();
+				using (Antworte("DlgEditKontakt", delegate(Form f) { Klick(Feld<Button>(f, "pb_OK")); }))
+					Assert.Equal(DialogResult.OK, dlg.ShowDialog());
+			}
+			Assert.Equal(letzte, kontakt.BetreuerId);
+		}
+
+		[SqlServerFact]
 		public void Tilgungstraegerliste_FiltersAndExportsCsv()
 		{
 			// D10: "Tilgungsträger": the filter "Bezeichnung enthält" narrows the list; "Datei speichern unter..." writes
@@ -230,6 +298,42 @@ namespace BriraFen.Tests.Dallelio
 			string text = File.ReadAllText(csv, System.Text.Encoding.Default);
 			Assert.Contains("Lebenspolizze Nord", text);
 			Assert.DoesNotContain("Fondssparplan", text);
+		}
+
+		[SqlServerFact]
+		public void Tilgungstraegerliste_CsvKeepsABezeichnungWithASemicolonInItsColumn()
+		{
+			// D10: a Bezeichnung with the separator ";" stays one field of the exported row (quoted); the other fields
+			// are written as before
+			DallelioFactory factory = NewFactory();
+			Kunde kunde = factory.NewKunde();
+			kunde.Nachname = "Sparer";
+			TTraeger tt = (TTraeger)kunde.Tilgungstraeger.NewObject();
+			tt.TTraegerID = 1;
+			tt.Bezeichnung = "Polizze; Nord";
+			tt.Betrag = 5000m;
+			tt.Stichtag = new DateTime(2030, 6, 30);
+			kunde.Tilgungstraeger.Add(tt);
+			Assert.True(kunde.Save());
+			string csv = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".csv");
+			using (DlgTTListe dlg = new DlgTTListe())
+			{
+				dlg.Liste = new Tilgungstraegerliste(factory);
+				dlg.Show();
+				ListView lv = Feld<ListView>(dlg, "lv");
+				Control suche = Feld<Control>(dlg, "searchBar");
+				Feld<ComboBox>(suche, "cboOperator").SelectedIndex = 2;
+				suche.Controls.Find("tbText", true)[0].Text = "Nord";
+				Klick(Feld<Button>(suche, "pb_Search"));
+				lv.Items[0].Selected = true;
+				using (AntworteDatei(csv))
+					try { Kontextmenue(lv, "Datei speichern unter..."); }
+					catch (System.ComponentModel.Win32Exception) { }
+			}
+			Assert.Null(meldung);
+			string zeile = File.ReadAllLines(csv, System.Text.Encoding.Default)[1];
+			Assert.Contains(";\"Polizze; Nord\";", zeile);
+			Assert.DoesNotContain("\"Sparer", zeile);
 		}
 
 		[SqlServerFact]

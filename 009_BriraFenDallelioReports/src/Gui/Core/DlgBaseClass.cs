@@ -128,6 +128,7 @@ namespace BriraFen.Dallelio.Reports.Gui.Core
 				dlg = new DlgHelpManager();
 				dlg.CurrentControl = current;
 				dlg.ShowDialog();
+				dlg.Dispose();
 			}
 			catch (Exception ex)
 			{
@@ -143,12 +144,13 @@ namespace BriraFen.Dallelio.Reports.Gui.Core
 				if (ConfigurationSettings.AppSettings["HelpManager"] == "true")
 				{
 					OpenHelpManager();
+					return true;
 				}
-				return true;
+				return base.ProcessCmdKey(ref msg, keys);
 			} 
 			else
 			{
-				return false;
+				return base.ProcessCmdKey(ref msg, keys);
 			}
 		}
 	}

@@ -134,6 +134,11 @@ namespace BriraFen.Dallelio.Reports.Gui.Core
 				throw new Exception(string.Format("Fehler in {0}.OpenHelpManager()) -> {1}", 
 					this.GetType().FullName, ex.ToString()));
 			}
+			finally
+			{
+				if (dlg != null)
+					dlg.Dispose();
+			}
 		}
 
 		protected override bool ProcessCmdKey(ref Message msg, Keys keys)
@@ -143,12 +148,13 @@ namespace BriraFen.Dallelio.Reports.Gui.Core
 				if (ConfigurationSettings.AppSettings["HelpManager"] == "true")
 				{
 					OpenHelpManager();
+					return true;
 				}
-				return true;
+				return base.ProcessCmdKey(ref msg, keys);
 			} 
 			else
 			{
-				return false;
+				return base.ProcessCmdKey(ref msg, keys);
 			}
 		}
 	}
