@@ -194,7 +194,7 @@ namespace BriraFen.Wohnbau.Client.Controls
             //
             XNumericTextBox ntb = new XNumericTextBox();
             ntb.BorderStyle = BorderStyle.None;
-            ntb.TextAlign = this.lvKondition.Columns[1].TextAlign;
+            ntb.TextAlign = this.lvKondition.Columns[3].TextAlign;
             ntb.CurrencyDecimalDigits = 1;
             ColumnControl cc3 = new ColumnControl( (int)Column.Betrag, ntb );
 
@@ -325,6 +325,13 @@ namespace BriraFen.Wohnbau.Client.Controls
             {
                 throw new WohnbauException( "ctlZuschuesseKondition.OnEdit", ex );
             }
+            finally
+            {
+                if ( dlg != null )
+                {
+                    dlg.Dispose();
+                }
+            }
         }
 
         public void OnEdit()
@@ -370,6 +377,13 @@ namespace BriraFen.Wohnbau.Client.Controls
             catch ( Exception ex )
             {
                 throw new WohnbauException( "ctlZuschuesseKondition.OnEdit", ex );
+            }
+            finally
+            {
+                if ( dlg != null )
+                {
+                    dlg.Dispose();
+                }
             }
         }
 
