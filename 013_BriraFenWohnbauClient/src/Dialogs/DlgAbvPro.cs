@@ -132,7 +132,14 @@ namespace BriraFen.Wohnbau.Client.Dialogs
 				z.Invertiert = true;
 
 				f = new DlgZeitlinie(z);
-				f.ShowDialog(this);
+				try
+				{
+					f.ShowDialog(this);
+				}
+				finally
+				{
+					f.Dispose();
+				}
 			}
 		}
 
