@@ -204,6 +204,10 @@ namespace BriraFen.Wohnbau.Client.Dialogs
 			{
 				throw new BriraFen.Wohnbau.Bll.WohnbauException("DlgAusgaben.OnProzent", exc);
 			}
+			finally
+			{
+				if (dlg != null) dlg.Dispose();
+			}
 		}
 
 		//===< Ereignisbehandlung Kontextmenü >===========================
@@ -230,6 +234,10 @@ namespace BriraFen.Wohnbau.Client.Dialogs
 			{
 				throw new BriraFen.Wohnbau.Bll.WohnbauException("DlgAusgaben.OnEinheit", exc);
 			}
+			finally
+			{
+				if (dlg != null) dlg.Dispose();
+			}
 		}
 
 		//===< Ereignisbehandlung Kontextmenü >===========================
@@ -255,6 +263,10 @@ namespace BriraFen.Wohnbau.Client.Dialogs
 			catch (Exception exc)
 			{
 				throw new BriraFen.Wohnbau.Bll.WohnbauException("DlgAusgaben.OnAbsolut", exc);
+			}
+			finally
+			{
+				if (dlg != null) dlg.Dispose();
 			}
 		}
 
@@ -290,6 +302,8 @@ namespace BriraFen.Wohnbau.Client.Dialogs
 
 					HH.SetChanged();
 				}
+
+				dlg.Dispose();
 			}	
 		}
 
@@ -362,6 +376,8 @@ namespace BriraFen.Wohnbau.Client.Dialogs
 				HH.SetChanged();
 				SetUpdated();
 			}
+
+			dlg.Dispose();
 		}
 
 		//----< Ereignisbehandlung Contextmenü >--------------------------
