@@ -30,6 +30,7 @@ namespace BriraFen.Wohnbau.Client.Dialogs
         public DlgBarmittel()
         {
             this.Load += new EventHandler(DlgBarmittel_Load);
+            this.Disposed += delegate { tt.Dispose(); };
         }
 
         #endregion
@@ -218,6 +219,9 @@ namespace BriraFen.Wohnbau.Client.Dialogs
             {
                 if (this.IsValid == true)
                 {
+                    if (IsZwischenfinanzierung == true && false == ctlZwischenfinanzierung.OnViewerDeactivate())
+                        return;
+
                     Barmittel.Bezeichnung = tbBezeichnung.Text;
                     Barmittel.Betrag = tbBetrag.Value;
 
@@ -227,9 +231,6 @@ namespace BriraFen.Wohnbau.Client.Dialogs
                         {
                             Barmittel.Zwischenfinanzierung = Barmittel.CreateZwischenfinanzierung();
                         }
-
-                        if (false == ctlZwischenfinanzierung.OnViewerDeactivate())
-                            return;
 
                         Barmittel.Zwischenfinanzierung.Betrag = tbBetrag.Value;
                         Barmittel.Zwischenfinanzierung.Beratung = this.Adam.CurrentBeratung;
