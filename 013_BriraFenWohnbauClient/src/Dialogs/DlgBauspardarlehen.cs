@@ -83,7 +83,14 @@ namespace BriraFen.Wohnbau.Client.Dialogs
 				zlBsd		= this.Bauspardarlehen.GetZeitlinie ();
 				zlBsd.Invertiert	= true;
 				dlg		= new DlgZeitlinie ( zlBsd );
-				dlg.ShowDialog(this);
+				try
+				{
+					dlg.ShowDialog(this);
+				}
+				finally
+				{
+					dlg.Dispose ();
+				}
 			}
 		}
 
