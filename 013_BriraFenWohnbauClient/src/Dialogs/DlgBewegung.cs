@@ -108,7 +108,7 @@ namespace BriraFen.Wohnbau.Client.Dialogs
 		{
 			if (IsValid)
 			{
-				if (BewegungDZManager.AbsolutDZ != null)
+				if (!IsProzent && BewegungDZManager.AbsolutDZ != null)
 				{
 					BewegungDZManager.AbsolutDZ.Datum = dtDate.Value;
 					BewegungDZManager.AbsolutDZ.Betrag = tbBetrag.Value;
