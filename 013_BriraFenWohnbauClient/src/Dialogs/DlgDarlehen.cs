@@ -211,6 +211,7 @@ namespace BriraFen.Wohnbau.Client.Dialogs
 						tc.SelectedIndex = 0;
 					}
 					zuschuss = null;
+					SonstigeDZ.Sdz = null;
 				}
 				else
 					if ( (Guid)cboDarlehen.SelectedValue == SonstigeDZTyp.ID_DarlehenZuschuss )
@@ -319,6 +320,7 @@ namespace BriraFen.Wohnbau.Client.Dialogs
 			_z = this.SonstigeDZ.GetZeitlinie();
 			_dlg = new DlgZeitlinie( _z );
 			_dlg.ShowDialog() ;
+			_dlg.Dispose();
 		}
 
 		private void chkZwf_CheckedChanged(object sender, EventArgs e)
@@ -327,6 +329,7 @@ namespace BriraFen.Wohnbau.Client.Dialogs
 			if ( !this.chkZwf.Checked )
 			{
 				this.Zwischenfinanzierung = null;
+				SonstigeDZ.Zwischenfinanzierung = null;
 				ctlZwf.Enabled = false;
 			}
 			else
