@@ -185,6 +185,7 @@ namespace BriraFen.Wohnbau.Client.Dialogs
                     sb.Append(SelectedVorhaben.Ort.Trim());
                     sb.Append(", ");
                 }
+                else if (sb.ToString() != string.Empty) sb.Append(", ");
                 sb.Append(SelectedVorhaben.Bundesland.Bezeichnung.Trim());
             }
             vhInfo = sb.ToString();
