@@ -22,6 +22,7 @@ namespace BriraFen.Wohnbau.Client.Dialogs
         public DlgEigenleistung()
 		{
 			this.Load += new System.EventHandler(this.DlgEigenleistung_Load);
+			this.Disposed += delegate { tt.Dispose(); };
 		}
 
 		#region "Methods"
