@@ -22,6 +22,12 @@ namespace BriraFen.Wohnbau.Client.Dialogs
 		public DlgEinkommenItem()
 		{
 			this.Load += new EventHandler(DlgEinkommenItem_Load);
+			this.Disposed += new EventHandler(DlgEinkommenItem_Disposed);
+		}
+
+		private void DlgEinkommenItem_Disposed(object sender, EventArgs e)
+		{
+			tt.Dispose();
 		}
 
 		#region "Properties"
