@@ -101,9 +101,11 @@ namespace BriraFen.Wohnbau.Client.Dialogs {
 
 				if (f != null) {
 					SaveContext				= f.Content;
+					SaveZwischenfinanzierung	= f.Zwischenfinanzierung;
 				}
 
 				FoerderVorlage.OnValidate += new BriraFen.Wohnbau.Core.Bll.ValidationEventHandler(this.FoerderVorlage_OnValidate);
+				this.Closed						+= new EventHandler(DlgFoerderVorlage_Closed);
 
 				// Controls holen
 				ViewVorlage						= Vorlage.ViewerType.Assembly.CreateInstance(Vorlage.ViewerType.FullName) as IViewerVorlage;
@@ -165,6 +167,7 @@ namespace BriraFen.Wohnbau.Client.Dialogs {
 				dlg				= new DlgZeitlinie(z);
 
 				dlg.ShowDialog();
+				dlg.Dispose();
 			}
 		}
 
@@ -192,6 +195,10 @@ namespace BriraFen.Wohnbau.Client.Dialogs {
 		private void FoerderVorlage_OnValidate(object sender, BriraFen.Wohnbau.Core.Bll.ValidationEventArgs e) {
 
 			this.tbValidate.Text	= e.Provider.ValidationMessage;
+		}
+
+		private void DlgFoerderVorlage_Closed(object sender, EventArgs e) {
+			FoerderVorlage.OnValidate -= new BriraFen.Wohnbau.Core.Bll.ValidationEventHandler(this.FoerderVorlage_OnValidate);
 		}
 		#endregion
 	}
