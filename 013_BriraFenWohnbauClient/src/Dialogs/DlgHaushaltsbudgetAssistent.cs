@@ -35,6 +35,7 @@ namespace BriraFen.Wohnbau.Client.Dialogs
 			this.Initialized += new EventHandler(DlgHaushaltsbudgetAssistent_Initialized);
 
 			LV.SelectedIndexChanged += new EventHandler(LV_SelectedIndexChanged);
+			LV.ItemChecked += new ItemCheckedEventHandler(LV_SelectedIndexChanged);
 			pbOk.Click += new EventHandler(pbOk_Click);
 			pbAbbrechen.Click += new EventHandler(pbAbbrechen_Click);
 		}
@@ -199,7 +200,7 @@ namespace BriraFen.Wohnbau.Client.Dialogs
 
 		private void LV_SelectedIndexChanged(object sender, EventArgs e)
 		{
-			pbOk.Enabled = LV.SelectedItems.Count > 0;
+			pbOk.Enabled = LV.CheckedItems.Count > 0;
 		}
 
 		#endregion
