@@ -45,6 +45,7 @@ namespace BriraFen.Wohnbau.Client.Dialogs
 				lnkWeb.LinkClicked += new LinkLabelLinkClickedEventHandler(lnkWeb_LinkClicked);
 
 				pb_Ok.Click += new EventHandler(pb_Ok_Click);
+				this.FormClosed += new FormClosedEventHandler(DlgInfo_FormClosed);
 
 				if (AppName.Length <= 0 || Version.Length <= 0)
 				{
@@ -97,6 +98,12 @@ namespace BriraFen.Wohnbau.Client.Dialogs
 		private void pb_Ok_Click(object sender, EventArgs e)
 		{
 			DialogResult = DialogResult.OK;
+		}
+
+		private void DlgInfo_FormClosed(object sender, FormClosedEventArgs e)
+		{
+			this.FormClosed -= new FormClosedEventHandler(DlgInfo_FormClosed);
+			timer.Stop();
 		}
 
 		#endregion
