@@ -19,6 +19,7 @@ namespace BriraFen.Wohnbau.Client.Dialogs
 		public DlgKaufnebenkosten()
 		{
 			this.Load += new EventHandler(DlgKaufnebenkosten_Load);
+			this.Disposed += new EventHandler(DlgKaufnebenkosten_Disposed);
 		}
 
 		#region Properties
@@ -48,6 +49,10 @@ namespace BriraFen.Wohnbau.Client.Dialogs
 		#endregion
 
         #region Events
+        private void DlgKaufnebenkosten_Disposed(object sender, System.EventArgs e)
+        {
+            tt.Dispose();
+        }
         private void pbAbbrechen_Click(object sender, System.EventArgs e)
         {
             try
