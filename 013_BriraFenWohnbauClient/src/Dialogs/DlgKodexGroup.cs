@@ -188,6 +188,7 @@ namespace BriraFen.Wohnbau.Client.Dialogs
 			{
 				List.Rtf = dlg.Current.Content;
 			}
+			dlg.Dispose();
 		}
 
 		private void pb_next_Click(object sender, EventArgs e)
@@ -219,7 +220,7 @@ namespace BriraFen.Wohnbau.Client.Dialogs
 				currentIdx++;
 			}
 
-			if(currentIdx == 0 || currentIdx < Kodex.Groups.Count-1)
+			if(currentIdx < Kodex.Groups.Count-1)
 			{
 				currentIdx++;
 			}
