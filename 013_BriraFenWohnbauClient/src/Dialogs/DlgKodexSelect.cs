@@ -113,6 +113,7 @@ namespace BriraFen.Wohnbau.Client.Dialogs
 
 		private void pb_ok_Click(object sender, EventArgs e)
 		{
+			if(Current == null) return;
 			Adam.Preferences.WriteString("KodexVorlage", this.Kredit.GetType().ToString(), KodexVorlageListe.Current.Id.ToString() );
 			CloseDlg();
 		}
@@ -129,7 +130,7 @@ namespace BriraFen.Wohnbau.Client.Dialogs
 
 		private void KodexVorlageListe_DoubleClick(object sender, EventArgs e)
 		{
-			CloseDlg();
+			pb_ok_Click(sender, e);
 		}
 		#endregion
 	}
