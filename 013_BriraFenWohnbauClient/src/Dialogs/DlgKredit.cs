@@ -26,6 +26,7 @@ namespace BriraFen.Wohnbau.Client.Dialogs
 			facade = new KreditFacade();
 
 			this.Load += new EventHandler(DlgKredit_Load);
+			this.FormClosed += new FormClosedEventHandler(DlgKredit_FormClosed);
 		}
 
 		#region Eigenschaften
@@ -71,6 +72,7 @@ namespace BriraFen.Wohnbau.Client.Dialogs
 
 				dlg = new DlgZeitlinie(zeitlinie);
 				dlg.ShowDialog();
+				dlg.Dispose();
 			}
 		}
 
@@ -175,6 +177,8 @@ namespace BriraFen.Wohnbau.Client.Dialogs
 			i.Kredit = this.Kredit;
 			c.Dock = DockStyle.Fill;
 			c.Visible = true;
+			if (context.Controls.Count == 1)
+				context.Controls[0].Dispose();
 			context.Controls.Clear();
 			context.Controls.Add(c);
 		}
@@ -231,6 +235,7 @@ namespace BriraFen.Wohnbau.Client.Dialogs
 				this.Kredit.LinkKodex(k);
 				this.Kredit.SetChanged();
 			}
+			dlg.Dispose();
 		}
 
 		private void EditKodex(bool veryFirstTime)
@@ -247,10 +252,11 @@ namespace BriraFen.Wohnbau.Client.Dialogs
 				this.Kredit.SetChanged();
 				this.Kredit.Kodex.SetChanged();
 			}
-			else if (dlg.DialogResult != DialogResult.OK)
+			else if (veryFirstTime || dlg.DialogResult == DialogResult.Cancel)
 			{
 				this.Kredit.UnlinkKodex(true);
 			}
+			dlg.Dispose();
 		}
 
 		private void CreateVki()
@@ -277,6 +283,7 @@ namespace BriraFen.Wohnbau.Client.Dialogs
 				this.Kredit.LinkVki(v);
 				this.Kredit.SetChanged();
 			}
+			dlg.Dispose();
 		}
 
 		private void EditVki(bool veryFirstTime)
@@ -294,6 +301,12 @@ namespace BriraFen.Wohnbau.Client.Dialogs
 			{
 				this.Kredit.UnlinkVki(true);
 			}
+			dlg.Dispose();
+		}
+
+		private void DlgKredit_FormClosed(object sender, FormClosedEventArgs e)
+		{
+			DomainObject.OnValidate -= new ValidationEventHandler(DomainObject_OnValidate);
 		}
 
 		private void DomainObject_OnValidate(object sender, ValidationEventArgs e)
