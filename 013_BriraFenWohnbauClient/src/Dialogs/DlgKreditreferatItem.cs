@@ -82,7 +82,7 @@ namespace BriraFen.Wohnbau.Client.Dialogs
 		{
 			try
 			{
-				if (tbBezeichnung.Text != String.Empty && tbBetrag.Value > 0)
+				if (tbBezeichnung.Text.Trim() != String.Empty && tbBetrag.Value > 0)
 				{
 					EditObject.Text = tbBezeichnung.Text.Trim();
 					EditObject.Betrag = tbBetrag.Value;
