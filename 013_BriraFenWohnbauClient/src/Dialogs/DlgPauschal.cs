@@ -38,6 +38,7 @@ namespace BriraFen.Wohnbau.Client.Dialogs
 			: base()
 		{
 			this.Load += new System.EventHandler(DlgFlaeche_Load);
+			this.Disposed += new System.EventHandler(DlgPauschal_Disposed);
 			
 		}
 
@@ -76,6 +77,21 @@ namespace BriraFen.Wohnbau.Client.Dialogs
 			catch (Exception exc)
 			{
 				throw new WohnbauException("adsfsd", exc);
+			}
+		}
+
+		/// <summary>
+		/// Gibt die ToolTips beim Freigeben des Dialoges frei
+		/// </summary>
+		/// <param name="sender">Object</param>
+		/// <param name="e">EventArgs</param>
+		private void DlgPauschal_Disposed(object sender,
+			System.EventArgs e)
+		{
+			if (this.tt != null)
+			{
+				this.tt.Dispose();
+				this.tt = null;
 			}
 		}
 
