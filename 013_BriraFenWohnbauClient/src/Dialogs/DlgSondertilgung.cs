@@ -65,6 +65,10 @@ namespace BriraFen.Wohnbau.Client.Dialogs
 				{
 					components.Dispose();
 				}
+				if (tt != null)
+				{
+					tt.Dispose();
+				}
 			}
 			base.Dispose( disposing );
 		}
