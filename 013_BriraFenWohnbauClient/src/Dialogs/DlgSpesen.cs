@@ -65,7 +65,7 @@ namespace BriraFen.Wohnbau.Client.Dialogs
 
         void pb_exit_Click(object sender, EventArgs e)
         {
-            this.DialogResult = DialogResult.OK;
+            this.DialogResult = DialogResult.Cancel;
         }
     }
 
