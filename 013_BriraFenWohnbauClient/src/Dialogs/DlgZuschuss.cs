@@ -288,6 +288,7 @@ namespace BriraFen.Wohnbau.Client.Dialogs
 			else 
 			{
 				this.ctlZwischenfinanzierung.Zwischenfinanzierung = null;
+				this.zwf = null;
 			}
 		}
 
@@ -300,6 +301,7 @@ namespace BriraFen.Wohnbau.Client.Dialogs
 			zeitlinie = SonstigeDZ.GetZeitlinie();
 			dialog = new DlgZeitlinie(zeitlinie);
 			dialog.ShowDialog();
+			dialog.Dispose();
 		}
 		#endregion
 	}
