@@ -59,7 +59,7 @@ namespace BriraFen.Wohnbau.Client.Helpers
 			try
 			{
 				objCheck = sender as Kunde;
-				if (objCheck != null)
+				if (objCheck != null && Object.Equals(objCheck, this.kunde))
 				{
 					Text = e.Text;
 				}
