@@ -57,6 +57,15 @@ namespace BriraFen.Wohnbau.Client.Helpers
 			return base.ProcessCmdKey(ref msg, keyData);
 		}
 
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing)
+			{
+				Notifier.NotifyEvent -= new NotifyEventHandler(Notifier_NotifyEvent);
+			}
+			base.Dispose(disposing);
+		}
+
 		private void WohnbauListView_VisibleChanged(object sender, EventArgs e)
 		{
 			SetView();
