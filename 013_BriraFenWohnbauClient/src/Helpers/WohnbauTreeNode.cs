@@ -69,7 +69,7 @@ namespace BriraFen.Wohnbau.Client.Helpers
       Szenario szenario = null;
 
       ViewerInfo info = base.Tag as ViewerInfo;
-      if (info.EditObject is Szenario)
+      if (info != null && info.EditObject is Szenario)
       {
         szenario = sender as Szenario;
         if (szenario != null && szenario == info.EditObject)
