@@ -468,8 +468,10 @@ namespace BriraFen.Wohnbau.Client.Panes
 			
 			try
 			{
-				this.TV.ImageList = (new ImageContainer()).ImageList;
+				if (this.TV.ImageList == null)
+					this.TV.ImageList = (new ImageContainer()).ImageList;
 				this.TV.ContextMenu = this.Menu;
+				this.TV.ContextMenu.Popup -= new System.EventHandler(ContextMenu_Popup);
 				this.TV.ContextMenu.Popup += new System.EventHandler(ContextMenu_Popup);
 				
 				this.TV.Nodes.Clear();
@@ -854,9 +856,9 @@ namespace BriraFen.Wohnbau.Client.Panes
 					this.PaneContent.Content.Controls.Clear();
 					this.PaneContent.Content.Controls.Add((Control)viewer);
 					this.PaneContent.Content.Controls[0].Dock = System.Windows.Forms.DockStyle.Fill;
-					if (!this.PaneContent.Controls[0].Visible)
+					if (!this.PaneContent.Content.Controls[0].Visible)
 					{
-						this.PaneContent.Controls[0].Visible = true;
+						this.PaneContent.Content.Controls[0].Visible = true;
 					}
 
 					this.PaneContent.ApplicationLabel = node.Text;
@@ -1000,6 +1002,11 @@ namespace BriraFen.Wohnbau.Client.Panes
 		{
 			ViewerInfo vinfo = null;
 
+			if (node == null)
+			{
+				return null;
+			}
+
 			vinfo = node.Tag as ViewerInfo;
 
 			if (vinfo != null)
@@ -1010,7 +1017,12 @@ namespace BriraFen.Wohnbau.Client.Panes
 				}
 				else
 				{
-					return this.GetBeratungNode(b, node.NextVisibleNode as WohnbauTreeNode);
+					WohnbauTreeNode found = this.GetBeratungNode(b, node.FirstNode as WohnbauTreeNode);
+					if (found == null)
+					{
+						found = this.GetBeratungNode(b, node.NextNode as WohnbauTreeNode);
+					}
+					return found;
 				}
 			}
 			else
@@ -1507,6 +1519,7 @@ namespace BriraFen.Wohnbau.Client.Panes
 
 				Notifier.Notify(this, args);
 			}
+			dlg.Dispose();
 		}
 
 		public void OnDelete()
