@@ -68,6 +68,7 @@ namespace BriraFen.Wohnbau.Client.Proxy
                 }
                 else
                 {
+                    metadaten = new XmlDocument();
                     Error(String.Format("{0}{1}", response.Message, Environment.NewLine));
                 }
 
