@@ -26,6 +26,15 @@ namespace BriraFen.Wohnbau.Client.Viewers
             InitializeComponent();
         }
 
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && components != null)
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
         private void InitializeComponent() {
             this.components = new System.ComponentModel.Container();
             this.lbHeader = new System.Windows.Forms.Label();
