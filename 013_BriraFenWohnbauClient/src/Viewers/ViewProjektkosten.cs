@@ -123,12 +123,17 @@ namespace BriraFen.Wohnbau.Client.Viewers
             try
             {
                 // Eventhandling für Kaufnebenkosten, wenn Kosten verändert wird
+                base.Adam.CurrentBeratung.Projektkosten.ProjektkostenChanged -= new ProjektkostenChangedEvent(Projektkosten_ProjektkostenChanged);
                 base.Adam.CurrentBeratung.Projektkosten.ProjektkostenChanged += new ProjektkostenChangedEvent(Projektkosten_ProjektkostenChanged);
  
 
                 if (tcProjektkosten.SelectedTab == this.kauf)
                 {
                     controlKauf.OnViewerActivate();
+                }
+                else
+                {
+                    ((IViewer)tcProjektkosten.SelectedTab.Controls[0]).Context.OnViewerActivate();
                 }
                 this.tbProjektkosten.Value = Adam.CurrentBeratung.Projektkosten.Value;
                 viewerActivated = true;
