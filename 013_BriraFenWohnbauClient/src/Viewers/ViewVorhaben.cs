@@ -283,7 +283,7 @@ namespace BriraFen.Wohnbau.Client.Viewers
 				foreach (string str in VorhabenBezeichnung)
 					cboBezeichnung.Items.Add(str);
 
-				if (cboBezeichnung.FindString(Vorhaben.Bezeichnung) == -1)
+				if (cboBezeichnung.FindStringExact(Vorhaben.Bezeichnung) == -1)
 					cboBezeichnung.Items.Add(Vorhaben.Bezeichnung);
 				cboBezeichnung.SelectedItem = Vorhaben.Bezeichnung;
 				fillLV();
