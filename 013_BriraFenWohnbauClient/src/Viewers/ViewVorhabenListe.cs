@@ -22,6 +22,8 @@ namespace BriraFen.Wohnbau.Client.Viewers
 	public class ViewVorhabenListe : BriraFen.Wohnbau.Client.Viewers.ViewVorhabenListe_vo, IViewer, IMenuClient
 	{
 		private System.Windows.Forms.ToolTip tt = new ToolTip();
+		private System.Drawing.Font boldFont = null;
+		private System.Drawing.Font regularFont = null;
 		
 		#region constructor
 		public ViewVorhabenListe()
@@ -157,10 +159,15 @@ namespace BriraFen.Wohnbau.Client.Viewers
 					listViewItem.Tag = item;
 					listViewItem.ImageIndex = 0;
 
+					if(this.boldFont == null)
+						this.boldFont = new System.Drawing.Font(listViewItem.Font.FontFamily, listViewItem.Font.Size , System.Drawing.FontStyle.Bold);
+					if(this.regularFont == null)
+						this.regularFont = new System.Drawing.Font(listViewItem.Font.FontFamily, listViewItem.Font.Size , System.Drawing.FontStyle.Regular);
+
 					if(listViewItem.Tag == base.Adam.CurrentVorhaben)
-						listViewItem.Font = new System.Drawing.Font(listViewItem.Font.FontFamily, listViewItem.Font.Size , System.Drawing.FontStyle.Bold);
+						listViewItem.Font = this.boldFont;
 					else
-						listViewItem.Font = new System.Drawing.Font(listViewItem.Font.FontFamily, listViewItem.Font.Size , System.Drawing.FontStyle.Regular);
+						listViewItem.Font = this.regularFont;
 
 					this.lvVorhabenListe.Items.Add(listViewItem);
 				}
