@@ -177,6 +177,11 @@ namespace BriraFen.Wohnbau.Client.Viewers
 			{
 				throw new WohnbauException("ViewZuschuesse.OnNew", ex);
 			}
+			finally
+			{
+				if(oDlgZuschuss != null)
+					oDlgZuschuss.Dispose();
+			}
 		}
 
 		public void OnDarlehen()
@@ -221,6 +226,7 @@ namespace BriraFen.Wohnbau.Client.Viewers
 				}
 					
 				FillListViewItem(oDlgDarlehen.SonstigeDZ, null);
+				oDlgDarlehen.Dispose();
 
 				return;
 			}
@@ -232,6 +238,7 @@ namespace BriraFen.Wohnbau.Client.Viewers
 				oDlgDarlehen.SonstigeDZ.Typ = SonstigeDZTyp.GetSonstigeDZTyp(SonstigeDZTyp.ID_Darlehen);
 
 			this.Adam.CurrentBeratung.SonstigeDZ.Remove(oDlgDarlehen.SonstigeDZ);
+			oDlgDarlehen.Dispose();
 		}
 
 		public void OnOpen()
@@ -262,12 +269,15 @@ namespace BriraFen.Wohnbau.Client.Viewers
 					oDlgDarlehen.IsNew = false;
 					oDlgDarlehen.Zwischenfinanzierung = item.Zwischenfinanzierung;
 					
-					oDlgDarlehen.ShowDialog();
-					FillListViewItem(item, lvItem);
+					if(oDlgDarlehen.ShowDialog() == DialogResult.OK)
+					{
+						FillListViewItem(item, lvItem);
 					
-					item.SetChanged();
-					if(item.Sdz != null)
-						item.Sdz.SetChanged();
+						item.SetChanged();
+						if(item.Sdz != null)
+							item.Sdz.SetChanged();
+					}
+					oDlgDarlehen.Dispose();
 				}
 				else
 				{
@@ -286,6 +296,7 @@ namespace BriraFen.Wohnbau.Client.Viewers
 						FillListViewItem(oDlgZuschuss.SonstigeDZ, lvItem);
 						oDlgZuschuss.SonstigeDZ.SetChanged();
 					}
+					oDlgZuschuss.Dispose();
 				}
 			}
 			catch(Exception ex)
