@@ -222,6 +222,10 @@ namespace BriraFen.Wohnbau.Client.Viewers
 			{
 				throw new WohnbauException("ctlKauf.OnWizard fehlgeschlagen", ex);
 			}
+			finally
+			{
+				if(dlg != null) dlg.Dispose();
+			}
 		}
 		
 		/// <summary>
@@ -351,6 +355,10 @@ namespace BriraFen.Wohnbau.Client.Viewers
 			{
 				throw new WohnbauException("ctlKauf.ProzentNewOrEdit", ex);
 			}
+			finally
+			{
+				if(dlg != null) dlg.Dispose();
+			}
 		}
 
 		/// <summary>
@@ -386,6 +394,10 @@ namespace BriraFen.Wohnbau.Client.Viewers
 			catch(Exception ex)
 			{
 				throw new WohnbauException("ctlKauf.AbsolutNewOrEdit", ex);
+			}
+			finally
+			{
+				if(dlg != null) dlg.Dispose();
 			}
 		}
 		
