@@ -196,6 +196,7 @@ namespace BriraFen.Wohnbau.Client {
 			ex = new Wartung.Client.WartungExplorer(this.Adam);
 			ex.OnViewerLoad();
 			ex.ShowDialog(this);
+			ex.Dispose();
 		}
 
 		#endregion
@@ -518,10 +519,8 @@ namespace BriraFen.Wohnbau.Client {
 						if (e != null) e.Cancel = true;
 					}
 				} else {
-					if (e != null) {
-						OnClose();
-						System.Windows.Forms.Application.Exit();
-					}
+					OnClose();
+					System.Windows.Forms.Application.Exit();
 				}
 			}catch (System.Exception ex) {
 				throw ex;
@@ -819,6 +818,7 @@ namespace BriraFen.Wohnbau.Client {
 							this.OnLogin();
 							if (methodName == "OnLogin") return;
 						}
+						if (methodName == "OnLogin") return;
 					} else {
 						this.OnLogin();
 						if (methodName == "OnLogin") return;
