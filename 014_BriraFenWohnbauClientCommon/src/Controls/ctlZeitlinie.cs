@@ -146,8 +146,9 @@ namespace BriraFen.Wohnbau.Client.Common.Controls
                 if (this.lvTimeline.Items.Count > 0) this.lvTimeline.Items[0].Selected = true ;
 
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
 			EnableIndexChangedEvents();
 		}
