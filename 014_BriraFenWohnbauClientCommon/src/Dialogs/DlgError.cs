@@ -200,8 +200,6 @@ namespace BriraFen.Wohnbau.Client.Common.Dialogs
         sbLog.Append(string.Format("StartupPath {0}",Application.StartupPath));
         sbLog.Append(Environment.NewLine);
 
-        attach = new Attachment (BriraFen.Wohnbau.Utility.XLog.FileName);
-
         MailFrom	= new MailAddress (this.tbEMail.Text.ToString().Trim());
         MailTo	= new MailAddress ("support@vendor.example");
 
@@ -223,6 +221,7 @@ namespace BriraFen.Wohnbau.Client.Common.Dialogs
         MyMail.Priority				= MailPriority.High;
         MyMail.Body						= sbLog.ToString();
 
+        attach = new Attachment (BriraFen.Wohnbau.Utility.XLog.FileName);
         MyMail.Attachments.Add(attach);
 
         lbError.Text		= "Fehlerbericht wird erstellt ....";
@@ -249,6 +248,17 @@ namespace BriraFen.Wohnbau.Client.Common.Dialogs
       {
         BriraFen.Wohnbau.Utility.XLog.WriteLine("Fehler in DlgError.buildEMail(): "+exc.ToString());
         lbError.Text	= "Fehler: "+exc.Message;
+      }
+      finally
+      {
+        if (MyMail != null)
+        {
+          MyMail.Dispose();
+        }
+        if (attach != null)
+        {
+          attach.Dispose();
+        }
       }
     }
 
