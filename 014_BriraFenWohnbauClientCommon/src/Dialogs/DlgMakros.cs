@@ -46,6 +46,11 @@ namespace BriraFen.Wohnbau.Client.Common.Dialogs
 
         public DlgMakros()
             {
+                this.Disposed += new EventHandler(DlgMakros_Disposed);
+            }
+        private void DlgMakros_Disposed(object sender, EventArgs e)
+            {
+                tt.Dispose();
             }
         public bool OnViewerLoad()
             {
