@@ -142,6 +142,7 @@ namespace BriraFen.Wohnbau.Client.Common.Helpers
 				lvi = item;
 				bool isLocated = false;
 				int total = 0;
+				this.ctrl.Leave -= new EventHandler(ctrl_Leave);
 				this.ctrl = ctrl;
 
 				// Adds up the widths of the columns to the left of the target column to get its x
