@@ -23,7 +23,7 @@ namespace BriraFen.Wohnbau.Client.Common.UI
 		
 		/// <summary>
 		/// Set through the Image property, which repaints and stops any frame animation when it is
-		/// cleared.
+		/// cleared or replaced.
 		/// </summary>
 		Image bild;
 		
@@ -157,12 +157,12 @@ namespace BriraFen.Wohnbau.Client.Common.UI
 			}
 			set 
 			{
-				bild = value;
-
-				if(value == null)
+				if(value != bild)
 				{
 					StopAnimate();
 				}
+
+				bild = value;
 
 				Invalidate();
 			}
@@ -231,6 +231,7 @@ namespace BriraFen.Wohnbau.Client.Common.UI
 			graphics.DrawImage(image, new Rectangle(x, y, width, height), 
 				0, 0, size.Width, size.Height, GraphicsUnit.Pixel, 
 				grayscaleImageAttributes);
+			grayscaleImageAttributes.Dispose();
 		}
 
 		private void OnFrameChanged(object o, EventArgs e)
@@ -383,6 +384,16 @@ namespace BriraFen.Wohnbau.Client.Common.UI
 		internal void StopAnimate()
 		{
 			Animate(false);
+		}
+
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing)
+			{
+				StopAnimate();
+				tmr.Dispose();
+			}
+			base.Dispose(disposing);
 		}
 	}
 }
