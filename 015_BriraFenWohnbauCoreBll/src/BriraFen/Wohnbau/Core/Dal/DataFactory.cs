@@ -107,9 +107,18 @@ namespace BriraFen.Wohnbau.Core.Dal
 				throw new System.InvalidOperationException("Es ist bereits eine Connection für eine Transaktion offen!");
 			}
 			Connection=new SqlConnection(ConnectionString);
-			// öffne Connection
-			Connection.Open();
-			this.Transaction = Connection.BeginTransaction();
+			try
+			{
+				// öffne Connection
+				Connection.Open();
+				this.Transaction = Connection.BeginTransaction();
+			}
+			catch
+			{
+				Connection.Close();
+				Connection=null;
+				throw;
+			}
 		}
 
 		/// <summary>
@@ -127,10 +136,16 @@ namespace BriraFen.Wohnbau.Core.Dal
 			{
 				throw new System.InvalidOperationException("Keine Verbindung zur Datenbank!");
 			}
-			Transaction.Commit();
-			Transaction=null;
-			Connection.Close();
-			Connection=null;
+			try
+			{
+				Transaction.Commit();
+			}
+			finally
+			{
+				Transaction=null;
+				Connection.Close();
+				Connection=null;
+			}
 		}
 
 		/// <summary>
@@ -148,10 +163,16 @@ namespace BriraFen.Wohnbau.Core.Dal
 			{
 				throw new System.InvalidOperationException("Keine Verbindung zur Datenbank!");
 			}
-			Transaction.Rollback();
-			Transaction=null;
-			Connection.Close();
-			Connection=null;
+			try
+			{
+				Transaction.Rollback();
+			}
+			finally
+			{
+				Transaction=null;
+				Connection.Close();
+				Connection=null;
+			}
 		}
 		#endregion
 
