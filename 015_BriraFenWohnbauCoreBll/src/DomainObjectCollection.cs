@@ -29,6 +29,9 @@ namespace BriraFen.Wohnbau.Core.Bll {
     public void Remove(BriraFen.Wohnbau.Core.Bll.DomainObject obj) {
       obj.Remove();
       list.Remove(obj);
+      for (int i = 0; i < list.Count; i++) {
+        ((BriraFen.Wohnbau.Core.Bll.DomainObject)list[i]).Index = i;
+      }
     }
 
     public void RemoveAt(int index) {
