@@ -24,13 +24,16 @@ namespace BriraFen.Wohnbau.Core.Bll {
     // Methods
     public static bool IsEmpty(object key) {
       bool val = false;
-      if (key.GetType() == typeof(int)) {
+      if (key == null) {
+        val = true;
+      }
+      else if (key.GetType() == typeof(int)) {
         val = System.Convert.ToInt32(key) <= 0;
       }
       else if (key.GetType() == typeof(System.Guid)) {
         val = ((System.Guid) key) == System.Guid.Empty;
       }
-      else if (key == null) {
+      else {
         throw new System.NotImplementedException("Es sind nur Keys vom Typ Int und Typ Guid implementiert!");
       }
       return val;
