@@ -29,7 +29,7 @@ namespace BriraFen.Wohnbau.Core.Bll {
     // Methods
     internal void Add(System.Type type) {
       if (list.Contains(type)) {
-        throw new System.ArgumentException("Typ {0} ist im PersistenceManager bereits registriert", type.FullName);
+        throw new System.ArgumentException(string.Format("Typ {0} ist im PersistenceManager bereits registriert", type.FullName), "type");
       }
       list.Add(type);
     }
