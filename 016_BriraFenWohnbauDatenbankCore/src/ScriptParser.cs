@@ -99,6 +99,8 @@ namespace BriraFen.Wohnbau.Datenbank.Core
 						s.Append(Environment.NewLine);
 					}
 				}
+				if (s.ToString().Trim().Length > 0)
+					coll.Add(new Script(s.ToString()));
 			}
 			catch(Exception ex)
 			{
