@@ -88,6 +88,10 @@ namespace BriraFen.Wohnbau.Datenbank.Core
 			{
 				throw ex;
 			}
+			finally
+			{
+				if(cmd!=null) {cmd.Dispose();}
+			}
 		}
 		#endregion
 	}//ScriptStep
