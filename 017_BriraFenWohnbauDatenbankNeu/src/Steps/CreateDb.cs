@@ -44,7 +44,7 @@ namespace BriraFen.Wohnbau.Datenbank.Neu.Steps
 					p.Parse();
 				}
 
-				foreach ( Script s in base.Parser){
+				foreach ( Script s in p){
 					base.ExecuteScript( s.Text );
 				}
 			}
