@@ -178,7 +178,7 @@ namespace BriraFen.Wohnbau.Datenbank.Update
 			this.RunDbUpdate(this.GetDBVersion() + 1, this.MaxScriptNumber);
 		
 			if(this.StepFinished != null)
-				this.StepFinished(this, new MessageEventArgs(MessageType.Success, string.Format("Datenbank '{0}' erfolgreich aktualisiert!", this.Database)));
+				this.StepFinished(this, new MessageEventArgs(MessageType.Success, string.Format("Datenbank '{0}' erfolgreich aktualisiert!", new SqlConnectionStringBuilder(this.FullConnectionstring).InitialCatalog)));
 		}
 	
 		/**
