@@ -144,6 +144,10 @@ namespace BriraFen.Wohnbau.Datenbank.Update
                     parameter.ParaValue = this.GetParaValue(st);
                 }
             }
+            else
+            {
+                parameter.ParaValue = paraValue;
+            }
         }
 
         private string GetParaValue(Stream stream)
