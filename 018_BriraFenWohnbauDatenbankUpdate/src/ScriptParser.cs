@@ -61,6 +61,10 @@ namespace BriraFen.Wohnbau.Datenbank.Update
 						builder.Append(Environment.NewLine);
 					}
 				}
+				if (builder.ToString().Trim().Length > 0)
+				{
+					this.coll.Add(builder.ToString());
+				}
 			}
 			catch (Exception e)
 			{
