@@ -1100,7 +1100,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Belmetec.Bll.Vorlagen
             if (this.GetsAnnuitaetenzuschuss && this.FinanzierungsTyp == BriraFen.Wohnbau.Bll.FinanzierungsTyp.ID_Bankdarlehen)
             {
                 beginn = new Monat(this.Beratung.Fertigstellungsdatum);
-                ende = beginn.AddMonths(this.LaufzeitBankdarlehen*12);
+                ende = beginn.AddMonths(this.LaufzeitBankdarlehen*12 - 1);
 
                 zl.AddParameter(new Parameter(String.Format("Rückzahlung Bankdarlehen {0} %", this.ProzentPromillesatz), beginn, ende, -this.Rueckzahlungsrate));
 
