@@ -668,7 +668,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Belmetec.Bll.Vorlagen
 			if (GetsAnnuitaetenzuschuss && FinanzierungsTyp == Wohnbau.Bll.FinanzierungsTyp.ID_Bankdarlehen)
 			{
 				von = new Monat(Beratung.Fertigstellungsdatum);
-				bis = von.AddMonths((int)LaufzeitBankdarlehen * 12);
+				bis = von.AddMonths((int)LaufzeitBankdarlehen * 12 - 1);
 				retval.AddParameter(new Zeitlinie.Parameter(string.Format("Rückzahlung Bankdarlehen {0} %", ProzentPromillesatz), von, bis, -Rueckzahlungsrate));
 			}
 
