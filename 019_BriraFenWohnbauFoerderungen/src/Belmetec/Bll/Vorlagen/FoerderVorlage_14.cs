@@ -310,7 +310,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Belmetec.Bll.Vorlagen
 					);
 
 				item =	new PrintableItem(this.Bezeichnung,
-					string.Empty, this.GetMtlZuschuss());
+					payload.ToString(), this.GetMtlZuschuss());
 
 				retVal = new IPrintableItem[1];
 				retVal[0] = item;
