@@ -238,7 +238,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Belmetec.Bll.Vorlagen
 
             if (av > 0.8M)
             {
-                av = 0.801M;
+                av = 0.8M;
             }
 
             if (av > 0 && av < 0.2M)
