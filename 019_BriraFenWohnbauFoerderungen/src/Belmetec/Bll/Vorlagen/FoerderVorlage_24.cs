@@ -335,7 +335,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Belmetec.Bll.Vorlagen
                 rateString = new StringBuilder();
                 rateString.Append(string.Format("\t{0} Jahre Laufzeit, {1} % jährliche Verzinsung",
                    Laufzeit.ToString(), Format.Betrag(Zinssatz, 3)));
-                item = new PrintableItem(this.Bezeichnung, string.Empty, GetMtlZuschuss());
+                item = new PrintableItem(this.Bezeichnung, rateString.ToString(), GetMtlZuschuss());
 
                 printable = new PrintableItem[1];
                 printable[0] = item;
