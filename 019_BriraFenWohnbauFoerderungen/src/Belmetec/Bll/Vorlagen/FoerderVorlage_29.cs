@@ -267,7 +267,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Belmetec.Bll.Vorlagen
             if ((av > 0) && (heizwaermebedarf >= this.HeizwaermebedarfGrenzePassivhaus) && (heizwaermebedarf <= HeizwaermebedarfObergrenze))
             {
 
-                fs = heizwaermebedarf - (8.33m * (++av));
+                fs = heizwaermebedarf - (8.33m * (av + 1));
                 fsh = (this.EndWertOekologischeBauweise - this.StartWertOekologischeBauweise) / (10 + 25 * av);
                 fsa = this.EndWertOekologischeBauweise - fs * fsh;
 
