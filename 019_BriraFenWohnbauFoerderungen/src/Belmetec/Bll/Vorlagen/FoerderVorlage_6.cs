@@ -153,7 +153,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Belmetec.Bll.Vorlagen
 				sb = new System.Text.StringBuilder();
 				sb.Append(string.Format("\t{0} Jahre Laufzeit, {1} % jährliche Verzinsung", Laufzeit.ToString(), Format.Betrag(Zinssatz, 3)));
 
-				item = new PrintableItem(Bezeichnung, string.Empty, GetMtlZuschuss());
+				item = new PrintableItem(Bezeichnung, sb.ToString(), GetMtlZuschuss());
 				arr = new IPrintableItem[1];
 				arr[0] = item;
 
