@@ -319,7 +319,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Belmetec.Bll.Vorlagen
                         }
                         else
                         {
-                            FoerderbareNutzflaeche = Nutzflaeche - 40;
+                            FoerderbareNutzflaeche = System.Math.Min(Nutzflaeche, FoerderbareNutzflaeche) - 40;
                         }
                     }
 
@@ -416,13 +416,18 @@ namespace BriraFen.Wohnbau.Foerderungen.Belmetec.Bll.Vorlagen
             }
 
 
-            if (Nutzflaeche > SaNbar)
+            decimal NutzflaecheZubau = Nutzflaeche;
+            if (NutzflaecheZubau > SaNbar)
             {
-                Nutzflaeche = SaNbar;
+                NutzflaecheZubau = SaNbar;
             }
 
             // SZ
             SZ = FoerderbareNutzflaeche - Stichtag.Nutzflaeche;
+            if (NutzflaecheZubau < SZ)
+            {
+                SZ = NutzflaecheZubau;
+            }
 
             if (SZ > 0.0m)
             {
@@ -490,7 +495,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Belmetec.Bll.Vorlagen
                 Anzahl10m2 = SaN / 10;
                 Anzahl10m2 = decimal.Truncate(Anzahl10m2);
 
-                if (SaN % 10 != 0)
+                if (SaN > 0 && SaN % 10 != 0)
                 {
                     Anzahl10m2 = Anzahl10m2 + 1;
                 }
