@@ -101,6 +101,10 @@ namespace BriraFen.Wohnbau.Foerderungen.Belmetec.Bll.Vorlagen
 							}
 							foerderung += OekoFoerderung;
 						}
+						else
+						{
+							this.BrokenRules.Assert("Einkommen", "Einkommen zu hoch! Keine Gewährung der Förderung!", true);
+						}
 					}
 				}
 				return foerderung;
