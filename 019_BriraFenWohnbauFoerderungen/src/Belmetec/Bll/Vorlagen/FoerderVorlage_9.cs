@@ -85,10 +85,11 @@ namespace BriraFen.Wohnbau.Foerderungen.Belmetec.Bll.Vorlagen
 
 						einkommenItem = FoerderStichtag_1.EinkommenCollection[FoerderStichtag_1.Personen] as EinkommenItem;
 
+						this.BrokenRules.Assert("Einkommen", "Einkommen zu hoch! Keine Gewährung der Förderung!", (Beratung.Einkommen.FoerderbareSummeJahr > einkommenItem.Darlehen));
+
 						if (Beratung.Einkommen.FoerderbareSummeJahr <= einkommenItem.Darlehen)
 						{
 							foerderung = summeFoerderbareKaufpreis * 60 / 100;
-							this.BrokenRules.Assert("Einkommen", "Einkommen zu hoch! Keine Gewährung der Förderung!", (foerderung == 0));
 							
 
 							if (Jungfamilie)
