@@ -240,6 +240,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Belmetec.Gui.Controls
                 this.tbOeko.Value = dlg.SummeFoerderung;
                 this.Calculate();
             }
+            dlg.Dispose();
         }
 
         private void chk_CheckedChanged(object sender, EventArgs e)
@@ -421,6 +422,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Belmetec.Gui.Controls
                   this.Foerderung.Zwischenfinanzierung = null;
                }
             }
+            dlg.Dispose();
         }
         #endregion
     }
