@@ -281,6 +281,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Belmetec.Gui.Controls
                     this.Foerderung.Zwischenfinanzierung = null;                    
                 }
             }
+            dlg.Dispose();
 		}
 		
 		private void cboFinanzierungsTyp_SelectedIndexChanged(object sender, EventArgs e)
@@ -377,6 +378,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Belmetec.Gui.Controls
 		    {
 		        this.tbOeko.Value = dlg.OekoVorlage.Punkte;
 		    }
+		    dlg.Dispose();
 		}
 		#endregion
 	}
