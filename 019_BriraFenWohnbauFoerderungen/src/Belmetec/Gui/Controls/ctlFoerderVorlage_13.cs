@@ -80,6 +80,13 @@ namespace BriraFen.Wohnbau.Foerderungen.Belmetec.Gui.Controls {
             Vorlage.Validate();
         }
 
+        protected override void Dispose(bool disposing) {
+            if (disposing) {
+                tt.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
         private void chkZubau_CheckedChanged(object sender, EventArgs e) {
             Vorlage.Zubau = chkZubau.Checked;
             tbDarlehen.Value = Vorlage.Foerderhoehe;
