@@ -218,9 +218,14 @@ namespace BriraFen.Wohnbau.Foerderungen.Belmetec.Gui.Controls
         {
             //Finanzierungsart
             ((ComboBox)this.cboFinanzierungsTyp).SelectedValue = this.Vorlage.FinanzierungsTyp;
-            // Only the enabled state of chk3Wohneinheiten is set here. The photovoltaic area
+            // chk3Wohneinheiten takes the template flag without running its handler, so the stored
+            // manual rate is kept. The photovoltaic area
             // fields below follow the template's Mindestens3Wohneinheiten flag directly.
             this.chk3Wohneinheiten.Enabled = !this.Vorlage.Errichtung;
+            this.chk3Wohneinheiten.CheckedChanged -= new EventHandler(this.chk3Wohneinheiten_CheckedChanged);
+            this.chk3Wohneinheiten.Checked = this.Vorlage.Mindestens3Wohneinheiten;
+            this.chk3Wohneinheiten.CheckedChanged += new EventHandler(this.chk3Wohneinheiten_CheckedChanged);
+            this.chkBarrierefreieBauweise.Enabled = !this.Vorlage.Mindestens3Wohneinheiten;
 
             // OnViewerLoad has already wired the CheckedChanged handlers. Each assignment that
             // changes a box's state therefore runs its handler, which writes the same value back
@@ -632,6 +637,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Belmetec.Gui.Controls
                     this.Foerderung.Zwischenfinanzierung = null;
                 }
             }
+            dlg.Dispose();
         }
 
         /// <summary>
