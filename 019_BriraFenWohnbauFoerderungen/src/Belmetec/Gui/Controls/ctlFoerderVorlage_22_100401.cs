@@ -633,6 +633,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Belmetec.Gui.Controls
                         Foerderung.Zwischenfinanzierung = null;
                     }
             }
+            dialog.Dispose();
         }
 
         /// <summary>
@@ -779,7 +780,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Belmetec.Gui.Controls
         #endregion
 
 		/// <summary>
-		/// Releases the designer container's components only when disposing explicitly, then lets
+		/// Releases the designer container's components and the tooltip only when disposing explicitly, then lets
 		/// the base class release the control handles.
 		/// </summary>
 		protected override void Dispose( bool disposing )
@@ -787,6 +788,10 @@ namespace BriraFen.Wohnbau.Foerderungen.Belmetec.Gui.Controls
 			if( disposing && components != null )
 			{
 				components.Dispose();
+			}
+			if( disposing )
+			{
+				tt.Dispose();
 			}
 			base.Dispose( disposing );
 		}
