@@ -450,13 +450,15 @@ namespace BriraFen.Wohnbau.Foerderungen.Belmetec.Gui.Controls
         private System.ComponentModel.IContainer components;
 
         /// <summary>
-        /// Disposes the components container only when called with disposing true; the base class
-        /// then releases the child controls.
+        /// Disposes the components container and the tooltip only when called with disposing true;
+        /// the base class then releases the child controls.
         /// </summary>
         protected override void Dispose(bool disposing)
         {
             if (disposing && components != null)
                 components.Dispose();
+            if (disposing)
+                tt.Dispose();
 
             base.Dispose(disposing);
         }
