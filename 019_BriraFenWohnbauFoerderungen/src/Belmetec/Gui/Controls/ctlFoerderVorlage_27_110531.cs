@@ -779,6 +779,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Belmetec.Gui.Controls
                 {
                     components.Dispose();
                 }
+                tt.Dispose();
             }
             base.Dispose(disposing);
         }
