@@ -714,13 +714,14 @@ namespace BriraFen.Wohnbau.Foerderungen.Belmetec.Gui.Controls
         #region Designer
 
         /// <summary>
-        /// Disposes designer components only on an explicit dispose, then lets the base class
+        /// Disposes designer components and the tooltip only on an explicit dispose, then lets the base class
         /// release the controls.
         /// </summary>
         protected override void Dispose(bool disposing)
         {
             if (disposing)
             {
+                tt.Dispose();
                 if (components != null)
                 {
                     components.Dispose();
