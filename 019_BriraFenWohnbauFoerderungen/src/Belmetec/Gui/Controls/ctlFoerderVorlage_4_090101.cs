@@ -45,6 +45,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Belmetec.Gui.Controls
 		//  private members
 		//------------------------------------------------------------------
 		private System.Windows.Forms.ToolTip tt = new ToolTip();
+		private bool massnahmenBinding = false;
 			
 		//------------------------------------------------------------------
 		// constructors
@@ -116,6 +117,8 @@ namespace BriraFen.Wohnbau.Foerderungen.Belmetec.Gui.Controls
 			SetWohnbauzuschuss();
 			// Attached only after SetWohnbaudarlehen has filled the controls, so that initial fill
 			// cannot reset the amount or mark it as manual.
+			cboMassnahme.SelectedIndexChanged -= new EventHandler(cboMassnahme_SelectedIndexChanged);
+			tbDarlehen.TextChanged -= new EventHandler(tbDarlehen_TextChanged);
 			cboMassnahme.SelectedIndexChanged += new EventHandler(cboMassnahme_SelectedIndexChanged);
 			tbDarlehen.TextChanged += new EventHandler(tbDarlehen_TextChanged);
 			return true;
@@ -152,6 +155,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Belmetec.Gui.Controls
 		//------------------------------------------------------------------
 		private void cboMassnahme_SelectedIndexChanged(object sender, EventArgs e)
 		{
+			if(massnahmenBinding) return;
 			AKDatenItem item = null;
 			// Needs an AKDatenItem to be selected, because its Id and Darlehen are read directly.
 			item = (cboMassnahme.SelectedItem as AKDatenItem);
@@ -220,7 +224,9 @@ namespace BriraFen.Wohnbau.Foerderungen.Belmetec.Gui.Controls
 		{
 			chkWohnbaudarlehen.Checked = Vorlage.HasDarlehen;
 			cboKategorie.SelectedValue = Vorlage.CurrentKategorie;
+			massnahmenBinding = true;
 			SetMassnahmenInCombobox();
+			massnahmenBinding = false;
 			AKDatenItem item = null;
 			item = (cboMassnahme.SelectedItem as AKDatenItem);
 			Vorlage.DarlehenId = item.Id;
@@ -231,9 +237,8 @@ namespace BriraFen.Wohnbau.Foerderungen.Belmetec.Gui.Controls
 				Vorlage.FoerderBetrag = item.Darlehen;			
 			}
 			tbDarlehen.Value = Vorlage.FoerderBetrag;
-			// The maximum is taken from the amount now in the template, which is the hand-entered
-			// one when DarlehenManuell is set.
-			Vorlage.MaximalFoerderbetrag = Vorlage.FoerderBetrag;
+			// The maximum is taken from the selected measure's catalogue loan amount.
+			Vorlage.MaximalFoerderbetrag = item.Darlehen;
 			tbRate.Value = Vorlage.Rate;
 			tbLaufzeit.Value = Vorlage.Laufzeit;
 			chkWohnbauzuschuss.Checked = Vorlage.Zuschuss;
