@@ -181,7 +181,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Bll.Vorlagen
 			{
 				kuerzunginzehntel = hoechsteinkommen - this.EinkommenCol[this.Stichtag.Personen].Einkommen;
 				
-				if ((int)(kuerzunginzehntel % 50.0M) != 0)
+				if ((kuerzunginzehntel % 50.0M) != 0.0M)
 				{
 					KuerzungInZehntel = (int)(kuerzunginzehntel / 50.0M) + 1;
 				}
@@ -396,7 +396,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Bll.Vorlagen
 			{
 				kuerzunginzehntel = hoechsteinkommen - this.EinkommenCol[this.Stichtag.Personen].Einkommen;
 				
-				if ((int)(kuerzunginzehntel % 50.0M) != 0)
+				if ((kuerzunginzehntel % 50.0M) != 0.0M)
 				{
 					KuerzungInZehntel = (int)(kuerzunginzehntel / 50.0M) + 1;
 				}
@@ -566,7 +566,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Bll.Vorlagen
 					{
 						items = new IPrintableItem[2];
 						sb.Append("\tEinmaliger Bargeldbetrag für Althaussanierung");
-						items[0] = new PrintableItem(this.Bezeichnung, sb.ToString(), this.GetZuschuesse());
+						items[0] = new PrintableItem(this.Bezeichnung, sb.ToString(), this.GetZuschuesse() - this.EnergieausweisBetrag);
 						items[1] = pItem;
 					}
 					else
@@ -725,7 +725,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Bll.Vorlagen
 
 			if (this.GetDarlehen() >= 4000.0M)
 			{
-				rate = (this.GetDarlehen() * this.Zinssatz) / 24.0M;
+				rate = (this.GetDarlehen() * this.Zinssatz / 100.0M) / 12.0M;
 				rate += this.GetDarlehen() / this.LaufzeitDarlehen;
 			}
 
