@@ -264,7 +264,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Bll.Vorlagen
 				Monat bis=null;
 				von=new Monat(this.Beratung.Fertigstellungsdatum); 
 				this.kapitalraten=new Konditionen();
-				von=von.AddMonths(59);
+				von=von.AddMonths(60);
 				bis=von.AddMonths(59);
 				this.kapitalraten.Add(new DarlehenZuschussKondition(2.0M,von,bis,"monatliche Rate 2%"));
 				von=bis.AddMonths(1);
@@ -351,7 +351,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Bll.Vorlagen
 			
 			nflz=this.NFLZ;
 			nflz=nflz*Foerdernutzflaeche.GetFoerderbareNutzflache();
-			val=nflz/100;
+			val=nflz/10;
 			nflz=nflz-(decimal)this.KuerzungInZehntel*val;
 			if (nflz<0)
 			{
