@@ -45,13 +45,13 @@ namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Bll.Vorlagen
                         its = new IPrintableItem[2];
                         its[0] = it;
 
-                        it = new PrintableItem(this.Bezeichnung + "Einmalzuschuss", string.Empty, this.GetZuschuss());
+                        it = new PrintableItem(this.Bezeichnung + " Einmalzuschuss", string.Empty, this.GetZuschuss());
                         its[1] = it;
                     }
                     else
                     {
                         its = new IPrintableItem[1];
-                        it = new PrintableItem(this.Bezeichnung + "Einmalzuschuss", string.Empty, this.GetZuschuss());
+                        it = new PrintableItem(this.Bezeichnung + " Einmalzuschuss", string.Empty, this.GetZuschuss());
                         its[0] = it;
                     }
 
