@@ -181,9 +181,9 @@ namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Bll.Vorlagen
 					this.nflz_oeko2 = new NFLZ();
 
 
-					this.nflz_oeko2.Add(new NFLZ(id, 0, 350, "NFLZ bis 32,4 - € 420,-"));
+					this.nflz_oeko2.Add(new NFLZ(id, 0, 420, "NFLZ bis 32,4 - € 420,-"));
 					id++;
-					this.nflz_oeko2.Add(new NFLZ(id, 32, 430, "NFLZ ab 32,5 - € 520,-"));
+					this.nflz_oeko2.Add(new NFLZ(id, 32, 520, "NFLZ ab 32,5 - € 520,-"));
 					id++;
 
 					for (int i = 33; i <= 39; i++)
@@ -230,9 +230,9 @@ namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Bll.Vorlagen
 					this.nflz_oeko3 = new NFLZ();
 
 
-					this.nflz_oeko3.Add(new NFLZ(id, 0, 420, "NFLZ bis 32,4 - € 550,-"));
+					this.nflz_oeko3.Add(new NFLZ(id, 0, 550, "NFLZ bis 32,4 - € 550,-"));
 					id++;
-					this.nflz_oeko3.Add(new NFLZ(id, 32, 520, "NFLZ ab 32,5 - € 650,-"));
+					this.nflz_oeko3.Add(new NFLZ(id, 32, 650, "NFLZ ab 32,5 - € 650,-"));
 					id++;
 
 					for (int i = 33; i <= 39; i++)
@@ -422,7 +422,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Bll.Vorlagen
 			{
 				ueberschreitung = einkommen - this.FoerderStichtag_4.EinkommenCol[this.FoerderStichtag_4.Personen].Einkommen;
 
-				if (((int) (ueberschreitung%50.0m)) != 0)
+				if ((ueberschreitung%50.0m) != 0.0m)
 				{
 					zehntel = ((int) (ueberschreitung/50.0m)) + 1;
 				}
@@ -575,25 +575,25 @@ namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Bll.Vorlagen
 						                                      this.GetDarlehen()*1.5m/100m/12);
 
 					von = bis.AddMonths(1);
-					bis = bis.AddMonths(59);
+					bis = von.AddMonths(59);
 					konditionen[1] =
 						new Utility.DarlehenZuschussKondition(2.5m, von, bis, "Verzinsung 1,5 % und Tilgung 1 %",
 						                                      this.GetDarlehen()*2.5m/100m/12);
 
 					von = bis.AddMonths(1);
-					bis = bis.AddMonths(59);
+					bis = von.AddMonths(59);
 					konditionen[2] =
 						new Utility.DarlehenZuschussKondition(4.5m, von, bis, "Verzinsung 2,0 % und Tilgung 2,5 %",
 						                                      this.GetDarlehen()*4.5m/100m/12);
 
 					von = bis.AddMonths(1);
-					bis = bis.AddMonths(59);
+					bis = von.AddMonths(59);
 					konditionen[3] =
 						new Utility.DarlehenZuschussKondition(7.0m, von, bis, "Verzinsung 3 % und Tilgung 4 %",
 						                                      this.GetDarlehen()*7.0m/100m/12);
 
 					von = bis.AddMonths(1);
-					bis = bis.AddMonths(59 + 24);
+					bis = von.AddMonths(59 + 24);
 					konditionen[4] =
 						new Utility.DarlehenZuschussKondition(9.0m, von, bis, "Verzinsung 4 % und Tilgung 5 %",
 						                                      this.GetDarlehen()*9.0m/100m/12);
@@ -608,19 +608,19 @@ namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Bll.Vorlagen
 						                                      this.GetDarlehen()*1.5m/100m/12);
 
 					von = bis.AddMonths(1);
-					bis = bis.AddMonths(119);
+					bis = von.AddMonths(119);
 					konditionen[1] =
 						new Utility.DarlehenZuschussKondition(3.0m, von, bis, "Verzinsung 2 % und Tilgung 1 %",
 						                                      this.GetDarlehen()*3.0m/100m/12);
 
 					von = bis.AddMonths(1);
-					bis = bis.AddMonths(119);
+					bis = von.AddMonths(119);
 					konditionen[2] =
 						new Utility.DarlehenZuschussKondition(6.0m, von, bis, "Verzinsung 3 % und Tilgung 3 %",
 						                                      this.GetDarlehen()*6.0m/100m/12);
 
 					von = bis.AddMonths(1);
-					bis = bis.AddMonths(59);
+					bis = von.AddMonths(59);
 					konditionen[3] =
 						new Utility.DarlehenZuschussKondition(9.5m, von, bis, "Verzinsung 4 % und Tilgung 5.5 %",
 						                                      this.GetDarlehen()*9.5m/100m/12);
