@@ -393,7 +393,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Bll.Vorlagen
 			{			
 				einkVerhaeltnis = einkommen - FoerderStichtag_5.EinkommenCol[FoerderStichtag_5.Personen].Einkommen;
 
-				if ((int)(einkVerhaeltnis % 50.0M) != 0)
+				if ((einkVerhaeltnis % 50.0M) != 0)
 				{
 					kuerzung = (int)((einkVerhaeltnis / 50.0M) + 1);
 				}
@@ -514,19 +514,19 @@ namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Bll.Vorlagen
 					dZKonditionen[0] = new DarlehenZuschussKondition(1.5M, von, bis, "Verzinsung 1% und Tilgung 0,5%", GetDarlehen() * 1.5M / 100.0M / 12.0M + verwaltungsKosten);
 
 					von = bis.AddMonths(1);
-					bis = bis.AddMonths(59);
+					bis = von.AddMonths(59);
 					dZKonditionen[1] = new DarlehenZuschussKondition(2.5M, von, bis, "Verzinsung 1,5 % und Tilgung 1 %", GetDarlehen() * 2.5M / 100.0M / 12.0M + verwaltungsKosten);
                     
 					von = bis.AddMonths(1);
-					bis = bis.AddMonths(59);
+					bis = von.AddMonths(59);
 					dZKonditionen[2] = new DarlehenZuschussKondition(4.5M, von, bis, "Verzinsung 2,0 % und Tilgung 2,5 %", GetDarlehen() * 4.5M/ 100.0M / 12.0M + verwaltungsKosten);
 					
 					von = bis.AddMonths(1);
-					bis = bis.AddMonths(59);
+					bis = von.AddMonths(59);
 					dZKonditionen[3] = new DarlehenZuschussKondition(7.0M, von, bis, "Verzinsung 3 % und Tilgung 4 %", GetDarlehen() * 7.0M / 100.0M / 12.0M + verwaltungsKosten);
 					
 					von = bis.AddMonths(1);
-					bis = bis.AddMonths(83);							
+					bis = von.AddMonths(83);							
 					dZKonditionen[4] = new DarlehenZuschussKondition(9.0M, von, bis, "Verzinsung 4 % und Tilgung 5 %", GetDarlehen() * 9.00M / 100.0M / 12.0M + verwaltungsKosten);
 				}
 				else
@@ -538,15 +538,15 @@ namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Bll.Vorlagen
 					dZKonditionen[0] = new DarlehenZuschussKondition(1.5M, von, bis, "Verzinsung 1% und Tilgung 0,5%", GetDarlehen() * 1.5M / 100.0M / 12.0M + verwaltungsKosten);
 					
 					von = bis.AddMonths(1);
-					bis = bis.AddMonths(119);
+					bis = von.AddMonths(119);
 					dZKonditionen[1] = new DarlehenZuschussKondition(3.0M, von, bis, "Verzinsung 2 % und Tilgung 1 %", GetDarlehen() * 3 / 100.0M / 12.0M + verwaltungsKosten);
 					
 					von = bis.AddMonths(1);
-					bis = bis.AddMonths(119);
+					bis = von.AddMonths(119);
 					dZKonditionen[2] = new DarlehenZuschussKondition(6.0M, von, bis, "Verzinsung 3 % und Tilgung 3 %", GetDarlehen() * 6 / 100.0M / 12.0M + verwaltungsKosten);
 					
 					von = bis.AddMonths(1);
-					bis = bis.AddMonths(59);
+					bis = von.AddMonths(59);
 					dZKonditionen[3] = new DarlehenZuschussKondition(9.5M, von, bis, "Verzinsung 4 % und Tilgung 5.5 %", GetDarlehen() * 9.50M / 100.0M / 12.0M + verwaltungsKosten);
 				}
 
