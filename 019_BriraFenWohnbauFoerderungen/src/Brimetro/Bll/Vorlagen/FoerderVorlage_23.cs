@@ -365,16 +365,16 @@ namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Bll.Vorlagen
           ende = anfang.AddMonths(59);
           arr[0] = new DarlehenZuschussKondition(0.15M, anfang, ende, "Verzinsung 1% und Tilgung 0,5%", this.GetDarlehen() * 0.15M / 100 / 12);
           anfang = ende.AddMonths(1);
-          ende = ende.AddMonths(59);
+          ende = anfang.AddMonths(59);
           arr[1] = new DarlehenZuschussKondition(0.25M, anfang, ende, "Verzinsung 1,5 % und Tilgung 1 %", this.GetDarlehen() * 0.25M / 100 / 12);
           anfang = ende.AddMonths(1);
-          ende = ende.AddMonths(59);
+          ende = anfang.AddMonths(59);
           arr[2] = new DarlehenZuschussKondition(0.45M, anfang, ende, "Verzinsung 2,0 % und Tilgung 2,5 %", this.GetDarlehen() * 0.45M / 100 / 12);
           anfang = ende.AddMonths(1);
-          ende = ende.AddMonths(59);
+          ende = anfang.AddMonths(59);
           arr[3] = new DarlehenZuschussKondition(0.7M, anfang, ende, "Verzinsung 3 % und Tilgung 4 %", this.GetDarlehen() * 0.7M / 100 / 12);
           anfang = ende.AddMonths(1);
-          ende = ende.AddMonths(83);
+          ende = anfang.AddMonths(83);
           arr[4] = new DarlehenZuschussKondition(0.90M, anfang, ende, "Verzinsung 4 % und Tilgung 5 %", this.GetDarlehen() * 0.90M / 100 / 12);
         }
         else
@@ -384,13 +384,13 @@ namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Bll.Vorlagen
           ende = anfang.AddMonths(119);
           arr[0] = new DarlehenZuschussKondition(0.15M, anfang, ende, "Verzinsung 1% und Tilgung 0,5%", this.GetDarlehen() * 0.15M / 100 / 12);
           anfang = ende.AddMonths(1);
-          ende = ende.AddMonths(119);
+          ende = anfang.AddMonths(119);
           arr[1] = new DarlehenZuschussKondition(0.30M, anfang, ende, "Verzinsung 2 % und Tilgung 1 %", this.GetDarlehen() * 0.3M / 100 / 12);
           anfang = ende.AddMonths(1);
-          ende = ende.AddMonths(119);
+          ende = anfang.AddMonths(119);
           arr[2] = new DarlehenZuschussKondition(0.60M, anfang, ende, "Verzinsung 3 % und Tilgung 3 %", this.GetDarlehen() * 0.6M / 100 / 12);
           anfang = ende.AddMonths(1);
-          ende = ende.AddMonths(59);
+          ende = anfang.AddMonths(59);
           arr[3] = new DarlehenZuschussKondition(0.95M, anfang, ende, "Verzinsung 4 % und Tilgung 5.5 %", this.GetDarlehen() * 0.95M / 100 / 12);
         }
         return arr;
@@ -407,7 +407,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Bll.Vorlagen
       if (gehalt > FoerderStichtag_5.EinkommenCol[FoerderStichtag_5.Personen].Einkommen)
       {
         theDiff = gehalt - FoerderStichtag_5.EinkommenCol[FoerderStichtag_5.Personen].Einkommen;
-        if ((int)(theDiff % 50.0M) != 0)
+        if ((theDiff % 50.0M) != 0)
           kuerzung = (int)(theDiff / 50.0M) + 1;
         else
           kuerzung = (int)(theDiff / 50.0M);
