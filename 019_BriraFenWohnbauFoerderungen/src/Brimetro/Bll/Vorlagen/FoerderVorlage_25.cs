@@ -310,8 +310,8 @@ namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Bll.Vorlagen
 			{
 				ArrayList waermepumpeEinfamilienhaus = new ArrayList();
 				waermepumpeEinfamilienhaus.Add(new EnergieItem(0,"Grund, Erdkollektor und Energiepfahlanlage",1200.0m,0.0m,100.0m));
-				waermepumpeEinfamilienhaus.Add(new EnergieItem(1,"Kachel- und Kaminofen als Erdsondenanlage",1600.0m,0.0m,100.0m));
-				waermepumpeEinfamilienhaus.Add(new EnergieItem(2,"Abluftanlage bei Passivhaus",1200.0m,0.0m,0.0m));
+				waermepumpeEinfamilienhaus.Add(new EnergieItem(1,"Erdsondenanlage",1600.0m,0.0m,100.0m));
+				waermepumpeEinfamilienhaus.Add(new EnergieItem(2,"Abluftanlage bei Passivhaus",1200.0m,0.0m,100.0m));
 				return waermepumpeEinfamilienhaus;
 			}
 		}
@@ -322,7 +322,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Bll.Vorlagen
 			{
 				ArrayList waermepumpeMehrfamilienhaus = new ArrayList();
 				waermepumpeMehrfamilienhaus.Add(new EnergieItem(0,"Grund, Erdkollektor und Energiepfahlanlage",800.0m,700.0m,100.0m));
-				waermepumpeMehrfamilienhaus.Add(new EnergieItem(1,"Kachel- und Kaminofen als Erdsondenanlage",1200.0m,700.0m,100.0m));
+				waermepumpeMehrfamilienhaus.Add(new EnergieItem(1,"Erdsondenanlage",1200.0m,700.0m,100.0m));
 				waermepumpeMehrfamilienhaus.Add(new EnergieItem(2,"Abluftanlage bei Passivhaus",800.0m,700.0m,100.0m));
 				return waermepumpeMehrfamilienhaus;
 			}
