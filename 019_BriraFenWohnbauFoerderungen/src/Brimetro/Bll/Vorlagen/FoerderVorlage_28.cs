@@ -63,9 +63,9 @@ namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Bll.Vorlagen
                     }
                     ak = nfl * 1000.0M;
                 }
-                if (this.Sanierungskosten < ak)
+                if (this.Sanierungskosten + this.AnteiligeKaufkosten < ak)
                 {
-                    ak = this.Sanierungskosten;
+                    ak = this.Sanierungskosten + this.AnteiligeKaufkosten;
                 }
 
                 return ak;
