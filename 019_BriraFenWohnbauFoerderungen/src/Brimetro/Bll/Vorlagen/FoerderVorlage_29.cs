@@ -96,22 +96,22 @@ namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Bll.Vorlagen
                                                                            "Verzinsung 1% und Tilgung 0,5%",
                                                                            ((GetDarlehen() * 1.5M) / 100) / 12 + darlehenGesamtbetrag);
                     von = bis.AddMonths(1);
-                    bis = bis.AddMonths(59);
+                    bis = von.AddMonths(59);
                     darlehenKonditionen[1] = new DarlehenZuschussKondition(2.5M, von, bis,
                                                                            "Verzinsung 1,5 % und Tilgung 1 %",
                                                                            ((GetDarlehen() * 2.5M) / 100) / 12 + darlehenGesamtbetrag);
                     von = bis.AddMonths(1);
-                    bis = bis.AddMonths(59);
+                    bis = von.AddMonths(59);
                     darlehenKonditionen[2] = new DarlehenZuschussKondition(4.5M, von, bis,
                                                                            "Verzinsung 2,0 % und Tilgung 2,5 %",
                                                                            ((GetDarlehen() * 4.5M) / 100) / 12 + darlehenGesamtbetrag);
                     von = bis.AddMonths(1);
-                    bis = bis.AddMonths(59);
+                    bis = von.AddMonths(59);
                     darlehenKonditionen[3] = new DarlehenZuschussKondition(7.0M, von, bis,
                                                                            "Verzinsung 3 % und Tilgung 4 %",
                                                                            ((GetDarlehen() * 7.0M) / 100) / 12 + darlehenGesamtbetrag);
                     von = bis.AddMonths(1);
-                    bis = bis.AddMonths(83);
+                    bis = von.AddMonths(83);
                     darlehenKonditionen[4] = new DarlehenZuschussKondition(9.0M, von, bis,
                                                                            "Verzinsung 4 % und Tilgung 5 %",
                                                                            ((GetDarlehen() * 9.0M) / 100) / 12 + darlehenGesamtbetrag);
@@ -127,17 +127,17 @@ namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Bll.Vorlagen
                                                                            "Verzinsung 1% und Tilgung 0,5%",
                                                                            ((GetDarlehen() * 1.5M) / 100) / 12 + darlehenGesamtbetrag);
                     von = bis.AddMonths(1);
-                    bis = bis.AddMonths(119);
+                    bis = von.AddMonths(119);
                     darlehenKonditionen[1] = new DarlehenZuschussKondition(3.0M, von, bis,
                                                                            "Verzinsung 2 % und Tilgung 1 %",
                                                                            ((GetDarlehen() * 3) / 100) / 12 + darlehenGesamtbetrag);
                     von = bis.AddMonths(1);
-                    bis = bis.AddMonths(119);
+                    bis = von.AddMonths(119);
                     darlehenKonditionen[2] = new DarlehenZuschussKondition(6.0M, von, bis,
                                                                            "Verzinsung 3 % und Tilgung 3 %",
                                                                            ((GetDarlehen() * 6) / 100) / 12 + darlehenGesamtbetrag);
                     von = bis.AddMonths(1);
-                    bis = bis.AddMonths(59);
+                    bis = von.AddMonths(59);
                     darlehenKonditionen[3] = new DarlehenZuschussKondition(9.5M, von, bis,
                                                                            "Verzinsung 4 % und Tilgung 5.5 %",
                                                                            ((GetDarlehen() * 9.5M) / 100) / 12 + darlehenGesamtbetrag);
@@ -371,7 +371,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Bll.Vorlagen
             {
                 diff = einkommen - Stichtag.EinkommenCol[Stichtag.Personen].Einkommen;
 
-                if ((int)(diff % 50.0M) != 0)
+                if ((diff % 50.0M) != 0)
                     ergebnis = (int)(diff / 50.0M) + 1;
                 else
                     ergebnis = (int)(diff / 50.0M);
