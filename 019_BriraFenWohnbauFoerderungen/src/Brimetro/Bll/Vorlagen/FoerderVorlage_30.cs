@@ -77,25 +77,25 @@ namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Bll.Vorlagen
                                                            this.GetDarlehen() * (1.5M/100)/12 + betrag);
 
                     von = bis.AddMonths(1);
-                    bis = bis.AddMonths(59);
+                    bis = von.AddMonths(59);
 
                     erg[1] = new DarlehenZuschussKondition(2.5M, von, bis, "Verzinsung 1,5 % und Tilgung 1 %",
                                                            this.GetDarlehen()*(2.5M/100)/12 + betrag);
 
                     von = bis.AddMonths(1);
-                    bis = bis.AddMonths(59);
+                    bis = von.AddMonths(59);
 
                     erg[2] = new DarlehenZuschussKondition(4.5M, von, bis, "Verzinsung 2,0 % und Tilgung 2,5 %",
                                                            this.GetDarlehen()*(4.5M/100)/12 + betrag);
 
                     von = bis.AddMonths(1);
-                    bis = bis.AddMonths(59);
+                    bis = von.AddMonths(59);
 
                     erg[3] = new DarlehenZuschussKondition(7.0M, von, bis, "Verzinsung 3 % und Tilgung 4 %",
                                                            this.GetDarlehen()*(7.0M/100)/12 + betrag);
 
                     von = bis.AddMonths(1);
-                    bis = bis.AddMonths(83);
+                    bis = von.AddMonths(83);
 
                     erg[4] = new DarlehenZuschussKondition(9.0M, von, bis, "Verzinsung 4 % und Tilgung 5 %",
                                                            this.GetDarlehen()*(9.0M/100)/12 + betrag);
@@ -110,19 +110,19 @@ namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Bll.Vorlagen
                                                            this.GetDarlehen() * (1.5M/100)/12 + betrag);
 
                     von = bis.AddMonths(1);
-                    bis = bis.AddMonths(119);
+                    bis = von.AddMonths(119);
 
                     erg[1] = new DarlehenZuschussKondition(3.0M, von, bis, "Verzinsung 2 % und Tilgung 1 %",
                                                            this.GetDarlehen()*(3.0M/100)/12 + betrag);
 
                     von = bis.AddMonths(1);
-                    bis = bis.AddMonths(119);
+                    bis = von.AddMonths(119);
 
                     erg[2] = new DarlehenZuschussKondition(6.0M, von, bis, "Verzinsung 3 % und Tilgung 3 %",
                                                            this.GetDarlehen()*(6.0M/100)/12 + betrag);
 
                     von = bis.AddMonths(1);
-                    bis = bis.AddMonths(59);
+                    bis = von.AddMonths(59);
 
                     erg[3] = new DarlehenZuschussKondition(9.5M, von, bis, "Verzinsung 4 % und Tilgung 5.5 %",
                                                            this.GetDarlehen()*(9.5M/100)/12 + betrag);
@@ -354,7 +354,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Bll.Vorlagen
                 darlehensKuerzungInProzent = (foerderbareEinkommen -
                                               this.Stichtag.EinkommenCol[this.Stichtag.Personen].Einkommen);
 
-                if ((int) (darlehensKuerzungInProzent%50.0M) != 0)
+                if ((darlehensKuerzungInProzent%50.0M) != 0.0M)
                 {
                     kuerzung = (int) (darlehensKuerzungInProzent/50.0M) + 1;
                 }
