@@ -651,7 +651,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Bll.Vorlagen
 
                 result.Add(new EnergieItem(0, "Grund, Erdkollektor und Energiepfahlanlage", 1200.0M, 0.0M, 100.0M));
                 result.Add(new EnergieItem(1, "Erdsondenanlage", 1600.0M, 0.0M, 100.0M));
-                result.Add(new EnergieItem(2, "Abluftanlage bei Passivhaus", 1200.0M, 0.0M, 0.0M));
+                result.Add(new EnergieItem(2, "Abluftanlage bei Passivhaus", 1200.0M, 0.0M, 100.0M));
 
                 return result;
             }
