@@ -71,19 +71,19 @@ namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Bll.Vorlagen
                     konditionen[0] = new DarlehenZuschussKondition(1.5M, von, bis, "Verzinsung 1% und Tilgung 0,5%", (this.GetDarlehen() * 1.5M / 100M / 12M + monatlicheVerwaltungskosten));
 
                     von = bis.AddMonths(1);
-                    bis = bis.AddMonths(12 * 5 - 1);
+                    bis = von.AddMonths(12 * 5 - 1);
                     konditionen[1] = new DarlehenZuschussKondition(2.5M, von, bis, "Verzinsung 1,5 % und Tilgung 1 %", (this.GetDarlehen() * 2.5M / 100M / 12M + monatlicheVerwaltungskosten));
 
                     von = bis.AddMonths(1);
-                    bis = bis.AddMonths(12 * 5 - 1);
+                    bis = von.AddMonths(12 * 5 - 1);
                     konditionen[2] = new DarlehenZuschussKondition(4.5M, von, bis, "Verzinsung 2,0 % und Tilgung 2,5 %", (this.GetDarlehen() * 4.5M / 100M / 12M + monatlicheVerwaltungskosten));
 
                     von = bis.AddMonths(1);
-                    bis = bis.AddMonths(12 * 5 - 1);
+                    bis = von.AddMonths(12 * 5 - 1);
                     konditionen[3] = new DarlehenZuschussKondition(7.0M, von, bis, "Verzinsung 3 % und Tilgung 4 %", (this.GetDarlehen() * 7M / 100M / 12M + monatlicheVerwaltungskosten));
 
                     von = bis.AddMonths(1);
-                    bis = bis.AddMonths(12 * 7 - 1);
+                    bis = von.AddMonths(12 * 7 - 1);
                     konditionen[4] = new DarlehenZuschussKondition(9.0M, von, bis, "Verzinsung 4 % und Tilgung 5 %", (this.GetDarlehen() * 9.0M / 100M / 12M + monatlicheVerwaltungskosten));
                 }
                 else
@@ -96,15 +96,15 @@ namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Bll.Vorlagen
                     konditionen[0] = new DarlehenZuschussKondition(1.5M, von, bis, "Verzinsung 1% und Tilgung 0,5%", (this.GetDarlehen() * 1.5M / 100M / 12M + monatlicheVerwaltungskosten));
 
                     von = bis.AddMonths(1);
-                    bis = bis.AddMonths(12 * 10 - 1);
+                    bis = von.AddMonths(12 * 10 - 1);
                     konditionen[1] = new DarlehenZuschussKondition(3.0M, von, bis, "Verzinsung 2 % und Tilgung 1 %", (this.GetDarlehen() * 3M / 100M / 12M + monatlicheVerwaltungskosten));
 
                     von = bis.AddMonths(1);
-                    bis = bis.AddMonths(12 * 10 - 1);
+                    bis = von.AddMonths(12 * 10 - 1);
                     konditionen[2] = new DarlehenZuschussKondition(6.0M, von, bis, "Verzinsung 3 % und Tilgung 3 %", (this.GetDarlehen() * 6M / 100M / 12M + monatlicheVerwaltungskosten));
 
                     von = bis.AddMonths(1);
-                    bis = bis.AddMonths(12 * 5 - 1);
+                    bis = von.AddMonths(12 * 5 - 1);
                     konditionen[3] = new DarlehenZuschussKondition(9.5M, von, bis, "Verzinsung 4 % und Tilgung 5.5 %", (this.GetDarlehen() * 9.5M / 100M / 12M + monatlicheVerwaltungskosten));
                 }
                 return konditionen;
@@ -280,7 +280,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Bll.Vorlagen
             {
                 einkommensgrenze = einkommen - Stichtag.EinkommenCol[Stichtag.Personen].Einkommen;
 
-                if ((int)(einkommensgrenze % 500) != 0)
+                if ((einkommensgrenze % 500) != 0)
                 {
                     kuerzungInZehntel = (int)(einkommensgrenze / 500) + 1;
                 }
