@@ -359,7 +359,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Bll.Vorlagen
 			{
 				IPrintableItem[] itemsZuschuesse = null;
 				PrintableItem zuschuss = null;
-				if (this.Energieausweis)
+				if (this.GetZuschuss() > 0)
 				{
 					zuschuss = new PrintableItem(this.Bezeichnung + " Gesamtsanierungskonzept", string.Empty, this.GetZuschuss());
 					itemsZuschuesse = new IPrintableItem[1];
