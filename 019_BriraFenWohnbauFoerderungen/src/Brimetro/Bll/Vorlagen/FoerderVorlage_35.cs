@@ -302,7 +302,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Bll.Vorlagen
 		{
 			int iProzent = 0;
 
-			for(; iProzent <= 40 && BerechneEinkommenZumutbarerWohnungsaufwand(personen, iProzent) < einkommen; iProzent++);
+			for(; iProzent < 40 && BerechneEinkommenZumutbarerWohnungsaufwand(personen, iProzent) < einkommen; iProzent++);
 
 			return iProzent;
 		}
