@@ -29,8 +29,8 @@ namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Bll.Vorlagen
 			{
 				decimal einkommen = 0.0m;
 				einkommen = this.EinkommenCol[this.Stichtag.Personen].Einkommen;
-				einkommen = einkommen + this.EinkommenKinder / 2;
-				if (this.Beratung.Einkommen.FoerderbareSumme > einkommen)
+				decimal einkommenAntragsteller = this.Beratung.Einkommen.FoerderbareSumme + this.EinkommenKinder / 2;
+				if (einkommenAntragsteller > einkommen)
 					return false;
 				else
 					return true;
