@@ -106,6 +106,10 @@ namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Gui.Controls
            {
                components.Dispose();
            }
+           if (disposing)
+           {
+               tt.Dispose();
+           }
            base.Dispose(disposing);
        }
 
@@ -319,6 +323,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Gui.Controls
             cboFoerderstufe.DisplayMember = "Foerderstufe";
             cboFoerderstufe.ValueMember = "Id";
             Vorlage.CurrentFoerderstufe = (Vorlage.UmfassendeEnergetischeSanierung ? currFoerderstufe : 0);
+            cboFoerderstufe.SelectedIndex = Vorlage.CurrentFoerderstufe;
             SetControls();
         }
 
