@@ -114,11 +114,11 @@ namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Gui.Controls
 
         public bool OnViewerLoad()
         {
-            // Assigning DataSource and SelectedItem can raise SelectedIndexChanged, but the
+            // Assigning DataSource and SelectedIndex can raise SelectedIndexChanged, but the
             // handlers are attached only after this, so the initial binding never writes back into
             // the template.
             this.cboFoerderstufe.DataSource = this.Vorlage.Foerderungsarten;
-            this.cboFoerderstufe.SelectedItem = this.Vorlage.Foerderstufe;
+            this.cboFoerderstufe.SelectedIndex = (int)this.Vorlage.Foerderstufe;
             SetToolTip();
             this.picBox.Image = (Bitmap)Resourcer.GetBitmap("BriraFen.Wohnbau.Resourcen.Images", "sparbuch");
             // Handlers are added, never removed, so calling OnViewerLoad twice would run each
@@ -205,8 +205,9 @@ namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Gui.Controls
         /// </summary>
         protected override void Dispose(bool disposing)
         {
-            // Only designer-created components are disposed here; the ToolTip in tt is not added
-            // to components.
+            // Designer-created components are disposed here; the ToolTip in tt is not added to
+            // components, so it is disposed separately.
+            if (disposing) tt.Dispose();
             if (disposing && (components != null))
             {
                 components.Dispose();
