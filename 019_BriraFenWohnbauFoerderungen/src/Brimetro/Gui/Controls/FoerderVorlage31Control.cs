@@ -205,6 +205,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Gui.Controls
 			{
 				if( components != null )
 					components.Dispose();
+				tt.Dispose();
 			}
 			base.Dispose( disposing );
 		}
