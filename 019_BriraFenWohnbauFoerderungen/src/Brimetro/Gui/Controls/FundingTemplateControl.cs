@@ -106,7 +106,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Gui.Controls
           return Vorlage.NFLZ_Oeko5.List;
         }
 
-        throw new ArgumentException("Gewählte Förderungsart ist nicht bekannt: " + cboFoerderungsart.Tag.ToString());
+        throw new ArgumentException("Gewählte Förderungsart ist nicht bekannt: " + cboFoerderungsart.SelectedItem.ToString());
       }
     }
 
