@@ -128,6 +128,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Gui.Controls
 			{
 				tbEnergieausweis.Value = Vorlage.EnergieausweisBetrag;
 			}
+			cboFoerderstufe.SelectedIndexChanged -= new EventHandler(cboFoerderstufe_SelectedIndexChanged);
 			chkUmfassendeEnergetischeSanierung.Checked = Vorlage.UmfassendeEnergetischeSanierung;
 			// The level list is rebound on every activation, as it also is after the
 			// comprehensive-renovation flag changes. SelectedValue then picks the entry whose Id
@@ -136,6 +137,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Gui.Controls
 			cboFoerderstufe.DisplayMember = "Foerderstufe";
 			cboFoerderstufe.ValueMember = "Id";
 			cboFoerderstufe.SelectedValue = Vorlage.CurrentFoerderstufe;
+			cboFoerderstufe.SelectedIndexChanged += new EventHandler(cboFoerderstufe_SelectedIndexChanged);
 			SetControls();
 			return true;
 		}
