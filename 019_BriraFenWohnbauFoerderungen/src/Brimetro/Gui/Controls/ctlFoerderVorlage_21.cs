@@ -687,6 +687,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Gui.Controls
                 {
                     components.Dispose();
                 }
+                tt.Dispose();
             }
             base.Dispose(disposing);
         }
