@@ -152,6 +152,9 @@ namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Gui.Controls
 			if (disposing && (components != null)) {
 				components.Dispose();
 			}
+			if (disposing) {
+				tt.Dispose();
+			}
 			base.Dispose( disposing );
 		}
 		#endregion
