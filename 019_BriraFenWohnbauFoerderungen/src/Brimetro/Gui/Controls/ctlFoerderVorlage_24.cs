@@ -343,13 +343,17 @@ namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Gui.Controls
 		/// </summary>
 		protected override void Dispose( bool disposing )
 		{
-			// Only the designer container is released when disposing explicitly; the base class
-			// then disposes the child controls.
+			// The designer container and the tooltip are released when disposing explicitly; the
+			// base class then disposes the child controls.
 			if( disposing )
 			{
 				if(components != null)
 				{
 					components.Dispose();
+				}
+				if(tipProvider != null)
+				{
+					tipProvider.Dispose();
 				}
 			}
 			base.Dispose( disposing );
