@@ -494,11 +494,13 @@ namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Gui.Controls
 		}
 		private void chkAbluftanlagenPassivhaus_CheckedChanged(object sender, EventArgs e)
 		{
+			this.Vorlage.AbluftanlagenPassivhaus = this.chkAbluftanlagenPassivhaus.Checked;
 			this.CalculateFoerderungWaermepumpe();
 			this.CalculateFoerderung();
 		}
 		private void chkAnschlussNahwaermesystem_CheckedChanged(object sender, EventArgs e)
 		{
+			this.Vorlage.AnschlussNahwaermesystem = this.chkAnschlussNahwaermesystem.Checked;
 			this.CalculateFoerderungBiomasse();
 			this.CalculateFoerderung();
 		}
@@ -513,16 +515,19 @@ namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Gui.Controls
 		}
 		private void chkErdsondenanlagen_CheckedChanged(object sender, EventArgs e)
 		{
+			this.Vorlage.Erdsondenanlagen = this.chkErdsondenanlage.Checked;
 			this.CalculateFoerderungWaermepumpe();
 			this.CalculateFoerderung();
 		}
 		private void chkGrundwasser_CheckedChanged(object sender, EventArgs e)
 		{
+			this.Vorlage.Grundwasser = this.chkGrundwasser.Checked;
 			this.CalculateFoerderungWaermepumpe();
 			this.CalculateFoerderung();
 		}
 		private void chkHackgutheizung_CheckedChanged(object sender, EventArgs e)
 		{
+			this.Vorlage.Hackgutheizung = this.chkHackgutheizung.Checked;
 			this.CalculateFoerderungBiomasse();
 			this.CalculateFoerderung();
 		}
@@ -539,17 +544,20 @@ namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Gui.Controls
 		}
 		private void chkKachelofen_CheckedChanged(object sender, EventArgs e)
 		{
+			this.Vorlage.Kachelofen = this.chkKachelofen.Checked;
 			this.cboArtKachelofen.Enabled = this.chkKachelofen.Checked;
 			this.CalculateFoerderungBiomasse();
 			this.CalculateFoerderung();
 		}
 		private void chkPelletsheizung_CheckedChanged(object sender, EventArgs e)
 		{
+			this.Vorlage.Pelletsheizung = this.chkPelletsheizung.Checked;
 			this.CalculateFoerderungBiomasse();
 			this.CalculateFoerderung();
 		}
 		private void chkStueckholzheizung_CheckedChanged(object sender, EventArgs e)
 		{
+			this.Vorlage.Stueckholzheizung = this.chkStueckholzheizung.Checked;
 			this.CalculateFoerderungBiomasse();
 			this.CalculateFoerderung();
 		}
@@ -592,6 +600,8 @@ namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Gui.Controls
 				MessageBox.Show("Bei einem Einfamilienhaus werden maximal 2 Wohnungen gefördert!", "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Error);
 				return;
 			}
+			this.CalculateFoerderungBiomasse();
+			this.CalculateFoerderungWaermepumpe();
 			this.CalculateFoerderung();
 		}
 		/// <summary>
