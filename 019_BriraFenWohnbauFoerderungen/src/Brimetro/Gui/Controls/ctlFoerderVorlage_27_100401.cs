@@ -163,10 +163,11 @@ namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Gui.Controls
 			}
 
 			// The checkbox is set before the level because a changed state rebinds the combo to a
-			// fresh Foerderhoehe list. Selecting CurrentFoerderstufe afterwards then lands in the
-			// current list.
+			// fresh Foerderhoehe list. Selecting the previously read CurrentFoerderstufe afterwards
+			// then lands in the current list.
+			int foerderstufe = Vorlage.CurrentFoerderstufe;
 			chkUmfassendeEnergetischeSanierung.Checked = Vorlage.UmfassendeEnergetischeSanierung;
-			cboFoerderstufe.SelectedValue = Vorlage.CurrentFoerderstufe;
+			cboFoerderstufe.SelectedValue = foerderstufe;
 
 			SetControls();
 
@@ -302,8 +303,8 @@ namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Gui.Controls
 
 		#region Designer generated code
 		/// <summary>
-		/// Disposes the designer container only on explicit disposal. The ToolTip in tt is not
-		/// added to it.
+		/// Disposes the designer container and the ToolTip only on explicit disposal. The ToolTip
+		/// in tt is not added to it.
 		/// </summary>
 		protected override void Dispose( bool disposing )
 		{
@@ -311,6 +312,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Gui.Controls
 			{
 				if(components != null)
 				components.Dispose();
+				tt.Dispose();
 			}
 			base.Dispose( disposing );
 		}
