@@ -67,7 +67,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Gui.Controls
 		public bool OnViewerLoad()
 		{
 			cboFoerderstufe.DataSource = Vorlage.Foerderungsarten;
-			cboFoerderstufe.SelectedItem = Vorlage.Foerderstufe;
+			cboFoerderstufe.SelectedIndex = (int)Vorlage.Foerderstufe;
 			SetToolTip();
 
 			// Digitales Sparbuch
