@@ -320,7 +320,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Gui.Controls
 
             // Setting a numeric box raises TextChanged, whose handler stores the value back into
             // the template, so these assignments round-trip.
-            this.tbBonusFuerPumpen.Value = Vorlage.BonusFuerPumpen;
+            this.tbAnerkannteKostenWaermepumpe.Value = Vorlage.AnerkannteKostenWaermepumpe;
             this.tbAnzahlWohneinheiten.Value = Vorlage.AnzahlWohneinheiten;
             this.tbAnerkannteKostenBiomasse.Value = Vorlage.AnerkannteKostenBiomasse;
             this.tbBonusFuerPumpen.Value = Vorlage.BonusFuerPumpen;
