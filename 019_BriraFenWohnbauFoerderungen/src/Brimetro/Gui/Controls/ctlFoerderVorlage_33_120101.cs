@@ -113,10 +113,10 @@ namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Gui.Controls
         public bool OnViewerLoad()
         {
             cboFoerderstufe.DataSource= Vorlage.Foerderungsarten;
-            cboFoerderstufe.SelectedItem = Vorlage.Foerderstufe;
+            cboFoerderstufe.SelectedIndex = (int)Vorlage.Foerderstufe;
             SetToolTip();
             picBox.Image = Resourcer.GetBitmap("BriraFen.Wohnbau.Resourcen.Images", "sparbuch");            
-            // Handlers are attached only after DataSource and SelectedItem are set, so filling the
+            // Handlers are attached only after DataSource and SelectedIndex are set, so filling the
             // list does not write back or recalculate; a second call to OnViewerLoad would attach
             // each handler again and run it twice per change.
             cboFoerderstufe.SelectedIndexChanged += new EventHandler(cboFoerderstufe_SelectedValueChanged);
