@@ -71,7 +71,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Gui.Controls
 					rbEinmaligerZuschuss.Checked = true;
 			
 					fi = Vorlage.BargeldItems[Vorlage.CurrentFoerderItem];
-					cbFoerderungsart.SelectedItem = fi.Id;
+					cbFoerderungsart.SelectedValue = fi.Id;
 					cbFoerderungsart.Enabled = false;
 					rbPeriodischerZuschuss.Enabled = false;
 
@@ -92,6 +92,8 @@ namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Gui.Controls
 			{
  
 				tbZuschuss.Value = (decimal) 0.0;
+				tbDarlehen.Value = (decimal) 0.0;
+				tbMonatlicheRate.Value = (decimal) 0.0;
 			}
 		
 		}
