@@ -79,7 +79,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Bll.Stichtage
 			
 			foreach (WohnstarthilfeGrenze item in Grenzen)
 			{
-				if (einkommen > item.Untergrenze && einkommen < item.Obergrenze)
+				if (einkommen >= item.Untergrenze && einkommen <= item.Obergrenze)
 				{
 					ret = item;	
 					break;
