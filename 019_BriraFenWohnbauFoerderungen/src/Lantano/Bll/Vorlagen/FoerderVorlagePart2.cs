@@ -108,10 +108,10 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Bll.Vorlagen
                     bis = von.AddMonths(119);
                     darlehenZinsen.Add(new DarlehenZuschussKondition(1.0M,  von, bis, "Zinsen Wohnbauförderung 1 %"));
                     von = bis.AddMonths(1);
-                    bis = von.AddMonths(119);
+                    bis = von.AddMonths(59);
                     darlehenZinsen.Add(new DarlehenZuschussKondition(1.5M, von, bis, "Zinsen Wohnbauförderung 1,5 %"));
                     von = bis.AddMonths(1);
-                    bis = von.AddMonths(119);
+                    bis = von.AddMonths(59);
                     darlehenZinsen.Add(new DarlehenZuschussKondition(3.5M, von, bis, "Zinsen Wohnbauförderung 3,5 %"));
                     von = bis.AddMonths(1);
                     bis = von.AddMonths(59);
@@ -222,7 +222,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Bll.Vorlagen
 
             if (DarlehensBetrag != -1)
             {
-                ret = DarlehensBetrag;
+                ret = DarlehensBetrag*40.0M/100.0M;
             }
             else
             {
@@ -465,7 +465,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Bll.Vorlagen
 
             if (DarlehensBetrag != -1)
             {
-                ret = DarlehensBetrag;
+                ret = DarlehensBetrag*35.0M/100.0M;
             }
             else
             {
