@@ -221,7 +221,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Bll.Vorlagen
                     oekoGrundpunkte.Add(new EnergieGrundpunkt(2, "weniger als 15 kWh - 8 Punkte", 8));
                     oekoGrundpunkte.Add(new EnergieGrundpunkt(3, "Nachweis U-Werte Bauteile - 4 Punkte", 4));
                 }
-                else if (Stichtag.Nutzflaeche > 300 && Stichtag.Nutzflaeche < 1000)
+                else if (Stichtag.Nutzflaeche >= 300 && Stichtag.Nutzflaeche < 1000)
                 {
                     oekoGrundpunkte = new ArrayList();
                     oekoGrundpunkte.Add(new EnergieGrundpunkt(0, "von 30 kWh bis 45 kWh - 2 Punkte", 2));
@@ -384,7 +384,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Bll.Vorlagen
                 {
                     return this.EnergieItemCollection[this.Id_Biomasseheizung_u300];
                 }
-                else if (Stichtag.Nutzflaeche > 300 && Stichtag.Nutzflaeche < 1000)
+                else if (Stichtag.Nutzflaeche >= 300 && Stichtag.Nutzflaeche < 1000)
                 {
                     return this.EnergieItemCollection[this.Id_Biomasseheizung_v300_b1000];
                 }
