@@ -112,7 +112,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Bll.Vorlagen
 
 				if (Stichtag.Personen == 1) 
 				{
-					flaeche = 50.00M;
+					flaeche = Math.Min(50.00M, Stichtag.Nutzflaeche);
 				}
 				else if (Stichtag.Personen > 1) 
 				{
@@ -310,9 +310,9 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Bll.Vorlagen
 							neuerProzentsatz = decimal.Add(this.monatsEinkommen, -ZumutbarerAufwand.grenzwert);
 							aufgrund = Convert.ToInt32(neuerProzentsatz)%8;
 
-							relation = Convert.ToInt32(decimal.Divide(neuerProzentsatz, 8.00M));
+							relation = Convert.ToInt32(decimal.Truncate(decimal.Divide(neuerProzentsatz, 8.00M)));
 
-							if (aufgrund > 0 && aufgrund < 5) 
+							if (aufgrund > 0) 
 							{
 								relation++;
 							} // if
