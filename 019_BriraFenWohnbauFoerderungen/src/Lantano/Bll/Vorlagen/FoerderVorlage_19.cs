@@ -282,7 +282,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Bll.Vorlagen
             result = new Zeitlinie("Wohnbauförderung");
 
             vMonat = new Zeitlinie.Monat(this.DatumDarlehensvertrag.AddYears((int)this.LaufzeitJahre));
-            vMonat.AddMonths(LaufzeitMonate - 1);
+            vMonat = vMonat.AddMonths(LaufzeitMonate - 1);
 
             for (int i = this.GetFoerderungsgesetz().Items.Count; i > 0; i--)
             {
@@ -291,8 +291,9 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Bll.Vorlagen
 
                 tmpLaufzeit = item.Bis - item.Von;
 
+                zeitimonat = 0;
                 if (tmpLaufzeit - (decimal)zeitijahr > (decimal)0.0)
-                    zeitimonat = (int)(tmpLaufzeit - (decimal)zeitijahr) * 12;
+                    zeitimonat = (int)((tmpLaufzeit - (decimal)zeitijahr) * 12);
 
                 zeiti = (zeitijahr + 1) * 12 + zeitimonat;
                 bMonat = vMonat.AddMonths(-zeiti);
@@ -346,7 +347,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Bll.Vorlagen
                 item = this.GetFoerderungsgesetz().Items[i];
                 gesamt_jahr = item.Bis - item.Von + (decimal)1.0;
 
-                gesamt_monat = (int)gesamt_jahr * 12 + (int)(gesamt_jahr % (decimal)1.0) * 12;
+                gesamt_monat = (int)gesamt_jahr * 12 + (int)(gesamt_jahr % (decimal)1.0 * (decimal)12.0);
 
                 // passt Gesamtlaufzeit in bisher gelaufene Laufzeit?
                 if (bisher_gesamt + gesamt_monat <= bisher_monat)
