@@ -305,7 +305,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Bll.Vorlagen
 
 			if (DarlehensBetrag != -1.0M)
 			{
-				darlehen = DarlehensBetrag;
+				darlehen = DarlehensBetrag * 40 / 100;
 			}
 			else
 			{
