@@ -13,7 +13,6 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Bll.Vorlagen
 {
     public class FoerderVorlage_22 : FoerderVorlage_5
     {
-        bool calculateWohnbauscheck;
         #region members
         EinkommenCollection einkommencol;
         Konditionen darlehenRaten;
@@ -189,12 +188,10 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Bll.Vorlagen
             // wenn manuell befüllt, eingetragenen betrag verwenden
             if(DarlehensBetrag != -1)
             {
-                this.calculateWohnbauscheck = false;
                 dBetrag = DarlehensBetrag;
             }
             else
             {
-                this.calculateWohnbauscheck = true;
                 // berechnung nach stichtag erfolgt (angepasst auf rahmendaten!) !
                 if (Stichtag.Personen > 0)
                 {
@@ -233,12 +230,8 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Bll.Vorlagen
         {
             decimal var = 0;
             var = GetDarlehen();
-            if(calculateWohnbauscheck)
-            {
-                // wohnbauscheck = 40% darlehensbetrag
-                var = var * 40 / 100;
-                DarlehensBetrag = var;
-            }
+            // wohnbauscheck = 40% darlehensbetrag
+            var = var * 40 / 100;
             return var;
         }
         /// <summary>
