@@ -44,8 +44,11 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Bll.Vorlagen
 
 				list = new ArrayList();
 
-				item = new PrintableItem("Zusatzförderungen - Ökobonus", string.Empty, this.CurrentOekobonus);
-				list.Add(item);
+				if (this.OekobonusGewaehren)
+				{
+					item = new PrintableItem("Zusatzförderungen - Ökobonus", string.Empty, this.CurrentOekobonus);
+					list.Add(item);
+				}
 
 				#region Array erstellen
 				if (list.Count > 0)
