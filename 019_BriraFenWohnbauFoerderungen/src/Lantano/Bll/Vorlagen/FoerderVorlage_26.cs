@@ -89,7 +89,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Bll.Vorlagen
 
 			foreach(FoerderVorlage_19.FoerderungsgesetzItem fi in this.GetFoerderungsgesetz().Items)
 			{
-				bis = fi.Von--;					
+				bis = fi.Von - 1;					
 				if(laufzeit > bis && laufzeit <= fi.Bis)
 				{
 					retannuit = fi.Annuitaet;
