@@ -37,10 +37,10 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Bll.Vorlagen
 				{
 					data = new StringBuilder();
 					data.Append(String.Format("\tLaufzeit: {0} Jahre\n", DarlehenLaufzeit.ToString()));
-					data.Append(String.Format("\tVerzinsung: 1. bis 10 Jahr {0} %, 11. bis 16. Jahr {1} %, \n", "0,5", "1"));
-					data.Append(String.Format("\t16. bis 20. Jahr {0} %, 21. bis 26. Jahr, {1} %\n", 
-                        "2", "3,5"));
-					data.Append(String.Format("\t27. bis 36. Jahr {0} %\n", "2", "3,5"));
+					data.Append(String.Format("\tVerzinsung: 1. bis 10 Jahr {0} %, 11. bis 15. Jahr {1} %, \n", "1,0", "1,5"));
+					data.Append(String.Format("\t16. bis 20. Jahr {0} %, 21. bis 25. Jahr, {1} %\n", 
+                        "3,5", "5,5"));
+					data.Append(String.Format("\t26. bis 35. Jahr {0} %\n", "6,0"));
 					ResetDarlehensbetrag();
 					item = new PrintableItem("Direktdarlehen der Tiroler WBF", data.ToString(), GetDarlehen() );
 					results = new IPrintableItem[1];
