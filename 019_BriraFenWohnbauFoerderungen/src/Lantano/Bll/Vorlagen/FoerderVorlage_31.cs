@@ -33,6 +33,8 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Bll.Vorlagen
 
 			get
 			{
+				darlehenRaten = null;
+
 				if (darlehenRaten == null)
 				{
 					Zeitlinie.Monat von = null;
