@@ -108,7 +108,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Bll.Vorlagen
 				decimal retval = 0;
 
 				if ( Stichtag.Personen == 1 )
-					retval = 50.00M;
+					retval = Math.Min(50.00M, Stichtag.Nutzflaeche);
 				else if (Stichtag.Personen > 1)
 				{
 					retval = 50.00M + ( Convert.ToDecimal((Stichtag.Personen - 1) * 20));
@@ -296,9 +296,9 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Bll.Vorlagen
 
 							Rest = Convert.ToInt32(besondereLasten) % 8;
 
-							Divisor = Convert.ToInt32(besondereLasten / 8.00M);
+							Divisor = Convert.ToInt32(Math.Floor(besondereLasten / 8.00M));
 
-							if (Rest > 0 && Rest < 5)
+							if (besondereLasten > Divisor * 8.00M)
 								Divisor = Divisor + 1;
 
 							ZAKuerzung = 6.00M - (0.10M * Divisor);
