@@ -92,13 +92,11 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Bll.Vorlagen
 				sanKoste = this.SummeSanierungskosten / this.Nutzflaeche;
 				if (sanKoste > MaxFoerderbarProM2)
 					sanKoste = MaxFoerderbarProM2;
-				sanKoste = sanKoste + DenkmalschutzErhoehung;
+				sanKoste = Math.Min(sanKoste + DenkmalschutzErhoehung, MaxFoerderbarProM2);
 
 				kosten = this.Nutzflaeche * sanKoste;	// FB-Kosten ohne Ökobonus
 
-				if (!OekobonusGewaehren)
-					kosten = kosten - this.CurrentOekobonus;
-				else
+				if (OekobonusGewaehren)
 					kosten = kosten + this.CurrentOekobonus;
 
 				this.foerderbareKosten = kosten;
