@@ -125,7 +125,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Bll.Vorlagen
 
 			if (AnzahlWohnungenZuHoch)
 			{
-				AnzahlWohnungen = 0;
+				return 0.0M;
 			}
 
 			d = AnzahlWohnungen * ZuschussSicheresWohnenProWohnung;
