@@ -113,6 +113,10 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Bll.Vorlagen
 				if (Stichtag.Personen == 1)
 				{
 					foerderbareNf = 50.00M;
+					if (foerderbareNf > Stichtag.Nutzflaeche)
+					{
+						foerderbareNf = Stichtag.Nutzflaeche;
+					}
 				}
 				else if (Stichtag.Personen > 1)
 				{
@@ -301,8 +305,8 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Bll.Vorlagen
 							
 							reduziertesEinkommen = monatsEinkommen - (decimal)1700.0;
 							restetest = Convert.ToInt32(reduziertesEinkommen) % 8;
-							abc= Convert.ToInt32(reduziertesEinkommen/(decimal)8.00);
-							if ( restetest>0 && restetest<5)
+							abc= Convert.ToInt32(reduziertesEinkommen) / 8;
+							if ( restetest>0)
 							{
 								abc=abc+1;
 							}
