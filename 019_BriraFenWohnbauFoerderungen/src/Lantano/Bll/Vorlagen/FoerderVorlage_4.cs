@@ -196,7 +196,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Bll.Vorlagen
 
             z = (int)GetDarlehen() / (int)GetRate();
             monatvon = new Zeitlinie.Monat(((Beratung)this.FoerderStichtag.Context).Fertigstellungsdatum);
-            monatbis = monatvon.AddMonths(z);
+            monatbis = monatvon.AddMonths(z - 1);
 
             ret = new Zeitlinie("Arbeiterkammerdarlehen");
             ret.AddParameter(new Zeitlinie.Parameter("Arbeiterkammerdarlehen", monatvon, monatbis, -GetRate()));
