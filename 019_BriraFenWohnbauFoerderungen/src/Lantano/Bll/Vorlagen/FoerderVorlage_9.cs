@@ -132,9 +132,9 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Bll.Vorlagen
 						{
 							percentDec = this.monatsEinkommen - ZumutbarerAufwand.grenzwert;
 							nachKomma = Convert.ToInt32(percentDec)%8;
-							percentInt = Convert.ToInt32(percentDec/8.00M);
+							percentInt = Convert.ToInt32(Math.Round(percentDec/8.00M, MidpointRounding.AwayFromZero));
 							
-							if(nachKomma > 0 && nachKomma < 5)
+							if(nachKomma > 0 && nachKomma < 4)
 								percentInt++;
 
 							nebenWert = 6.00M-(ZumutbarerAufwand.prozentschritt*percentInt);
@@ -284,6 +284,9 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Bll.Vorlagen
 				if(this.Stichtag.Personen == 1)
 				{
 					fb_flaeche= 50.00M;
+
+					if(fb_flaeche > this.Stichtag.Nutzflaeche)
+						fb_flaeche = this.Stichtag.Nutzflaeche;
 				}
 				else if(this.Stichtag.Personen > 1)
 				{
