@@ -176,6 +176,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Gui.Controls
       {
         MessageBox.Show(this, "Keine Gewährung der Förderung,\ndaher auch kein Ökozuschuss!", "Ungültige Eingabe", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
       }
+      dlg.Dispose();
     }
   }
 }
