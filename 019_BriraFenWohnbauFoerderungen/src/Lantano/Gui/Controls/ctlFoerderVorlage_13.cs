@@ -96,6 +96,10 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Gui.Controls
             {
                 lbHinweisEinkommen.Text = "Achtung: Das Einkommen liegt über der Grenze!";
             }
+            else
+            {
+                lbHinweisEinkommen.Text = string.Empty;
+            }
             return true;
         }
 
@@ -117,6 +121,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Gui.Controls
             {
                MessageBox.Show(this, "Keine Gewährung der Förderung,\ndaher auch kein Ökozuschuss!","Ungültige Eingabe",MessageBoxButtons.OK,MessageBoxIcon.Information);
             }
+            dlg.Dispose();
         }
 
         void pb_Wohnstarthilfe_Click(object sender, EventArgs e)
