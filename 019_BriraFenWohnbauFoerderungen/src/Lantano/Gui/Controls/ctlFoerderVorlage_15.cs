@@ -35,6 +35,8 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Gui.Controls
 				MessageBox.Show(this, "Keine Gewährung der Förderung,\ndaher auch kein Ökozuschuss!", "Ungültige Eingabe",
 					MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			}
+
+			frm.Dispose();
 		}
 	}
 }
