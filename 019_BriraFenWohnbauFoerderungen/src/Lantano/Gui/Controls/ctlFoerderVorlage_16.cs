@@ -141,6 +141,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Gui.Controls
                 MessageBox.Show(this, "Keine Gewährung der Förderung,\ndaher auch kein Ökozuschuss!",
                     "Ungültige Eingabe", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
+            dlgOeko.Dispose();
 		}
 
 		void pb_Wohnstarthilfe_Click(object sender, EventArgs e)
