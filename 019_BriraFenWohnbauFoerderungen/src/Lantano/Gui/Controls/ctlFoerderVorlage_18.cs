@@ -45,6 +45,8 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Gui.Controls
                                 MessageBoxButtons.OK,
                                 MessageBoxIcon.Asterisk);
             }
+
+            dlg.Dispose();
         }
 
 		/// <summary> 
