@@ -185,6 +185,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Gui.Controls
 
             FoerderVorlage_3.DarlehenZuschuss = (Int32)tvp.Tag;
 
+            SetToolTip();
             SetDarlehenZuschuss();
         }
 
@@ -235,6 +236,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Gui.Controls
             {
                 MessageBox.Show(this, "Keine Gewährung der Förderung,\ndaher auch kein Ökozuschuss!", "Ungültige Eingabe", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
+            dlg.Dispose();
         }
 
     }
