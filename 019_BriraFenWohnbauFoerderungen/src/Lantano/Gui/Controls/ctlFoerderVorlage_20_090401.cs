@@ -251,6 +251,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Gui.Controls {
             } else {
                 MessageBox.Show(this, "Keine Gewährung der Förderung,\ndaher auch kein Ökozuschuss!", "Ungültige Eingabe", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
+            dlgOeko.Dispose();
         }
                 
 		private void cboDarlehenZuschuss_SelectedIndexChanged(object sender, EventArgs e) {
