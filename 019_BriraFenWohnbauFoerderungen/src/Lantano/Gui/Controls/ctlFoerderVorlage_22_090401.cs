@@ -32,7 +32,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Gui.Controls
             : base()
 		{
 			InitializeComponent();
-			
+			Disposed += delegate { tt.Dispose(); };
 		}
         /// <summary>
         /// A single shared tooltip, so SetControls can replace tbDarlehen's text by calling
@@ -181,6 +181,10 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Gui.Controls
         /// </summary>
         private void tbDarlehen_TextChanged(object sender, EventArgs e)
         {
+            if (Vorlage.Wohnbauscheck)
+            {
+                return;
+            }
             Vorlage.DarlehensBetrag = tbDarlehen.Value;
             tbmtlRate.Value = Vorlage.GetRate();
         }
