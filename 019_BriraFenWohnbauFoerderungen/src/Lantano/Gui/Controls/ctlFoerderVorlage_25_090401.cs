@@ -107,10 +107,9 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Gui.Controls
 		#region Eingabe
 
 		/// <summary>
-		/// Recalculates with the newly chosen type before CurrentFoerderTyp is stored, and only
-		/// when the type really changes; the percentages used are those SetControlsFoerderTyp last
-		/// copied into Vorlage, since the new type's percentages are copied only in the call that
-		/// follows.
+		/// Recalculates with the newly chosen type only when the type really changes; the type is
+		/// stored and its percentages are copied into Vorlage by SetControlsFoerderTyp before the
+		/// recalculation.
 		/// </summary>
 		private void cboFoerderArt_SelectedIndexChanged(object sender, EventArgs e)
 		{
@@ -118,6 +117,8 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Gui.Controls
 			{
 				// The cast unboxes SelectedValue, so the bound Tag values must be ints and an item
 				// must be selected.
+				this.Vorlage.CurrentFoerderTyp = (int) cboFoerderArt.SelectedValue;
+				this.SetControlsFoerderTyp();
 				if ((int)this.cboFoerderArt.SelectedValue == (int)FoerderVorlage_25.FoerderTyp.Annuitaeten)
 					this.CalculateAnnuitätenzuschuss();
 				else
@@ -232,6 +233,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Gui.Controls
 				if (Vorlage.CurrentFoerderTyp == (int) FoerderVorlage_25.FoerderTyp.Annuitaeten)
 					SetControlsFoerderTyp();
 			}
+			dlg.Dispose();
 		}
 
 		private void pbZinssatz_Click(object sender, EventArgs e)
@@ -499,7 +501,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Gui.Controls
 
 
 				this.Vorlage.ProzentHeizung = this.Vorlage.ProzentHeizungEinmal;
-				this.Vorlage.ProzentSchallWaerme = this.Vorlage.ProzentSchallWaermeAnnuitaet;
+				this.Vorlage.ProzentSchallWaerme = this.Vorlage.ProzentSchallWaermeEinmal;
 				this.Vorlage.ProzentSolar = this.Vorlage.ProzentSolarEinmal;
 			}
 		}
