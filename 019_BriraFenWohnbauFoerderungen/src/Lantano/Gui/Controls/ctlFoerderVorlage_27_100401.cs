@@ -341,6 +341,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Gui.Controls
       {
         MessageBox.Show(this, "Keine Gewährung der Förderung,\ndaher auch kein Ökozuschuss!", "Ungültige Eingabe", MessageBoxButtons.OK, MessageBoxIcon.Information);
       }
+      dlg.Dispose();
     }
 
     /// <summary>
