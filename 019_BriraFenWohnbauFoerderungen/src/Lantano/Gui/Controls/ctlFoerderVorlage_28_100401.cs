@@ -99,6 +99,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Gui.Controls
             {
                 MessageBox.Show(this, "Keine Gewährung der Förderung,\ndaher auch kein Ökozuschuss!", "Ungültige Eingabe", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
+            dlg.Dispose();
         }
 
 		#endregion
@@ -161,6 +162,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Gui.Controls
 				{
 					components.Dispose();
 				}
+				tt.Dispose();
 			}
 			base.Dispose(disposing);
 		}
