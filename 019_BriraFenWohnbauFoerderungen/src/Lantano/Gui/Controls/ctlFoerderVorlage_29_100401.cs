@@ -221,6 +221,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Gui.Controls
 			{
 				System.Windows.Forms.MessageBox.Show(this, "Keine Gewährung der Förderung," + "\n" + "daher auch kein Ökozuschuss!", "Ungültige Eingabe", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			}
+			dlg.Dispose();
         }
 
         /// <summary>
