@@ -220,6 +220,9 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Gui.Controls {
             if (disposing && (components != null)) {
                 components.Dispose();
             }
+            if (disposing) {
+                tt.Dispose();
+            }
             base.Dispose(disposing);
         }
 
@@ -252,6 +255,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Gui.Controls {
             this.pb_Darlehen.Size = new System.Drawing.Size(22, 23);
             this.pb_Darlehen.TabIndex = 8;
             this.pb_Darlehen.Text = "<";
+            this.pb_Darlehen.Click += new System.EventHandler(this.pb_Darlehen_Click);
             // 
             // picBox
             // 
