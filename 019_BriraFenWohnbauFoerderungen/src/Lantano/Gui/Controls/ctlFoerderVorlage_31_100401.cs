@@ -127,6 +127,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Gui.Controls
             pb_Darlehen.Click += new EventHandler(pb_Darlehen_Click);
             rbDarlehen.CheckedChanged += new EventHandler(rbDarlehen_CheckedChanged);
             rbWohnbauscheck.CheckedChanged += new EventHandler(rbWohnbauscheck_CheckedChanged);
+            tbDarlehen.TextChanged += new EventHandler(tbDarlehen_TextChanged);
             return true;
         }
 
@@ -186,6 +187,8 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Gui.Controls
 
         private void tbDarlehen_TextChanged(object sender, EventArgs e)
         {
+            if (Vorlage.Wohnbauscheck)
+                return;
             Vorlage.DarlehensBetrag = tbDarlehen.Value;
             tbmtlRate.Value = Vorlage.GetRate();
         }
@@ -213,6 +216,8 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Gui.Controls
             {
                 components.Dispose();
             }
+            if (disposing)
+                tt.Dispose();
             base.Dispose(disposing);
         }
         #region Component Designer generated code
