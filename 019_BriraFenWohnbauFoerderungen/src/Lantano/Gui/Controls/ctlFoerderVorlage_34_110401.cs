@@ -360,6 +360,8 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Gui.Controls
 				MessageBox.Show(this, "Keine Gewährung der Förderung,\ndaher auch kein Ökozuschuss!",
 					"Ungültige Eingabe", MessageBoxButtons.OK, MessageBoxIcon.Information);
 			}
+
+			dlg.Dispose();
 		}
 
 		private void tbAnzahlWohnungen_TextChanged(object sender, EventArgs e)
