@@ -167,6 +167,8 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Gui.Controls
                 MessageBox.Show(this, "Keine Gewährung der Förderung,\ndaher auch kein Ökozuschuss!", "Ungültige Eingabe",
                     MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
+
+            dlg.Dispose();
         }
 
       
@@ -385,6 +387,9 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Gui.Controls
                 tbRate.Visible = false;
                 lbRate.Visible = false;
             }
+
+            tbBehinderteneinrichtung.Enabled = tbHoehe.Value != 0.00M;
+            tbOeko.Enabled = tbHoehe.Value != 0.00M;
         }
 
         private void SetToolTip()
@@ -424,10 +429,11 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Gui.Controls
         /// </summary>
         protected override void Dispose(bool disposing)
         {
-            // Only components held in the designer container are disposed here; base.Dispose then
-            // releases the control itself.
+            // Components held in the designer container and the shared ToolTip are disposed here;
+            // base.Dispose then releases the control itself.
             if (disposing)
             {
+                tt.Dispose();
                 if (components != null)
                 {
                     components.Dispose();
