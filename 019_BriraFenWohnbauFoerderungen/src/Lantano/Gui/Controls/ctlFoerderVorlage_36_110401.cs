@@ -181,6 +181,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Gui.Controls
       {
         MessageBox.Show(this, "Keine Gewährung der Förderung,\ndaher auch kein Ökozuschuss!", "Ungültige Eingabe", MessageBoxButtons.OK, MessageBoxIcon.Information);
       }
+      dlgOeko.Dispose();
         
     }
 
@@ -806,6 +807,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Gui.Controls
       rb5Jahre.CheckedChanged += rb5Jahre_CheckedChanged;
       rb8Jahre.CheckedChanged += rb8Jahre_CheckedChanged;
 
+      tbHoehe.TextChanged += tbHoehe_TextChanged;
       tbWohnstarthilfe.TextChanged += tbWohnstarthilfe_TextChanged;
       tbBehinderteneinrichtung.TextChanged += tbBehinderteneinrichtung_TextChanged;
       tbOeko.TextChanged += tbOeko_TextChanged;
