@@ -230,6 +230,11 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Gui.Controls
 				cb_BehindertesKind.Checked = false;
 				cb_BehindertesKind.Enabled = false;
             }
+            else
+            {
+				cb_Familie.Enabled = true;
+				cb_BehindertesKind.Enabled = true;
+            }
 			return true;		
 		}
 
@@ -323,6 +328,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Gui.Controls
 		{
 			if( disposing )
 			{
+				tt.Dispose();
 				if(components != null)
 				{
 					// In the shown code components is never assigned, so this null check keeps
