@@ -249,6 +249,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Gui.Controls
 		{
 			if (disposing)
 			{
+				tt.Dispose();
 				if (components != null)
 				{
 					components.Dispose();
