@@ -19,6 +19,12 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Gui.Controls {
         public ctlFoerderVorlage_5() {
         }
 
+        protected override void Dispose(bool disposing) {
+            if( disposing )
+                tt.Dispose();
+            base.Dispose(disposing);
+        }
+
         public object FoerderVorlage {
             get { return foerderVorlage; }
             set { foerderVorlage = value; }
