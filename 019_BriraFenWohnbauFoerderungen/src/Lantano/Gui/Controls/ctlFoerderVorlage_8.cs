@@ -120,6 +120,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Gui.Controls
 			{
 				MessageBox.Show(this,"Keine Gewährung der Förderung,\ndaher auch kein Ökozuschuss!","Ungültige Eingabe",MessageBoxButtons.OK,MessageBoxIcon.Asterisk);
 			}
+			frm.Dispose();
 		}
 
 		private void pb_Wohnstarthilfe_Click(object sender, System.EventArgs e)
