@@ -151,7 +151,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Gui.Dialogs
             {
                 zusatzfoerderung += 2000.0m;
             }
-            zusatzfoerderung += FoerderVorlage_1.Solaranlage;
+            zusatzfoerderung += tbSolaranlage.Value;
             zusatzfoerderung += punkte * 8 * FoerderVorlage_1.FoerderbareNutzflaeche;
 
             lbPunkte.Text = string.Format("Summe Punkte: {0}", Format.Betrag(punkte, 2));
@@ -191,7 +191,6 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Gui.Dialogs
 
         private void tbSolaranlage_TextChanged(object sender, EventArgs e)
         {
-            FoerderVorlage_1.Solaranlage = tbSolaranlage.Value;
             Calculate();
         }
 
