@@ -312,14 +312,18 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Gui.Dialogs
         }
 
         /// <summary>
-        /// Releases the designer container's components. The ToolTip in tt is created separately
-        /// and is not in that container.
+        /// Releases the designer container's components and the ToolTip in tt, which is created
+        /// separately and is not in that container.
         /// </summary>
         protected override void Dispose(bool disposing)
         {
             if (disposing && (this.components != null))
             {
                 this.components.Dispose();
+            }
+            if (disposing && (this.tt != null))
+            {
+                this.tt.Dispose();
             }
             base.Dispose(disposing);
         }
