@@ -28,6 +28,15 @@ namespace BriraFen.Wohnbau.Report.GUI.Utility
 			Notifier.NotifyEvent += new NotifyEventHandler(Notifier_NotifyEvent);
 			ctrl.Leave+=new EventHandler(ctrl_Leave);
 		}
+
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing)
+			{
+				Notifier.NotifyEvent -= new NotifyEventHandler(Notifier_NotifyEvent);
+			}
+			base.Dispose(disposing);
+		}
     #endregion
 
     #region events
@@ -151,6 +160,7 @@ namespace BriraFen.Wohnbau.Report.GUI.Utility
 				bool found = false;
 				int left = 0;
 
+				this.ctrl.Leave-=new EventHandler(ctrl_Leave);
 				this.ctrl = ctrl;
 
 				for (int i=0; i<this.Columns.Count; i++)
