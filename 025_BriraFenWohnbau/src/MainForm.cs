@@ -733,8 +733,8 @@ namespace BriraFen.Wohnbau
 		/// <summary>
 		/// Collects SQL batches separated by lines that equal GO after trimming. Each kept line
 		/// ends with Environment.NewLine. The input "A", "GO", "B", "GO" gives two batches, A and
-		/// B. Text after the last GO line is never added, and two consecutive GO lines add an empty
-		/// batch.
+		/// B. Text after the last GO line is added as a last batch unless it is blank, and two
+		/// consecutive GO lines add an empty batch.
 		/// </summary>
 		internal class ScriptParser
 			{
@@ -790,6 +790,8 @@ namespace BriraFen.Wohnbau
 								sb.Append(Environment.NewLine);
 							}
 						}
+						if (sb.ToString().Trim().Length > 0)
+							coll.Add(sb.ToString());
 					}
 						catch(Exception e)
 					{
