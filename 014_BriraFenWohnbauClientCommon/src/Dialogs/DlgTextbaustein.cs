@@ -27,6 +27,12 @@ namespace BriraFen.Wohnbau.Client.Common.Dialogs
 		public DlgTextbaustein()
 		{
 			this.Load += new EventHandler(DlgTextbaustein_Load);
+			this.Disposed += new EventHandler(DlgTextbaustein_Disposed);
+		}
+
+		private void DlgTextbaustein_Disposed(object sender, EventArgs e)
+		{
+			tt.Dispose();
 		}
 
     #region Properties
