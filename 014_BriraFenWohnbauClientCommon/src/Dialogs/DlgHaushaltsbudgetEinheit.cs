@@ -19,6 +19,12 @@ namespace BriraFen.Wohnbau.Client.Common.Dialogs
         {
             this.Load += new EventHandler(DlgHaushaltsbudgetEinheit_Load);
             this.Initialized += new EventHandler(DlgHaushaltsbudgetEinheit_Initialized);
+            this.Disposed += new EventHandler(DlgHaushaltsbudgetEinheit_Disposed);
+        }
+
+        private void DlgHaushaltsbudgetEinheit_Disposed(object sender, EventArgs e)
+        {
+            tt.Dispose();
         }
         
         public Boolean IsWartung
