@@ -21,6 +21,12 @@ namespace BriraFen.Wohnbau.Client.Common.Dialogs
     {
       this.Load += new EventHandler(DlgHaushaltsbudget_Load);
       this.Initialized +=new EventHandler(DlgHaushaltsbudgetAbsolut_Initialized);
+      this.Disposed += new EventHandler(DlgHaushaltsbudgetAbsolut_Disposed);
+    }
+
+    private void DlgHaushaltsbudgetAbsolut_Disposed(object sender, EventArgs e)
+    {
+      tt.Dispose();
     }
     #endregion
 
