@@ -18,6 +18,12 @@ namespace BriraFen.Wohnbau.Client.Common.Dialogs
         {
             this.Load += new EventHandler(DlgHaushaltsbudgetProzent_Load);
             this.Initialized += new EventHandler(DlgHaushaltsbudgetProzent_Initialized);
+            this.Disposed += new EventHandler(DlgHaushaltsbudgetProzent_Disposed);
+        }
+
+        private void DlgHaushaltsbudgetProzent_Disposed(object sender, EventArgs e)
+        {
+            tt.Dispose();
         }
 
         public Boolean IsWartung
