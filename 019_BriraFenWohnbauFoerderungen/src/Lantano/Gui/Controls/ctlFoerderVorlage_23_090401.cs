@@ -139,6 +139,10 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Gui.Controls
         }
 		private void tbDarlehen_TextChanged(object sender, EventArgs e)
 		{
+			if (Vorlage.Wohnbauscheck)
+			{
+				return;
+			}
 			Vorlage.DarlehensBetrag = tbDarlehen.Value;
 			// Only the rate is refreshed, not through SetControls, so the amount being typed is
 			// not overwritten.
