@@ -134,6 +134,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Gui.Controls {
             // Events manuell einhängen
             rbDarlehen.CheckedChanged += new EventHandler(rbDarlehen_CheckedChanged); 
             rbWohnbauscheck.CheckedChanged += new EventHandler(rbWohnbauscheck_CheckedChanged);
+            tbDarlehen.TextChanged += new EventHandler(tbDarlehen_TextChanged);
 
             return true;
         }
@@ -206,6 +207,9 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Gui.Controls {
         /// computed from the amount on screen.
         /// </summary>
         private void tbDarlehen_TextChanged(object sender, EventArgs e) {
+            if (Vorlage.Wohnbauscheck) {
+                return;
+            }
             Vorlage.DarlehensBetrag = tbDarlehen.Value;
 
             tbmtlRate.Value = Vorlage.GetRate();
