@@ -151,6 +151,11 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Gui.Controls
 				cb_BehindertesKind.Checked = false;
 				cb_BehindertesKind.Enabled = false;
 			}
+			else
+			{
+				cb_Familie.Enabled = true;
+				cb_BehindertesKind.Enabled = true;
+			}
 
 			return true;
 		}
