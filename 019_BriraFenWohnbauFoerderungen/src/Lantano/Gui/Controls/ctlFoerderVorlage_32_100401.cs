@@ -167,6 +167,11 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Gui.Controls
 				this.cb_BehindertesKind.Enabled = false;
 			
 			}
+			else
+			{
+				this.cb_Familie.Enabled = true;
+				this.cb_BehindertesKind.Enabled = true;
+			}
 				
 			return true;
 		}
