@@ -148,6 +148,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Gui.Controls
       TextValuePair tvp = null;
       tvp = this.cboDarlehenZuschuss.SelectedItem as TextValuePair; 
       Vorlage.DarlehenZuschuss = (int)tvp.Tag;
+      this.SetToolTipps();
       SetDarlehenZuschuss((int)tvp.Tag);
     }
     private void tbOeko_TextChanged(object sender, System.EventArgs e)
