@@ -277,6 +277,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Gui.Controls
       this.Vorlage.DarlehenZuschuss = (int)tv.Tag;
 			
       this.SetDarlehenZuschuss((int)tv.Tag);
+      this.tbOeko.Enabled = (this.tbHoehe.Value > 0);
       this.SetToolTipps();
     }
 
