@@ -792,6 +792,9 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Gui.Controls
                 tbRate.Visible = false;
                 lbRate.Visible = false;
             }
+
+            tbBehinderteneinrichtung.Enabled = tbHoehe.Value != 0.0M;
+            tbOeko.Enabled = tbHoehe.Value != 0.0M;
         }
 
 		/// <summary>
@@ -820,8 +823,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Gui.Controls
             SetDarlehenZuschuss();
 
             // With an amount of zero the eco and disability boxes are disabled, while start-up aid
-            // stays editable. This is checked only on activation, not when the amount changes
-            // later.
+            // stays editable.
             if (tbHoehe.Value == 0.0M)
             {
                 this.tbBehinderteneinrichtung.Enabled = false;
