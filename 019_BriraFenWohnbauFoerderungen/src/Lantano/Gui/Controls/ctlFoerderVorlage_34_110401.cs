@@ -296,6 +296,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Gui.Controls
 
 			Vorlage.DarlehenZuschuss = (int) item.Tag;
 			SetDarlehenZuschuss((int) item.Tag);
+			tbOeko.Enabled = (tbHoehe.Value > 0);
 
 			// Tooltips depend on the funding type, so they are reapplied after each change.
 			SetToolTipps();
