@@ -280,6 +280,8 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Gui.Controls {
 			SetDarlehenZuschuss((int)item.Tag);
 		}
 		private void tbHoehe_TextChanged(object sender, System.EventArgs e) {
+				if (Vorlage.DarlehenZuschuss != ID_Darlehen)
+					return;
 				// The amount is stored first, so GetRate computes the rate from the new value.
 				Vorlage.DarlehensBetrag	= tbHoehe.Value;
 				tbRate.Value			= Vorlage.GetRate();
