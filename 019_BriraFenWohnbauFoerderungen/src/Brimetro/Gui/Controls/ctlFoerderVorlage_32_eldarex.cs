@@ -488,16 +488,18 @@ namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Gui.Controls
         }
 
         /// <summary>
-        /// Heating-kind check boxes are not copied into the template here; the calculations read
-        /// the boxes directly.
+        /// Heating-kind check boxes are copied into the template, which OnViewerActivate reads
+        /// them back from; the calculations read the boxes directly.
         /// </summary>
         private void chkAbluftanlagenPassivhaus_CheckedChanged(object sender, EventArgs e)
         {
+            Vorlage.AbluftanlagenPassivhaus = chkAbluftanlagenPassivhaus.Checked;
             this.CalculateFoerderung();
         }
 
         private void chkAnschlussNahwaermesystem_CheckedChanged(object sender, EventArgs e)
         {
+            Vorlage.AnschlussNahwaermesystem = chkAnschlussNahwaermesystem.Checked;
             this.CalculateFoerderung();
         }
 
@@ -513,16 +515,19 @@ namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Gui.Controls
 
         private void chkErdsondenanlagen_CheckedChanged(object sender, EventArgs e)
         {
+            Vorlage.Erdsondenanlagen = chkErdsondenanlage.Checked;
             this.CalculateFoerderung();
         }
 
         private void chkGrundwasser_CheckedChanged(object sender, EventArgs e)
         {
+            Vorlage.Grundwasser = chkGrundwasser.Checked;
             this.CalculateFoerderung();
         }
 
         private void chkHackgutheizung_CheckedChanged(object sender, EventArgs e)
         {
+            Vorlage.Hackgutheizung = chkHackgutheizung.Checked;
             this.CalculateFoerderung();
         }
 
@@ -538,16 +543,19 @@ namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Gui.Controls
 
         private void chkKachelofen_CheckedChanged(object sender, EventArgs e)
         {
+            Vorlage.Kachelofen = chkKachelofen.Checked;
             this.CalculateFoerderung();
         }
 
         private void chkPelletsheizung_CheckedChanged(object sender, EventArgs e)
         {
+            Vorlage.Pelletsheizung = chkPelletsheizung.Checked;
             this.CalculateFoerderung();
         }
 
         private void chkStueckholzheizung_CheckedChanged(object sender, EventArgs e)
         {
+            Vorlage.Stueckholzheizung = chkStueckholzheizung.Checked;
             this.CalculateFoerderung();
         }
 
