@@ -337,11 +337,13 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Gui.Controls
         }
 
         /// <summary>
-        /// Attached in the designer. It stores the typed amount and recomputes the rate from it,
-        /// even when tbRate is hidden in voucher mode.
+        /// Attached in the designer. In loan mode it stores the typed amount and recomputes the
+        /// rate from it; the voucher is not stored, as the stored amount is the loan.
         /// </summary>
         private void tbHoehe_TextChanged(object sender, EventArgs e)
         {
+            if (Vorlage.DarlehenZuschuss != Vorlage.ID_Darlehen)
+                return;
             Vorlage.DarlehensBetrag = tbHoehe.Value;
 
             tbRate.Value = Vorlage.GetRate();
