@@ -769,8 +769,8 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Gui.Controls
         /// <summary>
         /// For a loan it shows the amount from GetDarlehen, the term and the rate. For a cheque it
         /// shows the amount from GetWohnbauscheck and hides term and rate. Setting tbHoehe fires
-        /// tbHoehe_TextChanged, which stores DarlehensBetrag and recomputes tbRate; in the loan
-        /// branch tbRate is then set from GetRate once more.
+        /// tbHoehe_TextChanged, which in the loan branch stores DarlehensBetrag and recomputes
+        /// tbRate; tbRate is then set from GetRate once more.
         /// </summary>
         private void SetDarlehenZuschuss()
         {
@@ -949,11 +949,14 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Gui.Controls
         #endregion
         #region Hoehe
         /// <summary>
-        /// tbHoehe is editable, so each change, including those made by SetDarlehenZuschuss, stores
-        /// the amount in the record and recomputes the monthly rate from it.
+        /// tbHoehe is editable, so in loan mode each change, including those made by
+        /// SetDarlehenZuschuss, stores the amount in the record and recomputes the monthly rate
+        /// from it. The cheque is not stored, as the stored amount is the loan.
         /// </summary>
         private void tbHoehe_TextChanged(object sender, EventArgs e)
         {
+            if (Vorlage.DarlehenZuschuss != Vorlage.ID_Darlehen)
+                return;
             Vorlage.DarlehensBetrag = tbHoehe.Value;
             tbRate.Value = Vorlage.GetRate();
         }
