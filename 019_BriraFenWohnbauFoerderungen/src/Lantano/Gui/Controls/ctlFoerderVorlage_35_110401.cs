@@ -193,10 +193,13 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Gui.Controls
 
         /// <summary>
         /// Wired in InitializeComponent, so it runs whenever SetDarlehenZuschuss or the user
-        /// changes the amount, keeping the rate in step with it.
+        /// changes the amount, keeping the rate in step with it. Only the loan is stored, not the
+        /// cheque.
         /// </summary>
         private void tbHoehe_TextChanged(object sender, EventArgs e)
         {
+            if (Vorlage.DarlehenZuschuss != Vorlage.ID_Darlehen)
+                return;
             Vorlage.DarlehensBetrag = tbHoehe.Value;
             tbRate.Value = Vorlage.GetRate();
         }
