@@ -53,7 +53,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Bll.Vorlagen
 			}
 			nflz=this.NFLZ;
 			nflz=nflz*(tmpNutzflaeche);
-			val=nflz/100;
+			val=nflz/10;
 			nflz=nflz-(this.KuerzungInZehntel*val);
 			if (nflz<0)
 			{
