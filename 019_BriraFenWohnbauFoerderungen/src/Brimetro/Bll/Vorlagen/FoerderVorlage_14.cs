@@ -302,7 +302,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Bll.Vorlagen
             {
                 z = bemessungssumme - this.EinkommenCol[this.Stichtag.Personen].Einkommen;
 
-                if ((int)(z % 50.0M) != 0)
+                if ((z % 50.0M) != 0)
                 {
                     zehntel = ((int)(z / 50.0M)) + 1;
                 }
@@ -385,7 +385,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Bll.Vorlagen
             if (this.GetsDarlehen && this.GetDarlehen() > 0.0M)
             {
                 von = new Monat(((Beratung)this.Stichtag.Context).Fertigstellungsdatum);
-                bis = von.AddMonths(this.Laufzeit * 12);
+                bis = von.AddMonths(this.Laufzeit * 12 - 1);
 
                 zl.AddParameter(new Parameter("monatliche Rate", von, bis, -this.GetRate()));
             }
