@@ -89,7 +89,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Bll.Vorlagen
             if (gehalt > EinkommenCol[Stichtag.Personen].Einkommen)
             {
                 gesamtgehalt = gehalt - EinkommenCol[Stichtag.Personen].Einkommen;
-                if ((int)(gesamtgehalt % new decimal(500, 0, 0, false, 1)) != 0)
+                if ((gesamtgehalt % new decimal(500, 0, 0, false, 1)) != 0)
                 {
                     zehntelErt = ((int)(gesamtgehalt / new decimal(500, 0, 0, false, 1))) + 1;
                 }
