@@ -53,7 +53,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Bll.Vorlagen
 			{
 				ueberschreitung = einkommen - this.EinkommenCol[Stichtag.Personen].Einkommen;
 
-				if (((int)(ueberschreitung % 50.0m)) != 0)
+				if ((ueberschreitung % 50.0m) != 0)
 				{
 					zehntel = ((int)(ueberschreitung / 50.0m)) + 1;
 				}
