@@ -249,7 +249,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Bll.Vorlagen
         {
             int result = 0;
 
-            while (result <= 40 && BerechneEinkommenZumutbarerWohnungsaufwand(personen, result) < einkommen)
+            while (result < 40 && BerechneEinkommenZumutbarerWohnungsaufwand(personen, result) < einkommen)
             {
                 result++;
             }
