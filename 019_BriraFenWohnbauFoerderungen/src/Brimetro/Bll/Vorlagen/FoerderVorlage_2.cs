@@ -162,7 +162,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Bll.Vorlagen
 
 				von = new Monat (this.Beratung.Fertigstellungsdatum);
 				kapitalraten = new Konditionen ();
-				von = von.AddMonths(59);
+				von = von.AddMonths(60);
 				bis = von.AddMonths(59);
 				kapitalraten.Add(new DarlehenZuschussKondition(2.0m, von, bis , "monatliche Rate 2%"));
 
