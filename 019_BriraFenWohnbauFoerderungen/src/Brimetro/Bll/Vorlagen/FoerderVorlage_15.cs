@@ -354,7 +354,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Bll.Vorlagen
 				von = new Zeitlinie.Monat(Beratung.Fertigstellungsdatum);
 				this.kapitalraten = new Utility.Konditionen();
 
-				von = von.AddMonths(59);
+				von = von.AddMonths(60);
 				bis = von.AddMonths(59);
 				this.kapitalraten.Add(new Utility.DarlehenZuschussKondition(2.0m, von,
 				                                                            bis, "monatliche Rate 2%"));
