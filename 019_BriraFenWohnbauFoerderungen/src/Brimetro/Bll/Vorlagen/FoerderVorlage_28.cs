@@ -362,7 +362,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Bll.Vorlagen
                 PrintableItem pitem = null; ;
                 IPrintableItem[] pitems = null;
 
-                if (this.Energieausweis)
+                if (this.GetZuschuss() > 0)
                 {
                     pitem = new PrintableItem(this.Bezeichnung + " Gesamtsanierungskonzept", string.Empty, this.GetZuschuss());
                     pitems = new IPrintableItem[1];
