@@ -743,11 +743,11 @@ namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Bll.Vorlagen
 			Zeitlinie.Monat enddate = null;
 			
 			startdate = new Zeitlinie.Monat(((Beratung)this.Stichtag.Context).Fertigstellungsdatum);
-			enddate = startdate.AddMonths((int)LaufzeitDarlehen);
+			enddate = startdate.AddMonths((int)LaufzeitDarlehen - 1);
 			timeline.AddParameter(new Zeitlinie.Parameter("monatliche Rate", startdate, enddate, -GetRate()));
 			if (this.Bargeldbetrag == false)
 			{
-				enddate = startdate.AddMonths((int)LaufzeitZuschuss);
+				enddate = startdate.AddMonths((int)LaufzeitZuschuss - 1);
 				timeline.AddParameter(new Zeitlinie.Parameter("monatlicher Zuschuss", startdate, enddate, GetZuschuesse()));
 			}
 
