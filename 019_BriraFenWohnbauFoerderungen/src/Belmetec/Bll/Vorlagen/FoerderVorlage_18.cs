@@ -1409,7 +1409,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Belmetec.Bll.Vorlagen
 
 			if (av > new decimal(0.8))
 			{
-				av = 0.801M;
+				av = 0.8M;
 			}
 
 			//Förderfaktor bei unter 0.2 AV
