@@ -253,7 +253,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Belmetec.Bll.Vorlagen
             // Maximal 80%
             if (av > 0.8m)
             {
-                av = 0.801m;
+                av = 0.8m;
             }
 
             // Minimal 20%
