@@ -615,6 +615,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Belmetec.Gui.Controls
                     Foerderung.Zwischenfinanzierung = null;
                 }
             }
+            dialog.Dispose();
         }
 
         private void pbDefaultRueckzahlung_Click(object sender, EventArgs e)
