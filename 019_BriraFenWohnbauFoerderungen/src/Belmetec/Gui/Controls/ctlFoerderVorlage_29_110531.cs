@@ -583,6 +583,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Belmetec.Gui.Controls
                     Foerderung.Zwischenfinanzierung = null;
                 }
             }
+            dlg.Dispose();
         }
         /// <summary>
         /// Overwrites a typed rate with the template's computed one. The rate box's TextChanged
