@@ -22,6 +22,15 @@ namespace BriraFen.Wohnbau.Foerderungen.Belmetec.Gui.Controls
         {
 
         }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                tt.Dispose();
+            }
+            base.Dispose(disposing);
+        }
         #endregion
 
         #region Public
