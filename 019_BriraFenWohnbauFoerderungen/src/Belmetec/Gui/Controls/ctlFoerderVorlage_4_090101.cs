@@ -320,13 +320,14 @@ namespace BriraFen.Wohnbau.Foerderungen.Belmetec.Gui.Controls
 		/// </summary>
 		protected override void Dispose( bool disposing )
 		{
-			// Designer components are released only on an explicit Dispose, not from a finalizer.
+			// Designer components and the tooltip are released only on an explicit Dispose, not from a finalizer.
 			if( disposing )
 			{
 				if(components != null)
 				{
 					components.Dispose();
 				}
+				tt.Dispose();
 			}
 			base.Dispose( disposing );
 		}
