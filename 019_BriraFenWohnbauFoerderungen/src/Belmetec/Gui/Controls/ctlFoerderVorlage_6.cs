@@ -18,6 +18,15 @@ namespace BriraFen.Wohnbau.Foerderungen.Belmetec.Gui.Controls
         public ctlFoerderVorlage_6()
         {
         }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                tt.Dispose();
+            }
+            base.Dispose(disposing);
+        }
         #region IViewerVorlage Members
 
         public object FoerderVorlage
