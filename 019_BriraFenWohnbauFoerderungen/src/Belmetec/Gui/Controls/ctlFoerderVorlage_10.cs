@@ -30,6 +30,15 @@ namespace BriraFen.Wohnbau.Foerderungen.Belmetec.Gui.Controls
 		public ctlFoerderVorlage_10() : base()
 		{
 		}
+
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing)
+			{
+				tt.Dispose();
+			}
+			base.Dispose(disposing);
+		}
 		#endregion
 
 		#region Properties
