@@ -19,6 +19,15 @@ namespace BriraFen.Wohnbau.Foerderungen.Belmetec.Gui.Controls
         {
         }
 
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                tt.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
         public object FoerderVorlage
         {
             get
