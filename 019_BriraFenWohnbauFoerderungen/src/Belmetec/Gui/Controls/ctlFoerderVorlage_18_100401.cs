@@ -801,7 +801,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Belmetec.Gui.Controls
         #region " Windows Form Designer generated code "
 
         /// <summary>
-        /// The components container is disposed only when called through Dispose rather than from a
+        /// The components container and the tooltip are disposed only when called through Dispose rather than from a
         /// finalizer. The base class then releases the control and its children.
         /// </summary>
         protected override void Dispose(bool disposing)
@@ -809,6 +809,10 @@ namespace BriraFen.Wohnbau.Foerderungen.Belmetec.Gui.Controls
             if (disposing && components != null)
             {
                 components.Dispose();
+            }
+            if (disposing)
+            {
+                tt.Dispose();
             }
             base.Dispose(disposing);
         }
