@@ -552,7 +552,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Belmetec.Gui.Controls
         #endregion
 
         /// <summary>
-        /// Disposes the designer container when called from Dispose() and then lets the base class
+        /// Disposes the designer container and the tooltip when called from Dispose() and then lets the base class
         /// release the control and its children.
         /// </summary>
         protected override void Dispose(bool disposing)
@@ -560,6 +560,10 @@ namespace BriraFen.Wohnbau.Foerderungen.Belmetec.Gui.Controls
             if (disposing && components != null)
             {
                 components.Dispose();
+            }
+            if (disposing)
+            {
+                tt.Dispose();
             }
             base.Dispose(disposing);
         }
