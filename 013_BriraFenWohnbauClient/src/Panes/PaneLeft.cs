@@ -1035,6 +1035,11 @@ namespace BriraFen.Wohnbau.Client.Panes
 		{
 			ViewerInfo vinfo = null;
 
+			if (node == null)
+			{
+				return null;
+			}
+
 			vinfo = node.Tag as ViewerInfo;
 
 			if (vinfo != null)
@@ -1045,7 +1050,12 @@ namespace BriraFen.Wohnbau.Client.Panes
 				}
 				else
 				{
-					return this.GetSzenarioNode(s, node.NextVisibleNode as WohnbauTreeNode);
+					WohnbauTreeNode found = this.GetSzenarioNode(s, node.FirstNode as WohnbauTreeNode);
+					if (found == null)
+					{
+						found = this.GetSzenarioNode(s, node.NextNode as WohnbauTreeNode);
+					}
+					return found;
 				}
 			}
 			else
