@@ -71,6 +71,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Gui.Controls
     {
       // Erforderlich für die Windows.Forms-Klassenunterstützung
       InitializeComponent();
+      Disposed += delegate { HelpTooltips.Dispose(); };
     }
     #endregion
 

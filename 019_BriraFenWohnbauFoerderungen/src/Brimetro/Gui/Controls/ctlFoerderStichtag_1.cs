@@ -17,6 +17,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Gui.Controls
 
         public ctlFoerderStichtag_1()
         {
+            Disposed += delegate { tt.Dispose(); };
         }
 
         #region IViewerStichtag Members

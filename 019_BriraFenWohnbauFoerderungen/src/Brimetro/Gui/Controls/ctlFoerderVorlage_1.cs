@@ -18,7 +18,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Gui.Controls {
 
     #region form methods
 
-    public ctlFoerderVorlage_1() {} 
+    public ctlFoerderVorlage_1() { Disposed += delegate { tt.Dispose(); }; } 
 
 		protected ArrayList AktuelleNFLZListe {
 			get {

@@ -17,7 +17,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Gui.Controls
         public ctlFoerderVorlage_14()
             : base()
         {
-            
+            Disposed += delegate { tt.Dispose(); };
         }
         #region IViewerVorlage Members
 

@@ -14,6 +14,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Gui.Controls
 
 		public ctlFoerderVorlage_15()
 		{			
+			Disposed += delegate { tt.Dispose(); };
 		}
 
 		protected ArrayList AktuelleNFLZListe

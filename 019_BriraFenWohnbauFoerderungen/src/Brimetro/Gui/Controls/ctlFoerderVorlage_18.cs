@@ -22,6 +22,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Gui.Controls
 
     public ctlFoerderVorlage_18()
     {
+      Disposed += delegate { tt.Dispose(); };
     }
     #endregion
 

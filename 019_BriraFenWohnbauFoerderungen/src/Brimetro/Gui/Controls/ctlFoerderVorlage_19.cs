@@ -17,6 +17,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Gui.Controls
 		/// </summary>
 		public ctlFoerderVorlage_19()
 		{
+			Disposed += delegate { tt.Dispose(); };
 		}
 
 		/// <summary>

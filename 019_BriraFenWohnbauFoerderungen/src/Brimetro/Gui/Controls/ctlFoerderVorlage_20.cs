@@ -256,6 +256,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Gui.Controls
 				{
 					components.Dispose();
 				}
+				tt.Dispose();
 			}
 			base.Dispose(disposing);
 		}

@@ -644,6 +644,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Gui.Controls
 			// Required for Windows.Forms Class Composition Designer support
 			//
 			InitializeComponent();
+			Disposed += delegate { tt.Dispose(); };
 		}
 		#endregion
 

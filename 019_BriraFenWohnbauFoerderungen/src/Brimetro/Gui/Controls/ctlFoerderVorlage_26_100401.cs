@@ -60,6 +60,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Gui.Controls
 		public ctlFoerderVorlage_26_100401()
 		{
 			InitializeComponent();
+			Disposed += delegate { tt.Dispose(); };
 		}
 
 		private ToolTip tt = new ToolTip();

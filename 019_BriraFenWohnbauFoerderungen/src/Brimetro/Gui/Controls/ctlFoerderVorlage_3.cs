@@ -19,6 +19,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Gui.Controls
 
         public ctlFoerderVorlage_3():base()
         {
+            Disposed += delegate { tt.Dispose(); };
         }
 
         private ArrayList AktuelleNFLZListe

@@ -22,6 +22,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Gui.Controls
 		public ctlFoerderVorlage_30_eldarex()
 		{
 			InitializeComponent();
+			Disposed += delegate { tt.Dispose(); };
 		}
 
 		/// <summary>

@@ -39,6 +39,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Gui.Controls
         public ctlFoerderVorlage_32_eldarex()
         {
             InitializeComponent();
+            Disposed += delegate { toolTips.Dispose(); };
         }
 
         /// <summary>

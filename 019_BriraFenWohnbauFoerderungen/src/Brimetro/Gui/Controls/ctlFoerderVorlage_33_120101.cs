@@ -57,6 +57,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Gui.Controls
         public ctlFoerderVorlage_33_120101()
         {
             InitializeComponent();
+            Disposed += delegate { tt.Dispose(); };
         }
         #endregion
 

@@ -18,6 +18,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Gui.Controls
 		public ctlFoerderVorlage_34_120101()
 		{
 			InitializeComponent();
+			Disposed += delegate { tt.Dispose(); };
 		}
 		#region IViewerVorlage
 

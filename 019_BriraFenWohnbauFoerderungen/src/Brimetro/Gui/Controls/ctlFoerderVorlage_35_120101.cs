@@ -99,6 +99,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Gui.Controls
         public ctlFoerderVorlage_35_120101()
         {
             InitializeComponent();
+            Disposed += delegate { tt.Dispose(); };
         }
         #endregion
 

@@ -20,6 +20,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Gui.Controls
 
 		public ctlFoerderVorlage_4()
 		{
+			Disposed += delegate { tt.Dispose(); };
 		}
 		#endregion
 

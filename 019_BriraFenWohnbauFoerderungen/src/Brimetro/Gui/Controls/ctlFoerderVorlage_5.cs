@@ -17,6 +17,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Gui.Controls
 
         public ctlFoerderVorlage_5()
         {
+            Disposed += delegate { tt.Dispose(); };
         }
 
         public object FoerderVorlage

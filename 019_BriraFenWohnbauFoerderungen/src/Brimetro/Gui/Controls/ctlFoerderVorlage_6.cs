@@ -16,7 +16,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Gui.Controls
 	    protected ToolTip tt = new ToolTip();
 
 		public ctlFoerderVorlage_6() : base()
-		{}
+		{ Disposed += delegate { tt.Dispose(); }; }
 
         #region Eigenschaften
 

@@ -16,7 +16,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Gui.Controls
     protected System.Windows.Forms.ToolTip tt = new ToolTip();
     public ctlFoerderVorlage_7()
     {
-
+      Disposed += delegate { tt.Dispose(); };
     }
     #region Private Helper
     protected ArrayList AktuelleNFLZListe

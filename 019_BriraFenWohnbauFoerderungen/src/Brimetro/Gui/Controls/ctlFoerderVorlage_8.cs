@@ -22,6 +22,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Gui.Controls
     
         public ctlFoerderVorlage_8()
 		{
+            Disposed += delegate { tt.Dispose(); };
         }
 
         #region protected

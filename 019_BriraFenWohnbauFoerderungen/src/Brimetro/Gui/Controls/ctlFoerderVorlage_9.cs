@@ -23,6 +23,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Gui.Controls
 		/// </summary>
 		public ctlFoerderVorlage_9()
 		{
+			Disposed += delegate { if (tt != null) tt.Dispose(); };
 		}
 
 		// Vorlagen-Properties
