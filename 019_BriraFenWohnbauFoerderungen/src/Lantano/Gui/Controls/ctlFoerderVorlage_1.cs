@@ -45,6 +45,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Gui.Controls
     private ToolTip tt = new System.Windows.Forms.ToolTip();
     public ctlFoerderVorlage_1()
 		{
+      Disposed += delegate { tt.Dispose(); };
 		}
     
     public bool OnViewerLoad()

@@ -44,6 +44,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Gui.Controls
     private ToolTip tt = new System.Windows.Forms.ToolTip();
     public ctlFoerderVorlage_11()
 		{
+      Disposed += delegate { tt.Dispose(); };
 		}
     
     public bool OnViewerLoad()

@@ -24,6 +24,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Gui.Controls
     public ctlFoerderVorlage_12()
       : base()
     {
+      Disposed += delegate { tt.Dispose(); };
     }
     #endregion
 

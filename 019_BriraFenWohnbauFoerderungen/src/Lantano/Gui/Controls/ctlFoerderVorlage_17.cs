@@ -19,6 +19,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Gui.Controls
     {
 		public ctlFoerderVorlage_17()
 		{
+			Disposed += delegate { tt.Dispose(); };
 		}
 
         // members

@@ -15,6 +15,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Gui.Controls
         private ToolTip tt = new ToolTip();
         public ctlFoerderVorlage_2()
         {
+            Disposed += delegate { tt.Dispose(); };
         }
 
 

@@ -67,6 +67,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Gui.Controls {
 
 		public ctlFoerderVorlage_20_090401() {
 			InitializeComponent();
+			Disposed += delegate { tt.Dispose(); };
 		}
 
         //============================================================================================

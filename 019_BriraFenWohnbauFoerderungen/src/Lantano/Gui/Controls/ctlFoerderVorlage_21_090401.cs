@@ -31,6 +31,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Gui.Controls
         public ctlFoerderVorlage_21_090401()
         {
             InitializeComponent();
+            Disposed += delegate { tt.Dispose(); };
         }
 
         public object FoerderVorlage

@@ -40,6 +40,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Gui.Controls
 			: base()
 		{
 			InitializeComponent();
+			Disposed += delegate { tt.Dispose(); };
 		}
 
 		#endregion

@@ -88,6 +88,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Gui.Controls
 		{
 			// This call is required by the Windows.Forms Designer.
 			InitializeComponent();
+			Disposed += delegate { tt.Dispose(); };
 		}
 
 		#endregion

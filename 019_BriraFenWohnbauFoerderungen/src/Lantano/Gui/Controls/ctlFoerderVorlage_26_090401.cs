@@ -59,6 +59,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Gui.Controls
 		{
 			// This call is required by the Windows.Forms Designer.
 			InitializeComponent();
+			Disposed += delegate { tt.Dispose(); };
 		}
 
 		/// <summary>

@@ -67,6 +67,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Gui.Controls
     public ctlFoerderVorlage_27_100401()
     {
       InitializeComponent();
+      Disposed += delegate { tt.Dispose(); };
     }
 
     /// <summary>

@@ -16,6 +16,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Gui.Controls
 
     public ctlFoerderVorlage_3()
     {
+      Disposed += delegate { tt.Dispose(); };
     }
 
     #region IViewerVorlage Member

@@ -64,6 +64,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Gui.Controls
 		{
 			// This call is required by the Windows.Forms Designer.
 			InitializeComponent();
+			Disposed += delegate { tt.Dispose(); };
 		}
 
 		#endregion Constructors / Destructors

@@ -51,6 +51,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Gui.Controls
         public ctlFoerderVorlage_33_110401()
         {
             InitializeComponent();
+            Disposed += delegate { tt.Dispose(); };
         }
 
         #region Methoden

@@ -77,6 +77,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Gui.Controls
 		public ctlFoerderVorlage_34_110401()
 		{
 			InitializeComponent();
+			Disposed += delegate { tt.Dispose(); };
 		}
 
 		#endregion

@@ -80,6 +80,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Gui.Controls
     public ctlFoerderVorlage_36_110401()
     {
       InitializeComponent();
+      Disposed += delegate { tt.Dispose(); };
     }
     #endregion
 

@@ -17,6 +17,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Gui.Controls {
         System.Windows.Forms.ToolTip tt = new ToolTip();
 
         public ctlFoerderVorlage_6() {
+            Disposed += delegate { tt.Dispose(); };
         }
 
         public object FoerderVorlage {

@@ -15,6 +15,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Gui.Controls
 
         public ctlFoerderVorlage_9()
         {
+            Disposed += delegate { tt.Dispose(); };
         }
 
         #region Getter / Setter

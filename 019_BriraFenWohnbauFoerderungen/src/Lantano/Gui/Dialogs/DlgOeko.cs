@@ -25,6 +25,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Gui.Dialogs
         /// </summary>
         public DlgOeko()
         {
+            Disposed += delegate { tt.Dispose(); };
             this.Load += new EventHandler(DlgOeko_Load);
         }
 

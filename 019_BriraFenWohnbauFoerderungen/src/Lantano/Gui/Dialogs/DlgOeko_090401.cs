@@ -305,6 +305,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Gui.Dialogs
 			// Erforderlich für die Unterstützung des Windows Forms-Designers
 			//
 			InitializeComponent();
+			Disposed += delegate { tt.Dispose(); };
 
 			// Setup runs on Load rather than here so that the properties set by the caller after
 			// construction are already in place.

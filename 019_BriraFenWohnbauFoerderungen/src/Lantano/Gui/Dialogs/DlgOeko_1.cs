@@ -28,6 +28,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Gui.Dialogs
 
         public DlgOeko_1()
         {
+            Disposed += delegate { tt.Dispose(); };
             this.chkBiomasseAnschluss = new CheckBox();
             this.lbBiomasseFernwaerme = new XLabel();
             this.cboBiomasseFernwaerme = new XComboBox();

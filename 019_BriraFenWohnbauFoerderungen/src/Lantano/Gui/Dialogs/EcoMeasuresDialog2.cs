@@ -348,6 +348,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Gui.Dialogs
 		public EcoMeasuresDialog2() {
 			// Erforderlich für die Windows Form-Designerunterstützung
 			InitializeComponent();
+			Disposed += delegate { tt.Dispose(); };
 
             Load += new EventHandler(EcoMeasuresDialog2_Load);
 		}
