@@ -166,6 +166,7 @@ namespace BriraFen.Wohnbau.Client.Controls
 
 				FillListView();
 			}
+			dialog.Dispose();
 		}
 
 
@@ -206,6 +207,7 @@ namespace BriraFen.Wohnbau.Client.Controls
 						tbBaukosten.Value = dialog.Assistent.Pauschalbetrag;
 					}
 				}
+				dialog.Dispose();
 			}
 
 			catch(Exception e)
@@ -267,6 +269,7 @@ namespace BriraFen.Wohnbau.Client.Controls
 				{
 					this.Adam.CurrentBeratung.Projektkosten.Baukosten.List.Remove(dialog.KostenItem);
 				}
+				dialog.Dispose();
 			}
 			catch(Exception e)
 			{
@@ -303,6 +306,7 @@ namespace BriraFen.Wohnbau.Client.Controls
 				{
 					this.Adam.CurrentBeratung.Projektkosten.Baukosten.List.Remove(dialog.KostenItem);
 				}
+				dialog.Dispose();
 			}
 			catch(Exception e)
 			{
@@ -336,6 +340,7 @@ namespace BriraFen.Wohnbau.Client.Controls
 				{
 					this.Adam.CurrentBeratung.Projektkosten.Baukosten.List.Remove(dialog.KostenItem);
 				}
+				dialog.Dispose();
 			}
 			catch(Exception e)
 			{
@@ -368,6 +373,7 @@ namespace BriraFen.Wohnbau.Client.Controls
 				{
 					this.Adam.CurrentBeratung.Projektkosten.Baukosten.List.Remove(dialog.KostenItem);
 				}
+				dialog.Dispose();
 			}
 			catch(Exception e)
 			{
@@ -406,6 +412,7 @@ namespace BriraFen.Wohnbau.Client.Controls
 						Adam.CurrentBeratung.Projektkosten.SetChanged();
 						item.SetChanged();
 					}
+					dialog.Dispose();
 				}
 
 				else if((this.lvBaukosten.SelectedItem.Tag as KostenItemAbsolut).KostenEinheit.Tag == KostenEinheit.ID_VerbauteFlaeche)
@@ -427,6 +434,7 @@ namespace BriraFen.Wohnbau.Client.Controls
 						Adam.CurrentBeratung.Projektkosten.SetChanged();
 						item.SetChanged();
 					}
+					dialog.Dispose();
 				}
 
 				else if((this.lvBaukosten.SelectedItem.Tag as KostenItemAbsolut).KostenEinheit.Tag == KostenEinheit.ID_Kubatur)
@@ -449,6 +457,7 @@ namespace BriraFen.Wohnbau.Client.Controls
 						Adam.CurrentBeratung.Projektkosten.SetChanged();
 						item.SetChanged();
 					}
+					dialog.Dispose();
 				}
 				
 				else if((this.lvBaukosten.SelectedItem.Tag as KostenItemAbsolut).KostenEinheit.Tag == KostenEinheit.ID_Pauschal)
@@ -471,6 +480,7 @@ namespace BriraFen.Wohnbau.Client.Controls
 						Adam.CurrentBeratung.Projektkosten.SetChanged();
 						item.SetChanged();
 					}
+					dialog.Dispose();
 				}
 			}
 			catch(Exception ex)
@@ -724,6 +734,7 @@ namespace BriraFen.Wohnbau.Client.Controls
 					OnWizardwbf();
 				}
 			}
+			dialog.Dispose();
 		}
 
 		public void OnMenuItemClick(object sender, EventArgs e)
