@@ -144,6 +144,7 @@ namespace BriraFen.Wohnbau.Client.Controls {
 			if (dlgKreditAssistent.ShowDialog() == DialogResult.OK) {
 				FillLV();
 			}
+			dlgKreditAssistent.Dispose();
 		}
 
 		private void Edit(Kredit k, bool cmdNew) {
@@ -180,6 +181,7 @@ namespace BriraFen.Wohnbau.Client.Controls {
 				dlgKredit.Facade.Abort(cmdNew);
 				FillLV();
 			}
+			dlgKredit.Dispose();
 		}
 	
 		public void OnDelete() {
@@ -265,6 +267,7 @@ namespace BriraFen.Wohnbau.Client.Controls {
       {
         dlgKredit.Facade.Abort(true);
       }
+      dlgKredit.Dispose();
 		}
 
 		#endregion
