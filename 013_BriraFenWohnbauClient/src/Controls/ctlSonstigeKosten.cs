@@ -177,6 +177,7 @@ namespace BriraFen.Wohnbau.Client.Controls
                 {
                     this.SonstigeKosten.List.Remove(cDlg.KostenItem);
                 }
+                cDlg.Dispose();
 
             }
             catch (Exception ex)
@@ -218,6 +219,7 @@ namespace BriraFen.Wohnbau.Client.Controls
                         k.Multiplikator = d.Multiplikator;
                     }
 				}
+				cDlg.Dispose();
 
 				FillListView();
 				
@@ -244,6 +246,7 @@ namespace BriraFen.Wohnbau.Client.Controls
                     Adam.CurrentBeratung.Projektkosten.SetChanged();
                     item.SetChanged();
                 }
+                cDlg.Dispose();
             }
             catch (Exception ex)
             {
