@@ -429,6 +429,7 @@ namespace BriraFen.Wohnbau.Client.Controls
 					this.FillLVSicherheiten();
 					this.Calculate();
 				}
+				dlg.Dispose();
 			}
 			catch (Exception ex)
 			{
@@ -451,6 +452,7 @@ namespace BriraFen.Wohnbau.Client.Controls
 					this.FillLVVorlasten();
 					this.Calculate();
 				}
+				dlg.Dispose();
 			}
 			catch (Exception ex)
 			{
@@ -548,6 +550,7 @@ namespace BriraFen.Wohnbau.Client.Controls
 
 					this.Calculate();
 				}
+				dlg.Dispose();
 			}
 			catch (Exception ex)
 			{
