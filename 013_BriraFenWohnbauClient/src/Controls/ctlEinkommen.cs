@@ -217,6 +217,7 @@ namespace BriraFen.Wohnbau.Client.Controls
 				{
 					item = null;
 				}
+				dlg.Dispose();
 			}
 			catch(Exception e)
 			{
@@ -251,6 +252,7 @@ namespace BriraFen.Wohnbau.Client.Controls
 				{
 					item = null;
 				}
+				dlg.Dispose();
 			}
 			catch(Exception e)
 			{
