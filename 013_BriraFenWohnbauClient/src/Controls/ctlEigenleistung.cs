@@ -350,6 +350,7 @@ namespace BriraFen.Wohnbau.Client.Controls
 					}
 					this.FillListView();
 				}
+				dlg.Dispose();
 			}
 			catch(Exception ex)
 			{
@@ -459,6 +460,7 @@ namespace BriraFen.Wohnbau.Client.Controls
 					if(isNew)
 						this.Adam.CurrentBeratung.Eigenleistungen.Remove(el);
 				}
+				dlg.Dispose();
 			}
 			catch(Exception ex)
 			{
