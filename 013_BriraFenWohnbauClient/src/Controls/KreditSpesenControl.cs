@@ -224,6 +224,7 @@ namespace BriraFen.Wohnbau.Client.Controls
 				if(AssistentCurrentTag != null)SelectListViewItemByTag(AssistentCurrentTag);
 				UpdateStatus();
 			}
+			W.Dispose();
 		}
 
 		private ListViewItem FindItem(Spesen s)
@@ -298,6 +299,7 @@ namespace BriraFen.Wohnbau.Client.Controls
 					spesenId = new Key(W.Context.Id);
 				}
 			}
+			W.Dispose();
 
 			return ret;
 		}
