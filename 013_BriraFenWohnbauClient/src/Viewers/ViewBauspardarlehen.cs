@@ -153,6 +153,7 @@ namespace BriraFen.Wohnbau.Client.Viewers
 			DBauspardarlehen = new DlgBauspardarlehenRo();
 			DBauspardarlehen.Bauspardarlehen = LV.SelectedItems[0].Tag as Bauspardarlehen;
 			DBauspardarlehen.ShowDialog();
+			DBauspardarlehen.Dispose();
 		}
 		
 		public void OnNew()
@@ -166,6 +167,7 @@ namespace BriraFen.Wohnbau.Client.Viewers
 				FillLvi(DBauspardarlehen.Bauspardarlehen, null);
 			else
 				Adam.CurrentBeratung.Bausparer.Remove(DBauspardarlehen.Bauspardarlehen);
+			DBauspardarlehen.Dispose();
 		}
 		
 		public void OnNewAbv()
@@ -178,6 +180,7 @@ namespace BriraFen.Wohnbau.Client.Viewers
 				FillLvi(DAbvPro.Bauspardarlehen, null);
 			else
 				Adam.CurrentBeratung.Bausparer.Remove(DAbvPro.Bauspardarlehen);
+			DAbvPro.Dispose();
 		}
 		
 		public void OnDelete()
