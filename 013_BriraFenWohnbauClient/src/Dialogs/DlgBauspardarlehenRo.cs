@@ -64,7 +64,8 @@ namespace BriraFen.Wohnbau.Client.Dialogs
 			{
 				zlBsd = this.Bauspardarlehen.GetZeitlinie();
 				zlBsd.Invertiert = true;
-				new DlgZeitlinie(zlBsd).ShowDialog(this);
+				using (DlgZeitlinie dlg = new DlgZeitlinie(zlBsd))
+					dlg.ShowDialog(this);
 			}
 		}
 
