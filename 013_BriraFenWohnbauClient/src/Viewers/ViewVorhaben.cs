@@ -179,6 +179,7 @@ namespace BriraFen.Wohnbau.Client.Viewers
 				_beratung.SetChanged();
 				fillLV();
 			}
+			d.Dispose();
 		}
 
 		public bool OnViewerLoad()
