@@ -177,6 +177,7 @@ namespace BriraFen.Wohnbau.Client.Viewers
         // das zu verhindern, muss die letzte Anweisung um den Parameter UniqueRequestId erweitert werden.
 
         dlg.ShowDialog(this);
+        dlg.Dispose();
 
         // der Original-Eintrag vom Service wird wieder in die Beratung geschrieben
         // Mit dieser Methode findet KEINE Neustart des Wohnbau-Clients statt  !!!
@@ -380,6 +381,7 @@ namespace BriraFen.Wohnbau.Client.Viewers
           if (zl.ParameterList.Count <= 0) return; // Zeitlinie ist leer..
           dlg = new DlgZeitlinie(zl);
           dlg.ShowDialog();
+          dlg.Dispose();
 
         }
       }
