@@ -577,6 +577,7 @@ namespace BriraFen.Wohnbau.Client.Controls
 					cboStichtag.Enabled =false;
 				}
 			}
+			dlg.Dispose();
 		}
 
 		public void OnRemove()
@@ -635,6 +636,7 @@ namespace BriraFen.Wohnbau.Client.Controls
 				
 				FillLV();
 			}
+			dlg.Dispose();
 		}
 
 		#endregion
