@@ -213,6 +213,7 @@ namespace BriraFen.Wohnbau.Client {
 					dlg.Adam = this.Adam;
 					OnSave();
 					dlg.ShowDialog();
+					dlg.Dispose();
 				}
 			} else {
 				System.Windows.Forms.MessageBox.Show(this, "Druck nicht möglich, da \nkeine Beratung ausgewählt wurde!", "Druck nicht möglich", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
@@ -361,6 +362,7 @@ namespace BriraFen.Wohnbau.Client {
                     PaneLeft.EditObject = theObject;
 					PaneLeft.BuildTree();
 				}
+				dlg.Dispose();
 			} catch (System.Exception ex) {
 				throw new BriraFen.Wohnbau.Bll.WohnbauException("WohnbauExplorer.OnOpen()", ex);
 			}
@@ -377,6 +379,7 @@ namespace BriraFen.Wohnbau.Client {
 				if (dlg.OnViewerLoad()){
 					dlg.ShowDialog();
 				}
+				dlg.Dispose();
 			} catch (System.Exception ex) {
 				throw new Bll.WohnbauException(string.Format("Fehler in {0}.OnInfo() -> {1}", this.GetType().FullName, ex.ToString()));
 			}
@@ -656,6 +659,7 @@ namespace BriraFen.Wohnbau.Client {
 				dlg = this.CreateDialog(typeof(Common.Dialogs.DlgLogin)) as Common.Dialogs.DlgLogin;
 				dlg.Adam = this.Adam;
 				dlg.ShowDialog();
+				dlg.Dispose();
 				if (this.Adam.User == null) {
 					System.Windows.Forms.MessageBox.Show(this, "Login fehlgeschlagen", "Fehler", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Stop);
 				}
