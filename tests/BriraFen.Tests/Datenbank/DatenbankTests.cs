@@ -113,7 +113,7 @@ namespace BriraFen.Tests.Datenbank
 
 			List<string> batches = new List<string>();
 			foreach (Script s in parser) batches.Add(s.Text.Trim());
-			Assert.Equal(new[] { "CREATE TABLE A (x int)", "INSERT A VALUES (1)\r\nINSERT A VALUES (2)".Replace("\r\n", Environment.NewLine) }, batches);
+			Assert.Equal(new[] { "CREATE TABLE A (x int)", "INSERT A VALUES (1)\r\nINSERT A VALUES (2)".Replace("\r\n", Environment.NewLine), "SELECT 1" }, batches);
 		}
 
 		// Every creation script of 017 must parse (each ends with the mandatory --ENDE line) and every data set must be present.

@@ -277,7 +277,15 @@ namespace BriraFen.Tests.Finanzierung
 			Assert.Equal(1, Convert.ToInt32(Wert("SELECT COUNT(*) FROM Szenario WHERE IdBeratung=@p0", b)));
 			b = FinanzierungTests3.Neustart(p, b);
 			view = Oeffne(b, "ViewSzenarien");
-			p.Run(delegate { Assert.Single(WohnbauProgramm.Finde<ListView>(view, "lv").Items); });
+			p.Run(delegate
+			{
+				Assert.Single(WohnbauProgramm.Finde<ListView>(view, "lv").Items);
+				// Open in the list shows the scenario while the Szenarien node above it is collapsed
+				WohnbauProgramm.Finde<TreeView>(Baum, "tv").SelectedNode.Collapse();
+				WohnbauProgramm.Finde<ListView>(view, "lv").Items[0].Selected = true;
+				Prober.Send(view, "OnOpen", null);
+				Assert.Equal("ViewSzenario", Baum.CurrentViewer.GetType().Name);
+			});
 			foreach (Szenario s in b.Szenarien) view = Oeffne(s, "ViewSzenario");
 			string erster = null;
 			p.Run(delegate

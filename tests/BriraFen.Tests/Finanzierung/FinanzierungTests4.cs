@@ -367,6 +367,50 @@ namespace BriraFen.Tests.Finanzierung
 			Assert.Equal(Format.Betrag(100m, 2), monate[0]);
 			Assert.Equal(Format.Betrag(100m, 2), monate[1]);
 			Assert.Equal(Format.Betrag(0m, 2), monate[2]);
+
+			// the grant is stored as its own record: after a new login the loan is listed once, with its grant
+			b = NeuGeladen(b);
+			view = Oeffne(b, "ViewZuschuesse");
+			p.Run(delegate
+			{
+				ListView lv = WohnbauProgramm.Finde<ListView>(view, "lvZuschuesse");
+				Assert.Single(lv.Items);
+				Assert.Equal("Zinsenzuschuss", ((SonstigeDZ)lv.Items[0].Tag).Sdz.Bezeichnung);
+			});
+		}
+
+		// W24: a loan first given a grant (its page written back by a change of tab) and then set back to a plain loan is
+		// saved without a grant.
+		[Fact]
+		public void SonstigesDarlehenOhneZuschussNachTypwechsel()
+		{
+			Beratung b = NeueBeratung("F24D");
+			Control view = Oeffne(b, "ViewZuschuesse");
+			string meldung = null;
+			using (p.Antworte("DlgDarlehen", delegate(Form f)
+			{
+				ComboBox typ = WohnbauProgramm.Finde<ComboBox>(f, "cboDarlehen");
+				typ.SelectedValue = SonstigeDZTyp.ID_DarlehenZuschuss;
+				WohnbauProgramm.Finde<TextBox>(f, "tbBezeichnungZuschuss").Text = "Zinsenzuschuss";
+				Tippe(WohnbauProgramm.Finde<XNumericTextBox>(f, "tbBetragZuschuss"), 100m);
+				WohnbauProgramm.Finde<TabControl>(f, "tc").SelectedIndex = 1;
+				typ.SelectedValue = SonstigeDZTyp.ID_Darlehen;
+				WohnbauProgramm.Finde<TextBox>(f, "tbBezeichnung").Text = "Arbeitgeberdarlehen";
+				Tippe(WohnbauProgramm.Finde<XNumericTextBox>(f, "tbBetrag"), 20000m);
+				Tippe(WohnbauProgramm.Finde<XNumericTextBox>(f, "tbLaufzeit"), 120m);
+				using (p.Antworte("MessageBoxForm", delegate(Form m) { meldung = Texte(m); m.DialogResult = DialogResult.OK; }))
+					Klick(f, "pbOK");
+				if (f.DialogResult != DialogResult.OK) f.DialogResult = DialogResult.Cancel;
+			}))
+			{
+				p.Run(delegate { Prober.Send(view, "OnDarlehen", null); });
+			}
+			p.Run(delegate
+			{
+				Assert.Null(meldung);
+				p.Explorer.OnSave();
+			});
+			Assert.Equal(1, Convert.ToInt32(Wert("SELECT COUNT(*) FROM SonstigeDZ WHERE IdBeratung=@p0", b)));
 		}
 
 		private static void Tippe(XNumericTextBox tb, decimal wert)

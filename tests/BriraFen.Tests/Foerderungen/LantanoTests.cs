@@ -1,4 +1,7 @@
 using System;
+using System.Collections;
+using System.Reflection;
+using System.Windows.Forms;
 using BriraFen.Wohnbau.Bll;
 using BriraFen.Wohnbau.Bll.Interfaces;
 using Xunit;
@@ -44,6 +47,94 @@ namespace BriraFen.Tests.Foerderungen
 		}
 
 		[Fact]
+		public void SwitchingToTheWohnbauscheckAndBackKeepsTheLoanOfAPurchase()
+		{
+			// Stichtag 4, Kauf eines bestehenden Wohnobjektes: the page shows the Wohnbauscheck (40 % of the loan) in the loan box
+			Beratung b = fixture.Beratung(Bundesland.Lantano, 2000m);
+			FoerderStichtag st = Stichtag(b, "FoerderStichtag_4");
+			Set(st, "Personen", 4);
+			Set(st, "Nutzflaeche", 100m);
+			FoerderVorlage v = Vorlage(st, "FoerderVorlage_22");
+			Set(v, "Kaufpreis", 300000m);
+			decimal darlehen = (decimal)Get(v, "GetDarlehen");
+			Assert.NotEqual(0m, darlehen);
+
+			Control ctl = (Control)v.GetType().Assembly.CreateInstance("BriraFen.Wohnbau.Foerderungen.Lantano.Gui.Controls.ctlFoerderVorlage_22_090401");
+			Set(ctl, "FoerderVorlage", v);
+			using (Form form = new Form())
+			{
+				form.Controls.Add(ctl);
+				form.Show();
+				Get(ctl, "OnViewerLoad");
+				Get(ctl, "OnViewerActivate");
+				((RadioButton)Field(ctl, "rbWohnbauscheck")).Checked = true;
+				Assert.Equal(darlehen * 40 / 100, (decimal)Get(Field(ctl, "tbDarlehen"), "Value"));
+				((RadioButton)Field(ctl, "rbDarlehen")).Checked = true;
+				Assert.Equal(darlehen, (decimal)Get(Field(ctl, "tbDarlehen"), "Value"));
+				Assert.Equal(darlehen, (decimal)Get(v, "GetDarlehen"));
+			}
+		}
+
+		[Fact]
+		public void ScheduleFollowsTheLoanOnceItIsReset()
+		{
+			// the loan of 7.500 is stored with the first schedule; at the limit and reset it is 10.000 again, and so are the rates
+			FoerderVorlage v = Fertigstellung(5250m);
+			((IZeitlinie)v).GetZeitlinie();
+			((Beratung)v.FoerderStichtag.Context).Einkommen.Betrag = 5200m;
+			Get(v, "ResetDarlehensbetrag");
+			Zeitlinie z = ((IZeitlinie)v).GetZeitlinie();
+			z.CalculateTimeLine();
+			Assert.Equal(-10000m / 100m / 12m, z.TimeLine[new Zeitlinie.Monat(2011, 7)].Wert);
+		}
+
+		[Fact]
+		public void WohnbauscheckStaysItsShareOfTheLoanWhenAskedAgain()
+		{
+			// Stichtag 4 and 5: 40 % of the loan, 35 % in verdichteter Bauweise (FoerderVorlage_28); GetDarlehen stores the
+			// loan, and the cheque is asked for after it
+			Beratung b = fixture.Beratung(Bundesland.Lantano, 2000m);
+			b.Fertigstellungsdatum = new DateTime(2009, 7, 1);
+			string[] namen = { "FoerderVorlage_20", "FoerderVorlage_21", "FoerderVorlage_28", "FoerderVorlage_22" };
+			decimal[] anteile = { 0.4m, 0.4m, 0.35m, 0.4m };
+			for (int i = 0; i < namen.Length; i++)
+			{
+				FoerderStichtag st = Stichtag(b, namen[i] == "FoerderVorlage_28" ? "FoerderStichtag_5" : "FoerderStichtag_4");
+				Set(st, "Personen", 4);
+				Set(st, "Nutzflaeche", 100m);
+				FoerderVorlage v = Vorlage(st, namen[i]);
+				if (namen[i] == "FoerderVorlage_22")
+					Set(v, "Kaufpreis", 300000m);
+				decimal darlehen = (decimal)Get(v, "GetDarlehen");
+				Assert.True(darlehen > 0m, namen[i]);
+				if (namen[i] != "FoerderVorlage_22")
+					Get(v, "ResetDarlehensbetrag");
+				Assert.Equal(darlehen * anteile[i], (decimal)Get(v, "GetWohnbauscheck"));
+				Assert.Equal(darlehen * anteile[i], (decimal)Get(v, "GetWohnbauscheck"));
+			}
+
+			// 1 % for ten years from completion, then 1,5 % and 3,5 % for five years each
+			IList zinsen = (IList)Get(Get(Vorlage(Stichtag(b, "FoerderStichtag_4"), "FoerderVorlage_21"), "DarlehenZinsen"), "List");
+			Assert.Equal(new Zeitlinie.Monat(2024, 6), Get(zinsen[1], "Bis"));
+			Assert.Equal(new Zeitlinie.Monat(2029, 6), Get(zinsen[2], "Bis"));
+		}
+
+		[Fact]
+		public void WohnbeihilfeCountsAtMostTheRealAreaOfASinglePerson()
+		{
+			// one person in 40 m²: 50 m² count for one person, but never more than the flat has
+			string[] stichtage = { "FoerderStichtag_2", "FoerderStichtag_4", "FoerderStichtag_5", "FoerderStichtag_6", "FoerderStichtag_7" };
+			string[] vorlagen = { "FoerderVorlage_9", "FoerderVorlage_17", "FoerderVorlage_32", "FoerderVorlage_37", "FoerderVorlage_38" };
+			for (int i = 0; i < vorlagen.Length; i++)
+			{
+				FoerderStichtag st = Stichtag(fixture.Beratung(Bundesland.Lantano, 1000m), stichtage[i]);
+				Set(st, "Personen", 1);
+				Set(st, "Nutzflaeche", 40m);
+				Assert.Equal(40m, (decimal)Get(Vorlage(st, vorlagen[i]), "FoerderbareNutzflaeche"));
+			}
+		}
+
+		[Fact]
 		public void WohnbauscheckStepsDownPerStartedHundredAboveTheLimit()
 		{
 			// 35 % of the loan (10.000) as a one-off grant: in full up to the limit, 75 % up to 100 above it, then 50 %
@@ -59,6 +150,11 @@ namespace BriraFen.Tests.Foerderungen
 			((Beratung)v.FoerderStichtag.Context).Einkommen.Betrag = 5600m;
 			Assert.Equal(0m, (decimal)Get(v, "GetWohnbauscheck"));
 			Assert.True((bool)Get(v, "EinkommenZuHoch"));
+		}
+
+		private static object Field(object o, string name)
+		{
+			return o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
 		}
 	}
 }

@@ -117,6 +117,48 @@ namespace BriraFen.Tests.Foerderungen
 		}
 
 		[Fact]
+		public void BelmetecRateTakesAnAVRatioAbove08As08()
+		{
+			Beratung b = fixture.Beratung(Bundesland.Belmetec, 2500m);
+			FoerderStichtag st = Stichtag(b, "FoerderStichtag_4");
+			FoerderVorlage v = Vorlage(st, "FoerderVorlage_22");
+			Set(v, "Heizwaermebedarf", 15m);
+			Set(v, "AV", 0.9m);
+
+			// 15 kWh/m² is the lowest demand of the 0,8 row, where the rate reaches its end value
+			Assert.Equal(875m, (decimal)Get(v, "GetFoerdersatz"));
+		}
+
+		[Fact]
+		public void BelmetecFondsLoanFollowsTheEligibleAndTheAddedArea()
+		{
+			Beratung b = fixture.Beratung(Bundesland.Belmetec, 2500m);
+			FoerderStichtag st = Stichtag(b, "FoerderStichtag_3");
+			Set(st, "Personen", 3);
+			FoerderVorlage v = Vorlage(st, "FoerderVorlage_13");
+			Set(v, "Nutzflaeche", 150m);
+
+			// three persons: 110 m² count, 6.000 for the first 40 and 1.500 per further 10 m²
+			Assert.Equal(16500m, (decimal)Get(v, "Foerderhoehe"));
+
+			st = Stichtag(b, "FoerderStichtag_5");
+			Set(st, "Personen", 1);
+			Set(st, "Nutzflaeche", 50m);
+			v = Vorlage(st, "FoerderVorlage_26");
+			Set(v, "Nutzflaeche", 15m);
+			// less than 20 m² get the base amount only
+			Assert.Equal(3000m, (decimal)Get(v, "Foerderhoehe"));
+
+			// an addition of 10 m² to 50 m² counts with its own area, and reading keeps the entry
+			Set(v, "Zubau", true);
+			Set(v, "Nutzflaeche", 10m);
+			Assert.Equal(3000m, (decimal)Get(v, "Foerderhoehe"));
+			Set(v, "Nutzflaeche", 150m);
+			Assert.Equal(7500m, (decimal)Get(v, "Foerderhoehe"));
+			Assert.Equal(150m, (decimal)Get(v, "Nutzflaeche"));
+		}
+
+		[Fact]
 		public void NiederoesterreichWohnbeihilfeRecognisesFourPerSquareMetreOfTheHouseholdArea()
 		{
 			Beratung b = fixture.Beratung(Bundesland.Niederoesterreich, 1500m);
@@ -154,8 +196,15 @@ namespace BriraFen.Tests.Foerderungen
 			decimal darlehen = ((IPrintableDarlehen)v).Darlehen[0].Betrag;
 			Assert.True(darlehen > 0m);
 			Assert.Equal(darlehen / 100m / 12m * 1.5m + 0.6m, ((IPrintableRaten)v).Raten[0].Betrag);
+			// four periods of five years and one of seven, each starting after the one before
+			b.Fertigstellungsdatum = new DateTime(2020, 1, 1);
+			Zeitlinie z = ((IZeitlinie)v).GetZeitlinie();
+			z.CalculateTimeLine();
+			Assert.Equal(324, z.TimeLine.Count);
 
 			b.Einkommen.Betrag = 4451m;
+			Assert.Equal(darlehen * 0.9m, (decimal)Get(v, "GetDarlehen"));
+			b.Einkommen.Betrag = 4450.5m;
 			Assert.Equal(darlehen * 0.9m, (decimal)Get(v, "GetDarlehen"));
 			b.Einkommen.Betrag = 4950m;
 			Assert.Equal(darlehen * 0.9m, (decimal)Get(v, "GetDarlehen"));
