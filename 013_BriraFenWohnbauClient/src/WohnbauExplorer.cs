@@ -196,6 +196,7 @@ namespace BriraFen.Wohnbau.Client {
 			ex = new Wartung.Client.WartungExplorer(this.Adam);
 			ex.OnViewerLoad();
 			ex.ShowDialog(this);
+			ex.Dispose();
 		}
 
 		#endregion
@@ -212,6 +213,7 @@ namespace BriraFen.Wohnbau.Client {
 					dlg.Adam = this.Adam;
 					OnSave();
 					dlg.ShowDialog();
+					dlg.Dispose();
 				}
 			} else {
 				System.Windows.Forms.MessageBox.Show(this, "Druck nicht möglich, da \nkeine Beratung ausgewählt wurde!", "Druck nicht möglich", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
@@ -360,6 +362,7 @@ namespace BriraFen.Wohnbau.Client {
                     PaneLeft.EditObject = theObject;
 					PaneLeft.BuildTree();
 				}
+				dlg.Dispose();
 			} catch (System.Exception ex) {
 				throw new BriraFen.Wohnbau.Bll.WohnbauException("WohnbauExplorer.OnOpen()", ex);
 			}
@@ -376,6 +379,7 @@ namespace BriraFen.Wohnbau.Client {
 				if (dlg.OnViewerLoad()){
 					dlg.ShowDialog();
 				}
+				dlg.Dispose();
 			} catch (System.Exception ex) {
 				throw new Bll.WohnbauException(string.Format("Fehler in {0}.OnInfo() -> {1}", this.GetType().FullName, ex.ToString()));
 			}
@@ -518,10 +522,8 @@ namespace BriraFen.Wohnbau.Client {
 						if (e != null) e.Cancel = true;
 					}
 				} else {
-					if (e != null) {
-						OnClose();
-						System.Windows.Forms.Application.Exit();
-					}
+					OnClose();
+					System.Windows.Forms.Application.Exit();
 				}
 			}catch (System.Exception ex) {
 				throw ex;
@@ -657,6 +659,7 @@ namespace BriraFen.Wohnbau.Client {
 				dlg = this.CreateDialog(typeof(Common.Dialogs.DlgLogin)) as Common.Dialogs.DlgLogin;
 				dlg.Adam = this.Adam;
 				dlg.ShowDialog();
+				dlg.Dispose();
 				if (this.Adam.User == null) {
 					System.Windows.Forms.MessageBox.Show(this, "Login fehlgeschlagen", "Fehler", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Stop);
 				}
@@ -819,6 +822,7 @@ namespace BriraFen.Wohnbau.Client {
 							this.OnLogin();
 							if (methodName == "OnLogin") return;
 						}
+						if (methodName == "OnLogin") return;
 					} else {
 						this.OnLogin();
 						if (methodName == "OnLogin") return;

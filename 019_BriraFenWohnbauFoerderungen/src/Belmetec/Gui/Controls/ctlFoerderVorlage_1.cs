@@ -22,6 +22,15 @@ namespace BriraFen.Wohnbau.Foerderungen.Belmetec.Gui.Controls
         {
 
         }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                tt.Dispose();
+            }
+            base.Dispose(disposing);
+        }
         #endregion
 
         #region Public
@@ -240,6 +249,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Belmetec.Gui.Controls
                 this.tbOeko.Value = dlg.SummeFoerderung;
                 this.Calculate();
             }
+            dlg.Dispose();
         }
 
         private void chk_CheckedChanged(object sender, EventArgs e)
@@ -421,6 +431,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Belmetec.Gui.Controls
                   this.Foerderung.Zwischenfinanzierung = null;
                }
             }
+            dlg.Dispose();
         }
         #endregion
     }

@@ -30,6 +30,15 @@ namespace BriraFen.Wohnbau.Foerderungen.Belmetec.Gui.Controls
 		public ctlFoerderVorlage_10() : base()
 		{
 		}
+
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing)
+			{
+				tt.Dispose();
+			}
+			base.Dispose(disposing);
+		}
 		#endregion
 
 		#region Properties
@@ -281,6 +290,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Belmetec.Gui.Controls
                     this.Foerderung.Zwischenfinanzierung = null;                    
                 }
             }
+            dlg.Dispose();
 		}
 		
 		private void cboFinanzierungsTyp_SelectedIndexChanged(object sender, EventArgs e)
@@ -377,6 +387,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Belmetec.Gui.Controls
 		    {
 		        this.tbOeko.Value = dlg.OekoVorlage.Punkte;
 		    }
+		    dlg.Dispose();
 		}
 		#endregion
 	}

@@ -218,9 +218,14 @@ namespace BriraFen.Wohnbau.Foerderungen.Belmetec.Gui.Controls
         {
             //Finanzierungsart
             ((ComboBox)this.cboFinanzierungsTyp).SelectedValue = this.Vorlage.FinanzierungsTyp;
-            // Only the enabled state of chk3Wohneinheiten is set here. The photovoltaic area
+            // chk3Wohneinheiten takes the template flag without running its handler, so the stored
+            // manual rate is kept. The photovoltaic area
             // fields below follow the template's Mindestens3Wohneinheiten flag directly.
             this.chk3Wohneinheiten.Enabled = !this.Vorlage.Errichtung;
+            this.chk3Wohneinheiten.CheckedChanged -= new EventHandler(this.chk3Wohneinheiten_CheckedChanged);
+            this.chk3Wohneinheiten.Checked = this.Vorlage.Mindestens3Wohneinheiten;
+            this.chk3Wohneinheiten.CheckedChanged += new EventHandler(this.chk3Wohneinheiten_CheckedChanged);
+            this.chkBarrierefreieBauweise.Enabled = !this.Vorlage.Mindestens3Wohneinheiten;
 
             // OnViewerLoad has already wired the CheckedChanged handlers. Each assignment that
             // changes a box's state therefore runs its handler, which writes the same value back
@@ -632,6 +637,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Belmetec.Gui.Controls
                     this.Foerderung.Zwischenfinanzierung = null;
                 }
             }
+            dlg.Dispose();
         }
 
         /// <summary>
@@ -795,7 +801,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Belmetec.Gui.Controls
         #region " Windows Form Designer generated code "
 
         /// <summary>
-        /// The components container is disposed only when called through Dispose rather than from a
+        /// The components container and the tooltip are disposed only when called through Dispose rather than from a
         /// finalizer. The base class then releases the control and its children.
         /// </summary>
         protected override void Dispose(bool disposing)
@@ -803,6 +809,10 @@ namespace BriraFen.Wohnbau.Foerderungen.Belmetec.Gui.Controls
             if (disposing && components != null)
             {
                 components.Dispose();
+            }
+            if (disposing)
+            {
+                tt.Dispose();
             }
             base.Dispose(disposing);
         }

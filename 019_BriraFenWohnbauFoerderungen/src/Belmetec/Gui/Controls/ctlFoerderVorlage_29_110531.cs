@@ -583,6 +583,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Belmetec.Gui.Controls
                     Foerderung.Zwischenfinanzierung = null;
                 }
             }
+            dlg.Dispose();
         }
         /// <summary>
         /// Overwrites a typed rate with the template's computed one. The rate box's TextChanged
@@ -714,13 +715,14 @@ namespace BriraFen.Wohnbau.Foerderungen.Belmetec.Gui.Controls
         #region Designer
 
         /// <summary>
-        /// Disposes designer components only on an explicit dispose, then lets the base class
+        /// Disposes designer components and the tooltip only on an explicit dispose, then lets the base class
         /// release the controls.
         /// </summary>
         protected override void Dispose(bool disposing)
         {
             if (disposing)
             {
+                tt.Dispose();
                 if (components != null)
                 {
                     components.Dispose();

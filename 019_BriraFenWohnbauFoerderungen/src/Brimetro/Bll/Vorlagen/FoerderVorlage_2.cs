@@ -162,7 +162,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Bll.Vorlagen
 
 				von = new Monat (this.Beratung.Fertigstellungsdatum);
 				kapitalraten = new Konditionen ();
-				von = von.AddMonths(59);
+				von = von.AddMonths(60);
 				bis = von.AddMonths(59);
 				kapitalraten.Add(new DarlehenZuschussKondition(2.0m, von, bis , "monatliche Rate 2%"));
 
@@ -255,7 +255,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Bll.Vorlagen
 		public virtual int GetZumutbarerWohnungsaufwandInProzent (int personen, decimal einkommen)
 		{
 			int prozent = 0;
-			while (prozent <= 40 && (decimal)BerechneEinkommenZumutbarerWohnungsaufwand (personen, prozent) < einkommen)
+			while (prozent < 40 && (decimal)BerechneEinkommenZumutbarerWohnungsaufwand (personen, prozent) < einkommen)
 			{
 				prozent++;
 			}

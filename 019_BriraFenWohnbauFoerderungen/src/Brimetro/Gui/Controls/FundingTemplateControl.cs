@@ -71,6 +71,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Gui.Controls
     {
       // Erforderlich für die Windows.Forms-Klassenunterstützung
       InitializeComponent();
+      Disposed += delegate { HelpTooltips.Dispose(); };
     }
     #endregion
 
@@ -106,7 +107,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Gui.Controls
           return Vorlage.NFLZ_Oeko5.List;
         }
 
-        throw new ArgumentException("Gewählte Förderungsart ist nicht bekannt: " + cboFoerderungsart.Tag.ToString());
+        throw new ArgumentException("Gewählte Förderungsart ist nicht bekannt: " + cboFoerderungsart.SelectedItem.ToString());
       }
     }
 

@@ -22,6 +22,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Gui.Controls
 		public ctlFoerderVorlage_30_eldarex()
 		{
 			InitializeComponent();
+			Disposed += delegate { tt.Dispose(); };
 		}
 
 		/// <summary>
@@ -67,7 +68,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Gui.Controls
 		public bool OnViewerLoad()
 		{
 			cboFoerderstufe.DataSource = Vorlage.Foerderungsarten;
-			cboFoerderstufe.SelectedItem = Vorlage.Foerderstufe;
+			cboFoerderstufe.SelectedIndex = (int)Vorlage.Foerderstufe;
 			SetToolTip();
 
 			// Digitales Sparbuch

@@ -44,6 +44,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Gui.Controls
     private ToolTip tt = new System.Windows.Forms.ToolTip();
     public ctlFoerderVorlage_11()
 		{
+      Disposed += delegate { tt.Dispose(); };
 		}
     
     public bool OnViewerLoad()
@@ -148,6 +149,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Gui.Controls
       TextValuePair tvp = null;
       tvp = this.cboDarlehenZuschuss.SelectedItem as TextValuePair; 
       Vorlage.DarlehenZuschuss = (int)tvp.Tag;
+      this.SetToolTipps();
       SetDarlehenZuschuss((int)tvp.Tag);
     }
     private void tbOeko_TextChanged(object sender, System.EventArgs e)
@@ -176,6 +178,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Gui.Controls
       {
         MessageBox.Show(this, "Keine Gewährung der Förderung,\ndaher auch kein Ökozuschuss!", "Ungültige Eingabe", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
       }
+      dlg.Dispose();
     }
   }
 }

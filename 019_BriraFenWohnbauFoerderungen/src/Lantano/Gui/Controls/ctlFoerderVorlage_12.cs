@@ -24,6 +24,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Gui.Controls
     public ctlFoerderVorlage_12()
       : base()
     {
+      Disposed += delegate { tt.Dispose(); };
     }
     #endregion
 
@@ -249,6 +250,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Gui.Controls
       {
         MessageBox.Show(this, "Keine Gewährung der Förderung,\ndaher auch kein Ökozuschuss!", "Ungültige Eingabe", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
       }
+      dlg.Dispose();
     }
   }
 

@@ -15,6 +15,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Gui.Controls
         private ToolTip tt = new ToolTip();
         public ctlFoerderVorlage_2()
         {
+            Disposed += delegate { tt.Dispose(); };
         }
 
 
@@ -185,6 +186,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Gui.Controls
 
             FoerderVorlage_3.DarlehenZuschuss = (Int32)tvp.Tag;
 
+            SetToolTip();
             SetDarlehenZuschuss();
         }
 
@@ -235,6 +237,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Gui.Controls
             {
                 MessageBox.Show(this, "Keine Gewährung der Förderung,\ndaher auch kein Ökozuschuss!", "Ungültige Eingabe", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
+            dlg.Dispose();
         }
 
     }

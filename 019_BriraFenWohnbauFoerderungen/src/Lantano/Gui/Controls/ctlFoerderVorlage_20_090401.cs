@@ -67,6 +67,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Gui.Controls {
 
 		public ctlFoerderVorlage_20_090401() {
 			InitializeComponent();
+			Disposed += delegate { tt.Dispose(); };
 		}
 
         //============================================================================================
@@ -251,6 +252,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Gui.Controls {
             } else {
                 MessageBox.Show(this, "Keine Gewährung der Förderung,\ndaher auch kein Ökozuschuss!", "Ungültige Eingabe", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
+            dlgOeko.Dispose();
         }
                 
 		private void cboDarlehenZuschuss_SelectedIndexChanged(object sender, EventArgs e) {
@@ -279,6 +281,8 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Gui.Controls {
 			SetDarlehenZuschuss((int)item.Tag);
 		}
 		private void tbHoehe_TextChanged(object sender, System.EventArgs e) {
+				if (Vorlage.DarlehenZuschuss != ID_Darlehen)
+					return;
 				// The amount is stored first, so GetRate computes the rate from the new value.
 				Vorlage.DarlehensBetrag	= tbHoehe.Value;
 				tbRate.Value			= Vorlage.GetRate();

@@ -31,6 +31,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Gui.Controls
         public ctlFoerderVorlage_21_090401()
         {
             InitializeComponent();
+            Disposed += delegate { tt.Dispose(); };
         }
 
         public object FoerderVorlage
@@ -92,6 +93,8 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Gui.Controls
             {
                 MessageBox.Show(this, "Keine Gewährung der Förderung,\ndaher auch kein Ökozuschuss!", "Ungültige Eingabe", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
+
+            dlg.Dispose();
         }
 
         #region IViewerVorlage Members
@@ -335,11 +338,13 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Gui.Controls
         }
 
         /// <summary>
-        /// Attached in the designer. It stores the typed amount and recomputes the rate from it,
-        /// even when tbRate is hidden in voucher mode.
+        /// Attached in the designer. In loan mode it stores the typed amount and recomputes the
+        /// rate from it; the voucher is not stored, as the stored amount is the loan.
         /// </summary>
         private void tbHoehe_TextChanged(object sender, EventArgs e)
         {
+            if (Vorlage.DarlehenZuschuss != Vorlage.ID_Darlehen)
+                return;
             Vorlage.DarlehensBetrag = tbHoehe.Value;
 
             tbRate.Value = Vorlage.GetRate();

@@ -67,6 +67,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Gui.Controls
     public ctlFoerderVorlage_27_100401()
     {
       InitializeComponent();
+      Disposed += delegate { tt.Dispose(); };
     }
 
     /// <summary>
@@ -277,6 +278,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Gui.Controls
       this.Vorlage.DarlehenZuschuss = (int)tv.Tag;
 			
       this.SetDarlehenZuschuss((int)tv.Tag);
+      this.tbOeko.Enabled = (this.tbHoehe.Value > 0);
       this.SetToolTipps();
     }
 
@@ -341,6 +343,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Gui.Controls
       {
         MessageBox.Show(this, "Keine Gewährung der Förderung,\ndaher auch kein Ökozuschuss!", "Ungültige Eingabe", MessageBoxButtons.OK, MessageBoxIcon.Information);
       }
+      dlg.Dispose();
     }
 
     /// <summary>

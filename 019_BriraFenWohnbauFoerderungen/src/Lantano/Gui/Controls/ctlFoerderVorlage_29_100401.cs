@@ -34,6 +34,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Gui.Controls
         {
             // This call is required by the Windows.Forms Designer.
             InitializeComponent();
+            Disposed += delegate { tt.Dispose(); };
         }
 
         #region Class methods
@@ -221,6 +222,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Gui.Controls
 			{
 				System.Windows.Forms.MessageBox.Show(this, "Keine Gewährung der Förderung," + "\n" + "daher auch kein Ökozuschuss!", "Ungültige Eingabe", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			}
+			dlg.Dispose();
         }
 
         /// <summary>

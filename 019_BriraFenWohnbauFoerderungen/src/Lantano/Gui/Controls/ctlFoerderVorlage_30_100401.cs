@@ -134,6 +134,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Gui.Controls {
             // Events manuell einhängen
             rbDarlehen.CheckedChanged += new EventHandler(rbDarlehen_CheckedChanged); 
             rbWohnbauscheck.CheckedChanged += new EventHandler(rbWohnbauscheck_CheckedChanged);
+            tbDarlehen.TextChanged += new EventHandler(tbDarlehen_TextChanged);
 
             return true;
         }
@@ -206,6 +207,9 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Gui.Controls {
         /// computed from the amount on screen.
         /// </summary>
         private void tbDarlehen_TextChanged(object sender, EventArgs e) {
+            if (Vorlage.Wohnbauscheck) {
+                return;
+            }
             Vorlage.DarlehensBetrag = tbDarlehen.Value;
 
             tbmtlRate.Value = Vorlage.GetRate();
@@ -219,6 +223,9 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Gui.Controls {
         protected override void Dispose(bool disposing) {
             if (disposing && (components != null)) {
                 components.Dispose();
+            }
+            if (disposing) {
+                tt.Dispose();
             }
             base.Dispose(disposing);
         }
@@ -252,6 +259,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Gui.Controls {
             this.pb_Darlehen.Size = new System.Drawing.Size(22, 23);
             this.pb_Darlehen.TabIndex = 8;
             this.pb_Darlehen.Text = "<";
+            this.pb_Darlehen.Click += new System.EventHandler(this.pb_Darlehen_Click);
             // 
             // picBox
             // 

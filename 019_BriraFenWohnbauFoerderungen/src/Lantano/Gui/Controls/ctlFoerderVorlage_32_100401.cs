@@ -64,6 +64,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Gui.Controls
 		{
 			// This call is required by the Windows.Forms Designer.
 			InitializeComponent();
+			Disposed += delegate { tt.Dispose(); };
 		}
 
 		#endregion Constructors / Destructors
@@ -166,6 +167,11 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Gui.Controls
 				this.cb_BehindertesKind.Checked = false;
 				this.cb_BehindertesKind.Enabled = false;
 			
+			}
+			else
+			{
+				this.cb_Familie.Enabled = true;
+				this.cb_BehindertesKind.Enabled = true;
 			}
 				
 			return true;

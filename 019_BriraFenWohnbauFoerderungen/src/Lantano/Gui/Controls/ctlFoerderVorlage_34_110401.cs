@@ -77,6 +77,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Gui.Controls
 		public ctlFoerderVorlage_34_110401()
 		{
 			InitializeComponent();
+			Disposed += delegate { tt.Dispose(); };
 		}
 
 		#endregion
@@ -296,6 +297,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Gui.Controls
 
 			Vorlage.DarlehenZuschuss = (int) item.Tag;
 			SetDarlehenZuschuss((int) item.Tag);
+			tbOeko.Enabled = (tbHoehe.Value > 0);
 
 			// Tooltips depend on the funding type, so they are reapplied after each change.
 			SetToolTipps();
@@ -360,6 +362,8 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Gui.Controls
 				MessageBox.Show(this, "Keine Gewährung der Förderung,\ndaher auch kein Ökozuschuss!",
 					"Ungültige Eingabe", MessageBoxButtons.OK, MessageBoxIcon.Information);
 			}
+
+			dlg.Dispose();
 		}
 
 		private void tbAnzahlWohnungen_TextChanged(object sender, EventArgs e)

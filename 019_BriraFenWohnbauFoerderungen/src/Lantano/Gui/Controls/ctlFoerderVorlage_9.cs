@@ -15,6 +15,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Gui.Controls
 
         public ctlFoerderVorlage_9()
         {
+            Disposed += delegate { tt.Dispose(); };
         }
 
         #region Getter / Setter
@@ -79,6 +80,11 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Gui.Controls
                 this.cb_Familie.Enabled = false;
                 this.cb_BehindertesKind.Checked = false;
                 this.cb_BehindertesKind.Enabled = false;
+            }
+            else
+            {
+                this.cb_Familie.Enabled = true;
+                this.cb_BehindertesKind.Enabled = true;
             }
 
             return true;

@@ -25,6 +25,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Gui.Dialogs
         /// </summary>
         public DlgOeko()
         {
+            Disposed += delegate { tt.Dispose(); };
             this.Load += new EventHandler(DlgOeko_Load);
         }
 
@@ -151,7 +152,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Gui.Dialogs
             {
                 zusatzfoerderung += 2000.0m;
             }
-            zusatzfoerderung += FoerderVorlage_1.Solaranlage;
+            zusatzfoerderung += tbSolaranlage.Value;
             zusatzfoerderung += punkte * 8 * FoerderVorlage_1.FoerderbareNutzflaeche;
 
             lbPunkte.Text = string.Format("Summe Punkte: {0}", Format.Betrag(punkte, 2));
@@ -191,7 +192,6 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Gui.Dialogs
 
         private void tbSolaranlage_TextChanged(object sender, EventArgs e)
         {
-            FoerderVorlage_1.Solaranlage = tbSolaranlage.Value;
             Calculate();
         }
 
