@@ -109,6 +109,12 @@ namespace BriraFen.Tests.Foerderungen
 			return o.GetType().InvokeMember(member, BindingFlags.Public | BindingFlags.Instance | BindingFlags.GetProperty | BindingFlags.InvokeMethod, null, o, args);
 		}
 
+		// a control or component of a page or dialog, by its field name
+		public static object Field(object o, string name)
+		{
+			return o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+		}
+
 		public void Dispose()
 		{
 			server.Dispose();

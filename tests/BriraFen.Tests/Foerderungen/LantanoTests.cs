@@ -1,6 +1,5 @@
 using System;
 using System.Collections;
-using System.Reflection;
 using System.Windows.Forms;
 using BriraFen.Wohnbau.Bll;
 using BriraFen.Wohnbau.Bll.Interfaces;
@@ -150,11 +149,6 @@ namespace BriraFen.Tests.Foerderungen
 			((Beratung)v.FoerderStichtag.Context).Einkommen.Betrag = 5600m;
 			Assert.Equal(0m, (decimal)Get(v, "GetWohnbauscheck"));
 			Assert.True((bool)Get(v, "EinkommenZuHoch"));
-		}
-
-		private static object Field(object o, string name)
-		{
-			return o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
 		}
 	}
 }

@@ -1,6 +1,5 @@
 using System;
 using System.Globalization;
-using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using BriraFen.Wohnbau.Bll;
@@ -62,11 +61,6 @@ namespace BriraFen.Tests.Foerderungen
 			{
 				Thread.CurrentThread.CurrentCulture = culture;
 			}
-		}
-
-		private static object Field(object o, string name)
-		{
-			return o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
 		}
 	}
 }
