@@ -45,7 +45,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Bll.Stichtage
             decimal wohnbeihilfeBasis = 0M;
             if (aufwand > 0M)
             {
-                wohnbeihilfeBasis = this.GetWohnbeihilfeBasis(aufwand) - this.GetWohnbeihilfeZumutbar(aufwand, einkommen);
+                wohnbeihilfeBasis = Math.Max(0M, this.GetWohnbeihilfeBasis(aufwand) - this.GetWohnbeihilfeZumutbar(aufwand, einkommen));
                 if (checkMaxBeihilfe && (wohnbeihilfeBasis > maxBeihilfe))
                 {
                     wohnbeihilfeBasis = maxBeihilfe;
