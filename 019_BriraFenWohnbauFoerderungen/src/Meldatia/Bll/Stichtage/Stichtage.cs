@@ -199,7 +199,6 @@ namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Bll.Stichtage
                     this.oekofoerderitems.Add(new Foerderklasse.Foerderklasse2EnergieItem(4, 7, 2));
                     this.oekofoerderitems.Add(new Foerderklasse.Foerderklasse2EnergieItem(5, 7, 3));
                     this.oekofoerderitems.Add(new Foerderklasse.Foerderklasse2EnergieItem(6, 7, 5));
-                    this.oekofoerderitems.Add(new Foerderklasse.Foerderklasse2EnergieItem(6, 7, 5));
                     this.oekofoerderitems.Add(new Foerderklasse.Foerderklasse2EnergieItem(7, 7, 2));
                     this.oekofoerderitems.Add(new Foerderklasse.Foerderklasse2EnergieItem(1, 8, 8));
                     this.oekofoerderitems.Add(new Foerderklasse.Foerderklasse2EnergieItem(2, 8, 3));
