@@ -239,7 +239,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Bll.Stichtage
                 int personenAnz = 0;
                 decimal mehrEinkommen = 0.0M;
                 int erhoeht = 0;
-                int rest = 0;
+                decimal rest = 0.0M;
                 #endregion
 
                 #region Berechnung
@@ -286,7 +286,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Bll.Stichtage
                         mehrEinkommen = (einkommen - 2188.0M);
 
                         erhoeht = (int)(mehrEinkommen / 36.5M);
-                        rest = (int)(mehrEinkommen % 36.5M);
+                        rest = mehrEinkommen % 36.5M;
 
                         if (rest > 0)
                         {
