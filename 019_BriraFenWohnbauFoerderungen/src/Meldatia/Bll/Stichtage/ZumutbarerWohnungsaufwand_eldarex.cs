@@ -301,7 +301,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Bll
                     this.Add(new ZumutbarerWohnungsaufwand_eldarex(6, ZumutbarerWohnungsaufwand_eldarex.Grenzen.GetUntergrenze(30), ZumutbarerWohnungsaufwand_eldarex.Grenzen.GetObergrenze(30), 17.0M));
                     this.Add(new ZumutbarerWohnungsaufwand_eldarex(1, ZumutbarerWohnungsaufwand_eldarex.Grenzen.GetUntergrenze(31), ZumutbarerWohnungsaufwand_eldarex.Grenzen.GetObergrenze(31), 31.0M));
                     this.Add(new ZumutbarerWohnungsaufwand_eldarex(2, ZumutbarerWohnungsaufwand_eldarex.Grenzen.GetUntergrenze(31), ZumutbarerWohnungsaufwand_eldarex.Grenzen.GetObergrenze(31), 25.5M));
-                    this.Add(new ZumutbarerWohnungsaufwand_eldarex(3, ZumutbarerWohnungsaufwand_eldarex.Grenzen.GetUntergrenze(31), ZumutbarerWohnungsaufwand_eldarex.Grenzen.GetObergrenze(31), 21.0M));
+                    this.Add(new ZumutbarerWohnungsaufwand_eldarex(3, ZumutbarerWohnungsaufwand_eldarex.Grenzen.GetUntergrenze(31), ZumutbarerWohnungsaufwand_eldarex.Grenzen.GetObergrenze(31), 22.0M));
                     this.Add(new ZumutbarerWohnungsaufwand_eldarex(4, ZumutbarerWohnungsaufwand_eldarex.Grenzen.GetUntergrenze(31), ZumutbarerWohnungsaufwand_eldarex.Grenzen.GetObergrenze(31), 20.5M));
                     this.Add(new ZumutbarerWohnungsaufwand_eldarex(5, ZumutbarerWohnungsaufwand_eldarex.Grenzen.GetUntergrenze(31), ZumutbarerWohnungsaufwand_eldarex.Grenzen.GetObergrenze(31), 18.5M));
                     this.Add(new ZumutbarerWohnungsaufwand_eldarex(6, ZumutbarerWohnungsaufwand_eldarex.Grenzen.GetUntergrenze(31), ZumutbarerWohnungsaufwand_eldarex.Grenzen.GetObergrenze(31), 17.5M));
@@ -399,7 +399,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Bll
                 int personenBegrenzt = 0;
                 decimal mehrEinkommen = 0.0M;
                 int stufen = 0;
-                int rest = 0;
+                decimal rest = 0.0M;
                 if (personen > 0)
                 {
                     if (personen > 6)
@@ -434,7 +434,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Bll
                     {
                         mehrEinkommen = einkommen - 2188.0M;
                         stufen = (int)(mehrEinkommen / 36.5M);
-                        rest = (int)(mehrEinkommen % 36.5M);
+                        rest = mehrEinkommen % 36.5M;
                         if (rest > 0)
                         {
                             stufen++;
