@@ -218,7 +218,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Bll.Vorlagen
 
 			this.BrokenRules.Assert("EinkommenZuHoch",
 				"Keine Gewährung der Förderung, da das Einkommen zu hoch ist!",
-				Stichtag.Beratung.Einkommen.FoerderbareSummeJahr <= this.Stichtag.MaxEinkommen
+				Stichtag.Beratung.Einkommen.FoerderbareSumme > this.Stichtag.MaxEinkommen
 				);
 
 			return foerderung;
