@@ -330,7 +330,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Bll.Vorlagen
                 dzk = new DarlehenZuschussKondition[5];
                 von = new Monat(this.Stichtag.Beratung.Fertigstellungsdatum);
                 bis = von.AddMonths(59);
-                dzk[0] = new DarlehenZuschussKondition(0.0443M, von, bis, "Verzinsung 2% und Tilgung 2,43%", this.Stichtag.GetDarlehen(this.Darlehenfaktor) * 0.0443M / 100 / 12);
+                dzk[0] = new DarlehenZuschussKondition(0.0443M, von, bis, "Verzinsung 2% und Tilgung 2,43%", this.Stichtag.GetDarlehen(this.Darlehenfaktor) * 0.0443M / 12);
 
                 return dzk;
             }
