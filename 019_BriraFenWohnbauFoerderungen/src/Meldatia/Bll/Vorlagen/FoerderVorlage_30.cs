@@ -79,7 +79,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Bll.Vorlagen
 
 						bemerkung	= new System.Text.StringBuilder();
 						bemerkung.Append(String.Format("\tLaufzeit: {0} Jahre\n", this.Laufzeit.ToString()));
-						bemerkung.Append(String.Format("\tVerzinsung: 1. bis 30. Jahr {0} %\n", ("2")));
+						bemerkung.Append(String.Format("\tVerzinsung: 1. bis 30. Jahr {0} %\n", BriraFen.Wohnbau.Bll.Format.Betrag(this.Zinssatz,3)));
 
 						printableDarlehen	= new BriraFen.Wohnbau.Bll.PrintableItem(this.Bezeichnung, bemerkung.ToString(), foerderhoehe);
 						ret[0]			= printableDarlehen;
@@ -188,6 +188,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Bll.Vorlagen
 						bemerkung	= new System.Text.StringBuilder();
 						bemerkung.Append(String.Format("{0} Jahre Laufzeit, {1} % Zinssatz\n", this.Laufzeit.ToString(), BriraFen.Wohnbau.Bll.Format.Betrag(this.Zinssatz,3)));
 						zuschuss = this.Zuschuss;
+						rate = this.Rate;
 						if (zuschuss < decimal.Zero)
 						{
 							zuschuss = zuschuss * -1;
