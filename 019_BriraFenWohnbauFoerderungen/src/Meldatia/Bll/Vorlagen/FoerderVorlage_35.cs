@@ -54,7 +54,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Bll.Vorlagen {
 						item = new IPrintableItem[1];
 						sb = new StringBuilder();
 						sb.Append(string.Format("\tLaufzeit: {0} Jahre\n", this.Laufzeit.ToString()));
-						sb.Append(string.Format("\tVerzinsung: 1. bis 10. Jahr {0}\n","5" ));
+						sb.Append(string.Format("\tAnnuität: 1. bis 10. Jahr {0}\n","5" ));
 						sb.Append(string.Format("\t11. bis 20. Jahr {0}\n","7,5" ));
 
 						pItem = new PrintableItem(this.Bezeichnung, sb.ToString(), darlehen);
@@ -290,9 +290,14 @@ namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Bll.Vorlagen {
 					}
 				}
 
-				bis = von.AddMonths(tilgungsDauer -1);
 				zuschuss = (monatsZuschuss > new decimal(0)) ? true : false;
 				verlaengerung = tilgungsDauer - 120;
+
+				if (zuschuss) {
+					tilgungsDauer = 120;
+				}
+
+				bis = von.AddMonths(tilgungsDauer -1);
 
 				this.zinsenUndRaten.Add(new DarlehenZuschussKondition(this.Annuitaet1, von, bis, "Annuität 5%, Zinsen 2%"));
 				#endregion
