@@ -132,7 +132,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Bll.Vorlagen
 			}
 
 			this.BrokenRules.Assert("EinkommenZuHoch", "Keine Gewährung der Förderung, da das Einkommen zu hoch ist!", 
-				(this.Stichtag.Beratung.Einkommen.FoerderbareSummeJahr <= this.Stichtag.MaxEinkommen));
+				(this.Stichtag.Beratung.Einkommen.FoerderbareSumme > this.Stichtag.MaxEinkommen));
 			
 			return gesamt;
 		}
