@@ -192,6 +192,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Bll.Vorlagen
 			{
 				Item ret = null;
 
+				kaufpreis = Math.Round(kaufpreis, 2);
 				foreach(Item i in this.Items)
 				{
 					if(ret == null && i.Obergrenze == 0)
