@@ -588,7 +588,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Bll.Vorlagen
 						break;
 					}
 
-					if( kaufpreis >= currentItem.Untergrenze && kaufpreis <= currentItem.Obergrenze)
+					if( kaufpreis <= currentItem.Obergrenze)
 					{
 						item = currentItem;
 						break;
