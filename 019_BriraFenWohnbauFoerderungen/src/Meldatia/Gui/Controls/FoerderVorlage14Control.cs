@@ -212,12 +212,16 @@ namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Gui.Controls
       tbZuschuss.Value = zuschuss;
 
 			// Compares the value just written to tbBelastung against the reasonable burden for the
-			// household's eligible income. This branch only ever shows the warning label; it does
-			// not hide it.
+			// household's eligible income. The warning label is shown when the burden exceeds it
+			// and hidden otherwise.
 			if (tbBelastung.Value > Vorlage.Stichtag.GetZumutbarerAufwand(Vorlage.Stichtag.Beratung.Einkommen.FoerderbareSumme))
 			{
 				lbVerkuerzteLZ.Visible = true;
 				lbVerkuerzteLZ.Text = 	string.Format("Die Belastung ist höher als der zumutbare Aufwand!",0);
+			}
+			else
+			{
+				lbVerkuerzteLZ.Visible = false;
 			}
 		}
 
@@ -350,9 +354,13 @@ namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Gui.Controls
     /// </summary>
     protected override void Dispose(bool disposing)
     {
-      if (disposing && components != null)
+      if (disposing)
       {
-        components.Dispose();
+        if (components != null)
+        {
+          components.Dispose();
+        }
+        tt.Dispose();
       }
       base.Dispose(disposing);
     }
