@@ -284,6 +284,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Gui.Controls
             // cases.
             if( disposing )
             {
+                tt.Dispose();
                 if (components != null) 
                 {
                     components.Dispose();
