@@ -176,6 +176,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Gui.Controls
                 {
                     components.Dispose();
                 }
+                tt.Dispose();
             }
             base.Dispose(disposing);
         }
