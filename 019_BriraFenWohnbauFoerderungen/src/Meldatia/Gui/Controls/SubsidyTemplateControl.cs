@@ -285,7 +285,9 @@ namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Gui.Controls
 			Dialogs.DlgOeko dlg = null;
 			dlg = new DlgOeko();
 			dlg.Vorlage = Vorlage.Stichtag.OekoVorlage;
-			if (dlg.ShowDialog() == DialogResult.OK)
+			DialogResult result = dlg.ShowDialog();
+			dlg.Dispose();
+			if (result == DialogResult.OK)
 			{
 				tbEnergiezuschlag.Value = Vorlage.Stichtag.GetOekoFoerderung();
 			}		
@@ -360,6 +362,10 @@ namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Gui.Controls
 			if (disposing && components != null)
 			{
 				components.Dispose();
+			}
+			if (disposing)
+			{
+				tt.Dispose();
 			}
 			base.Dispose(disposing);
 		}
