@@ -299,6 +299,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Gui.Controls
 			{
 				tbEnergiezuschlag.Value = Vorlage.Stichtag.GetOekoFoerderung();
 			}
+			dlg.Dispose();
 
 			// Runs whether the dialog ends with OK or not, so the panel always matches the
 			// template afterwards.
@@ -345,6 +346,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Gui.Controls
 				{
 					components.Dispose();
 				}
+				tt.Dispose();
 			}
 			// Called on both the disposing and the finalizer path so the base control releases its
 			// own resources.
