@@ -155,6 +155,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Gui.Controls
                 this.tbEnergiezuschlag.Value =
                     Vorlage.GetOekoFoerderung();
             }
+            dlg.Dispose();
             SetOtherValues();
         }
 
