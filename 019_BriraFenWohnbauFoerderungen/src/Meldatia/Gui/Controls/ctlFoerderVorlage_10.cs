@@ -166,6 +166,8 @@ namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Gui.Controls
             chkWaermedaemmungAussenwand.Checked = Vorlage.DaemmungAussenwand;
             chkWaermedaemmungFenster.Checked = Vorlage.DaemmungFenster;
             chkWaermepumpe.Checked = Vorlage.EinbauWaermepumpe;
+            chkDachsanierung.Checked = Vorlage.Dachsanierung;
+            chkEtagenheizung.Checked = Vorlage.EinbauEtagenheizung;
 
             chkBauernhaus.Visible = (Vorlage.CurrentGebaeudeTyp == 0);
             chkBauernhaus.Checked = Vorlage.Bauernhaus;
@@ -343,12 +345,14 @@ namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Gui.Controls
                 tboeko.Value = Vorlage.GetOekoFoerderung();
             }
 
+            dlg.Dispose();
             Calculate();
         }
 
         private void chkBauernhaus_CheckedChanged(object sender, EventArgs e)
         {
             Vorlage.Bauernhaus = chkBauernhaus.Checked;
+            Calculate();
         }
 
         private void tbStueck_TextChanged(object sender, EventArgs e)
