@@ -246,6 +246,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Gui.Controls
 			{
 				this.tbEnergiezuschlag.Value = this.Vorlage.Stichtag.GetOekoFoerderung();
 			}
+			dlg.Dispose();
 			
 			SetOtherValues();
 		}
@@ -294,6 +295,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Gui.Controls
 				{
 					components.Dispose();
 				}
+				tt.Dispose();
 			}
 			base.Dispose( disposing );
 		}
