@@ -607,6 +607,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Gui.Controls
 			{
 				if(components != null)
 					components.Dispose();
+				tt.Dispose();
 			}
 			base.Dispose( disposing );
 		}
@@ -696,6 +697,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Gui.Controls
 			// contrast, picks the second list for every value other than 0, so type 2 would get
 			// the second list with the elevator inputs disabled.
 			bool isEIGENHEIM=(Vorlage.CurrentGebaeudeTyp == 1); 
+			cboZentralheizung.SelectedIndexChanged -=new System.EventHandler(this.cboZentralheizung_SelectedIndexChanged);
 			if (Vorlage.CurrentGebaeudeTyp == 0)
 				cboZentralheizung.DataSource = Vorlage.EinbauZentralHeizungHausList;
 			else
@@ -729,6 +731,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Gui.Controls
 			chkWaermedaemmungAussenwand.Checked = Vorlage.DaemmungAussenwand;
 			chkWaermedaemmungFenster.Checked = Vorlage.DaemmungFenster;
 			chkWaermepumpe.Checked = Vorlage.EinbauWaermepumpe;
+			chkKostenEnergieausweis.Checked = Vorlage.Energieausweis;
 			// Each dependent list is enabled only while its check box is ticked, which matches
 			// what the CheckedChanged handlers do on later clicks.
 			cboAustausch.Enabled = chkAustauschZentralheizungskessel.Checked;
@@ -967,9 +970,9 @@ namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Gui.Controls
 
 		private void chkBauernhaus_CheckedChanged(object sender, System.EventArgs e)
 		{
-			// Only stores the flag and triggers no recalculation, so the shown results change only
-			// at the next Calculate.
+			// Stores the flag and refreshes the shown results.
 			Vorlage.Bauernhaus = chkBauernhaus.Checked;
+			Calculate();
 		}
 
 		private void chkBehindertengerechteAusstattung_CheckedChanged(object sender, System.EventArgs e)
@@ -1081,6 +1084,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Gui.Controls
 			{
 				tboeko.Value = Vorlage.Stichtag.GetOekoFoerderung();
 			}
+			dlg.Dispose();
 			// Calculate runs after OK and after cancel alike, so all three result boxes, tboeko
 			// included, end up showing the template's own values.
 			Calculate();
