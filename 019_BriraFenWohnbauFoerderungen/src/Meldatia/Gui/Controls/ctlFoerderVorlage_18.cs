@@ -228,6 +228,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Gui.Controls
 			{
 				tbEnergiezuschlag.Value = Vorlage.Stichtag.GetOekoFoerderung();
 			}
+			dlg.Dispose();
 			SetOtherValues();
 		}
 
@@ -355,6 +356,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Gui.Controls
 				{
 					components.Dispose();
 				}
+				tt.Dispose();
 			}
 			base.Dispose( disposing );
 		}
