@@ -166,6 +166,8 @@ namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Gui.Controls
 				tbEnergiezuschlag.Value = Vorlage.GetOekoFoerderung();
 			}
 
+			dlg.Dispose();
+
 			SetOtherValues();
 		}
 
