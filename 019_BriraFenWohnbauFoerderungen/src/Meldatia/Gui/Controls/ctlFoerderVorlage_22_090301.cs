@@ -269,6 +269,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Gui.Controls
             {
                 tbEnergiezuschlag.Value = Vorlage.Stichtag.GetOekoFoerderung();
             }
+            dlg.Dispose();
 
             Calculate();
         }
@@ -336,7 +337,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Gui.Controls
         #region Component Designer generated code
 
         /// <summary>
-        /// Releases the designer's components container, if any, and then the base control.
+        /// Releases the designer's components container, if any, the tooltip, and then the base control.
         /// </summary>
         protected override void Dispose(bool disposing)
         {
@@ -344,6 +345,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Gui.Controls
             {
                 if (components != null)
                     components.Dispose();
+                tt.Dispose();
             }
 
             base.Dispose(disposing);
