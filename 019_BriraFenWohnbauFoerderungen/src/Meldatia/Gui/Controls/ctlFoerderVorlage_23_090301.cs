@@ -139,6 +139,10 @@ namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Gui.Controls
                     this.lbVerkuerzteLZ.Visible = true;
                     this.lbVerkuerzteLZ.Text = string.Format("Die Belastung ist höher als der zumutbare Aufwand!");
                 }
+                else
+                {
+                    this.lbVerkuerzteLZ.Visible = false;
+                }
             }
             // Runs on every recalculation, outside the branch, so the income-limit rule gets the
             // current EinkommenZuHoch even when the results were skipped.
@@ -273,6 +277,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Gui.Controls
                 this.tbEnergiezuschlag.Value = Vorlage.Stichtag.GetOekoFoerderung();
                 this.lbFoerderbetragprom2.Text = string.Format("Förderhöhe {0} pro m²", RS.Bll.Format.Betrag(this.Vorlage.Foerdersatz, 2));
             }
+            d.Dispose();
             Calculate();
 
         }
@@ -344,6 +349,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Gui.Controls
                 {
                     components.Dispose();
                 }
+                tt.Dispose();
             }
             base.Dispose(disposing);
         }
