@@ -328,6 +328,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Gui.Controls
       {
         tbEnergiezuschlag.Value = Vorlage.Stichtag.GetOekoFoerderung();
       }
+      dlgDlgOeko.Dispose();
       // Calculate runs even after Cancel, so all other amounts are refreshed from the current
       // template either way.
       Calculate();
