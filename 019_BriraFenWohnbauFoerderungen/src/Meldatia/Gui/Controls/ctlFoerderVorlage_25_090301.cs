@@ -125,9 +125,8 @@ namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Gui.Controls
                 this.lbFoerderbetragprom2.Text = string.Format("Förderhöhe {0} pro m²", 
                                                     BriraFen.Wohnbau.Bll.Format.Betrag(Vorlage.Darlehenfaktor, 2));
                 this.lbAZuschuss.Text = "mtl. Zuschuss";
-                // The status label is hidden here. Only the negative-subsidy branch and the burden
-                // check below make it visible again, so the texts set in the other branches stay
-                // hidden.
+                // The status label is hidden here. Every branch below that sets an explanation,
+                // and the burden check, make it visible again.
                 this.lbVerkuerzteLZ.Visible = false;
                 
                 // A zero subsidy gets its explanation, and the box shows 0.
@@ -136,6 +135,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Gui.Controls
                     this.lbVerkuerzteLZ.Text = "Keine Gewährung des Zuschusses, da " +
                                                 "die monatl. Rate kleiner als der " + 
                                                 "zumutbare Aufwand ist!";
+                    this.lbVerkuerzteLZ.Visible = true;
                 }
                 else if (zus != 0.0m && zus < 3.0m)
                 {
@@ -158,6 +158,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Gui.Controls
                         // and zeroed, so the box shows 0,00.
                         this.lbVerkuerzteLZ.Text = "Der monatl. Zuschuss muss mind. 3€ betragen, " +
                                                     "damit er gewährt wird!";
+                        this.lbVerkuerzteLZ.Visible = true;
                         zus = 0.0m;
                     }
                 }
@@ -322,6 +323,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Gui.Controls
                 {
                     components.Dispose();
                 }
+                tt.Dispose();
             }
             base.Dispose( disposing );
         }
