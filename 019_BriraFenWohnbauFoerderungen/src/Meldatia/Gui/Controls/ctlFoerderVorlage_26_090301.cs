@@ -631,6 +631,8 @@ namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Gui.Controls
 				tbEnergiezuschlag.Value = Vorlage.Stichtag.GetOekoFoerderung();
 			}
 
+			dlg.Dispose();
+
 			Calculate();
 		}
 
