@@ -188,6 +188,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Gui.Controls
       {
         tbEnergiezuschlag.Value = Vorlage.Stichtag.GetOekoFoerderung();
       }
+      dlg.Dispose();
       Calculate();
     }
 
@@ -196,7 +197,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Gui.Controls
       // The bonus is taken from the template and not from the typed text, and the loan amount
       // follows from it.
       tbEnergiezuschlag.Value = Vorlage.Stichtag.GetOekoFoerderung();
-      tbFoerderhoehe.Value = Vorlage.Stichtag.GetFoerderhoehe(Vorlage.Foerdersatz);
+      tbFoerderhoehe.Value = Vorlage.Stichtag.GetFoerderhoehe(Vorlage.FoerdersatzIntern);
     }
 
     private void tbErhoehung_TextChanged(object sender, EventArgs e)
