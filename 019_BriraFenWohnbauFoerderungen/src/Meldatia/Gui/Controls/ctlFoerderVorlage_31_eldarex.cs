@@ -185,6 +185,10 @@ namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Gui.Controls
                     lbVerkuerzteLZ.Visible = true;
                     lbVerkuerzteLZ.Text = String.Format("Die Belastung ist höher als der zumutbare Aufwand!");
                 }
+                else
+                {
+                    lbVerkuerzteLZ.Visible = false;
+                }
             }
 
             // Runs in both branches, so the income rule is re-recorded with the current flag after
@@ -314,6 +318,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Gui.Controls
                 lbFoerderbetragprom2.Text = String.Format("Fördersatz {0} EUR/m²"
                                                 , Format.Betrag(Vorlage.Foerdersatz, 2));
             }
+            dlg.Dispose();
 
             Calculate();
         }
@@ -398,6 +403,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Gui.Controls
                 {
                     components.Dispose();
                 }
+                tt.Dispose();
             }
             base.Dispose( disposing );
         }
