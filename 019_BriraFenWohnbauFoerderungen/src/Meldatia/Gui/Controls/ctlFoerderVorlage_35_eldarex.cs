@@ -186,6 +186,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Gui.Controls
       {
         tbEnergiezuschlag.Value = Vorlage.Stichtag.GetOekoFoerderung();
       }
+      dlgOeko.Dispose();
       this.Calculate();
     }
 
