@@ -193,6 +193,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Gui.Controls
             chkEinbauZentralHeizungOhneFw.Checked = Vorlage.EinbauZentralHeizungOhneFw;
             chkEntfernungZentralheizungkessel.Checked = Vorlage.EntfernungHeizkessel;
             chkEtagenheizung.Checked = Vorlage.EinbauEtagenheizung;
+            chkKostenEnergieausweis.Checked = Vorlage.Energieausweis;
             chkPersonenaufzug.Checked = Vorlage.Personenaufzug;
             chkSolaranlage.Checked = Vorlage.AktivSolaranlage;
             chkSonstigeSanierungsmaßnahmen.Checked = Vorlage.SonstigeMassnahmen;
@@ -453,12 +454,12 @@ namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Gui.Controls
 		}
 
 		/// <summary>
-		/// Stores the flag without calling Calculate, so the shown amounts change only at the next
-		/// recalculation triggered elsewhere.
+		/// Stores the flag and recalculates, so the shown amounts follow the farmhouse tick.
 		/// </summary>
 		private void chkBauernhaus_CheckedChanged(object sender, EventArgs e)
 		{
             Vorlage.Bauernhaus = chkBauernhaus.Checked;
+			Calculate();
 		}
 
 		private void chkBehindertengerechteAusstattung_CheckedChanged(object sender, EventArgs e)
@@ -560,6 +561,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Gui.Controls
 			{
                 tboeko.Value = Vorlage.Stichtag.GetOekoFoerderung();
 			}
+			dlg.Dispose();
 			Calculate();
 		}
 
@@ -604,7 +606,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Gui.Controls
 		}
 
 		/// <summary>
-		/// Releases the designer container only on explicit disposal, then lets the base class
+		/// Releases the designer container and the tooltip provider only on explicit disposal, then lets the base class
 		/// dispose the window handle and the child controls.
 		/// </summary>
 		protected override void Dispose(bool disposing)
@@ -615,6 +617,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Gui.Controls
 				{
 					components.Dispose();
 				}
+				tt.Dispose();
 			}
 
 			base.Dispose(disposing);
