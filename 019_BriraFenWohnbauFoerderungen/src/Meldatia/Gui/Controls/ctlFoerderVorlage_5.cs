@@ -261,6 +261,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Gui.Controls
         private void chkWaermedaemmungFenster_CheckedChanged(object sender, EventArgs e)
         {
             cboWaermedaemmungFenster.Enabled = chkWaermedaemmungFenster.Checked;
+            tbStueck.Enabled = chkWaermedaemmungFenster.Checked;
             Vorlage.DaemmungFenster = chkWaermedaemmungFenster.Checked;
             Calculate();
         }
@@ -279,6 +280,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Gui.Controls
             {
                 tboeko.Value = Vorlage.GetOekoFoerderung();
             }
+            dlg.Dispose();
 
             Calculate();
         }
@@ -286,6 +288,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Gui.Controls
         private void chkBauernhaus_CheckedChanged(object sender, EventArgs e)
         {
             Vorlage.Bauernhaus = chkBauernhaus.Checked;
+            Calculate();
         }
 
         private void tbStueck_TextChanged(object sender, EventArgs e)
