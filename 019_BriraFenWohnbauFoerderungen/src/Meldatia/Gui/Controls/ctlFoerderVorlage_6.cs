@@ -95,6 +95,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Gui.Controls
             {
                 this.tbOeko.Value = Vorlage.GetOekoFoerderung();
             }
+            dlg.Dispose();
             Calculate();
         }
 
