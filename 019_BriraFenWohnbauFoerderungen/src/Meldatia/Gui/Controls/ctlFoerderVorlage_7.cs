@@ -165,6 +165,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Gui.Controls
                 this.lbFoerderbetragprom2.Text =
                     string.Format("Förderhöhe {0} pro m²", Format.Betrag(this.Vorlage.Foerdersatz, 2));
             }
+            dlg.Dispose();
             SetOtherValues();
         }
         private void pbLaufzeit_Click(object sender, EventArgs e)
