@@ -121,6 +121,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Gui.Controls
             {
                 this.tbOeko.Value = this.Vorlage.GetOekoFoerderung();
             }
+            dlg.Dispose();
             Calculate();
 
         }
