@@ -76,7 +76,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Bll.Stichtage
                     else
                     {
                         diff1 = startAV-av;
-                        diff2 = endAV-av;
+                        diff2 = av-endAV;
                         AVTemp = ((diff1 < diff2)?startAV:endAV);
                         avFound = true;
                     }
