@@ -49,7 +49,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Bll.Stichtage
 
                     //1 personen
                     this.tabelle.Add(new SuperEinkommenItem(1, 0.0m, 9352.99m, 5.0m));
-                    this.tabelle.Add(new SuperEinkommenItem(1, 9354.00m, 10168.38m, 4.0m));
+                    this.tabelle.Add(new SuperEinkommenItem(1, 9353.00m, 10168.38m, 4.0m));
                     this.tabelle.Add(new SuperEinkommenItem(1, 10168.39m, 11079.70m, 3.0m));
                     this.tabelle.Add(new SuperEinkommenItem(1, 11079.71m, 12230.84m, 2.0m));
                     this.tabelle.Add(new SuperEinkommenItem(1, 12230.85m, 13190.12m, 1.0m));
