@@ -59,7 +59,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Bll.Stichtage
 						if (Personen == whk.Personen) 
 						{
 							berechnungsblock = true;
-							if (einkommen*12 >= whk.Untergrenze && einkommen*12 <= whk.Obergrenze) 
+							if (einkommen >= whk.Untergrenze && einkommen <= whk.Obergrenze) 
 							{
 								aufwand = whk.MaxAufwand;
 								gefunden = true;
@@ -100,7 +100,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Bll.Stichtage
 					tabelle.Add(new WohnbeihilfeItem(1, 679.56m, 719.52m, 47.57m));
 					tabelle.Add(new WohnbeihilfeItem(1, 719.53m, 759.49m, 57.56m));
 					tabelle.Add(new WohnbeihilfeItem(1, 759.50m, 799.46m, 68.36m));
-					tabelle.Add(new WohnbeihilfeItem(1, 799.67m, 839.43m, 79.95m));
+					tabelle.Add(new WohnbeihilfeItem(1, 799.47m, 839.43m, 79.95m));
 					tabelle.Add(new WohnbeihilfeItem(1, 839.44m, 879.40m, 92.34m));
 					tabelle.Add(new WohnbeihilfeItem(1, 879.41m, 919.37m, 105.53m));
 					tabelle.Add(new WohnbeihilfeItem(1, 919.38m, 959.34m, 119.52m));
@@ -249,7 +249,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Bll.Stichtage
 					tabelle.Add(new WohnbeihilfeItem(6, 1079.26m, 1119.22m, 10.79m));
 					tabelle.Add(new WohnbeihilfeItem(6, 1119.23m, 1159.19m, 22.38m));
 					tabelle.Add(new WohnbeihilfeItem(6, 1159.20m, 1199.16m, 34.78m));
-					tabelle.Add(new WohnbeihilfeItem(6, 1199.17m, 1239.13m, 49.97m));
+					tabelle.Add(new WohnbeihilfeItem(6, 1199.17m, 1239.13m, 47.97m));
 					tabelle.Add(new WohnbeihilfeItem(6, 1239.14m, 1279.10m, 61.96m));
 					tabelle.Add(new WohnbeihilfeItem(6, 1279.11m, 1319.07m, 76.75m));
 					tabelle.Add(new WohnbeihilfeItem(6, 1319.08m, 1359.04m, 92.34m));
