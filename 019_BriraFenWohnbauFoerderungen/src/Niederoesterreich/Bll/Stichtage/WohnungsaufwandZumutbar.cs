@@ -53,7 +53,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Bll.Stichtage
                     startEinkommen = 900.0m;
                     startProzent = 1220.0m;
 
-                    while(startEinkommen < startProzent)
+                    while(startEinkommen <= startProzent)
                     {
 
                         tabelle.Add(new WohnungsaufwandZumutbarItem(startEinkommen,basis));
