@@ -130,16 +130,12 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Bll.Vorlagen
 				public override decimal GetFoerderBetrag()
 				{
 					decimal result = 0.0M;
-					decimal sanierungsKosten = 0.0M;
+					decimal sanierungsKosten = Sanierungskosten;
 
 					if(Stichtag.Nutzflaeche > 130 && this.Energieausweis)
 						sanierungsKosten = Sanierungskosten * 130 / Stichtag.Nutzflaeche;
 				
-					if (Sanierungskosten <=MaxSanierungskosten)
-					{
-						sanierungsKosten = Sanierungskosten;
-					}
-					else
+					if (sanierungsKosten > MaxSanierungskosten)
 					{
 						sanierungsKosten = MaxSanierungskosten;
 					}
