@@ -376,7 +376,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Bll.Vorlagen
 
 			zl=new Zeitlinie(this.Bezeichnung);
 
-			if(this.CurrentVorlage.ToUpper()!=this.GuidKeine.ToString().ToUpper())
+			if(this.CurrentVorlage.ToUpper()!=this.GuidKeine.ToString().ToUpper() && this.CurrentFoerderhost!=null)
 			{
 				monatvon=new Zeitlinie.Monat(this.Stichtag.Beratung.Fertigstellungsdatum);
 				monatbis=monatvon.AddMonths(this.CurrentFoerderhost.FoerderHostLaufzeitMonate-1);
