@@ -121,16 +121,12 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Bll.Vorlagen
 		public override decimal GetFoerderBetrag()
 		{
 			decimal foerderBetrag = 0;
-			decimal sanierungskosten = 0;
+			decimal sanierungskosten = this.Sanierungskosten;
 			if (this.Stichtag.Nutzflaeche > 130.0M && this.Energieausweis)
 			{
 				sanierungskosten = this.Sanierungskosten * 130.0M / this.Stichtag.Nutzflaeche;
 			}			
-			if (this.Sanierungskosten <= this.MaxSanierungskosten)
-			{
-				sanierungskosten = this.Sanierungskosten;
-			}
-			else
+			if (sanierungskosten > this.MaxSanierungskosten)
 			{
 			    sanierungskosten = this.MaxSanierungskosten;
 			}	
