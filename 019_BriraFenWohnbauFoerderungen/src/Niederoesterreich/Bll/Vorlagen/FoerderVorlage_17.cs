@@ -126,6 +126,10 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Bll.Vorlagen
 					//wenn das EH gewaehlt wird, dann gilt die Foerderdauer der Wohnbaufoerderung -> 330 Monate
                     laufzeitMonate = 330;
                 }
+                else if (this.CurrentFoerderhost != null)
+                {
+                    laufzeitMonate = this.CurrentFoerderhost.FoerderHostLaufzeitMonate;
+                }
                 return laufzeitMonate;
             }
         }
@@ -437,7 +441,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Bll.Vorlagen
 
             zeitlinie = new Zeitlinie(base.Bezeichnung);
 
-            if (this.CurrentVorlage.ToUpper() != this.GuidKeine.ToString().ToUpper())
+            if (this.CurrentVorlage.ToUpper() != this.GuidKeine.ToString().ToUpper() && this.CurrentFoerderhost != null)
             {
                 start = new Zeitlinie.Monat(this.Stichtag.Beratung.Fertigstellungsdatum);
 
