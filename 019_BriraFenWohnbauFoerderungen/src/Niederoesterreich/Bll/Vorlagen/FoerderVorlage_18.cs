@@ -391,12 +391,12 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Bll.Vorlagen
 		/// </summary>
         public decimal FoerderHostDarlehen
         {
-            get { return new decimal(45000.0); }
+            get { return this.Darlehensbetrag; }
         }
 
         public int FoerderHostLaufzeitMonate
         {
-            get { return 330; }
+            get { return this.Laufzeit * 12; }
         }
 
         public decimal FoerderHostRate
