@@ -200,6 +200,11 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Bll.Vorlagen {
 			retVal = this.GetAnerkennbarerAufwand();
 			retVal +=	this.GetBetriebskostenpauschale();
 			retVal -=	this.GetZumutbarerAufwand();
+
+			if(retVal < 0.0M)
+			{
+				retVal = 0.0M;
+			}
 			
 			return retVal;
 		}
