@@ -65,9 +65,9 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Bll.Vorlagen {
 		#region Public Methods
 
 		/// <summary>
-		/// Zuschuss f. Jahr ausrechnen
+		/// Zuschuss f. 10 Jahre ausrechnen
 		/// </summary>
-		/// <returns>jährlicher Gesamt-Zuschuss</returns>
+		/// <returns>Gesamt-Zuschuss f. 10 Jahre</returns>
 		public decimal GetZuschussGesamt()
 		{
 			decimal faktor = 0.0M;
@@ -93,7 +93,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Bll.Vorlagen {
 			decimal zuschussGesamt = this.GetZuschussGesamt();
 			
 			//10 Jahre Auszahlung pro Jahr in 2 Raten a 6 Monate
-			zuschussHJ = zuschussGesamt / 10;
+			zuschussHJ = zuschussGesamt / 20;
 
 			return zuschussHJ;
 		}
