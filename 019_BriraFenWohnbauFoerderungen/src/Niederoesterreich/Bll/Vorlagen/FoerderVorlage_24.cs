@@ -262,6 +262,11 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Bll.Vorlagen
 
 			retVal = new Zeitlinie(this.Bezeichnung);
 
+			this.foerderungDarlehen = this.Darlehen;
+			this.sanierungHeizung = this.Heizung;
+			this.sanierungKeller = this.Keller;
+			this.sanierungNebengebaeude = this.Nebengebaeude;
+
 			if(this.foerderungDarlehen)
 			{
 				startMonat = new Zeitlinie.Monat(this.Stichtag.Beratung.Fertigstellungsdatum);
