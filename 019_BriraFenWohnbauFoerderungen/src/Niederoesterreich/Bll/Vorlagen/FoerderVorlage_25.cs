@@ -592,17 +592,18 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Bll.Vorlagen
         {
             decimal sanierungskosten = 0.0m;
             decimal foerderung = 0.0m;
+            decimal kostenTmp = this.Sanierungskosten;
 
             if(
                 (this.Stichtag.Nutzflaeche > 130.0m) &&
                 (this.Energieausweis == true))
             {
-                sanierungskosten = ((this.Sanierungskosten * 130.0m) /
+                kostenTmp = ((this.Sanierungskosten * 130.0m) /
                     this.Stichtag.Nutzflaeche);
             }
-            if(this.Sanierungskosten <= this.MaxSanierungskosten)
+            if(kostenTmp <= this.MaxSanierungskosten)
             { 
-                sanierungskosten = this.Sanierungskosten; 
+                sanierungskosten = kostenTmp; 
             }
             else
             { 
