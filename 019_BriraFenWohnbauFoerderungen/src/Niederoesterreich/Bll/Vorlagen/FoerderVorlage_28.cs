@@ -457,7 +457,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Bll.Vorlagen
                     effective = new StringBuilder();
                     effective.Append("10 Jahre Laufzeit, ");
                     effective.Append(ProzentAnnuitaetenZuschuss.ToString());
-                    effective.Append("Zuschuss");
+                    effective.Append(" % Zuschuss");
 
                     items = new IPrintableItem[1];
                     item = new PrintableItem(base.Bezeichnung, effective.ToString(), this.GetZuschuss());
@@ -486,11 +486,12 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Bll.Vorlagen
                     return foerderBetrag;
                 }
 
+                sanierKosten = this.Sanierungskosten;
                 if (this.Stichtag.Nutzflaeche > this.MaxNutzfläche)
                     sanierKosten = this.Sanierungskosten * this.MaxNutzfläche / this.Stichtag.Nutzflaeche;
 
-                sanierKosten = this.Sanierungskosten <= this.MaxSanierungskosten ?
-                    this.Sanierungskosten :
+                sanierKosten = sanierKosten <= this.MaxSanierungskosten ?
+                    sanierKosten :
                     this.MaxSanierungskosten;
 
                 if (this.Behindertenmassnahmen == true)
