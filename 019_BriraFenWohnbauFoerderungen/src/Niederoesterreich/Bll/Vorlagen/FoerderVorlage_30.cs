@@ -300,9 +300,13 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Bll.Vorlagen
 
       anerkennbarerAufwand = this.FoerderbareNutzflaeche * this.Begrenzung;
 
-      if (FoerderbareNutzflaeche < Stichtag.Nutzflaeche)
+      if (this.Stichtag.Nutzflaeche > 0)
       {
-        anerkennbarerAufwand = ((this.Wohnungsaufwand / this.Stichtag.Nutzflaeche) * this.FoerderbareNutzflaeche);
+        decimal tatsaechlicherAufwand = ((this.Wohnungsaufwand / this.Stichtag.Nutzflaeche) * this.FoerderbareNutzflaeche);
+        if (tatsaechlicherAufwand < anerkennbarerAufwand)
+        {
+          anerkennbarerAufwand = tatsaechlicherAufwand;
+        }
       }
 
       return anerkennbarerAufwand;
