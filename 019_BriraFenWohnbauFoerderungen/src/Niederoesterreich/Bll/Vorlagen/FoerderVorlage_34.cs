@@ -932,12 +932,16 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Bll.Vorlagen
 			this.Gartengestaltung = false;
 			this.GruenesDach = false;
 			this.Heizung = false;
+			this.Lagequalitaet = false;
 			this.OekoBaustoffe = false;
+			this.Photovoltaik = false;
 			this.Regenwasser = false;
 			this.Sicherheitspaket = false;
 			this.Solar = false;
 			this.Waermepumpe = false;
+			this.Warmwasseraufbereitung = false;
 			this.Wohnraumlueftung = false;
+			this.Zusatzheizung = false;
 		}
 
 	}
