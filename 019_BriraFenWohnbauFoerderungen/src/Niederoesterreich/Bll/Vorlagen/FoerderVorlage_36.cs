@@ -277,11 +277,11 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Bll.Vorlagen
 		{
 			decimal decReturn = 0.0M;
 
-			decReturn = this.FoerderbareNutzflaeche * this.Begrenzung;
+			decReturn = Math.Min(this.FoerderbareNutzflaeche * this.Begrenzung, this.Wohnungsaufwand);
 
 			if (this.FoerderbareNutzflaeche < this.Stichtag.Nutzflaeche)
 			{
-				decReturn = (this.Wohnungsaufwand / this.Stichtag.Nutzflaeche) * this.FoerderbareNutzflaeche;
+				decReturn = Math.Min(this.FoerderbareNutzflaeche * this.Begrenzung, (this.Wohnungsaufwand / this.Stichtag.Nutzflaeche) * this.FoerderbareNutzflaeche);
 			}
 			return decReturn;
 		}
