@@ -78,6 +78,10 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Bll.Vorlagen
                 {
                     fh = 330;
                 }
+                else if (CurrentVorlage.ToUpper() == GuidSanierungEigenheim.ToString().ToUpper() && CurrentFoerderhost != null)
+                {
+                    fh = CurrentFoerderhost.FoerderHostLaufzeitMonate;
+                }
                 return fh;
             }
         }
@@ -352,7 +356,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Bll.Vorlagen
 
             zeitlinie = new Wohnbau.Bll.Zeitlinie(this.Bezeichnung);
 
-            if (CurrentVorlage.ToUpper() != GuidKeine.ToString().ToUpper())
+            if (CurrentVorlage.ToUpper() != GuidKeine.ToString().ToUpper() && CurrentFoerderhost != null)
             {
                 monat1 = new Wohnbau.Bll.Zeitlinie.Monat(Stichtag.Beratung.Fertigstellungsdatum);
                 monat2 = monat1.AddMonths(CurrentFoerderhost.FoerderHostLaufzeitMonate - 1);
