@@ -139,6 +139,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Controls
 			cboLagequalität.SelectedValue = Vorlage.LagequalitaetWert;
 			cboAbwanderungsgemeinde.SelectedValue = Vorlage.AbwanderungsgemeindeWert;
 			chkArbeitnehmer.Checked = Vorlage.Arbeitnehmer;
+			chk2Wohnung.Checked = Vorlage.ZweiteWohnung;
 			chkNiedrigenergie.Checked = Vorlage.BonusNiedrigenergie;
 			tbOekofoerderung.Value = Vorlage.GetOekoFoerderung();
 			tbAv.Value = Vorlage.Av;
@@ -321,6 +322,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Controls
 				{
 					tbOekofoerderung.Value = Vorlage.GetOekoFoerderung();
 				}
+				dlgHaus.Dispose();
 			}
 			else if ((Vorlage.CurrentFoerderTyp == 2) || (Vorlage.CurrentFoerderTyp == 3))
 			{
@@ -332,6 +334,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Controls
 				{
 					tbOekofoerderung.Value = Vorlage.GetOekoFoerderung();
 				}
+				dlgWohnung.Dispose();
 			}
 			Calculate();
 		}
@@ -391,6 +394,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Controls
 				{
 					components.Dispose();
 				}
+				tt.Dispose();
 			}
 			base.Dispose(disposing);
 		}
