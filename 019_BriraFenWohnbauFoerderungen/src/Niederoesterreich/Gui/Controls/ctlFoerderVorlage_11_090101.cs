@@ -157,6 +157,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Controls
             cboLagequalität.SelectedValue = Vorlage.LagequalitaetWert;
             cboAbwanderungsgemeinde.SelectedValue = Vorlage.AbwanderungsgemeindeWert;
 
+            chk2Wohnung.Checked = Vorlage.ZweiteWohnung;
             chkArbeitnehmer.Checked = Vorlage.Arbeitnehmer;
             chkNiedrigenergie.Checked = Vorlage.BonusNiedrigenergie;
 
@@ -333,6 +334,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Controls
                     // though Calculate below still runs.
                     tbOekofoerderung.Value = Vorlage.GetOekoFoerderung();
                 }
+                frmHaus.Dispose();
             }
             else if (Vorlage.CurrentFoerderTyp == 2 || Vorlage.CurrentFoerderTyp == 3)
             {
@@ -344,6 +346,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Controls
                 {
                     tbOekofoerderung.Value = Vorlage.GetOekoFoerderung();
                 }
+                frmWohnung.Dispose();
             }
             
             Calculate();
