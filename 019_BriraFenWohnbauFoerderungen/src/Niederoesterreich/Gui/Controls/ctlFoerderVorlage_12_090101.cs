@@ -295,6 +295,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Controls
                 Calculate();
                 Vorlage.Validate();
             }
+            dlg.Dispose();
         }
 
         /// <summary>
@@ -326,8 +327,8 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Controls
         {
             Vorlage.Energieausweis = !rbOhneEnergieausweis.Checked;
             
-            chkBehindertenmassnahmen.Enabled = true;
-            chkDenkmalschutz.Enabled = true;
+            chkBehindertenmassnahmen.Enabled = !chkErwerbEigenheim.Checked;
+            chkDenkmalschutz.Enabled = !chkErwerbEigenheim.Checked;
             
             chkErwerbEigenheim.Visible = !rbOhneEnergieausweis.Checked;
             chkHeizung.Visible = rbOhneEnergieausweis.Checked;
@@ -335,6 +336,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Controls
             
             if (rbOhneEnergieausweis.Checked)
             {
+                chkErwerbEigenheim.Checked = false;
                 chkHeizung.Enabled = chkDenkmalschutz.Checked;
                 Vorlage.ResetPunkte();
             }
