@@ -94,10 +94,11 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Controls
         {
             tbEinkommen.Value = Vorlage.Einkommen;
             tbAnrechenbar.Value = Vorlage.AnrechenbaresEinkommen;
-            tbBasis.Value = Vorlage.Basis;
+            var basis = Vorlage.Basis;
             // CurrentVorlage must be a Guid string matching an IdFoerderVorlage in the list, and
             // the selection handler writes it back as a string.
             cboFoerderVorlage.SelectedValue = new Guid(Vorlage.CurrentVorlage);
+            tbBasis.Value = basis;
             this.lbProzent.Text = string.Format("{0} % Zuschuss", Vorlage.Prozent);
             return true;
         }
