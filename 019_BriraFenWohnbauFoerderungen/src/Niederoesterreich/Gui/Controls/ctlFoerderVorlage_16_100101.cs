@@ -342,7 +342,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Controls
 			}
 			else
 			{
-				pb_Punkte.Enabled = true;
+				pb_Punkte.Enabled = !chkSanierungsbonus.Checked;
 			}
 
 			Calculate();
@@ -466,6 +466,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Controls
                 Calculate();
                 Vorlage.Validate();
             }
+            dlg.Dispose();
 		}
 		
 		/// <summary>
@@ -504,8 +505,8 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Controls
 		{
 			Vorlage.Energieausweis				= !rbOhneEnergieausweis.Checked;
 
-			chkBehindertenmassnahmen.Enabled	= true;
-			chkDenkmalschutz.Enabled			= true;
+			chkBehindertenmassnahmen.Enabled	= !chkErwerbEigenheim.Checked;
+			chkDenkmalschutz.Enabled			= !chkErwerbEigenheim.Checked;
 			
 			chkErwerbEigenheim.Visible			= !rbOhneEnergieausweis.Checked;
 			chkHeizung.Visible					= rbOhneEnergieausweis.Checked;
@@ -514,6 +515,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Controls
 
 			if (rbOhneEnergieausweis.Checked)
 			{
+				chkErwerbEigenheim.Checked		= false;
 				chkHeizung.Enabled				= chkDenkmalschutz.Checked;
 				Vorlage.ResetPunkte();
 				
