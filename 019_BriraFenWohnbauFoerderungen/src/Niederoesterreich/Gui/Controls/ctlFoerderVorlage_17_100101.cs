@@ -134,10 +134,11 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Controls
             this.tbEinkommen.Value = this.Vorlage.Einkommen;
             this.tbAnrechenbar.Value = this.Vorlage.AnrechenbaresEinkommen;
             this.tbBasis.Value = this.Vorlage.Basis;
-            // CurrentVorlage is kept as a string and parsed to a Guid here. If the selection
-            // actually changes, the combo handler resets BasisBetrag and tbBasis to 0 after the
-            // Basis value set above.
+            // CurrentVorlage is kept as a string and parsed to a Guid here. The combo handler is
+            // detached meanwhile, so the stored Basis value set above is kept.
+            this.cboFoerderVorlage.SelectedIndexChanged -= new System.EventHandler(this.cboFoerderVorlage_SelectedIndexChanged);
             this.cboFoerderVorlage.SelectedValue = new Guid(this.Vorlage.CurrentVorlage);
+            this.cboFoerderVorlage.SelectedIndexChanged += new System.EventHandler(this.cboFoerderVorlage_SelectedIndexChanged);
             this.lbProzent.Text = string.Format("{0} % Zuschuss", this.Vorlage.Prozent);
             return true;
         }
@@ -233,6 +234,10 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Controls
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            if (disposing && (tt != null))
+            {
+                tt.Dispose();
             }
             base.Dispose(disposing);
         }
