@@ -328,6 +328,10 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Controls
             {
                 components.Dispose();
             }
+            if (disposing)
+            {
+                this.tt.Dispose();
+            }
             base.Dispose(disposing);
         }
 
