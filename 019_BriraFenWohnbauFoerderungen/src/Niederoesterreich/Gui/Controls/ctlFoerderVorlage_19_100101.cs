@@ -200,25 +200,34 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Controls
 			
 			this.tbInvestitionskosten.Value = Vorlage.Investitionskosten;
 			
+			decimal einzelofenWert = Vorlage.EinzelofenWert;
+			decimal fernwaermeWert = Vorlage.FernwaermeWert;
+			decimal stueckholzKesselWert = Vorlage.StueckholzKesselWert;
+			decimal hackschnitzelanlageWert = Vorlage.HackschnitzelanlageWert;
+			decimal solarWert = Vorlage.SolarWarmwasseraufbereitungWert;
+			decimal solarZusatzheizungWert = Vorlage.SolarWarmwasseraufbereitungZusatzheizungWert;
+			decimal oelHeizungsanlageWert = Vorlage.OelHeizungsanlageWert;
+			decimal weitereWohnungWert = Vorlage.WeitereWohnungWert;
+			
 			this.chkEinzelofen.Checked = Vorlage.EinzelofenChecked;
-			this.tbEinzelofen.Value = Vorlage.EinzelofenWert;
+			this.tbEinzelofen.Value = einzelofenWert;
 			this.chkFernwaerme.Checked = Vorlage.FernwaermeChecked;
-			this.tbFernwaerme.Value = Vorlage.FernwaermeWert;
+			this.tbFernwaerme.Value = fernwaermeWert;
 			this.chkStueckholzkessel.Checked = Vorlage.StueckholzKesselChecked;
-			this.tbStueckholzkessel.Value = Vorlage.StueckholzKesselWert;
+			this.tbStueckholzkessel.Value = stueckholzKesselWert;
 			this.chkHackschnitzelanlage.Checked = Vorlage.HackschnitzelanlageChecked;
-			this.tbHackschnitzelanlage.Value = Vorlage.HackschnitzelanlageWert;
+			this.tbHackschnitzelanlage.Value = hackschnitzelanlageWert;
 			this.chkSolarWarmwasseraufbereitung.Checked = Vorlage.SolarWarmwasseraufbereitungChecked;
-			this.tbSolarWarmwasseraufbereitung.Value = Vorlage.SolarWarmwasseraufbereitungWert;
+			this.tbSolarWarmwasseraufbereitung.Value = solarWert;
 			this.chkSolarWarmwasseraufbereitungZusatzheizung.Checked = Vorlage.SolarWarmwasseraufbereitungZusatzheizungChecked;
-			this.tbSolarWarmwasseraufbereitungZusatzheizung.Value = Vorlage.SolarWarmwasseraufbereitungZusatzheizungWert;
+			this.tbSolarWarmwasseraufbereitungZusatzheizung.Value = solarZusatzheizungWert;
 			this.chkOelHeizungsanlage.Checked = Vorlage.OelHeizungsanlageChecked;
-			this.tbOelheizungsanlage.Value = Vorlage.OelHeizungsanlageWert;
+			this.tbOelheizungsanlage.Value = oelHeizungsanlageWert;
 			this.chkWeitereWohnung.Checked = Vorlage.WeitereWohnungChecked;
             // The WeitereWohnung checkbox handler zeroes the dwelling count, so the count is
             // restored only after the tick has been set above.
             this.tbAnzahlWohnungen.Value = Vorlage.AnzahlWohnungenWert;
-			this.tbWeitereWohnung.Value = Vorlage.WeitereWohnungWert;
+			this.tbWeitereWohnung.Value = weitereWohnungWert;
 			
 			// CheckedChanged fires only when a tick actually changes. Calling Calculate explicitly
 			// here keeps the grant box from showing a stale figure when activation changed
@@ -268,6 +277,10 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Controls
 			if( disposing && components != null )
 				{
 				components.Dispose();
+			}
+			if( disposing )
+			{
+				tt.Dispose();
 			}
 			base.Dispose( disposing );
 		}
