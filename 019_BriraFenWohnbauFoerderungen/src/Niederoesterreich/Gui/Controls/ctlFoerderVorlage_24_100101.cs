@@ -136,6 +136,10 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Controls
             {
                 components.Dispose();
             }
+            if (disposing)
+            {
+                tt.Dispose();
+            }
             base.Dispose(disposing);
         }
 
@@ -183,9 +187,12 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Controls
 
             // If the object has no renovation kind set, these three assignments leave all buttons
             // unchecked, including the designer's default on rbKeller.
-            this.rbHeizung.Checked = Vorlage.Heizung;
-            this.rbKeller.Checked = Vorlage.Keller;
-            this.rbNebengebaeude.Checked = Vorlage.Nebengebaeude;
+            bool heizung = Vorlage.Heizung;
+            bool keller = Vorlage.Keller;
+            bool nebengebaeude = Vorlage.Nebengebaeude;
+            this.rbHeizung.Checked = heizung;
+            this.rbKeller.Checked = keller;
+            this.rbNebengebaeude.Checked = nebengebaeude;
 
             // An object without a renovation kind is defaulted to cellar, both on screen and in
             // SanierungKeller.
