@@ -329,7 +329,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Controls
 			// A total renovation only matters for flood protection, which keeps this box disabled
 			// when that option is off.
 			Vorlage.Gesamtsanierung = chkGesamtsanierung.Checked;
-			tbProzent.Value = (Vorlage.Prozent != Vorlage.MaxProzent) ? Vorlage.Prozent : Vorlage.MaxProzent;
+			tbProzent.Value = (Vorlage.Prozent > Vorlage.MaxProzent) ? Vorlage.MaxProzent : Vorlage.Prozent;
 			Calculate();
 		}
 		//Heizung
@@ -346,7 +346,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Controls
 			// whose handler recalculates. The percentage and total-renovation controls are then
 			// usable only while the flag is set.
 			Vorlage.Hochwasserschutz = chkHochwasserschutz.Checked;
-			tbProzent.Value = (Vorlage.Prozent != Vorlage.MaxProzent) ? Vorlage.Prozent : Vorlage.MaxProzent;
+			tbProzent.Value = (Vorlage.Prozent > Vorlage.MaxProzent) ? Vorlage.MaxProzent : Vorlage.Prozent;
 			if(Vorlage.Hochwasserschutz == false)
 			{
 				tbProzent.Value = 0;
@@ -401,6 +401,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Controls
                 Calculate();
                 Vorlage.Validate();
             }
+            dlg.Dispose();
         }
         //Zusatzförderung für EH
         void pbZusatz_Click(object sender, EventArgs e)
@@ -430,8 +431,8 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Controls
 			// eco points are reset, and an active bonus is cancelled.
 			Vorlage.Energieausweis = !rbOhneEnergieausweis.Checked;
 
-            chkBehindertenmassnahmen.Enabled = true;
-            chkDenkmalschutz.Enabled = true;
+            chkBehindertenmassnahmen.Enabled = !chkErwerbEigenheim.Checked;
+            chkDenkmalschutz.Enabled = !chkErwerbEigenheim.Checked;
             chkErwerbEigenheim.Visible = !rbOhneEnergieausweis.Checked;
 
             chkHeizung.Visible = rbOhneEnergieausweis.Checked;
@@ -439,6 +440,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Controls
             
             if (rbOhneEnergieausweis.Checked == true)
             {
+                chkErwerbEigenheim.Checked = false;
                 chkHeizung.Enabled = chkDenkmalschutz.Checked;
                 Vorlage.ResetPunkte();
                 
