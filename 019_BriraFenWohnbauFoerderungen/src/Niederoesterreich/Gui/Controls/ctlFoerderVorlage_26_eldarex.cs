@@ -149,14 +149,19 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Controls
         {
             tbInvestitionskosten.Value = Vorlage.Investitionskosten;
 
+            decimal alarmanlageWert = Vorlage.AlarmanlageWert;
+            decimal sicherheitstuerenEigenheimWert = Vorlage.SicherheitstuerenEigenheimWert;
+            decimal sicherheitstuerenWohnungWert = Vorlage.SicherheitstuerenWohnungWert;
+            decimal videoueberwachungWert = Vorlage.VideoueberwachungWert;
+
             chkAlarmanlage.Checked = Vorlage.AlarmanlageChecked;
-            tbAlarmanlage.Value = Vorlage.AlarmanlageWert;
+            tbAlarmanlage.Value = alarmanlageWert;
             chkSicherheitstuerenEigenheim.Checked = Vorlage.SicherheitstuerenEigenheimChecked;
-            tbSicherheitstuerenEigenheim.Value = Vorlage.SicherheitstuerenEigenheimWert;
+            tbSicherheitstuerenEigenheim.Value = sicherheitstuerenEigenheimWert;
             chkSicherheitstuerenWohnung.Checked = Vorlage.SicherheitstuerenWohnungChecked;
-            tbSicherheitstuerenWohnung.Value = Vorlage.SicherheitstuerenWohnungWert;
+            tbSicherheitstuerenWohnung.Value = sicherheitstuerenWohnungWert;
             chkVideoueberwachung.Checked = Vorlage.VideoueberwachungChecked;
-            tbVideoueberwachung.Value = Vorlage.VideoueberwachungWert;
+            tbVideoueberwachung.Value = videoueberwachungWert;
 
             Calculate();
 
@@ -344,6 +349,10 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Controls
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            if (disposing)
+            {
+                tt.Dispose();
             }
             base.Dispose(disposing);
         }
