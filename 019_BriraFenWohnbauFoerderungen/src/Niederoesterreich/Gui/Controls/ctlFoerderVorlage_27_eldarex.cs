@@ -435,9 +435,9 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Controls
 			// SetVisibilities below sets Enabled again, so the combo's final state follows its Ekz
 			// bands.
 			this.cboAbwanderungsgemeinde.Enabled = (Vorlage.Ekz > 0 && Vorlage.Ekz <= Vorlage.EkzGrenzePassivhaus) ? true : false;
-			if (Vorlage.Ekz > 0 && Vorlage.Ekz <= Vorlage.EkzGrenzePassivhaus)
+			if (!(Vorlage.Ekz > 0 && Vorlage.Ekz <= Vorlage.EkzGrenzePassivhaus))
 			{
-				// In the passive-house range, the location bonus is reset in both the template and
+				// Outside the passive-house range, the location bonus is reset in both the template and
 				// the box.
 				Vorlage.BonusLagequalitaet = 0;
 				tbBonusLagequalitaet.Value = 0;
@@ -472,6 +472,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Controls
 				{
 					components.Dispose();
 				}
+				tt.Dispose();
 			}
 			base.Dispose(disposing);
 		}
