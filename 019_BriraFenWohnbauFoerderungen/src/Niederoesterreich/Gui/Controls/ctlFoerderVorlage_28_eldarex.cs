@@ -71,6 +71,10 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Controls
 			{
 				components.Dispose();
 			}
+			if( disposing )
+			{
+				tt.Dispose();
+			}
 			base.Dispose( disposing );
 		}
 
@@ -493,7 +497,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Controls
 				tbZusatz.Enabled = false;
 				tbZusatz.Value = 0.0M;
 				pbZusatz.Enabled = false;
-				tbFoerderhoehe.ReadOnly = true; 
+				tbFoerderhoehe.ReadOnly = !Vorlage.Hochwasserschutz; 
 			}
 			
 			Calculate();
@@ -516,7 +520,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Controls
 			tbAlter.Value = (decimal) Vorlage.Alter;
 
 			chkBehindertenmassnahmen.Checked = Vorlage.Behindertenmassnahmen;
-			chkAbwanderungsgemeinde.Checked = Vorlage.Denkmal;
+			chkAbwanderungsgemeinde.Checked = Vorlage.Abwanderungsgemeinde;
 			chkErwerbEigenheim.Checked = Vorlage.ErwerbEigenheim;
 
 			// Shows the maximum eligible costs with two decimals.
@@ -536,7 +540,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Controls
 			sb.Append("Das Objekt muss mindestens ");
 			sb.Append(Vorlage.MinAlter.ToString());
 			sb.Append(" Jahre alt sein!");
-			Vorlage.BrokenRules.Assert("Alter", sb.ToString(), Vorlage.VoraussetzungenErfuellt);			
+			Vorlage.BrokenRules.Assert("Alter", sb.ToString(), !Vorlage.VoraussetzungenErfuellt);			
 
 			Vorlage.Validate();
 			return true;
@@ -659,13 +663,14 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Controls
 		{
 			if (!Vorlage.Hochwasserschutz)
 			{
-				DlgOekoSanierung_eldarex frm = new DlgOekoSanierung_eldarex();
-
-				frm.Vorlage = Vorlage;
-				if (frm.ShowDialog() == DialogResult.OK)
+				using (DlgOekoSanierung_eldarex frm = new DlgOekoSanierung_eldarex())
 				{
-					Calculate();
-					Vorlage.Validate();	
+					frm.Vorlage = Vorlage;
+					if (frm.ShowDialog() == DialogResult.OK)
+					{
+						Calculate();
+						Vorlage.Validate();	
+					}
 				}
 			}
 			tbFoerderhoehe.Value = Vorlage.GetFoerderBetrag();
