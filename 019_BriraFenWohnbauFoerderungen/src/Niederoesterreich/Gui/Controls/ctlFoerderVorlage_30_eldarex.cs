@@ -94,6 +94,8 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Controls
         {
             // Setting Checked raises CheckedChanged only when the value actually changes. The
             // handler then writes the same flag back and recalculates, even when the cost is zero.
+            chkAlleinerzieher.Checked = Vorlage.Alleinerzieher;
+            chkEhepartner.Checked = Vorlage.Ehepartner;
             chkWohnbau2009.Checked = Vorlage.Wohnbau2009;
             chkWohnheim.Checked = Vorlage.Wohnheim;
 
