@@ -164,7 +164,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Controls
             txt.Append(" Jahre alt sein!");
             // The "Alter" rule key is also asserted in tbAlter_Leave, with the condition Alter <
             // MinAlter; here the condition comes from VoraussetzungenErfuellt instead.
-            Vorlage.BrokenRules.Assert("Alter", txt.ToString(), Vorlage.VoraussetzungenErfuellt);
+            Vorlage.BrokenRules.Assert("Alter", txt.ToString(), !Vorlage.VoraussetzungenErfuellt);
             Vorlage.Validate();
 
             return true;
@@ -292,6 +292,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Controls
                     Calculate();
                     Vorlage.Validate();
                 }
+                dlg.Dispose();
             }
 
             tbFoerderhoehe.Value = Vorlage.GetFoerderBetrag();
@@ -368,13 +369,17 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Controls
 
         #region Methods
         /// <summary>
-        /// Releases the designer container and then the base control.
+        /// Releases the designer container, the tooltip and then the base control.
         /// </summary>
         protected override void Dispose(bool disposing)
         {
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            if (disposing)
+            {
+                tt.Dispose();
             }
             base.Dispose(disposing);
         }
