@@ -109,10 +109,12 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Controls
 
     public bool OnViewerActivate()
     {
-      // OnViewerLoad has already attached the handlers, so this assignment runs
-      // cboFoerderTyp_SelectedIndexChanged whenever the selected index changes. That handler
-      // resets the four eco options to off and their values to the maximum.
+      // OnViewerLoad has already attached the handlers, so cboFoerderTyp_SelectedIndexChanged is
+      // detached for this assignment. That handler resets the four eco options to off and their
+      // values to the maximum, which must not happen when the stored values are only displayed.
+      cboFoerderTyp.SelectedIndexChanged -= new System.EventHandler(cboFoerderTyp_SelectedIndexChanged);
       cboFoerderTyp.SelectedValue = Vorlage.CurrentFoerderTyp;
+      cboFoerderTyp.SelectedIndexChanged += new System.EventHandler(cboFoerderTyp_SelectedIndexChanged);
       chkArbeitnehmer.Checked = Vorlage.Arbeitnehmer;
       chkNiedrigenergie.Checked = Vorlage.BonusNiedrigenergie;
 
@@ -311,6 +313,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Controls
         {
           tbOekofoerderung.Value = Vorlage.GetOekoFoerderung();
         }
+        duerf.Dispose();
       }
       else if (Vorlage.CurrentFoerderTyp == 1)
       {
@@ -323,6 +326,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Controls
         {
           tbOekofoerderung.Value = Vorlage.GetOekoFoerderung();
         }
+        duerf.Dispose();
       }
       Rechne();
     }
@@ -362,12 +366,12 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Controls
       // The int cast truncates toward zero, so an entry of 9.7 would be stored as 9.
       Vorlage.Ekz = (int)tbEkz.Value;
 
-      // For example, with an index of 8 and a passive-house limit of 10, both the stored bonus and
+      // For example, with an index of 12 and a passive-house limit of 10, both the stored bonus and
       // the box are reset to 0. Resetting the box fires its own TextChanged handler, which accepts
       // 0 and recalculates.
-      if (Vorlage.Ekz > 0 && Vorlage.Ekz <= Vorlage.EkzGrenzePassivhaus)
+      if (Vorlage.Ekz > Vorlage.EkzGrenzePassivhaus)
       {
-        // bei Ekz <= als die von Passivhaus muss Bonus 0 sein
+        // bei Ekz > als die von Passivhaus muss Bonus 0 sein
         Vorlage.BonusLagequalitaet = 0M;
         tbBonusLagequalitaet.Value = 0M;
       }
