@@ -170,6 +170,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Controls
             // Setting Checked raises CheckedChanged only when the value differs; once handlers are
             // attached, that handler writes the same value back into Vorlage.
             chkErwerbEigenheim.Checked = Vorlage.ErwerbEigenheim;
+            chkAbwanderungsgemeinde.Checked = Vorlage.Abwanderungsgemeinde;
             // Replaces the designer's placeholder text with "förderbar " plus MaxSanierungskosten
             // formatted to two decimals, wrapped in parentheses.
             lbMaxKosten.Text = String.Format("({0})", String.Concat("förderbar ", Format.Betrag(Vorlage.MaxSanierungskosten, 2)));
@@ -184,7 +185,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Controls
             sb.Append("Das Objekt muss mindestens ");
             sb.Append(Vorlage.MinAlter.ToString());
             sb.Append(" Jahre alt sein!");
-            Vorlage.BrokenRules.Assert("Alter", sb.ToString(), Vorlage.VoraussetzungenErfuellt);
+            Vorlage.BrokenRules.Assert("Alter", sb.ToString(), !Vorlage.VoraussetzungenErfuellt);
             Vorlage.Validate();
 
             return true;
@@ -209,6 +210,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Controls
             chkErwerbEigenheim.CheckedChanged += new System.EventHandler(this.chkErwerbEigenheim_CheckedChanged);
             chkBehindertenmassnahmen.CheckedChanged += new System.EventHandler(this.chkBehindertenmassnahmen_CheckedChanged);
             chkHochwasserschutz.CheckedChanged += new System.EventHandler(this.chkHochwasserschutz_CheckedChanged);
+            chkAbwanderungsgemeinde.CheckedChanged += new System.EventHandler(this.chkAbwanderungsgemeinde_CheckedChanged);
             tbAlter.Leave += new System.EventHandler(this.tbAlter_Leave);
             tbSanierungskosten.TextChanged += new System.EventHandler(this.tbSanierungskosten_TextChanged);
             tbFoerderhoehe.TextChanged += new System.EventHandler(this.tbFoerderhoehe_TextChanged);
@@ -297,6 +299,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Controls
                     Calculate();
                     Vorlage.Validate();
                 }
+                dlgOekoSanierung.Dispose();
             }
             tbFoerderhoehe.Value = Vorlage.GetFoerderBetrag();
         }
