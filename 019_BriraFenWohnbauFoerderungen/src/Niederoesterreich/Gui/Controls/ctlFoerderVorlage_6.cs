@@ -20,6 +20,13 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Controls
         {
         }
 
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+                tt.Dispose();
+            base.Dispose(disposing);
+        }
+
         public object FoerderVorlage
         {
             get
@@ -192,6 +199,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Controls
             {
                 tbOekofoerderung.Value = Vorlage.GetOekoFoerderung();
             }
+            dlg.Dispose();
             Calculate();
         }
 
