@@ -83,8 +83,9 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Controls
         {
             tbEinkommen.Value = Vorlage.Einkommen;
             tbAnrechenbar.Value = Vorlage.AnrechenbaresEinkommen;
-            tbBasis.Value = Vorlage.Basis;
+            var basis = Vorlage.Basis;
             this.cboFoerderVorlage.SelectedValue = new Guid(Vorlage.CurrentVorlage);
+            tbBasis.Value = basis;
             lbProzent.Text = string.Format("{0} % Zuschuss", Vorlage.Prozent);
             return true;
         }
