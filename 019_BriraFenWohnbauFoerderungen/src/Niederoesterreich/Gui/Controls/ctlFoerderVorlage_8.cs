@@ -205,6 +205,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Controls
 				Calculate();
 				Vorlage.Validate();
 			}
+			dlg.Dispose();
 		}
 
 		private void rbOhneEnergieausweis_CheckedChanged(object sender, System.EventArgs e)
