@@ -53,6 +53,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Dialogs
 			cboEnergieItem.DataSource	= Vorlage.PunkteList;
 			cboEnergieItem.DisplayMember="Bezeichnung";
 			cboEnergieItem.ValueMember	= "Id";
+			cboEnergieItem.SelectedValue	= Vorlage.CurrentBasisPunkt;
 
 
 			chkbegruentesDach.Checked	= Vorlage.GruenesDach;
