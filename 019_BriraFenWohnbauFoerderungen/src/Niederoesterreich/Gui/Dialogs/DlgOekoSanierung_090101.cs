@@ -129,6 +129,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Dialogs
 			this.cboEnergieItem.DataSource = this.Vorlage.PunkteList;
 			this.cboEnergieItem.DisplayMember = "Bezeichnung";
 			this.cboEnergieItem.ValueMember = "Id";
+			this.cboEnergieItem.SelectedValue = this.Vorlage.CurrentBasisPunkt;
 			this.chkbegruentesDach.Checked = this.Vorlage.GruenesDach;
 			this.chkBerechnung.Checked = this.Vorlage.Berechnung;
 			this.chkHeizung.Checked = this.Vorlage.Heizung;
