@@ -74,16 +74,23 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Dialogs
             this.cboEnergieItem.DataSource = this.Vorlage.PunkteList;
             this.cboEnergieItem.DisplayMember = "Bezeichnung";
             this.cboEnergieItem.ValueMember = "Id";
+            this.cboEnergieItem.SelectedValue = this.Vorlage.CurrentBasisPunkt;
         
             // punkte
             this.chkBarrierefreiheit.Checked = this.Vorlage.Barrierefreiheit;
             this.chkBegruentesDach.Checked = this.Vorlage.GruenesDach;
+            this.tbBegruentesDach.ReadOnly = !this.chkBegruentesDach.Checked;
+            this.tbBegruentesDach.TabStop = this.chkBegruentesDach.Checked;
             this.chkBerechnung.Checked = this.Vorlage.Berechnung;
             this.chkGesamtkonzept.Checked = this.Vorlage.Gesamtkonzept;
             this.chkHeizung.Checked = this.Vorlage.Heizung;
             this.chkKachelofen.Checked = this.Vorlage.Kachelofen;
             this.chkOekoBaustoffe.Checked = this.Vorlage.OekoBaustoffe;
+            this.tbOekoBaustoffe.ReadOnly = !this.chkOekoBaustoffe.Checked;
+            this.tbOekoBaustoffe.TabStop = this.chkOekoBaustoffe.Checked;
             this.chkSicherheitspaket.Checked = this.Vorlage.Sicherheitspaket;
+            this.tbSicherheitspaket.ReadOnly = !this.chkSicherheitspaket.Checked;
+            this.tbSicherheitspaket.TabStop = this.chkSicherheitspaket.Checked;
             this.chkSolaranlage.Checked = this.Vorlage.Solaranlage;
             this.chkWaermepumpe.Checked = this.Vorlage.Waermepumpe;
             this.chkWohnraumlueftung.Checked = this.Vorlage.Wohnraumlueftung;
