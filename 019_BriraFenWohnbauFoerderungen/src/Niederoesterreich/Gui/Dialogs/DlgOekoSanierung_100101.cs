@@ -156,12 +156,13 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Dialogs
             this.cboEnergieItem.DataSource = this.Vorlage.PunkteList;
             this.cboEnergieItem.DisplayMember = "Bezeichnung";
             this.cboEnergieItem.ValueMember = "Id";
+            this.cboEnergieItem.SelectedValue = this.Vorlage.CurrentBasisPunkt;
 
             //eigenschaften
             this.chkBarrierefreiheit.Checked = Vorlage.Barrierefreiheit;
             // Checked is set while no CheckedChanged handler is attached, so none of the handlers
-            // below run for the loaded flags. Their ReadOnly and TabStop updates therefore also do
-            // not run here.
+            // below run for the loaded flags. Their ReadOnly and TabStop updates are therefore
+            // applied explicitly after the flags are loaded.
             this.chkBegruentesDach.Checked = Vorlage.GruenesDach;
             this.chkBerechnung.Checked = Vorlage.Berechnung;
             this.chkGesamtkonzept.Checked = Vorlage.Gesamtkonzept;
@@ -173,6 +174,12 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Dialogs
             this.chkWaermepumpe.Checked = Vorlage.Waermepumpe;
             this.chkWohnraumlueftung.Checked = Vorlage.Wohnraumlueftung;
             this.chkWohnraumlueftungOhneWrg.Checked = Vorlage.WohnraumlueftungOhneWrg;
+            this.tbBegruentesDach.ReadOnly = !chkBegruentesDach.Checked;
+            this.tbBegruentesDach.TabStop = chkBegruentesDach.Checked;
+            this.tbOekoBaustoffe.ReadOnly = !chkOekoBaustoffe.Checked;
+            this.tbOekoBaustoffe.TabStop = chkOekoBaustoffe.Checked;
+            this.tbSicherheitspaket.ReadOnly = !chkSicherheitspaket.Checked;
+            this.tbSicherheitspaket.TabStop = chkSicherheitspaket.Checked;
 
             // Values are assigned before the TextChanged handlers are attached. A loaded value is
             // therefore neither checked against its maximum nor written back.
