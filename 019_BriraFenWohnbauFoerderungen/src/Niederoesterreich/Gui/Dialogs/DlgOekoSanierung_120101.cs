@@ -143,7 +143,8 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Dialogs
             // position, for example Id 2 at index 2.
             this.cboEnergieItem.SelectedIndex = this.Vorlage.CurrentBasisPunkt;
             // CheckedChanged is not hooked yet, so these assignments do not run the
-            // ReadOnly/TabStop toggling or the write-back in the checkbox handlers.
+            // ReadOnly/TabStop toggling or the write-back in the checkbox handlers; the
+            // ReadOnly/TabStop state is therefore set right after them.
             this.chkBarrierefreiheit.Checked = this.Vorlage.Barrierefreiheit;
             this.chkBegruentesDach.Checked = this.Vorlage.GruenesDach;
             this.chkBerechnung.Checked = this.Vorlage.Berechnung;
@@ -157,6 +158,14 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Dialogs
             this.chkSolaranlageZusatzheizung.Checked = this.Vorlage.SolaranlageZusatzheizung;
             this.chkWaermepumpe.Checked = this.Vorlage.Waermepumpe;
             this.chkWohnraumlueftung.Checked = this.Vorlage.Wohnraumlueftung;
+            this.tbBegruentesDach.ReadOnly = !this.chkBegruentesDach.Checked;
+            this.tbBegruentesDach.TabStop = this.chkBegruentesDach.Checked;
+            this.tbOekoBaustoffe.ReadOnly = !this.chkOekoBaustoffe.Checked;
+            this.tbOekoBaustoffe.TabStop = this.chkOekoBaustoffe.Checked;
+            this.tbPhotovoltaik.ReadOnly = !this.chkPhotovoltaik.Checked;
+            this.tbPhotovoltaik.TabStop = this.chkPhotovoltaik.Checked;
+            this.tbSicherheitspaket.ReadOnly = !this.chkSicherheitspaket.Checked;
+            this.tbSicherheitspaket.TabStop = this.chkSicherheitspaket.Checked;
             // TextChanged is not hooked yet, so loading a stored value above the maximum shows no
             // error message here.
             this.tbBarrierefreiheit.Value = this.Vorlage.BarrierefreiheitWert;
