@@ -202,6 +202,14 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Dialogs
 			tbSolaranlageZusatzheizung.Value = Vorlage.SolaranlageZusatzheizungWert;
 			tbWaermepumpe.Value = Vorlage.WaermepumpeWert;
 			tbWohnraumlueftung.Value = Vorlage.WohnraumlueftungWert;
+			tbBegruentesDach.ReadOnly = !chkBegruentesDach.Checked;
+			tbBegruentesDach.TabStop = chkBegruentesDach.Checked;
+			tbOekoBaustoffe.ReadOnly = !chkOekoBaustoffe.Checked;
+			tbOekoBaustoffe.TabStop = chkOekoBaustoffe.Checked;
+			tbPhotovoltaik.ReadOnly = !chkPhotovoltaik.Checked;
+			tbPhotovoltaik.TabStop = chkPhotovoltaik.Checked;
+			tbSicherheitspaket.ReadOnly = !chkSicherheitspaket.Checked;
+			tbSicherheitspaket.TabStop = chkSicherheitspaket.Checked;
 
 			#region EventHandler
 			// Subscriptions start only now that all values are loaded; four point boxes get a
