@@ -65,8 +65,8 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Dialogs
             ((System.Windows.Forms.Button)this.pbTooltipOekoBaustoffe).Click += this.pbTooltipOekoBaustoffe_Click;
 
             // These assignments run before any CheckedChanged handler is attached. The ReadOnly
-            // and TabStop state of the three editable boxes therefore stays as the designer set
-            // it, whatever these flags say.
+            // and TabStop state of the three editable boxes is therefore set from these flags
+            // right after them.
             this.chkBarrierefreiheit.Checked = this.Vorlage.Barrierefreiheit;
             this.chkBegruentesDach.Checked = this.Vorlage.GruenesDach;
             this.chkBerechnung.Checked = this.Vorlage.Berechnung;
@@ -78,6 +78,13 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Dialogs
             this.chkWaermepumpe.Checked = this.Vorlage.Waermepumpe;
             this.chkWohnraumlueftung.Checked = this.Vorlage.Wohnraumlueftung;
             this.chkWohnraumlueftungOhneWrg.Checked = this.Vorlage.WohnraumlueftungOhneWrg; 
+
+            this.tbBegruentesDach.ReadOnly = !this.chkBegruentesDach.Checked;
+            ((System.Windows.Forms.TextBox)this.tbBegruentesDach).TabStop = this.chkBegruentesDach.Checked;
+            this.tbOekoBaustoffe.ReadOnly = !this.chkOekoBaustoffe.Checked;
+            ((System.Windows.Forms.TextBox)this.tbOekoBaustoffe).TabStop = this.chkOekoBaustoffe.Checked;
+            this.tbSicherheitspaket.ReadOnly = !this.chkSicherheitspaket.Checked;
+            ((System.Windows.Forms.TextBox)this.tbSicherheitspaket).TabStop = this.chkSicherheitspaket.Checked;
 
             // The numeric boxes show the stored point values for all eleven measures. Only three
             // of them get handlers below, so the other eight are display only and are never
