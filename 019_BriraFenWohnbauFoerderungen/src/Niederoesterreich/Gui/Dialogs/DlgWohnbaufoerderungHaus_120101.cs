@@ -74,6 +74,14 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Dialogs {
  			this.chkWarmwasseraufbereitung.Checked=this.Vorlage.Warmwasseraufbereitung;
 			this.chkWohnraumlueftung.Checked=this.Vorlage.Wohnraumlueftung;
 			this.chkZusatzheizung.Checked=this.Vorlage.Zusatzheizung;
+			this.tbBegruentesDach.ReadOnly=!this.chkBegruentesDach.Checked;
+			this.tbBegruentesDach.TabStop=this.chkBegruentesDach.Checked;
+			this.tbLage.ReadOnly=!this.chkLage.Checked;
+			this.tbLage.TabStop=this.chkLage.Checked;
+			this.tbOekoBaustoffe.ReadOnly=!this.chkOekoBaustoffe.Checked;
+			this.tbOekoBaustoffe.TabStop=this.chkOekoBaustoffe.Checked;
+			this.tbSicherheitspaket.ReadOnly=!this.chkSicherheitspaket.Checked;
+			this.tbSicherheitspaket.TabStop=this.chkSicherheitspaket.Checked;
 
 			// Numeric boxes are filled before their TextChanged handlers exist, so a stored value
 			// above a maximum shows no message here and is not written back.
