@@ -71,6 +71,12 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Dialogs
             chkWaermepumpe.Checked = Vorlage.Waermepumpe;
             chkWohnraumlueftung.Checked = Vorlage.Wohnraumlueftung;
             chkWohnraumlueftungOhneWrg.Checked = Vorlage.WohnraumlueftungOhneWrg;
+            tbBegruentesDach.ReadOnly = !chkBegruentesDach.Checked;
+            tbBegruentesDach.TabStop = chkBegruentesDach.Checked;
+            tbOekoBaustoffe.ReadOnly = !chkOekoBaustoffe.Checked;
+            tbOekoBaustoffe.TabStop = chkOekoBaustoffe.Checked;
+            tbSicherheitspaket.ReadOnly = !chkSicherheitspaket.Checked;
+            tbSicherheitspaket.TabStop = chkSicherheitspaket.Checked;
 
             tbBarrierefreiheit.Value = Vorlage.BarrierefreiheitWert;
             tbBegruentesDach.Value = Vorlage.GruenesDachWert;
