@@ -147,6 +147,12 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Dialogs
             tbWaermepumpe.Value = Vorlage.WaermepumpeWert;
             tbWohnraumlueftung.Value = Vorlage.WohnraumlueftungWert;
             tbWohnraumlueftungOhneWrg.Value = Vorlage.WohnraumlueftungOhneWrgWert;
+            tbBegruentesDach.ReadOnly = !chkBegruentesDach.Checked;
+            tbBegruentesDach.TabStop = chkBegruentesDach.Checked;
+            tbOekoBaustoffe.ReadOnly = !chkOekoBaustoffe.Checked;
+            tbOekoBaustoffe.TabStop = chkOekoBaustoffe.Checked;
+            tbSicherheitspaket.ReadOnly = !chkSicherheitspaket.Checked;
+            tbSicherheitspaket.TabStop = chkSicherheitspaket.Checked;
             // From here on, user edits flow back into the template; every later change triggers
             // Calculate.
             chkBarrierefreiheit.CheckedChanged += new EventHandler(chkBarriereFreiheit_CheckedChanged);
