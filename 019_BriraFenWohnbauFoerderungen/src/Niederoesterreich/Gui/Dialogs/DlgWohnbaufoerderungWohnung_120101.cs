@@ -165,7 +165,7 @@ using BriraFen.Wohnbau.Core;
 				
       // Copies the twelve criterion flags. The ReadOnly and TabStop toggling done in the checkbox
       // handlers does not run for these assignments, because those handlers are attached only
-      // further down.
+      // further down, so that state is set right after them.
       this.chkBarrierefreiheit.Checked = this.Vorlage.Barrierefreiheit;
       this.chkBegruentesDach.Checked = this.Vorlage.GruenesDach;
       this.chkGartenFreiraumgestaltung.Checked = this.Vorlage.Gartengestaltung;
@@ -179,6 +179,16 @@ using BriraFen.Wohnbau.Core;
       this.chkWarmwasseraufbereitung.Checked = this.Vorlage.Warmwasseraufbereitung;
       this.chkWohnraumlueftung.Checked = this.Vorlage.Wohnraumlueftung;
       this.chkZusatzheizung.Checked = this.Vorlage.Zusatzheizung;
+      this.tbBegruentesDach.ReadOnly = !this.chkBegruentesDach.Checked;
+      this.tbBegruentesDach.TabStop = this.chkBegruentesDach.Checked;
+      this.tbLage.ReadOnly = !this.chkLage.Checked;
+      this.tbLage.TabStop = this.chkLage.Checked;
+      this.tbOekoBaustoffe.ReadOnly = !this.chkOekoBaustoffe.Checked;
+      this.tbOekoBaustoffe.TabStop = this.chkOekoBaustoffe.Checked;
+      this.tbPhotovoltaik.ReadOnly = !this.chkPhotovoltaik.Checked;
+      this.tbPhotovoltaik.TabStop = this.chkPhotovoltaik.Checked;
+      this.tbSicherheitspaket.ReadOnly = !this.chkSicherheitspaket.Checked;
+      this.tbSicherheitspaket.TabStop = this.chkSicherheitspaket.Checked;
 
       // Copies the stored points into all twelve boxes. This includes the seven boxes that have no
       // handlers in this class and so only display what Vorlage holds.
