@@ -20,7 +20,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Dialogs {
 	/// <summary>
 	/// Points are computed by the template; the dialog only mirrors and bounds input. The designer
 	/// code starts every numeric box read-only and outside the tab order, so which boxes become
-	/// editable is decided solely by the CheckedChanged handlers below.
+	/// editable is decided by the loaded flags in Load and then by the CheckedChanged handlers.
 	/// </summary>
 	public class DlgWohnbaufoerderungWohnung_eldarex : Form {
 
@@ -156,6 +156,14 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Dialogs {
             this.chkWarmwasseraufbereitung.Checked = Vorlage.Warmwasseraufbereitung;
             this.chkWohnraumlueftung.Checked = Vorlage.Wohnraumlueftung;
             this.chkZusatzheizung.Checked = Vorlage.Zusatzheizung;
+            this.tbBegruentesDach.ReadOnly = !this.chkBegruentesDach.Checked;
+            this.tbBegruentesDach.TabStop = this.chkBegruentesDach.Checked;
+            this.tbLage.ReadOnly = !this.chkLage.Checked;
+            this.tbLage.TabStop = this.chkLage.Checked;
+            this.tbOekoBaustoffe.ReadOnly = !this.chkOekoBaustoffe.Checked;
+            this.tbOekoBaustoffe.TabStop = this.chkOekoBaustoffe.Checked;
+            this.tbSicherheitspaket.ReadOnly = !this.chkSicherheitspaket.Checked;
+            this.tbSicherheitspaket.TabStop = this.chkSicherheitspaket.Checked;
             // Template values are converted to decimal for the numeric boxes. The TextChanged
             // handlers convert back with an int cast.
             this.tbBarrierefreiheit.Value = (decimal)Vorlage.BarrierefreiheitWert;
