@@ -133,10 +133,11 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Dialogs
 			this.cboEnergieItem.DataSource = Vorlage.PunkteList;
 			this.cboEnergieItem.DisplayMember = "Bezeichnung";
 			this.cboEnergieItem.ValueMember = "Id";
+			this.cboEnergieItem.SelectedValue = Vorlage.CurrentBasisPunkt;
 
 			// These assignments run before any CheckedChanged handler is attached, so loading the
 			// saved state neither writes back to the Vorlage nor recalculates. For the same reason
-			// it does not change the text boxes' ReadOnly state.
+			// it does not change the text boxes' ReadOnly state, which is set by hand below.
 			this.chkBarrierefreiheit.Checked = Vorlage.Barrierefreiheit;
 			this.chkBegruentesDach.Checked = Vorlage.GruenesDach;
 			this.chkBerechnung.Checked = Vorlage.Berechnung;
@@ -149,6 +150,12 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Dialogs
 			this.chkWaermepumpe.Checked = Vorlage.Waermepumpe;
 			this.chkWohnraumlueftung.Checked = Vorlage.Wohnraumlueftung;
 			this.chkWohnraumlueftungOhneWrg.Checked = Vorlage.WohnraumlueftungOhneWrg;
+			this.tbBegruentesDach.ReadOnly = !this.chkBegruentesDach.Checked;
+			this.tbBegruentesDach.TabStop = this.chkBegruentesDach.Checked;
+			this.tbOekoBaustoffe.ReadOnly = !this.chkOekoBaustoffe.Checked;
+			this.tbOekoBaustoffe.TabStop = this.chkOekoBaustoffe.Checked;
+			this.tbSicherheitspaket.ReadOnly = !this.chkSicherheitspaket.Checked;
+			this.tbSicherheitspaket.TabStop = this.chkSicherheitspaket.Checked;
 
 			// Each text box shows the Vorlage's stored value. Only the green-roof, eco-materials
 			// and safety-package boxes can later become editable; the rest keep their designer
