@@ -129,6 +129,14 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Dialogs
             chkWarmwasseraufbereitung.Checked = Vorlage.Warmwasseraufbereitung;
             chkWohnraumlueftung.Checked = Vorlage.Wohnraumlueftung;
             chkZusatzheizung.Checked = Vorlage.Zusatzheizung;
+            tbBegruentesDach.ReadOnly = !chkBegruentesDach.Checked;
+            tbBegruentesDach.TabStop = chkBegruentesDach.Checked;
+            tbLage.ReadOnly = !chkLage.Checked;
+            tbLage.TabStop = chkLage.Checked;
+            tbOekoBaustoffe.ReadOnly = !chkOekoBaustoffe.Checked;
+            tbOekoBaustoffe.TabStop = chkOekoBaustoffe.Checked;
+            tbSicherheitspaket.ReadOnly = !chkSicherheitspaket.Checked;
+            tbSicherheitspaket.TabStop = chkSicherheitspaket.Checked;
 
             // Values are also set before the TextChanged handlers exist, so any change event these
             // assignments raise finds no handler yet. No max check or error box can run while the
