@@ -169,23 +169,23 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Bll.Vorlagen
                     bisMonat = vonMonat.AddMonths(59);
 
                     darlehenVerzinsung = new Konditionen();
-                    darlehenVerzinsung.Add(new DarlehenZuschussKondition(0.1M, vonMonat, bisMonat, "Landesdarlehen Verzinsung und Tilgung 1 %"));
+                    darlehenVerzinsung.Add(new DarlehenZuschussKondition(1.0M, vonMonat, bisMonat, "Landesdarlehen Verzinsung und Tilgung 1 %"));
 
                     vonMonat = bisMonat.AddMonths(1);
                     bisMonat = vonMonat.AddMonths(59);
-                    darlehenVerzinsung.Add(new DarlehenZuschussKondition(0.25M, vonMonat, bisMonat, "Landesdarlehen Verzinsung und Tilgung 2,5 %"));
+                    darlehenVerzinsung.Add(new DarlehenZuschussKondition(2.5M, vonMonat, bisMonat, "Landesdarlehen Verzinsung und Tilgung 2,5 %"));
 
                     vonMonat = bisMonat.AddMonths(1);
                     bisMonat = vonMonat.AddMonths(59);
-                    darlehenVerzinsung.Add(new DarlehenZuschussKondition(0.5M, vonMonat, bisMonat, "Landesdarlehen Verzinsung und Tilgung 5 %"));
+                    darlehenVerzinsung.Add(new DarlehenZuschussKondition(5.0M, vonMonat, bisMonat, "Landesdarlehen Verzinsung und Tilgung 5 %"));
 
                     vonMonat = bisMonat.AddMonths(1);
                     bisMonat = vonMonat.AddMonths(59);
-                    darlehenVerzinsung.Add(new DarlehenZuschussKondition(0.7M, vonMonat, bisMonat, "Landesdarlehen Verzinsung und Tilgung 7 %"));
+                    darlehenVerzinsung.Add(new DarlehenZuschussKondition(7.0M, vonMonat, bisMonat, "Landesdarlehen Verzinsung und Tilgung 7 %"));
 
                     vonMonat = bisMonat.AddMonths(1);
                     bisMonat = vonMonat.AddMonths(119);
-                    darlehenVerzinsung.Add(new DarlehenZuschussKondition(1.05M, vonMonat, bisMonat, "Landesdarlehen Verzinsung und Tilgung 10,5 %"));
+                    darlehenVerzinsung.Add(new DarlehenZuschussKondition(10.5M, vonMonat, bisMonat, "Landesdarlehen Verzinsung und Tilgung 10,5 %"));
                 }
                 return this.darlehenVerzinsung;
             }
