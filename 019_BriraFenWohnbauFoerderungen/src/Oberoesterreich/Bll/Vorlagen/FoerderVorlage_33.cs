@@ -440,6 +440,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Bll.Vorlagen
         {
             Zeitlinie Result = null;
             decimal RateParameter = new decimal(0);
+            decimal ZuschussParameter = new decimal(0);
 
             Result = new Zeitlinie(this.Bezeichnung);
 
@@ -448,7 +449,12 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Bll.Vorlagen
                 RateParameter = Zinssatz * GetFoerderhoehe() / 100 / 12;
 
                 Result.AddParameter(new Zeitlinie.Parameter("mtl. Rate " + item.Bezeichnung, item.Von, item.Bis, -RateParameter));
-                Result.AddParameter(new Zeitlinie.Parameter("Zinsenzuschuss", item.Von, item.Bis, this.GetZuschuss()));
+                ZuschussParameter = new decimal(0);
+                if (Zinssatz - item.Prozentsatz > 0)
+                {
+                    ZuschussParameter = GetFoerderhoehe() * (Zinssatz - item.Prozentsatz) / 100 / 12;
+                }
+                Result.AddParameter(new Zeitlinie.Parameter("Zinsenzuschuss", item.Von, item.Bis, ZuschussParameter));
             }
 
             return Result;
