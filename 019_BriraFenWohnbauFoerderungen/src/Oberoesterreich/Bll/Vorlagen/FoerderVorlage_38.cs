@@ -97,12 +97,12 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Bll.Vorlagen
 
 		public decimal Prozent1
 		{
-			get { return (decimal)6.4615; }
+			get { return (decimal)0.64615; }
 		}
 
 		public decimal Prozent2
 		{
-			get { return (decimal)7.1154; }
+			get { return (decimal)0.71154; }
 		}
 		public decimal Laufzeit
 		{
@@ -186,7 +186,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Bll.Vorlagen
 			bis = von.AddMonths(59);
 			linie.AddParameter(new Zeitlinie.Parameter("monatliche Rate", von , bis , -this.GetRate()));
 			von = von.AddMonths(60);
-			bis = von.AddMonths(120);
+			bis = von.AddMonths(119);
 			linie.AddParameter(new Zeitlinie.Parameter("monatliche Rate", von , bis , -this.GetRate2()));
 			return linie;
 		}
