@@ -464,16 +464,18 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Bll.Vorlagen
 			Zeitlinie zl = null;
 
 			decimal wert = 0;
+			decimal z = 0;
 
 			zl = new Zeitlinie(this.Bezeichnung);
 
 			foreach(DarlehenZuschussKondition dzk in this.DzkList)
 			{
 				wert = ((this.Zinssatz * this.GetFoerderhoehe()) / 100) / 12; 
+				z = this.Zinssatz - dzk.Prozentsatz;
 				zl.AddParameter(new Zeitlinie.Parameter(
 					"mtl. Rate " + dzk.Bezeichnung, dzk.Von, dzk.Bis, -wert));
 				zl.AddParameter(new Zeitlinie.Parameter(
-					"Zinsenzuschuss", dzk.Von, dzk.Bis, this.GetZuschuss()));
+					"Zinsenzuschuss", dzk.Von, dzk.Bis, z > 0 ? ((this.GetFoerderhoehe() * z) / 100) / 12 : 0));
 			}
 
 			return zl;
