@@ -478,25 +478,26 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Bll.Vorlagen
 		{
 			decimal darlehen = 0;
 			decimal test = 0;
+			decimal flaeche = this.Flaeche;
 		
-			if(this.Flaeche > 0)
+			if(flaeche > 0)
 			{
-				if(this.FoerderArt == 2 && Flaeche > 90)
+				if(this.FoerderArt == 2 && flaeche > 90)
 				{
-					Flaeche = 90;
+					flaeche = 90;
 				}
 
-				test = this.KostenNeuerWohnraum / this.Flaeche;
+				test = this.KostenNeuerWohnraum / flaeche;
 				if(test > this.MaximaleKostenProM2)
 				{
-					darlehen = this.MaximaleKostenProM2 * this.Flaeche;
+					darlehen = this.MaximaleKostenProM2 * flaeche;
 				}
 				else
 				{
 					darlehen = this.KostenNeuerWohnraum;
 				}
 
-				if(BewilligungAlt && this.KostenNeuerWohnraum > this.MaximaleFoerderungBewilligungAlt)
+				if(BewilligungAlt && darlehen > this.MaximaleFoerderungBewilligungAlt)
 				{
 					darlehen = this.MaximaleFoerderungBewilligungAlt;
 				}
