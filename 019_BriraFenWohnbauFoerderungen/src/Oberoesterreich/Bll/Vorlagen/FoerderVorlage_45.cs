@@ -148,7 +148,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Bll.Vorlagen
 
 			if (CurrentFoerdertyp == (int)Foerdertyp.Wohnheim)
 			{
-				zinsunterschied = Math.Abs(Annuitaeten[jahr].JahresAnnuitaetProzent - 1.0M);
+				zinsunterschied = Annuitaeten[jahr].JahresAnnuitaetProzent - 1.0M;
 
 				if (zinsunterschied > 0)
 				{
