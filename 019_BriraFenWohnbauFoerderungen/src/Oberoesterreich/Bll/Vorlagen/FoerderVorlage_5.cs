@@ -212,7 +212,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Bll.Vorlagen
 
 		public decimal GetMonatlicheAnfangsrate()
 		{
-			return ((this.Darlehensbetrag/1000.0m)*this.RateInProzent/120.0m);
+			return ((this.Darlehensbetrag/100.0m)*this.RateInProzent/12.0m);
 		}
         #endregion
 		
@@ -227,7 +227,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Bll.Vorlagen
 			
 			foreach (DarlehenZuschussKondition  kondition in this.ZinsenUndRaten)
 			{
-				wert = kondition.Prozentsatz*this.Darlehensbetrag/1000.0m /120.0m;
+				wert = kondition.Prozentsatz*this.Darlehensbetrag/100.0m /12.0m;
 				
 				zeitlinie.AddParameter(new Zeitlinie.Parameter(kondition.Bezeichnung,kondition.Von,kondition.Bis,-wert));
 			}						
