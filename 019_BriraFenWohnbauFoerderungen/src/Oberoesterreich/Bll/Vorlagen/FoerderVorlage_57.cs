@@ -174,7 +174,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Bll.Vorlagen
                         darlehenIntern = maxFoerderhoeheOrtskern;
                     }
 
-                    kostenProM2 = KostenSanierung / this.Stichtag.Nutzflaeche;
+                    kostenProM2 = this.Stichtag.Nutzflaeche > 0 ? KostenSanierung / this.Stichtag.Nutzflaeche : 0.0M;
                     if (kostenProM2 > this.MaximaleKostenProM2)
                     {
                         this.darlehenIntern = (this.MaximaleKostenProM2 * this.Stichtag.Nutzflaeche);
@@ -446,6 +446,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Bll.Vorlagen
             get
             {
                 decimal maxFoerderhoehe = 0.0M;
+                this.EinkommenCol.Einkommen = Beratung.Einkommen.FoerderbareSummeJahr;
                 this.EinkommenCol.Personen = Stichtag.Personen;
                 this.EinkommenCol.KinderAlimente = this.Stichtag.KinderAlimente;
                 //Für EZH
@@ -736,18 +737,19 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Bll.Vorlagen
             decimal result = 0.0M;
             decimal maxFoerderhoeheFlaecheM2 = 0.0M;
             decimal kostenProM2 = 0.0M;
+            decimal flaeche = Flaeche;
 
-            if (Flaeche > 0)
+            if (flaeche > 0)
             {
                 maxFoerderhoeheFlaecheM2 = KostenNeuerWohnraum * 0.8M;
-                if (FoerderArt == 2 && Flaeche > 900)
+                if (FoerderArt == 2 && flaeche > 900)
                 {
-                    Flaeche = 900;
+                    flaeche = 900;
                 }
-                kostenProM2 = KostenNeuerWohnraum / Flaeche;
+                kostenProM2 = KostenNeuerWohnraum / flaeche;
                 if (kostenProM2 > this.MaximaleKostenProM2)
                 {
-                    result = this.MaximaleKostenProM2 * Flaeche;
+                    result = this.MaximaleKostenProM2 * flaeche;
                 }
                 else
                 {
@@ -756,11 +758,11 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Bll.Vorlagen
 
                 if (FoerderArt != 2)
                 {
-                    if (this.BewilligungAlt && KostenNeuerWohnraum > MaximaleFoerderungBewilligungAlt)
+                    if (this.BewilligungAlt && result > MaximaleFoerderungBewilligungAlt)
                     {
                         result = MaximaleFoerderungBewilligungAlt;
                     }
-                    else if(KostenNeuerWohnraum > MaximaleFoerderungBewilligungNeu)
+                    else if(result > MaximaleFoerderungBewilligungNeu)
                     {
                         result = MaximaleFoerderungBewilligungNeu;
                     }
