@@ -64,9 +64,9 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Bll.Vorlagen
 				else if (personen >=3) {grenze = 45000.0m + (personen-2)*4000.0m;}
 				
 				einkommen = this.Beratung.Einkommen.FoerderbareSummeJahr;
-				if (einkommen>grenze*13.0m) {return 1000.0m;}
-				else if (einkommen>grenze*12.0m){return 750.0m;}
-				else if (einkommen>grenze*11.0m){return 500.0m;}
+				if (einkommen>grenze*1.30m) {return 1000.0m;}
+				else if (einkommen>grenze*1.20m){return 750.0m;}
+				else if (einkommen>grenze*1.10m){return 500.0m;}
 				else if (einkommen>grenze){return 250.0m;}
 				else return 0.0m;			
 			
