@@ -85,12 +85,15 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Gui.Controls
         public bool OnViewerActivate()
         {
             // Assigning these controls can raise the handlers wired in OnViewerLoad when a value
-            // differs, and those handlers write back into the case and reset its loan amount.
+            // differs, and those handlers write back into the case and reset its loan amount, so
+            // the stored loan is read first and restored below.
+            decimal darlehen = Vorlage.Darlehensbetrag;
             cboEnergietyp.SelectedValue = Vorlage.Energietyp;
             chkBarrierefrei.Checked = Vorlage.BarriereFrei;
             chkOekologischeDaemmstoffe.Checked = Vorlage.OekologischeDaemmstoffe;
             tbKinderzuschlag.Value = Vorlage.GetFoerderungKinder();
             tbKindNachZusicherung.Value = Vorlage.KinderNachZusicherung;
+            Vorlage.Darlehensbetrag = darlehen;
             tbFoerderbetrag.Value = Vorlage.GetFoerderbetrag(Vorlage.Energietyp);
             // A stored loan of zero counts as not yet chosen, so the proposed amount is shown
             // instead. For example, 0 shows GetFoerderhoehe(), while 120000 stays 120000.
@@ -231,10 +234,14 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Gui.Controls
         private IContainer components = null;
 
         /// <summary>
-        /// Disposes only the designer container; the base class disposes the child controls.
+        /// Disposes the tooltip and the designer container; the base class disposes the child controls.
         /// </summary>
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                tt.Dispose();
+            }
             if (disposing && components != null)
             {
                 components.Dispose();
