@@ -332,14 +332,15 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Gui.Controls
 		/// </summary>
 		protected override void Dispose( bool disposing )
 		{
-			// Disposes the component container only on an explicit Dispose call; the base class
-			// handles the child controls.
+			// Disposes the component container and the tooltip only on an explicit Dispose call;
+			// the base class handles the child controls.
 			if( disposing )
 			{
 				if(components != null)
 				{
 					components.Dispose();
 				}
+				tt.Dispose();
 			}
 			base.Dispose( disposing );
 		}
