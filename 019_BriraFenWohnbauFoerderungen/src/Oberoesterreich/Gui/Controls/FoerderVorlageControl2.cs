@@ -245,9 +245,9 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Gui.Controls
       }
       SetLabelMax();
       Calculate();
-      // Only the passive-house case (FoerderArt 1 with NEZ index 0) disables the condensing-boiler
-      // box.
-      chkBrennwertgeraet.Enabled = Vorlage.FoerderArt != 1 || !Vorlage.Passivhaus ? true : false;
+      // FoerderArt 2 and the passive-house case (FoerderArt 1 with NEZ index 0) disable the
+      // condensing-boiler box.
+      chkBrennwertgeraet.Enabled = Vorlage.FoerderArt < 2 && (Vorlage.FoerderArt != 1 || !Vorlage.Passivhaus) ? true : false;
     }
 
     /// <summary>
