@@ -92,6 +92,8 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Gui.Controls
             this.tbDarlehen.Value = this.Vorlage.Darlehensbetrag;
             this.chkTiefgarage.Checked = this.Vorlage.Tiefgarage;
             this.chkEinzelgarage.Checked = this.Vorlage.Einzelgarage;
+            this.tbKindNachZusicherung.Value = this.Vorlage.KinderNachZusicherung;
+            this.tbSummeKinderNachZusicherung.Value = this.Vorlage.KinderNachZusicherung * 10000;
 
             this.FillControls();
 
@@ -131,6 +133,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Gui.Controls
 
         private void cboEnergiezuschlag_SelectedIndexChanged(object sender, EventArgs e)
         {
+            if (this.cboEnergiezuschlag.SelectedValue == null) return;
             this.Vorlage.EnergieZuschlag = (int)this.cboEnergiezuschlag.SelectedValue;
             this.FillControls();
         }
