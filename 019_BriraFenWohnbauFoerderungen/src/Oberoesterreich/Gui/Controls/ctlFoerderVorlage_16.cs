@@ -92,6 +92,8 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Gui.Controls
             this.tbDarlehen.Value = this.Vorlage.Darlehensbetrag;
             this.chkTiefgarage.Checked = this.Vorlage.Tiefgarage;
             this.chkEinzelgarage.Checked = this.Vorlage.Einzelgarage;
+            this.tbKindNachZusicherung.Value = this.Vorlage.KinderNachZusicherung;
+            this.tbSummeKinderNachZusicherung.Value = this.Vorlage.KinderNachZusicherung * 0x2710;
             this.FillControls();
             return true;
         }
