@@ -242,6 +242,10 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Gui.Controls
 			{
 				components.Dispose();
 			}
+			if( disposing )
+			{
+				tt.Dispose();
+			}
 			base.Dispose( disposing );
 		}
 
