@@ -201,6 +201,10 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Gui.Controls
             {
                 this.components.Dispose();
             }
+            if (disposing)
+            {
+                this.tt.Dispose();
+            }
             base.Dispose(disposing);
         }
 
