@@ -215,7 +215,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Gui.Controls
 
 		#region Dispose
 		/// <summary>
-		/// Releases the designer container only on an explicit dispose, not during finalization.
+		/// Releases the designer container and the tooltip only on an explicit dispose, not during finalization.
 		/// </summary>
 		protected override void Dispose( bool disposing )
 		{
@@ -225,6 +225,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Gui.Controls
 				{
 					components.Dispose();
 				}
+				tt.Dispose();
 			}
 			base.Dispose( disposing );
 		}
