@@ -133,6 +133,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Gui.Controls
             chkBarrierefrei.Checked = Vorlage.BarriereFrei;
             chkOekologischeDaemmstoffe.Checked = Vorlage.OekologischeDaemmstoffe;
             tbDarlehen.Value = Vorlage.Darlehensbetrag;
+            tbKindNachZusicherung.Value = Vorlage.KinderNachZusicherung;
 
             FillControls();
             return true;
@@ -280,6 +281,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Gui.Controls
                 {
                     components.Dispose();
                 }
+                tt.Dispose();
             }
             base.Dispose(disposing);
         }
