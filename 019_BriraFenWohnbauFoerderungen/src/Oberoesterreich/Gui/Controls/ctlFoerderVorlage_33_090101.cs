@@ -131,6 +131,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Gui.Controls
         {
             this.chkBiomasse.Checked = Vorlage.HasBiomasse;
             this.chkDaemmstoffe.Checked = Vorlage.HasDaemmstoffe;
+            this.cboEnergietyp.SelectedValue = Vorlage.CurrentHausTyp;
             this.tbAnzahlGaragen.Value = Vorlage.AnzahlGaragen;
             this.tbAnzahlTGaragen.Value = Vorlage.AnzahlTiefgaragen;
             this.tbZinssatz.Value = Vorlage.Zinssatz;
@@ -232,13 +233,14 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Gui.Controls
         }
 
 		/// <summary>
-		/// Releases only what was registered in components, then lets the base class dispose the
-		/// child controls.
+		/// Releases what was registered in components and the tooltip, then lets the base class
+		/// dispose the child controls.
 		/// </summary>
 		protected override void Dispose( bool disposing )
 		{
 			if( disposing )
 			{
+				tt.Dispose();
 				if(components != null)
 				{
 					components.Dispose();
