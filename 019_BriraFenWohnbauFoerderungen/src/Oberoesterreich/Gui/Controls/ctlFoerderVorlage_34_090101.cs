@@ -77,12 +77,14 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Gui.Controls
         public bool OnViewerActivate()
         {
             // Once OnViewerLoad has attached the handlers, each assignment here that changes a
-            // control also raises that control's handler. The handler writes the value back and
+            // control, except the Brauchwasser box, also raises that control's handler. The handler writes the value back and
             // recomputes the grant. Hausart is set before the fields its handler clears are read
             // back, so those later reads see what the handler left in the template.
             cboArtWaermepumpe.SelectedValue = Vorlage.ArtWaermepumpe;
             cboHausart.SelectedValue = Vorlage.Hausart;
+            chkBrauchwasser.CheckedChanged -= new System.EventHandler(this.chkBrauchwasser_CheckedChanged);
             chkBrauchwasser.Checked = Vorlage.Brauchwasser;
+            chkBrauchwasser.CheckedChanged += new System.EventHandler(this.chkBrauchwasser_CheckedChanged);
             // The box is usable only while checking it can take off a full step without going
             // below zero. The same rule is applied in tbJahresarbeitszahl_TextChanged.
             chkBrauchwasser.Enabled = Vorlage.Jahresarbeitszahl >= Vorlage.SchrittweiteJahresarbeitszahl;
@@ -219,6 +221,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Gui.Controls
                 tbJahresarbeitszahl.Value = Vorlage.Jahresarbeitszahl;
                 Vorlage.Brauchwasser = false;
                 chkBrauchwasser.Checked = Vorlage.Brauchwasser;
+                incrementJAZ = true;
                 Vorlage.WaermepumpeAnFernwaerme = false;
                 chkWaermepumpeAnFernwaerme.Checked = Vorlage.WaermepumpeAnFernwaerme;
                 Vorlage.HeizkesselWaermepumpe = false;
