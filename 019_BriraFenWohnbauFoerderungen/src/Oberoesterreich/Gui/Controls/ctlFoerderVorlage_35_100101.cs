@@ -116,6 +116,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Gui.Controls
         {
             // Once OnViewerLoad has wired the handlers, these assignments can raise them. For
             // example, a changed energy selection overwrites Darlehensbetrag with GetFoerderhoehe.
+            var darlehen = Vorlage.Darlehensbetrag;
             this.cboEnergietyp.SelectedValue = Vorlage.Energietyp;
             this.chkBarrierefrei.Checked = Vorlage.BarriereFrei;
             this.chkOekologischeDaemmstoffe.Checked = Vorlage.OekologischeDaemmstoffe;
@@ -124,7 +125,8 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Gui.Controls
             this.tbFoerderbetrag.Value = Vorlage.GetFoerderbetrag(Vorlage.Energietyp);
             // A stored loan of 0 counts as not yet chosen and falls back to the computed amount: 0
             // shows GetFoerderhoehe(), while 80.000,00 stays 80.000,00.
-            this.tbDarlehen.Value = Vorlage.Darlehensbetrag == 0 ? Vorlage.GetFoerderhoehe() : Vorlage.Darlehensbetrag;
+            Vorlage.Darlehensbetrag = darlehen == 0 ? Vorlage.GetFoerderhoehe() : darlehen;
+            this.tbDarlehen.Value = Vorlage.Darlehensbetrag;
 
             Calculate();
             return true;
@@ -186,6 +188,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Gui.Controls
             // discards any manually entered loan amount and recomputes it.
             this.Vorlage.Energietyp = (int)cboEnergietyp.SelectedValue;
             this.Vorlage.Darlehensbetrag = Vorlage.GetFoerderhoehe();
+            this.tbDarlehen.Value = Vorlage.Darlehensbetrag;
             Calculate();
         }
 
@@ -196,6 +199,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Gui.Controls
             // matches the new state; the loan is then reset to the recomputed total.
             this.tbBarrierefrei.Value = Vorlage.GetFoerderungBarrierefrei();
             this.Vorlage.Darlehensbetrag = Vorlage.GetFoerderhoehe();
+            this.tbDarlehen.Value = Vorlage.Darlehensbetrag;
             this.Calculate();
         }
 
@@ -206,6 +210,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Gui.Controls
             // the loan, recalculate.
             this.tbOekologischeDaemmstoffe.Value = Vorlage.GetFoerderungOekologischeDaemmstoffe();
             this.Vorlage.Darlehensbetrag = Vorlage.GetFoerderhoehe();
+            this.tbDarlehen.Value = Vorlage.Darlehensbetrag;
             this.Calculate();
         }
 
@@ -232,6 +237,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Gui.Controls
             Vorlage.KinderNachZusicherung = (int)this.tbKindNachZusicherung.Value;
             this.tbSummeKinderNachZusicherung.Value = Vorlage.GetFoerderungKinderNachZusicherung();
             Vorlage.Darlehensbetrag = Vorlage.GetFoerderhoehe();
+            this.tbDarlehen.Value = Vorlage.Darlehensbetrag;
             this.Calculate();
         }
         #endregion
@@ -241,11 +247,15 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Gui.Controls
         {
           if (disposing)
           {
-            // Only designer-created components are released here, before the base class disposes
-            // the child controls.
+            // Designer-created components and the tooltip are released here, before the base class
+            // disposes the child controls.
             if (this.components != null)
             {
               this.components.Dispose();
+            }
+            if (this.tt != null)
+            {
+              this.tt.Dispose();
             }
           }
           base.Dispose(disposing);
