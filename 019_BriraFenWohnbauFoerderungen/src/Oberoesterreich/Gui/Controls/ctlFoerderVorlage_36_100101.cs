@@ -120,7 +120,9 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Gui.Controls
 		public bool OnViewerActivate()
 		{
 			// If this changes the selection after OnViewerLoad has run, the subscribed handler
-			// runs at once and overwrites Darlehensbetrag with the proposal.
+			// runs at once and overwrites Darlehensbetrag with the proposal, so the stored value
+			// is kept aside first and put back below.
+			decimal darlehensbetrag = Vorlage.Darlehensbetrag;
 			cboEnergietyp.SelectedValue = Vorlage.Energietyp;
 			chkBarrierefrei.Checked = Vorlage.BarriereFrei;
 			chkOekologischeDaemmstoffe.Checked = Vorlage.OekologischeDaemmstoffe;
@@ -129,7 +131,8 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Gui.Controls
 			tbFoerderbetrag.Value = Vorlage.GetFoerderbetrag(Vorlage.Energietyp);
 			// Zero counts as "no loan entered yet": a stored 0 shows GetFoerderhoehe(), while a
 			// stored 80000 shows 80000.
-			tbDarlehen.Value = (Vorlage.Darlehensbetrag == 0 ? Vorlage.GetFoerderhoehe() : Vorlage.Darlehensbetrag);
+			Vorlage.Darlehensbetrag = (darlehensbetrag == 0 ? Vorlage.GetFoerderhoehe() : darlehensbetrag);
+			tbDarlehen.Value = Vorlage.Darlehensbetrag;
 			Calculate();
 			return true;
 		}
@@ -194,6 +197,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Gui.Controls
 			// Any change to a surcharge input replaces a manually typed loan with the new
 			// proposal.
 			Vorlage.Darlehensbetrag = Vorlage.GetFoerderhoehe();
+			tbDarlehen.Value = Vorlage.Darlehensbetrag;
 			Calculate();
 		}
 
@@ -202,6 +206,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Gui.Controls
 			Vorlage.BarriereFrei = chkBarrierefrei.Checked;
 			tbBarrierefrei.Value = Vorlage.GetFoerderungBarrierefrei();
 			Vorlage.Darlehensbetrag = Vorlage.GetFoerderhoehe();
+			tbDarlehen.Value = Vorlage.Darlehensbetrag;
 			Calculate();
 		}
 
@@ -210,6 +215,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Gui.Controls
 			Vorlage.OekologischeDaemmstoffe = chkOekologischeDaemmstoffe.Checked;
 			tbOekologischeDaemmstoffe.Value = Vorlage.GetFoerderungOekologischeDaemmstoffe();
 			Vorlage.Darlehensbetrag = Vorlage.GetFoerderhoehe();
+			tbDarlehen.Value = Vorlage.Darlehensbetrag;
 			Calculate();
 		}
 
@@ -219,6 +225,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Gui.Controls
 		private void pb_Darlehen_Click(object sender, EventArgs e)
 		{
 			Vorlage.Darlehensbetrag = Vorlage.GetFoerderhoehe();
+			tbDarlehen.Value = Vorlage.Darlehensbetrag;
 			Calculate();
 		}
 
@@ -237,6 +244,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Gui.Controls
 			Vorlage.KinderNachZusicherung = (int)tbKindNachZusicherung.Value;
 			tbSummeKinderNachZusicherung.Value = Vorlage.GetFoerderungKinderNachZusicherung();
 			Vorlage.Darlehensbetrag = Vorlage.GetFoerderhoehe();
+			tbDarlehen.Value = Vorlage.Darlehensbetrag;
 			Calculate();
 		}
 		#endregion
@@ -254,6 +262,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Gui.Controls
 				{
 					components.Dispose();
 				}
+				tt.Dispose();
 			}
 			base.Dispose( disposing );
 		}
