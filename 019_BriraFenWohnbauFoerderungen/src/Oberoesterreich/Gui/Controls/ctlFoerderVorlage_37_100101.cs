@@ -100,6 +100,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Gui.Controls {
         /// </summary>
         /// <returns></returns>
         public bool OnViewerActivate() {
+            var darlehen = Vorlage.Darlehensbetrag;
             //Energietyp
             cboEnergietyp.SelectedValue = Vorlage.Energietyp;
 
@@ -112,6 +113,8 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Gui.Controls {
             //chkBarrierefrei
             chkBarrierefrei.Checked = Vorlage.BarriereFrei;
             chkOekologischeDaemmstoffe.Checked = Vorlage.OekologischeDaemmstoffe;
+            tbOekologischeDaemmstoffe.Value = Vorlage.GetFoerderungOekologischeDaemmstoffe();
+            tbKindNachZusicherung.Value = Vorlage.KinderNachZusicherung;
 
             // Derived amounts are read from the template rather than recalculated here.
             tbSummeKinderNachZusicherung.Value = Vorlage.GetFoerderungKinderNachZusicherung();
@@ -121,6 +124,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Gui.Controls {
 
             // A stored loan of 0 means none has been set, so the full GetFoerderhoehe is proposed.
             // For example, 0 shows GetFoerderhoehe, while a stored 50000 is shown unchanged.
+            Vorlage.Darlehensbetrag = darlehen;
             tbDarlehen.Value = (Vorlage.Darlehensbetrag == 0) ? Vorlage.GetFoerderhoehe() : Vorlage.Darlehensbetrag;
 
             // Runs last so the base amount and rate match the values loaded above.
