@@ -128,6 +128,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Gui.Controls
 			// The handlers are attached by now, so any assignment here that changes a control's
 			// value runs that control's handler. The handler writes the value back to the model
 			// and recalculates.
+			decimal darlehen = this.Vorlage.Darlehensbetrag;
 			cboEnergietyp.SelectedValue = this.Vorlage.Energietyp;
 			chkTiefgarage.Checked = this.Vorlage.Tiefgarage;
 			chkEinzelgarage.Checked = this.Vorlage.Einzelgarage;
@@ -136,7 +137,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Gui.Controls
 
 			// A stored loan of 0 counts as not yet entered and shows the computed amount instead.
 			// For example, 0 shows GetFoerderhoehe(), while a stored 80000 shows 80000.
-			tbDarlehen.Value = this.Vorlage.Darlehensbetrag == 0 ? this.Vorlage.GetFoerderhoehe() : this.Vorlage.Darlehensbetrag;
+			tbDarlehen.Value = darlehen == 0 ? this.Vorlage.GetFoerderhoehe() : darlehen;
 
 			tbKinderNachZusage1.Value = this.Vorlage.KinderNachZusicherung1;
 			tbKinderNachZusage2.Value = this.Vorlage.KinderNachZusicherung2;
@@ -337,6 +338,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Gui.Controls
 				{
 					components.Dispose();
 				}
+				tt.Dispose();
 			}
 			base.Dispose( disposing );
 		}
