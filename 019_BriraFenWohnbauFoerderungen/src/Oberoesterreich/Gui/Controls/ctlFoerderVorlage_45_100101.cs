@@ -4,7 +4,7 @@
  * FoerderVorlage, then call OnViewerLoad to bind the lists and attach handlers, then
  * OnViewerActivate to push the Vorlage's stored values into the controls. Every handler shares the
  * activateCtrl flag: while it is true, changes only copy values. The first Calculate clears it,
- * and from then on most inputs also zero Darlehenshoehe and recalculate.
+ * and from then on most inputs also reset Darlehenshoehe to GetFoerderhoehe and recalculate.
  */
 using System;
 using System.Windows.Forms;
@@ -137,6 +137,11 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Gui.Controls {
       this.activateCtrl = false;
     }
 
+    private void RefillDarlehenshoehe() {
+      this.Vorlage.Darlehenshoehe = this.Vorlage.GetFoerderhoehe();
+      this.tbGesamtfoerderung.Value = this.Vorlage.Darlehenshoehe;
+    }
+
     #region IViewer Members
 
     /// <summary>
@@ -257,10 +262,12 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Gui.Controls {
       // Unboxes SelectedValue, so the Tag values in EnergiesparenCollection must be boxed ints or
       // the cast throws InvalidCastException.
       this.Vorlage.CurrentEnergiesparen = (int)this.cboEnergiesparen.SelectedValue;
-      // After start-up, changing an option zeroes the stored loan amount before recalculating, so
-      // the earlier amount is no longer kept. The same pattern repeats in the handlers below.
+      // After start-up, changing an option zeroes the stored loan amount and refills it with the
+      // computed subsidy before recalculating, so the earlier amount is no longer kept. The same
+      // pattern repeats in the handlers below.
       if (! this.activateCtrl) {
         this.Vorlage.Darlehenshoehe = 0M;
+        this.RefillDarlehenshoehe();
         this.Calculate();
       }
     }
@@ -269,6 +276,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Gui.Controls {
       this.Vorlage.CurrentFoerdertyp = (int)this.cboFoerdertyp.SelectedValue;
       if (! this.activateCtrl) {
         this.Vorlage.Darlehenshoehe = 0M;
+        this.RefillDarlehenshoehe();
         this.Calculate();
       }
     }
@@ -291,6 +299,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Gui.Controls {
       this.Vorlage.HasBiomasse = this.chkBiomasse.Checked;
       if (! this.activateCtrl) {
         this.Vorlage.Darlehenshoehe = 0M;
+        this.RefillDarlehenshoehe();
         this.Calculate();
       }
     }
@@ -299,6 +308,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Gui.Controls {
       this.Vorlage.HasDaemmstoffe = this.chkDaemmstoffe.Checked;
       if (! this.activateCtrl) {
         this.Vorlage.Darlehenshoehe = 0M;
+        this.RefillDarlehenshoehe();
         this.Calculate();
       }
     }
@@ -307,6 +317,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Gui.Controls {
       this.Vorlage.HasMaximal12Wohnungen = this.chkMaximal12Wohnungen.Checked;
       if (! this.activateCtrl) {
         this.Vorlage.Darlehenshoehe = 0M;
+        this.RefillDarlehenshoehe();
         this.Calculate();
       }
     }
@@ -315,6 +326,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Gui.Controls {
       this.Vorlage.HasPersonenaufzug = this.chkPersonenaufzug.Checked;
       if (! this.activateCtrl) {
         this.Vorlage.Darlehenshoehe = 0M;
+        this.RefillDarlehenshoehe();
         this.Calculate();
       }
     }
@@ -323,6 +335,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Gui.Controls {
       this.Vorlage.HasSolaranlage = this.chkSolar.Checked;
       if (! this.activateCtrl) {
         this.Vorlage.Darlehenshoehe = 0M;
+        this.RefillDarlehenshoehe();
         this.Calculate();
       }
     }
@@ -340,6 +353,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Gui.Controls {
       this.Vorlage.AnzahlGaragen = (int)this.tbAnzahlGaragen.Value;
       if (! this.activateCtrl) {
         this.Vorlage.Darlehenshoehe = 0M;
+        this.RefillDarlehenshoehe();
         this.Calculate();
       }
     }
@@ -348,6 +362,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Gui.Controls {
       this.Vorlage.AnzahlTiefgaragen = (int)this.tbAnzahlTGaragen.Value;
       if (! this.activateCtrl) {
         this.Vorlage.Darlehenshoehe = 0M;
+        this.RefillDarlehenshoehe();
         this.Calculate();
       }
     }
@@ -356,6 +371,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Gui.Controls {
       this.Vorlage.AnzahlWohnungen = (int)this.tbAnzahlWohnungen.Value;
       if (! this.activateCtrl) {
         this.Vorlage.Darlehenshoehe = 0M;
+        this.RefillDarlehenshoehe();
         this.Calculate();
       }
     }
@@ -372,6 +388,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Gui.Controls {
       this.Vorlage.Kosten = this.tbKosten.Value;
       if (! this.activateCtrl) {
         this.Vorlage.Darlehenshoehe = 0M;
+        this.RefillDarlehenshoehe();
         this.Calculate();
       }
     }
