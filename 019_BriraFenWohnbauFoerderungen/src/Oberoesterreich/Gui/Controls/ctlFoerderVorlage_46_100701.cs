@@ -86,20 +86,28 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Gui.Controls
         public bool OnViewerActivate()
         {
             // Copies every template value into its control. OnViewerLoad has already attached the
-            // handlers, so each assignment that actually changes a control raises its change
-            // event. That handler writes the value back into the template and recomputes the grant
-            // before the next assignment runs.
+            // handlers, so each assignment that actually changes a control, except the house type
+            // and Brauchwasser below, raises its change event. That handler writes the value back
+            // into the template and recomputes the grant before the next assignment runs.
             this.cboArtWaermepumpe.SelectedValue = this.Vorlage.ArtWaermepumpe;
-            // If the index changes, cboHausart_SelectedIndexChanged runs here. For a house type
-            // above 0 it clears KollektorflaecheProQM, sets SolarKeymark, zeroes Jahresarbeitszahl
-            // and clears the heat-pump flags in the template, so the assignments below copy those
-            // reset values rather than the ones stored before activation.
+            // cboHausart_SelectedIndexChanged is detached here, because for a house type above 0
+            // it would reset stored values in the template before the assignments below copy
+            // them. The label and enabled states it sets are applied directly instead.
+            this.cboHausart.SelectedIndexChanged -= new EventHandler(this.cboHausart_SelectedIndexChanged);
             this.cboHausart.SelectedValue = this.Vorlage.Hausart;
-            // Changing this check state runs chkBrauchwasser_CheckedChanged, which moves
-            // Jahresarbeitszahl by one step. Checking subtracts SchrittweiteJahresarbeitszahl, and
-            // unchecking adds it back while incrementJAZ is true, so the Jahresarbeitszahl copied
-            // further down is the adjusted value.
+            this.cboHausart.SelectedIndexChanged += new EventHandler(this.cboHausart_SelectedIndexChanged);
+            if (Vorlage.Hausart > 0)
+            {
+                this.chkKollektorflaecheProQM.Text = "Kollektorfläche größer als " + Vorlage.MinimumKollektorflaeche.ToString() + " m²";
+            }
+            this.gbFernwaerme.Enabled = (Vorlage.Hausart != 1 && Vorlage.Hausart != 3);
+            this.gbWaermepumpe.Enabled = (Vorlage.Hausart == 0);
+            this.chkSolarKeymark.Enabled = (Vorlage.Hausart == 0);
+            // chkBrauchwasser_CheckedChanged is detached here, because the stored
+            // Jahresarbeitszahl already reflects the stored Brauchwasser flag.
+            this.chkBrauchwasser.CheckedChanged -= new EventHandler(this.chkBrauchwasser_CheckedChanged);
             this.chkBrauchwasser.Checked = Vorlage.Brauchwasser;
+            this.chkBrauchwasser.CheckedChanged += new EventHandler(this.chkBrauchwasser_CheckedChanged);
             // Brauchwasser can only be ticked while at least one full step can be subtracted. With
             // a step of 0.5, a value of 0.4 disables the box and 0.5 enables it.
             this.chkBrauchwasser.Enabled = Vorlage.Jahresarbeitszahl >= Vorlage.SchrittweiteJahresarbeitszahl;
@@ -282,7 +290,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Gui.Controls
                 this.chkSolarKeymark.Checked = true;
 
                 //jahresarbeitszahl
-                incrementJAZ = false;
+                incrementJAZ = !this.chkBrauchwasser.Checked;
                 // The heat-pump group is disabled for these house types, so its performance factor
                 // is zeroed rather than left at an old value.
                 Vorlage.Jahresarbeitszahl = 0;
@@ -290,10 +298,10 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Gui.Controls
 
                 //brauchwasser
                 Vorlage.Brauchwasser = false;
-                // incrementJAZ was set false above, so if this unticks a ticked box,
+                // incrementJAZ was set false above for a ticked box, so if this unticks it,
                 // chkBrauchwasser_CheckedChanged skips its add-back. With a step of 0.5,
                 // Jahresarbeitszahl stays 0 instead of becoming 0.5, and the flag returns to true.
-                // If the box was already clear, no event fires and the flag stays false.
+                // If the box was already clear, no event fires and the flag stays true.
                 this.chkBrauchwasser.Checked = Vorlage.Brauchwasser;
                 //waermepumpe an fernwaerme
                 Vorlage.WaermepumpeAnFernwaerme = false;
@@ -359,9 +367,9 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Gui.Controls
                 if (Vorlage.Jahresarbeitszahl < Vorlage.SchrittweiteJahresarbeitszahl)
                 {
                     //back to past
-                    incrementJAZ = false;
-                    // incrementJAZ was cleared just before, so the nested CheckedChanged raised by
-                    // this assignment only sets the flag back to true and adds no step.
+                    incrementJAZ = true;
+                    // incrementJAZ was set just before, so the nested CheckedChanged raised by
+                    // this assignment adds the subtracted step back.
                     this.chkBrauchwasser.Checked = false;
                     // Re-reads the box after the nested call, which has already stored false.
                     Vorlage.Brauchwasser = this.chkBrauchwasser.Checked;
@@ -620,6 +628,10 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Gui.Controls
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            if (disposing)
+            {
+                this.tt.Dispose();
             }
             // The base call disposes the child controls and releases the window handle.
             base.Dispose(disposing);
