@@ -70,11 +70,13 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Gui.Controls
         #region IViewer Member
         public bool OnViewerActivate()
         {
+            decimal darlehensbetrag = Vorlage.Darlehensbetrag;
             this.cboEnergietyp.SelectedValue = Vorlage.Energietyp;
             this.chkBarrierefrei.Checked = Vorlage.BarriereFrei;
             this.chkOekologischeDaemmstoffe.Checked = Vorlage.OekologischeDaemmstoffe;
             this.tbKinderzuschlag.Value = Vorlage.GetFoerderungKinder();
             this.tbKindNachZusicherung.Value = Vorlage.KinderNachZusicherung;
+            Vorlage.Darlehensbetrag = (darlehensbetrag == 0 ? Vorlage.GetFoerderhoehe() : darlehensbetrag);
             this.tbFoerderbetrag.Value = Vorlage.GetFoerderbetrag(Vorlage.Energietyp);
             this.tbDarlehen.Value = (Vorlage.Darlehensbetrag == 0 ? Vorlage.GetFoerderhoehe() : Vorlage.Darlehensbetrag);
             Calculate();
@@ -158,6 +160,10 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Gui.Controls
         #region Komponentenentwurfcode
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                tt.Dispose();
+            }
             if (disposing && (components != null))
             {
                 components.Dispose();
