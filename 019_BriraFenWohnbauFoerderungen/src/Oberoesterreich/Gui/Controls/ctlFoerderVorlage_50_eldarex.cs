@@ -133,20 +133,23 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Gui.Controls
 
             // Handlers are already attached, so any value that differs from the current control
             // state fires its handler, which writes back into the template and resets
-            // Darlehensbetrag to GetFoerderhoehe.
+            // Darlehensbetrag to GetFoerderhoehe, so the stored amount is kept aside first.
+            decimal darlehen = Vorlage.Darlehensbetrag;
             cboEnergietyp.SelectedValue = Vorlage.Energietyp;
             tbKinderzuschlag.Value = Vorlage.GetFoerderungKinder();
             chkTiefgarage.Checked = Vorlage.Tiefgarage;
             chkEinzelgarage.Checked = Vorlage.Einzelgarage;
             chkBarrierefrei.Checked = Vorlage.BarriereFrei;
             chkOekologischeDaemmstoffe.Checked = Vorlage.OekologischeDaemmstoffe;
+            tbOekologischeDaemmstoffe.Value = Vorlage.GetFoerderungOekologischeDaemmstoffe();
+            tbKindNachZusicherung.Value = Vorlage.KinderNachZusicherung;
             tbSummeKinderNachZusicherung.Value = Vorlage.GetFoerderungKinderNachZusicherung();
             tbGarage.Value = Vorlage.GetFoerderungGarage();
             tbBarrierefrei.Value = Vorlage.BarriereFrei ? Vorlage.BarriereFreiBetrag : 0;
             // A stored amount of zero means no loan has been chosen yet, so the full amount is
             // proposed; for example Darlehensbetrag 0 with GetFoerderhoehe 50.000 shows 50.000,
             // while a stored 40.000 is kept.
-            tbDarlehen.Value = (Vorlage.Darlehensbetrag == 0) ? Vorlage.GetFoerderhoehe() : Vorlage.Darlehensbetrag;
+            tbDarlehen.Value = (darlehen == 0) ? Vorlage.GetFoerderhoehe() : darlehen;
 
             Calculate();
 
@@ -331,6 +334,10 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Gui.Controls
             if (disposing && components != null)
             {
                 components.Dispose();
+            }
+            if (disposing)
+            {
+                tt.Dispose();
             }
             base.Dispose(disposing);
         }
