@@ -225,7 +225,9 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Gui.Controls
             bool broken = false;
             Vorlage.KostenLandwirtschaftlicheHackgutheizung = tbKostenLandwirtschaftlicheHackgutheizung.Value;
             tbEinmalzuschuss.Value = Vorlage.Zuschusshoehe;
-            broken = Vorlage.KostenLandwirtschaftlicheHackgutheizung > 0 && Vorlage.KostenLandwirtschaftlicheHackgutheizung < Vorlage.KostenMinimal;
+            broken = (Vorlage.KostenLandwirtschaftlicheHackgutheizung > 0 && Vorlage.KostenLandwirtschaftlicheHackgutheizung < Vorlage.KostenMinimal)
+                || (Vorlage.KostenPelletsHackgutheizung > 0 && Vorlage.KostenPelletsHackgutheizung < Vorlage.KostenMinimal)
+                || (Vorlage.KostenScheitholzheizung > 0 && Vorlage.KostenScheitholzheizung < Vorlage.KostenMinimal);
             // All three cost fields assert under the same rule name "Kosten", with the minimum
             // formatted into the message.
             Vorlage.BrokenRules.Assert(
@@ -254,7 +256,9 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Gui.Controls
             bool broken = false;
             Vorlage.KostenPelletsHackgutheizung = tbKostenPelletsHackgutheizung.Value;
             tbEinmalzuschuss.Value = Vorlage.Zuschusshoehe;
-            broken = Vorlage.KostenPelletsHackgutheizung > 0 && Vorlage.KostenPelletsHackgutheizung < Vorlage.KostenMinimal;
+            broken = (Vorlage.KostenLandwirtschaftlicheHackgutheizung > 0 && Vorlage.KostenLandwirtschaftlicheHackgutheizung < Vorlage.KostenMinimal)
+                || (Vorlage.KostenPelletsHackgutheizung > 0 && Vorlage.KostenPelletsHackgutheizung < Vorlage.KostenMinimal)
+                || (Vorlage.KostenScheitholzheizung > 0 && Vorlage.KostenScheitholzheizung < Vorlage.KostenMinimal);
             Vorlage.BrokenRules.Assert(
                 "Kosten",
                 "Kosten müssen mindestens " + Format.Betrag(Vorlage.KostenMinimal, (byte)2) + " EUR betragen!",
@@ -279,7 +283,9 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Gui.Controls
             bool broken = false;
             Vorlage.KostenScheitholzheizung = tbKostenScheitholzheizung.Value;
             tbEinmalzuschuss.Value = Vorlage.Zuschusshoehe;
-            broken = Vorlage.KostenScheitholzheizung > 0 && Vorlage.KostenScheitholzheizung < Vorlage.KostenMinimal;
+            broken = (Vorlage.KostenLandwirtschaftlicheHackgutheizung > 0 && Vorlage.KostenLandwirtschaftlicheHackgutheizung < Vorlage.KostenMinimal)
+                || (Vorlage.KostenPelletsHackgutheizung > 0 && Vorlage.KostenPelletsHackgutheizung < Vorlage.KostenMinimal)
+                || (Vorlage.KostenScheitholzheizung > 0 && Vorlage.KostenScheitholzheizung < Vorlage.KostenMinimal);
             Vorlage.BrokenRules.Assert(
                 "Kosten",
                 "Kosten müssen mindestens " + Format.Betrag(Vorlage.KostenMinimal, (byte)2) + " EUR betragen!",
