@@ -114,10 +114,14 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Gui.Controls {
         public bool OnViewerActivate() {
             // Nutzflächen
             tbNutzflaecheErsteWohnung.Value = Vorlage.NutzflaecheErsteWohnung;
-            // Only area and per-apartment amount boxes are filled here; the per-m² boxes keep
-            // whatever they already show.
+            // Area, per-m² and per-apartment amount boxes are all filled from the model here.
             tbNutzflaecheZweiteWohnung.Value = Vorlage.NutzflaecheZweiteWohnung;
             tbNutzflaecheDritteWohnung.Value = Vorlage.NutzflaecheDritteWohnung;
+
+            // Förderung pro m²
+            tbFoerderungProM2ErsteWohnung.Value = Vorlage.FoerderungProM2ErsteWohnung;
+            tbFoerderungProM2ZweiteWohnung.Value = Vorlage.FoerderungProM2ZweiteWohnung;
+            tbFoerderungProM2DritteWohnung.Value = Vorlage.FoerderungProM2DritteWohnung;
 
             // Förderungen
             tbFoerderungErsteWohnung.Value = Vorlage.FoerderhoeheErste;
