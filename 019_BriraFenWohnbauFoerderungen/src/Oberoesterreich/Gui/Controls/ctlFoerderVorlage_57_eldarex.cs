@@ -168,7 +168,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Gui.Controls
 			this.lbAnzahlWohnungen.Enabled = Vorlage.AnschlussFernwaerme;
 			this.tbAnzahlWohnungen.Value   = Vorlage.AnzahlWohnungen;
 			this.tbAnzahlWohnungen.Enabled = Vorlage.AnschlussFernwaerme;
-			this.chkBrennwertgeraet.Enabled = Vorlage.FoerderArt == 1;
+			this.chkBrennwertgeraet.Enabled = Vorlage.FoerderArt == 1 && Vorlage.CurrentNez != 0;
 			this.chkBrennwertgeraet.Checked = Vorlage.Brennwertgeraet;
 			this.chkDenkmal.Checked      = Vorlage.DenkmalgeschuetztesObjekt;
 			this.chkDenkmal.Enabled      = Vorlage.FoerderArt == 2;
@@ -523,7 +523,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Gui.Controls
 		}
 
 		/// <summary>
-		/// Disposes only the designer container; the base class releases the child controls.
+		/// Disposes the designer container and the tooltip; the base class releases the child controls.
 		/// </summary>
 		protected override void Dispose( bool disposing )
 		{
@@ -533,6 +533,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Gui.Controls
 				{
 					components.Dispose();
 				}
+				tt.Dispose();
 			}
 			base.Dispose( disposing );
 		}
