@@ -182,7 +182,10 @@ namespace BriraFen.Wohnbau.Foerderungen.Oesterreich.Gui.Controls
 
     public void SetToolTips()
     {
-      this.tt = new System.Windows.Forms.ToolTip();
+      if (this.tt == null)
+      {
+        this.tt = new System.Windows.Forms.ToolTip();
+      }
       this.tt.SetToolTip(this.cboFoerderbareMassnahmen, "Arten der Förderung");
       this.tt.SetToolTip(this.tbSanierungskosten, "Sanierungskosten");
       this.tt.SetToolTip(this.tbZuschuss, "Einmaliger Zuschuss");
@@ -241,6 +244,11 @@ namespace BriraFen.Wohnbau.Foerderungen.Oesterreich.Gui.Controls
       if (disposing && (this.components != null))
       {
         this.components.Dispose();
+      }
+      if (disposing && (this.tt != null))
+      {
+        this.tt.Dispose();
+        this.tt = null;
       }
       base.Dispose(disposing);
     }
