@@ -392,7 +392,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Steiermark.Bll.Vorlagen
 				{
 					rest = gehalt - maxGehalt;
 					restMod = decimal.Divide(rest, new decimal(36.34));
-					restMod = Math.Round(restMod,0);
+					restMod = Math.Ceiling(restMod);
                     restMod = restMod == 0.0m ? 1 : restMod;
 					EinkommenItem item = GetEinkommenItem(maxGehalt);
 					if (item.Obergrenze > 0 && personen <= item.ZumutbarerAufwand.Length) 
