@@ -133,6 +133,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Bll.Vorlagen
 			set
 			{
 				this.Context.WriteString("FoerderVorlage_45", "CurrentFoerdertyp", value.ToString());
+				annuitaeten = null;
 			}
 		}
 
@@ -511,7 +512,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Bll.Vorlagen
 
 			if (this.CurrentFoerdertyp == 3)
 			{
-				diff = Math.Abs(this.Annuitaeten[jahr].JahresAnnuitaetProzent - (decimal)1.0);
+				diff = this.Annuitaeten[jahr].JahresAnnuitaetProzent - (decimal)1.0;
 				if (diff > 0)
 				{
 					ret =  this.Darlehenshoehe * diff / 100 / 12;
