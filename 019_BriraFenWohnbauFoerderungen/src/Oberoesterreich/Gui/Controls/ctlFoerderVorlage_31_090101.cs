@@ -140,6 +140,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Gui.Controls
             // Load must run first.
             this.cboEnergietyp.SelectedValue = this.Vorlage.Energietyp            ;
             this.tbKinderzuschlag.Value = this.Vorlage.GetFoerderungKinder();
+            this.tbKindNachZusicherung.Value = this.Vorlage.KinderNachZusicherung;
             this.chkTiefgarage.Checked = this.Vorlage.Tiefgarage;
             this.chkEinzelgarage.Checked = this.Vorlage.Einzelgarage;
             this.chkBarrierefrei.Checked = this.Vorlage.BarriereFrei;
@@ -301,6 +302,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Gui.Controls
 				{
 					components.Dispose();
 				}
+				this.tt.Dispose();
 			}
 			base.Dispose( disposing );
 		}
