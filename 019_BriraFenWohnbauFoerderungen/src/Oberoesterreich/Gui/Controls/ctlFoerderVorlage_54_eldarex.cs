@@ -116,7 +116,9 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Gui.Controls
             cboArtWaermepumpe.SelectedValue = Vorlage.ArtWaermepumpe;
             // Hausart is assigned before the dependent checkboxes. When the selection actually
             // changes, cboHausart_SelectedIndexChanged runs first, so its resets reach the record
-            // before the following lines read those fields.
+            // before the following lines read those fields. The stored collector-area flag is read
+            // beforehand, because that handler clears it.
+            bool kollektorflaecheProQM = Vorlage.KollektorflaecheProQM;
             cboHausart.SelectedValue = Vorlage.Hausart;
             chkErneuerbar.Checked = Vorlage.Erneuerbar;
             chkErneuerungWaermepumpe.Checked = Vorlage.ErneuerungWaermepumpe;
@@ -130,7 +132,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Gui.Controls
             // The label is rebuilt from the current Hausart, replacing the fixed text set by the
             // designer.
             chkKollektorflaecheProQM.Text = SetTextOfKollektorflaecheProQM();
-            chkKollektorflaecheProQM.Checked = Vorlage.KollektorflaecheProQM;
+            chkKollektorflaecheProQM.Checked = kollektorflaecheProQM;
             // Enablement relies on the enum's numeric order: only house types ranked above
             // Mehrfamilienhaus may claim the per-unit collector area.
             chkKollektorflaecheProQM.Enabled = Vorlage.Hausart > (int)BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Common.Enums.ENHausArt.Mehrfamilienhaus;
@@ -410,14 +412,15 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Gui.Controls
         /// </summary>
         protected override void Dispose(bool disposing)
         {
-            // Only the designer's components container is released here. The child controls are
-            // disposed by base.Dispose through the Controls collection.
+            // The designer's components container and the shared tooltip are released here. The
+            // child controls are disposed by base.Dispose through the Controls collection.
             if (disposing)
             {
                 if (components != null)
                 {
                     components.Dispose();
                 }
+                tt.Dispose();
             }
             base.Dispose(disposing);
         }
