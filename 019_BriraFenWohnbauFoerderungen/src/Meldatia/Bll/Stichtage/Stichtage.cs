@@ -531,7 +531,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Bll.Stichtage
             decimal wohnbeihilfe = 0;
             if (aufwand > 0)
             {
-                wohnbeihilfe = this.GetWohnbeihilfeBasis(aufwand) - this.GetWohnbeihilfeZumutbar(aufwand, einkommen);
+                wohnbeihilfe = Math.Max(0, this.GetWohnbeihilfeBasis(aufwand) - this.GetWohnbeihilfeZumutbar(aufwand, einkommen));
                 if (checkMaxBeihilfe && wohnbeihilfe > maxBeihilfe)
                 {
                     wohnbeihilfe = maxBeihilfe;
