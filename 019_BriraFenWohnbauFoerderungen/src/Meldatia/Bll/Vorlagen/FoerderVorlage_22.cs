@@ -86,7 +86,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Bll.Vorlagen
                         sBuilder.Append(String.Format("\tLaufzeit: {0} Jahre\n",
                             this.Laufzeit.ToString()));
                         sBuilder.Append(String.Format("\tVerzinsung: 1. bis 30. Jahr {0} %\n",
-                            "2"));
+                            BriraFen.Wohnbau.Bll.Format.Betrag(this.Zinssatz, 3)));
 
                         pItem = new PrintableItem(this.Bezeichnung, sBuilder.ToString(), foerderhoehe);
                         darlehen[0] = pItem;
