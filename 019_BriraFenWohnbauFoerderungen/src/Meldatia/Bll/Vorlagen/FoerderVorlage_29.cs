@@ -58,7 +58,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Bll.Vorlagen
 
 						bemerkung	= new System.Text.StringBuilder();
 						bemerkung.Append(String.Format("\tLaufzeit: {0} Jahre\n", this.Laufzeit.ToString()));
-						bemerkung.Append(String.Format("\tVerzinsung: 1. bis 10. Jahr {0}\n", ("5")));
+						bemerkung.Append(String.Format("\tAnnuität: 1. bis 10. Jahr {0}\n", ("5")));
 						bemerkung.Append(String.Format("\t11. bis 20. Jahr {0}\n", ("7,5")));
 
 						printableDarlehen	= new BriraFen.Wohnbau.Bll.PrintableItem(this.Bezeichnung, bemerkung.ToString(), foerderhoehe);
