@@ -131,7 +131,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Bll.Vorlagen {
             break;
           }
 
-          if ((kaufpreis >= tmp.Untergrenze) && (kaufpreis <= tmp.Obergrenze)) {
+          if (kaufpreis <= tmp.Obergrenze) {
             item = tmp;
             break;
           }
