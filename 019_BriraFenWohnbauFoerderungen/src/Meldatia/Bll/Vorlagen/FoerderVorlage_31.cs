@@ -584,7 +584,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Bll.Vorlagen
                         result = item;
                         break;
                     }
-                    if (kaufpreis >= item.Untergrenze && kaufpreis <= item.Obergrenze)
+                    if (kaufpreis <= item.Obergrenze)
                     {
                         result = item;
                         break;
