@@ -114,6 +114,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Gui.Controls
                 if (zuschuss == 0)
                 {
                     lbVerkuerzteLZ.Text = "Keine Gewährung des Zuschusses, da die monatl. Rate kleiner als der zumutbare Aufwand ist!";
+                    lbVerkuerzteLZ.Visible = true;
                 }
                 else if(zuschuss != 0 && zuschuss < 3)
                 {
@@ -129,6 +130,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Gui.Controls
                     else
                     {
                         lbVerkuerzteLZ.Text = "Der monatl. Zuschuss muss mind. 3€ betragen, damit er gewährt wird!";
+                        lbVerkuerzteLZ.Visible = true;
                         zuschuss = 0;
                     }
                 }
