@@ -83,11 +83,12 @@ namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Gui.Controls
             lbFoerderbetragprom2.Text = String.Format("Förderhöhe {0} pro m²", BriraFen.Wohnbau.Bll.Format.Betrag(Vorlage.Darlehenfaktor, 2));
             lbAZuschuss.Text = "mtl. Zuschuss";
             lbVerkuerzteLZ.Visible = false;
-            // The message label is hidden above, so this text and the minimum-grant text stay
-            // invisible unless the burden check at the end shows the label.
+            // The message label is hidden above; each branch below that sets an explanation shows
+            // it again.
             if (dlZuschuss == 0)
             {
                 lbVerkuerzteLZ.Text = "Keine Gewährung des Zuschusses, da die monatl. Rate kleiner als der zumutbare Aufwand ist!";
+                lbVerkuerzteLZ.Visible = true;
             }
             else if (dlZuschuss != 0 && dlZuschuss < 3)
             {
@@ -104,6 +105,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Gui.Controls
                 else
                 {
                     lbVerkuerzteLZ.Text = "Der monatl. Zuschuss muss mind. 3€ betragen, damit er gewährt wird!";
+                    lbVerkuerzteLZ.Visible = true;
                     // A grant under the minimum is shown as zero, for example 2.50 is displayed as
                     // 0,00.
                     dlZuschuss = 0;
