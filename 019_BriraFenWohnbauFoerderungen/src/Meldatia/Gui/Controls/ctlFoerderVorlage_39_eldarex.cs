@@ -154,6 +154,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Gui.Controls
 			bool isHaus = false;
 			isHaus = (Vorlage.CurrentGebaeudeTyp == 1);
 			
+			cboZentralheizung.SelectedIndexChanged -= new EventHandler(cboZentralheizung_SelectedIndexChanged);
 			// Type 0 binds EinbauZentralHeizungHausList and every other type binds the Wohnung
 			// list, the same split that cboGebaeudeTyp_SelectedIndexChanged uses.
 			if (Vorlage.CurrentGebaeudeTyp == 0)
