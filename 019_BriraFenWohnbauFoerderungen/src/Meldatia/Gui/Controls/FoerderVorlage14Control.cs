@@ -277,6 +277,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Gui.Controls
 				tbEnergiezuschlag.Value = Vorlage.Stichtag.GetOekoFoerderung();
 				lbFoerderbetragprom2.Text = string.Format("Förderhöhe {0} pro m²", BriraFen.Wohnbau.Bll.Format.Betrag(Vorlage.Foerdersatz,2));
 			}
+			dlg.Dispose();
 			SetOtherValues();
 		}
 
