@@ -13,6 +13,9 @@ namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Gui.Controls {
 			if (disposing && (components != null)) {
 				components.Dispose();
 			}
+			if (disposing) {
+				tt.Dispose();
+			}
 			base.Dispose(disposing);
 		}
 
