@@ -378,6 +378,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Gui.Controls
         {
           components.Dispose();
         }
+        tt.Dispose();
       }
       // The base class disposes the child controls added to Controls.
       base.Dispose(disposing);
