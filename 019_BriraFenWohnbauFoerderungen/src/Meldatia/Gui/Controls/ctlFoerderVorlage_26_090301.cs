@@ -202,6 +202,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Gui.Controls
 				{
 					components.Dispose();
 				}
+				tt.Dispose();
 			}
 			base.Dispose( disposing );
 		}
