@@ -301,7 +301,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Controls
                 pb_Punkte.Enabled = false;
             }
             else
-                pb_Punkte.Enabled = true;
+                pb_Punkte.Enabled = !chkSanierungsbonus.Checked;
 			
 			Calculate();
 		}
