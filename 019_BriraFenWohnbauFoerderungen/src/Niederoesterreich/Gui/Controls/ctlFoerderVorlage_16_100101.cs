@@ -368,14 +368,13 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Controls
 		}
 
 		/// <summary>
-		/// Both branches of the conditional give Vorlage.Prozent's value, so the percent box is
-		/// refreshed from the model. Any change to the box then passes through
-		/// tbProzent_TextChanged and its range check.
+		/// The percent box is refreshed from the model, capped at the new MaxProzent. Any change to
+		/// the box then passes through tbProzent_TextChanged and its range check.
 		/// </summary>
 		private void chkGesamtsanierung_Checked(object sender, System.EventArgs e)
 		{
 			Vorlage.Gesamtsanierung = chkGesamtsanierung.Checked;
-			tbProzent.Value = Vorlage.Prozent != Vorlage.MaxProzent ? Vorlage.Prozent : Vorlage.MaxProzent;
+			tbProzent.Value = Vorlage.Prozent > Vorlage.MaxProzent ? Vorlage.MaxProzent : Vorlage.Prozent;
 			Calculate();
 		}
 
@@ -397,7 +396,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Controls
 		{
 			Vorlage.Hochwasserschutz = chkHochwasserschutz.Checked;
 
-			tbProzent.Value = Vorlage.Prozent != Vorlage.MaxProzent ? Vorlage.Prozent : Vorlage.MaxProzent;
+			tbProzent.Value = Vorlage.Prozent > Vorlage.MaxProzent ? Vorlage.MaxProzent : Vorlage.Prozent;
 
 			if (!Vorlage.Hochwasserschutz)
 			{
