@@ -116,6 +116,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Controls
       cboFoerderTyp.SelectedValue = Vorlage.CurrentFoerderTyp;
       cboFoerderTyp.SelectedIndexChanged += new System.EventHandler(cboFoerderTyp_SelectedIndexChanged);
       chkArbeitnehmer.Checked = Vorlage.Arbeitnehmer;
+      chk2Wohnung.Checked = Vorlage.ZweiteWohnung;
       chkNiedrigenergie.Checked = Vorlage.BonusNiedrigenergie;
 
       tbOekofoerderung.Value = Vorlage.GetOekoFoerderung();
