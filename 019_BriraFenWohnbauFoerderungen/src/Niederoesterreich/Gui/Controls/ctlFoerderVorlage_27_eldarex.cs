@@ -134,6 +134,10 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Controls
 			cboFoerderTyp.SelectedValue = Vorlage.CurrentFoerderTyp;
 			cboAbwanderungsgemeinde.SelectedValue = Vorlage.AbwanderungsgemeindeWert;
 			chkArbeitnehmer.Checked = Vorlage.Arbeitnehmer;
+			// Detached meanwhile: the handler would rebind cboAbwanderungsgemeinde and lose its stored value.
+			chk2Wohnung.CheckedChanged -= new EventHandler(chk2Wohnung_CheckedChanged);
+			chk2Wohnung.Checked = Vorlage.ZweiteWohnung;
+			chk2Wohnung.CheckedChanged += new EventHandler(chk2Wohnung_CheckedChanged);
 			chkNiedrigenergie.Checked = Vorlage.BonusNiedrigenergie;
 			tbOekofoerderung.Value = Vorlage.GetOekoFoerderung();
 			tbAv.Value = Vorlage.Av;
