@@ -90,8 +90,8 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Controls
         /// <summary>
         /// With home purchase checked, the disability and Abwanderungsgemeinde boxes are cleared
         /// and locked, and the Zusatz field is enabled with the template's purchase amount.
-        /// Unchecked, the Zusatz is zeroed and disabled. Both branches leave tbFoerderhoehe
-        /// read-only, even where chkHochwasserschutz_CheckedChanged had made it writable.
+        /// Unchecked, the Zusatz is zeroed and disabled, and tbFoerderhoehe is writable only with
+        /// flood protection, as chkHochwasserschutz_CheckedChanged sets it.
         /// </summary>
         public void HandleErwerbZusatz()
         {
@@ -118,7 +118,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Controls
                 tbZusatz.Enabled = false;
                 tbZusatz.Value = 0.0M;
                 pbZusatz.Enabled = false;
-                tbFoerderhoehe.ReadOnly = true;
+                tbFoerderhoehe.ReadOnly = !Vorlage.Hochwasserschutz;
             }
 
             Calculate();
