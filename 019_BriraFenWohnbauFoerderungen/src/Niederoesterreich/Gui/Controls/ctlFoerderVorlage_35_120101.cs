@@ -127,8 +127,8 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Controls
         /// Switches the extra grant fields by the home purchase box. When it is checked, the
         /// disabled-measures option is cleared and locked and the extra grant box is loaded from
         /// FoerderHoeheErwerbEigenheim. When it is unchecked, the option is unlocked and the extra
-        /// grant is reset to zero. Both branches leave tbFoerderhoehe read-only and end with
-        /// Calculate.
+        /// grant is reset to zero and tbFoerderhoehe is writable only with flood protection. Both
+        /// branches end with Calculate.
         /// </summary>
         public void HandleErwerbZusatz()
         {
@@ -151,7 +151,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Controls
                 tbZusatz.Enabled = false;
                 tbZusatz.Value = 0.0M;
                 pbZusatz.Enabled = false;
-                tbFoerderhoehe.ReadOnly = true;
+                tbFoerderhoehe.ReadOnly = !Vorlage.Hochwasserschutz;
             }
             Calculate();
         }
