@@ -403,6 +403,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Controls
         {
           components.Dispose();
         }
+        tt.Dispose();
       }
       base.Dispose( disposing );
     }
