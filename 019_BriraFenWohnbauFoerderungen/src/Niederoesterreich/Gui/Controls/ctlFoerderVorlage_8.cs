@@ -18,6 +18,13 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Controls
 		{
 		}
 
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing)
+				tt.Dispose();
+			base.Dispose(disposing);
+		}
+
 		public virtual object FoerderVorlage
 		{
 			get
