@@ -376,6 +376,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Controls
 				{
 					tbOekofoerderung.Value = Vorlage.GetOekoFoerderung();
 				}					
+				dlg.Dispose();
 			}
 			// Wohnung
 			else if (Vorlage.CurrentFoerderTyp == 1)
@@ -388,6 +389,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Controls
 				{
 					tbOekofoerderung.Value = Vorlage.GetOekoFoerderung();
 				}					
+				dlg.Dispose();
 			}
 			Calculate();
 		}
