@@ -125,6 +125,12 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Dialogs
 			this.chkWaermepumpe.Checked = this.Vorlage.Waermepumpe;
 			this.chkWohnraumlueftung.Checked = this.Vorlage.Wohnraumlueftung;
 			this.chkWohnraumlueftungOhneWrg.Checked = this.Vorlage.WohnraumlueftungOhneWrg;
+			this.tbBegruentesDach.ReadOnly = !this.chkBegruentesDach.Checked;
+			this.tbBegruentesDach.TabStop = this.chkBegruentesDach.Checked;
+			this.tbOekoBaustoffe.ReadOnly = !this.chkOekoBaustoffe.Checked;
+			this.tbOekoBaustoffe.TabStop = this.chkOekoBaustoffe.Checked;
+			this.tbSicherheitspaket.ReadOnly = !this.chkSicherheitspaket.Checked;
+			this.tbSicherheitspaket.TabStop = this.chkSicherheitspaket.Checked;
 
 			this.tbBarrierefreiheit.Value = this.Vorlage.BarrierefreiheitWert;
 			this.tbBegruentesDach.Value = this.Vorlage.GruenesDachWert;
