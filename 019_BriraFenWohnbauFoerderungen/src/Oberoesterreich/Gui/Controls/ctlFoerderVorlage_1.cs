@@ -108,6 +108,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Gui.Controls
         }
         private void cboEnergiezuschlag_SelectedIndexChanged(object sender, EventArgs e)
         {
+            if (cboEnergiezuschlag.SelectedValue == null) return;
             this.Vorlage.EnergieZuschlag = (int) cboEnergiezuschlag.SelectedValue ;
             FillControls();
         }
