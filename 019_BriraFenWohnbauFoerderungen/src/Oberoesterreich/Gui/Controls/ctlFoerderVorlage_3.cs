@@ -120,6 +120,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Gui.Controls {
         }
 
         void cboEnergiezuschlag_SelectedIndexChanged(object sender, EventArgs e) {
+            if (cboEnergiezuschlag.SelectedValue == null) return;
             Vorlage.EnergieZuschlag =(int) cboEnergiezuschlag.SelectedValue;
             FillControls();
         }
