@@ -118,6 +118,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Gui.Controls
         #region Control-Events
         private void cboEnergiezuschlag_SelectedIndexChanged(object sender, EventArgs e)
         {
+            if (this.cboEnergiezuschlag.SelectedValue == null) return;
             this.Vorlage.EnergieZuschlag = (int)this.cboEnergiezuschlag.SelectedValue;
             FillControls();
         }
