@@ -90,6 +90,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Gui.Controls
         #region Events Subscription
         private void cboEnergiezuschlag_SelectedIndexChanged(object sender, System.EventArgs e)
         {
+            if (cboEnergiezuschlag.SelectedValue == null) return;
             Vorlage.EnergieZuschlag = (int) cboEnergiezuschlag.SelectedValue;
             FillControls();
         }
