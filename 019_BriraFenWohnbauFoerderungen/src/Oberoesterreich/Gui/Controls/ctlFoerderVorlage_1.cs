@@ -130,6 +130,15 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Gui.Controls
             this.tbDarlehen.Value = Vorlage.GetFoerderhoehe();
             FillControls();
         }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                tt.Dispose();
+            }
+            base.Dispose(disposing);
+        }
     }
     public class ctlFoerderVorlage_10 : ctlFoerderVorlage_1
     {
