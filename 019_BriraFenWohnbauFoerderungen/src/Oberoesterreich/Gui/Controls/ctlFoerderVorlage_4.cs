@@ -69,6 +69,15 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Gui.Controls
             this.tbmonatlicheRate.Value = this.Vorlage.GetRate();
         }
         #endregion IViewer Member
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                tt.Dispose();
+            }
+            base.Dispose(disposing);
+        }
     }
 
     /// <summary>
