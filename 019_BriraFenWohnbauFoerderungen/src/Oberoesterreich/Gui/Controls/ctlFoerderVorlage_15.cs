@@ -184,5 +184,14 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Gui.Controls
             this.tbSummeKinderNachZusicherung.Value = this.Vorlage.KinderNachZusicherung * 10000;
         }
         #endregion
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                tt.Dispose();
+            }
+            base.Dispose(disposing);
+        }
     }
 }
