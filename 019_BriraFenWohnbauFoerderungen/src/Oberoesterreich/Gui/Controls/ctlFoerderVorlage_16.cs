@@ -173,5 +173,14 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Gui.Controls
             this.Vorlage.KinderNachZusicherung = (int) this.tbKindNachZusicherung.Value;
             this.tbSummeKinderNachZusicherung.Value = this.Vorlage.KinderNachZusicherung * 0x2710;
         }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                tt.Dispose();
+            }
+            base.Dispose(disposing);
+        }
     }
 }
