@@ -163,5 +163,14 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Gui.Controls
             Calculate();
         }
         #endregion
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                tt.Dispose();
+            }
+            base.Dispose(disposing);
+        }
     }
 }
