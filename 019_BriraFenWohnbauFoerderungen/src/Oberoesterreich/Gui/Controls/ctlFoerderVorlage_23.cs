@@ -178,6 +178,15 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Gui.Controls {
 
       
         #endregion
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                tt.Dispose();
+            }
+            base.Dispose(disposing);
+        }
     }
 
 }
