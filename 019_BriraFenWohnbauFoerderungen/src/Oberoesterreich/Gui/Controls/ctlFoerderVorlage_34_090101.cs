@@ -79,8 +79,10 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Gui.Controls
             // Once OnViewerLoad has attached the handlers, each assignment here that changes a
             // control, except the Brauchwasser box, also raises that control's handler. The handler writes the value back and
             // recomputes the grant. Hausart is set before the fields its handler clears are read
-            // back, so those later reads see what the handler left in the template.
+            // back, so those later reads see what the handler left in the template. The stored
+            // collector-area flag is read beforehand, because that handler clears it.
             cboArtWaermepumpe.SelectedValue = Vorlage.ArtWaermepumpe;
+            bool kollektorflaecheProQM = Vorlage.KollektorflaecheProQM;
             cboHausart.SelectedValue = Vorlage.Hausart;
             chkBrauchwasser.CheckedChanged -= new System.EventHandler(this.chkBrauchwasser_CheckedChanged);
             chkBrauchwasser.Checked = Vorlage.Brauchwasser;
@@ -96,7 +98,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Gui.Controls
             chkFernwaerme.Checked = Vorlage.Fernwaerme;
             chkHeizkesselFernwaerme.Checked = Vorlage.HeizkesselFernwaerme;
             chkHeizkesselWaermepumpe.Checked = Vorlage.HeizkesselWaermepumpe;
-            chkKollektorflaecheProQM.Checked = Vorlage.KollektorflaecheProQM;
+            chkKollektorflaecheProQM.Checked = kollektorflaecheProQM;
             chkKollektorflaecheProQM.Enabled = Vorlage.Hausart != 0;
             chkOelFluessiggastankFernwaerme.Checked = Vorlage.OelFluessiggastankFernwaerme;
             chkOelFluessiggastankWaermepumpe.Checked = Vorlage.OelFluessiggastankWaermepumpe;
