@@ -268,11 +268,11 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Gui.Controls
             {
                 Vorlage.Jahresarbeitszahl -= Vorlage.SchrittweiteJahresarbeitszahl;
                 // If the lowered value falls below one step, the box is unchecked again and the
-                // lower value stays. For example, 0.15 becomes 0.05, the box unchecks itself and
-                // then becomes disabled.
+                // step is added back. For example, 0.15 becomes 0.05, the box unchecks itself and
+                // the value is 0.15 again.
                 if (Vorlage.Jahresarbeitszahl < Vorlage.SchrittweiteJahresarbeitszahl)
                 {
-                    incrementJAZ = false;
+                    incrementJAZ = true;
                     chkBrauchwasser.Checked = false;
                     Vorlage.Brauchwasser = chkBrauchwasser.Checked;
                 }
