@@ -405,6 +405,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Gui.Controls {
         if (components != null) {
           components.Dispose();
         }
+        tt.Dispose();
       }
       base.Dispose(disposing);
     }
