@@ -13,6 +13,8 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Gui.Controls {
             if (disposing && (components != null)) {
                 components.Dispose();
             }
+            if (disposing)
+                tt.Dispose();
             base.Dispose(disposing);
         }
 
