@@ -17,6 +17,8 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Gui.Controls
             {
                 components.Dispose();
             }
+            if (disposing)
+                tt.Dispose();
             base.Dispose(disposing);
         }
 
