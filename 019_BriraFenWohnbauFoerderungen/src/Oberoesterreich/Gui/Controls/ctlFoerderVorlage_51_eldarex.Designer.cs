@@ -13,6 +13,8 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Gui.Controls {
 			if (disposing && (this.components != null)) {
 				this.components.Dispose();
 			}
+			if (disposing)
+				this.tt.Dispose();
 			base.Dispose(disposing);
 		}
 
