@@ -2,9 +2,11 @@ using System;
 using System.Collections;
 using System.IO;
 using System.Reflection;
+using System.Windows.Forms;
 using BriraFen.Tests.Bll;
 using BriraFen.Wohnbau.Bll;
 using BriraFen.Wohnbau.Utility;
+using BriraFen.Wohnbau.Utility.Windows.Interfaces;
 using Xunit;
 
 namespace BriraFen.Tests.Foerderungen
@@ -113,6 +115,19 @@ namespace BriraFen.Tests.Foerderungen
 		public static object Field(object o, string name)
 		{
 			return o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+		}
+
+		// the Vorlage's page as DlgFoerderVorlage shows it: created from its ViewerType, loaded and activated on a form
+		public static Control Seite(FoerderVorlage v)
+		{
+			IViewerVorlage seite = (IViewerVorlage)Activator.CreateInstance(v.ViewerType);
+			seite.FoerderVorlage = v;
+			Form form = new Form();
+			form.Controls.Add((Control)seite);
+			form.Show();
+			Assert.True(seite.OnViewerLoad());
+			Assert.True(seite.OnViewerActivate());
+			return (Control)seite;
 		}
 
 		public void Dispose()

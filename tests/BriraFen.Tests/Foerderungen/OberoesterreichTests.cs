@@ -1,6 +1,8 @@
 using System;
+using System.Windows.Forms;
 using BriraFen.Wohnbau.Bll;
 using BriraFen.Wohnbau.Bll.Interfaces;
+using BriraFen.Wohnbau.Utility.Windows.Gui;
 using Xunit;
 using static BriraFen.Tests.Foerderungen.FoerderungenFixture;
 
@@ -122,6 +124,137 @@ namespace BriraFen.Tests.Foerderungen
 			Assert.Equal("FoerderVorlage_48", ((Foerderung)gelesen.Foerderungen[0]).Vorlage.GetType().Name);
 			Assert.Equal(55500m, gelesen.SummeDarlehenFoerderungen);
 			Assert.Equal(46.25m, gelesen.RatenFoerderungen[0].Betrag);
+		}
+
+		[Fact]
+		public void EigenheimRepaymentIsTheLabelledPercentOfTheLoan()
+		{
+			Beratung b = Haushalt(4800m);
+			FoerderVorlage v = Vorlage(Stichtag(b, "FoerderStichtag_5"), "FoerderVorlage_26");
+			Set(v, "Darlehensbetrag", 120000m);
+
+			// 1 % a year of 120.000 in the first five years, then 2,5 %
+			Zeitlinie z = ((IZeitlinie)v).GetZeitlinie();
+			z.CalculateTimeLine();
+			Assert.Equal(-100m, z.TimeLine[new Zeitlinie.Monat(2012, 3)].Wert);
+			Assert.Equal(-250m, z.TimeLine[new Zeitlinie.Monat(2017, 3)].Wert);
+		}
+
+		[Fact]
+		public void NeubauStartingRateIsTheYearlyPercentOfTheLoanPerMonth()
+		{
+			Beratung b = Haushalt(4800m);
+			FoerderVorlage v = Vorlage(Stichtag(b, "FoerderStichtag_3"), "FoerderVorlage_5");
+			Set(v, "Darlehensbetrag", 120000m);
+
+			// 0,701 % a year of 120.000
+			Assert.Equal(70.1m, ((IPrintableRaten)v).Raten[0].Betrag);
+		}
+
+		[Fact]
+		public void KaufRateBelowTheMaximumIsProportionalToTheFixedRate()
+		{
+			Beratung b = Haushalt(2000m);
+			FoerderStichtag st = Stichtag(b, "FoerderStichtag_6");
+			Set(st, "Personen", 2);
+			FoerderVorlage v = Vorlage(st, "FoerderVorlage_38");
+			Set(v, "Kaufpreis", 26000m);
+
+			// half the price, 13.000, is half the maximum of 26.000 with its rates 168 and 185
+			Assert.Equal(13000m, (decimal)Get(v, "GetFoerderHoehe"));
+			Assert.Equal(84m, Math.Round((decimal)Get(v, "GetRate"), 2));
+			Assert.Equal(92.5m, Math.Round((decimal)Get(v, "GetRate2"), 2));
+		}
+
+		[Fact]
+		public void SanierungInTheOrtskernIsReckonedBeforeTheAreaIsEntered()
+		{
+			Beratung b = Haushalt(2000m);
+			FoerderStichtag st = Stichtag(b, "FoerderStichtag_8");
+			Set(st, "Personen", 2);
+			FoerderVorlage v = Vorlage(st, "FoerderVorlage_57");
+			Set(v, "Ortskern", true);
+			Set(v, "KostenSanierung", 5000m);
+
+			Assert.Equal(5000m, (decimal)Get(v, "DarlehenIntern"));
+		}
+
+		[Fact]
+		public void ChosenLoanOfTheSecondDwellingStaysWhenTheCaseIsShownAgain()
+		{
+			Beratung b = Haushalt(4800m);
+			FoerderStichtag st = Stichtag(b, "FoerderStichtag_8");
+			Set(st, "Personen", 4);
+			Set(st, "Nutzflaeche", 120m);
+			FoerderVorlage v = Vorlage(st, "FoerderVorlage_49");
+
+			// the adviser ticks barrier-free and then types the loan the household chose
+			Control seite = Seite(v);
+			((CheckBox)Field(seite, "chkBarrierefrei")).Checked = true;
+			((XNumericTextBox)Field(seite, "tbDarlehen")).Value = 20000m;
+			Assert.Equal(20000m, (decimal)Get(v, "Darlehensbetrag"));
+
+			// the case is opened again in a new page
+			seite = Seite(v);
+			Assert.Equal(20000m, (decimal)Get(v, "Darlehensbetrag"));
+			Assert.Equal(20000m, ((XNumericTextBox)Field(seite, "tbDarlehen")).Value);
+		}
+
+		[Fact]
+		public void OpeningTheEigenheimPageKeepsTheSavedLoan()
+		{
+			Beratung b = Haushalt(4800m);
+			FoerderStichtag st = Stichtag(b, "FoerderStichtag_8");
+			Set(st, "Personen", 4);
+			Set(st, "Kinder", 2);
+			Set(st, "Nutzflaeche", 120m);
+			FoerderVorlage v = Vorlage(st, "FoerderVorlage_48");
+			Set(v, "Energietyp", 1);
+			Set(v, "Darlehensbetrag", 40000m);
+			Seite(v);
+			Assert.Equal(40000m, (decimal)Get(v, "Darlehensbetrag"));
+
+			// no loan chosen yet: the page proposes the full amount
+			Set(v, "Darlehensbetrag", 0m);
+			Seite(v);
+			Assert.Equal(55500m, (decimal)Get(v, "Darlehensbetrag"));
+		}
+
+		[Fact]
+		public void OpeningTheHeatPumpPageKeepsTheSavedInputs()
+		{
+			Beratung b = fixture.Beratung(Bundesland.Oberoesterreich, 2000m);
+			FoerderStichtag st = Stichtag(b, "FoerderStichtag_7");
+			Set(st, "Personen", 3);
+			Set(st, "Nutzflaeche", 100m);
+			FoerderVorlage v = Vorlage(st, "FoerderVorlage_46");
+			// 4,0 less one step of 0,2 for the integrated hot water
+			Set(v, "Jahresarbeitszahl", 3.8m);
+			Set(v, "Brauchwasser", true);
+			Seite(v);
+			Assert.Equal(3.8m, (decimal)Get(v, "Jahresarbeitszahl"));
+
+			st = Stichtag(b, "FoerderStichtag_8");
+			v = Vorlage(st, "FoerderVorlage_54");
+			Set(v, "Hausart", 2);
+			Set(v, "KollektorflaecheProQM", true);
+			Seite(v);
+			Assert.True((bool)Get(v, "KollektorflaecheProQM"));
+		}
+
+		[Fact]
+		public void LoanFollowsAnOptionTickedOnTheHousingPage()
+		{
+			Beratung b = fixture.Beratung(Bundesland.Oberoesterreich, 2000m);
+			FoerderStichtag st = Stichtag(b, "FoerderStichtag_8");
+			Set(st, "Personen", 3);
+			Set(st, "Nutzflaeche", 100m);
+			FoerderVorlage v = Vorlage(st, "FoerderVorlage_45");
+			Control seite = Seite(v);
+			((CheckBox)Field(seite, "chkBiomasse")).Checked = true;
+			decimal hoehe = (decimal)Get(v, "GetFoerderhoehe");
+			Assert.True(hoehe > 0m);
+			Assert.Equal(hoehe, (decimal)Get(v, "Darlehenshoehe"));
 		}
 	}
 }

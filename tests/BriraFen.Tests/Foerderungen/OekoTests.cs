@@ -62,5 +62,62 @@ namespace BriraFen.Tests.Foerderungen
 				Thread.CurrentThread.CurrentCulture = culture;
 			}
 		}
+
+		// Niederösterreich Eigenheimsanierung of Stichtag 4: its points dialog opens on the stored improvement, and
+		// picking the first one stores it
+		[Fact]
+		public void NiederoesterreichRenovationDialogShowsTheStoredImprovement()
+		{
+			Beratung b = fixture.Beratung(Bundesland.Niederoesterreich, 2000m);
+			FoerderStichtag st = Stichtag(b, "FoerderStichtag_4");
+			Set(st, "Personen", 3);
+			Set(st, "Nutzflaeche", 100m);
+			FoerderVorlage v = Vorlage(st, "FoerderVorlage_16");
+			Set(v, "CurrentBasisPunkt", 2);
+
+			Form dlg = (Form)v.GetType().Assembly.CreateInstance("BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Dialogs.DlgOekoSanierung_100101");
+			Set(dlg, "Vorlage", v);
+			dlg.Show();
+			try
+			{
+				ComboBox cbo = (ComboBox)Field(dlg, "cboEnergieItem");
+				Assert.Equal(2, cbo.SelectedValue);
+				cbo.SelectedIndex = 0;
+				Assert.Equal(0, (int)Get(v, "CurrentBasisPunkt"));
+			}
+			finally
+			{
+				dlg.Dispose();
+			}
+		}
+
+		// Niederösterreich Errichtung Eigenheim of Stichtag 7: a measure already ticked opens with its points box editable
+		[Fact]
+		public void NiederoesterreichHousePointsDialogUnlocksTheBoxOfATickedMeasure()
+		{
+			Beratung b = fixture.Beratung(Bundesland.Niederoesterreich, 2000m);
+			FoerderStichtag st = Stichtag(b, "FoerderStichtag_7");
+			Set(st, "Personen", 3);
+			Set(st, "Nutzflaeche", 100m);
+			FoerderVorlage v = Vorlage(st, "FoerderVorlage_27");
+			Set(v, "Haus", true);
+			Set(v, "GruenesDach", true);
+
+			Form dlg = (Form)v.GetType().Assembly.CreateInstance("BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Dialogs.HousePointsDialog");
+			Set(dlg, "Vorlage", v);
+			dlg.Show();
+			try
+			{
+				Assert.True(((CheckBox)Field(dlg, "chkBegruentesDach")).Checked);
+				TextBox box = (TextBox)Field(dlg, "tbBegruentesDach");
+				Assert.False(box.ReadOnly);
+				Assert.True(box.TabStop);
+				Assert.True(((TextBox)Field(dlg, "tbOekoBaustoffe")).ReadOnly);
+			}
+			finally
+			{
+				dlg.Dispose();
+			}
+		}
 	}
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Windows.Forms;
 using BriraFen.Wohnbau.Bll;
 using BriraFen.Wohnbau.Bll.Interfaces;
 using Xunit;
@@ -29,6 +30,70 @@ namespace BriraFen.Tests.Foerderungen
 
 			// 65 m² count for two persons: 600 / 80 x 65 = 487,50 less the larger of 6,5 % of 800 and 4,31 x 65
 			Assert.Equal(207.35m, ((IPrintableZuschuesse)v).Zuschuesse[0].Betrag);
+		}
+
+		[Fact]
+		public void MeldatiaReasonableShareRisesPerBandAndPerStartedStepAboveTheCap()
+		{
+			Beratung b = fixture.Beratung(Bundesland.Meldatia, 1650m);
+			FoerderStichtag st = Stichtag(b, "FoerderStichtag_6");
+			Set(st, "Personen", 3);
+
+			// three persons: 21,5 % in the band up to 1.640,50 and 22 % up to 1.677
+			Assert.Equal(22m, (decimal)Get(st, "GetZumutbarProzent", 1650m));
+
+			// 50 cents above 2.188 start a step of 36,50 and add half a point
+			Set(st, "Personen", 7);
+			Assert.Equal((decimal)Get(st, "GetZumutbarProzent", 2188m) + 0.5m, (decimal)Get(st, "GetZumutbarProzent", 2188.5m));
+			st = Stichtag(b, "FoerderStichtag_5");
+			Set(st, "Personen", 7);
+			Assert.Equal((decimal)Get(st, "GetZumutbarProzent", 2188m) + 0.5m, (decimal)Get(st, "GetZumutbarProzent", 2188.5m));
+		}
+
+		[Fact]
+		public void MeldatiaWohnbeihilfeIsNoneWhenTheReasonableCostExceedsTheBasis()
+		{
+			Beratung b = fixture.Beratung(Bundesland.Meldatia, 800m);
+			FoerderStichtag st = Stichtag(b, "FoerderStichtag_6");
+			Set(st, "Personen", 2);
+			Set(st, "Nutzflaeche", 80m);
+
+			// 100 / 80 x 65 = 81,25 lie below 4,31 x 65 = 280,15
+			Assert.Equal(0m, (decimal)Get(st, "GetWohnbeihilfe", 100m, false, 0m, 800m));
+			st = Stichtag(b, "FoerderStichtag_5");
+			Set(st, "Personen", 2);
+			Set(st, "Nutzflaeche", 80m);
+			Assert.Equal(0m, (decimal)Get(st, "GetWohnbeihilfe", 10m, false, 0m, 800m));
+		}
+
+		[Fact]
+		public void MeldatiaPurchasePriceBetweenTwoBandsTakesTheNextBandsLoan()
+		{
+			Beratung b = fixture.Beratung(Bundesland.Meldatia, 1500m);
+			b.Kaufpreis = 279999.5m;
+			FoerderStichtag st = Stichtag(b, "FoerderStichtag_3");
+			Set(st, "Nutzflaeche", 100m);
+
+			// 2.799,995 per m² lies between the bands up to 2.799,99 and from 2.800, both 2.000, not the open band's 1.800
+			Assert.Equal(2000m, (decimal)Get(Vorlage(st, "FoerderVorlage_7"), "Darlehenfaktor"));
+			st = Stichtag(b, "FoerderStichtag_5");
+			Set(st, "Nutzflaeche", 100m);
+			Assert.Equal(2000m, (decimal)Get(Vorlage(st, "FoerderVorlage_23"), "Darlehenfaktor"));
+		}
+
+		[Fact]
+		public void MeldatiaLoanRuleCallsOnlyAMonthlyIncomeAboveTheLimitTooHigh()
+		{
+			// one person: limit 1.940 a month
+			Beratung b = fixture.Beratung(Bundesland.Meldatia, 1500m);
+			FoerderStichtag st = Stichtag(b, "FoerderStichtag_1");
+			Set(st, "Personen", 1);
+			FoerderVorlage v = Vorlage(st, "FoerderVorlage_1");
+			Get(v, "GetDarlehen");
+			Assert.Null(v.BrokenRules["EinkommenZuHoch"]);
+			b.Einkommen.Betrag = 2000m;
+			Get(v, "GetDarlehen");
+			Assert.NotNull(v.BrokenRules["EinkommenZuHoch"]);
 		}
 
 		[Fact]
@@ -184,6 +249,154 @@ namespace BriraFen.Tests.Foerderungen
 		}
 
 		[Fact]
+		public void NiederoesterreichHeatingPageKeepsAStoredZeroOfATickedKind()
+		{
+			Beratung b = fixture.Beratung(Bundesland.Niederoesterreich, 2500m);
+			FoerderVorlage v = Vorlage(Stichtag(b, "FoerderStichtag_5"), "FoerderVorlage_19");
+			Set(v, "Investitionskosten", 10000m);
+			Set(v, "FernwaermeChecked", true);
+			Set(v, "FernwaermeWert", 500m);
+			Set(v, "EinzelofenChecked", true);
+			Set(v, "EinzelofenWert", 0m);
+
+			// opening the page does not put the maximum for the single stove in place of the 0 entered
+			Seite(v);
+			Assert.Equal(0m, (decimal)Get(v, "EinzelofenWert"));
+			Assert.Equal(500m, (decimal)Get(v, "GetZuschuss"));
+		}
+
+		[Fact]
+		public void NiederoesterreichEigenheimPageKeepsTheEcoOptionsAndTheLocationBonus()
+		{
+			Beratung b = fixture.Beratung(Bundesland.Niederoesterreich, 2500m);
+			FoerderVorlage v = Vorlage(Stichtag(b, "FoerderStichtag_8"), "FoerderVorlage_34");
+			Set(v, "CurrentFoerderTyp", 1);
+			Set(v, "GruenesDach", true);
+			Set(v, "Av", 0.7m);
+			Set(v, "Ekz", 8);
+			Set(v, "BonusLagequalitaet", 3000m);
+
+			// a flat with a green roof, a passive house with the bonus for its location: opening the page keeps both
+			Seite(v);
+			Assert.True((bool)Get(v, "GruenesDach"));
+			Assert.Equal(3000m, (decimal)Get(v, "BonusLagequalitaet"));
+		}
+
+		[Fact]
+		public void NiederoesterreichSanierungPageTakesTheAgeAndTheEmigrationMunicipality()
+		{
+			Beratung b = fixture.Beratung(Bundesland.Niederoesterreich, 2500m);
+			FoerderStichtag st = Stichtag(b, "FoerderStichtag_8");
+			Set(st, "Nutzflaeche", 100m);
+			FoerderVorlage v = Vorlage(st, "FoerderVorlage_35");
+			Set(v, "Alter", 30);
+			Set(v, "Behindertenmassnahmen", true);
+			Set(v, "Sanierungskosten", 20000m);
+			decimal zuschuss = (decimal)Get(v, "GetZuschuss");
+			Assert.NotEqual(0m, zuschuss);
+
+			Control seite = Seite(v);
+			// 30 years are old enough
+			Assert.Null(v.BrokenRules["Alter"]);
+			// an emigration municipality raises the annuity grant from 3 to 4 %
+			((CheckBox)Field(seite, "chkAbwanderungsgemeinde")).Checked = true;
+			Assert.True((bool)Get(v, "Abwanderungsgemeinde"));
+			Assert.True((decimal)Get(v, "GetZuschuss") > zuschuss);
+		}
+
+		[Fact]
+		public void NiederoesterreichWohnzuschussRecognisesTheActualCostUpToTheCap()
+		{
+			Beratung b = fixture.Beratung(Bundesland.Niederoesterreich, 1500m);
+			foreach (string[] sv in new[] { new[] { "FoerderStichtag_7", "FoerderVorlage_30" }, new[] { "FoerderStichtag_8", "FoerderVorlage_36" } })
+			{
+				FoerderStichtag st = Stichtag(b, sv[0]);
+				Set(st, "Personen", 2);
+				Set(st, "Nutzflaeche", 70m);
+				FoerderVorlage v = Vorlage(st, sv[1]);
+
+				// 70 m² count for two persons, at 4,50 at most 315, and no more than the expense
+				Set(v, "Wohnungsaufwand", 200m);
+				Assert.Equal(200m, (decimal)Get(v, "GetAnerkennbarerAufwand"));
+				// 140 m² for 1.400 are 10,00 a m², capped at 4,50 for the 70 m² that count
+				Set(st, "Nutzflaeche", 140m);
+				Set(v, "Wohnungsaufwand", 1400m);
+				Assert.Equal(315m, (decimal)Get(v, "GetAnerkennbarerAufwand"));
+			}
+		}
+
+		[Fact]
+		public void NiederoesterreichWohnzuschuss2009AsksTwentyPercentBelow1220AndNeverLessThanNothing()
+		{
+			Beratung b = fixture.Beratung(Bundesland.Niederoesterreich, 1200m);
+			FoerderStichtag st = Stichtag(b, "FoerderStichtag_5");
+			Set(st, "Personen", 1);
+			Set(st, "Nutzflaeche", 50m);
+			FoerderVorlage v = Vorlage(st, "FoerderVorlage_22");
+
+			// 50 m² at 4,00 and 1,00 less 20 % of 1.200
+			Assert.Equal(240m, (decimal)Get(v, "GetZumutbarerAufwand"));
+			Assert.Equal(10m, (decimal)Get(v, "GetZuschuss"));
+			b.Einkommen.Betrag = 2000m;
+			Assert.Equal(0m, (decimal)Get(v, "GetZuschuss"));
+		}
+
+		[Fact]
+		public void NiederoesterreichWohnstarthilfeIsPaidInTwentyHalfYearParts()
+		{
+			Beratung b = fixture.Beratung(Bundesland.Niederoesterreich, 2000m);
+			FoerderStichtag st = Stichtag(b, "FoerderStichtag_5");
+			FoerderVorlage v = Vorlage(st, "FoerderVorlage_23");
+			Set(v, "Kredithoehe", 10000m);
+
+			// 2.000 for a credit of 10.000, over ten years in two parts a year
+			Assert.Equal(2000m, (decimal)Get(v, "GetZuschussGesamt"));
+			Assert.Equal(100m, (decimal)Get(v, "GetZuschussHJ"));
+			Assert.Equal(100m / 6m, ((IPrintableZuschuesse)v).Zuschuesse[0].Betrag);
+		}
+
+		[Fact]
+		public void NiederoesterreichEigenheimsanierungAbove130SquareMetresCountsTheCostOf130()
+		{
+			Beratung b = fixture.Beratung(Bundesland.Niederoesterreich, 2000m);
+			FoerderStichtag st = Stichtag(b, "FoerderStichtag_5");
+			Set(st, "Nutzflaeche", 200m);
+			FoerderVorlage v = Vorlage(st, "FoerderVorlage_25");
+			Set(v, "Energieausweis", true);
+			Set(v, "Sanierungskosten", 100000m);
+
+			// 130 of 200 m² count: 65.000 of the cost, below the cap of 130 x 660, at 100 %
+			Assert.Equal(65000m, (decimal)Get(v, "GetFoerderBetrag"));
+		}
+
+		[Fact]
+		public void NiederoesterreichWohnzuschussTimelineEndsWithItsRemovedLoan()
+		{
+			Beratung b = fixture.Beratung(Bundesland.Niederoesterreich, 2000m);
+			b.Fertigstellungsdatum = new DateTime(2011, 1, 1);
+			FoerderStichtag st = Stichtag(b, "FoerderStichtag_5");
+			FoerderVorlage eigenheim = Vorlage(st, "FoerderVorlage_15");
+			FoerderVorlage v = Vorlage(st, "FoerderVorlage_17");
+			Set(v, "CurrentVorlage", eigenheim.Id.ToString());
+			Zeitlinie z = ((IZeitlinie)v).GetZeitlinie();
+			z.CalculateTimeLine();
+			Assert.Equal(330, z.TimeLine.Count);
+
+			// the Wohnbauförderung is removed from the Beratung as ctlFoerderungen.OnRemove does
+			foreach (Foerderung f in b.Foerderungen)
+			{
+				if (f.Vorlage == eigenheim)
+				{
+					b.Foerderungen.Remove(f);
+					break;
+				}
+			}
+			z = ((IZeitlinie)v).GetZeitlinie();
+			z.CalculateTimeLine();
+			Assert.Equal(0, z.TimeLine.Count);
+		}
+
+		[Fact]
 		public void BrimetroLoanLosesATenthPerStartedFiveHundredAboveTheIncomeLimit()
 		{
 			// two persons: limit 4.450 a month
@@ -212,6 +425,45 @@ namespace BriraFen.Tests.Foerderungen
 			Assert.Equal(darlehen * 0.8m, (decimal)Get(v, "GetDarlehen"));
 			b.Einkommen.Betrag = 20000m;
 			Assert.Equal(0m, (decimal)Get(v, "GetDarlehen"));
+		}
+
+		// Meldatia's renovation pages: above 150 m² only 150 m² count unless the house is a farmhouse, so ticking it raises the loan shown at once.
+		[Theory]
+		[InlineData("FoerderStichtag_1", "FoerderVorlage_5")]
+		[InlineData("FoerderStichtag_3", "FoerderVorlage_10")]
+		[InlineData("FoerderStichtag_5", "FoerderVorlage_17")]
+		[InlineData("FoerderStichtag_6", "FoerderVorlage_39")]
+		public void MeldatiaRenovationPageShowsTheFarmhouseLoanOnTicking(string stichtag, string vorlage)
+		{
+			Beratung b = fixture.Beratung(Bundesland.Meldatia, 2000m);
+			FoerderStichtag st = Stichtag(b, stichtag);
+			Set(st, "Personen", 3);
+			Set(st, "Nutzflaeche", 200m);
+			FoerderVorlage v = Vorlage(st, vorlage);
+			Set(v, "CurrentGebaeudeTyp", 0);
+			Set(v, "Badeinbau", true);
+			Control seite = Seite(v);
+			object darlehen = Field(seite, "tbDarlehen");
+			decimal gedeckelt = (decimal)Get(darlehen, "Value");
+			((CheckBox)Field(seite, "chkBauernhaus")).Checked = true;
+			Assert.Equal(Math.Round((decimal)Get(v, "GetFoerderhoehe"), 2, MidpointRounding.AwayFromZero), (decimal)Get(darlehen, "Value"));
+			Assert.True((decimal)Get(darlehen, "Value") > gedeckelt);
+		}
+
+		// A measure stored in the Vorlage shows ticked when its page opens again.
+		[Theory]
+		[InlineData("FoerderStichtag_3", "FoerderVorlage_10", "Dachsanierung", "chkDachsanierung")]
+		[InlineData("FoerderStichtag_5", "FoerderVorlage_17", "Energieausweis", "chkKostenEnergieausweis")]
+		[InlineData("FoerderStichtag_6", "FoerderVorlage_39", "Energieausweis", "chkKostenEnergieausweis")]
+		public void MeldatiaRenovationPageShowsAStoredMeasureTicked(string stichtag, string vorlage, string massnahme, string box)
+		{
+			Beratung b = fixture.Beratung(Bundesland.Meldatia, 2000m);
+			FoerderStichtag st = Stichtag(b, stichtag);
+			Set(st, "Personen", 3);
+			Set(st, "Nutzflaeche", 100m);
+			FoerderVorlage v = Vorlage(st, vorlage);
+			Set(v, massnahme, true);
+			Assert.True(((CheckBox)Field(Seite(v), box)).Checked);
 		}
 	}
 }
