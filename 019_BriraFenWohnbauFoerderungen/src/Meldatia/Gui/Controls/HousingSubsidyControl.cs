@@ -292,13 +292,14 @@ namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Gui.Controls
     /// </summary>
     protected override void Dispose( bool disposing )
     {
-      // Only objects in components are released here.
+      // Releases the objects in components and the tooltip.
       if( disposing )
       {
         if (components != null)
         {
           components.Dispose();
         }
+        tt.Dispose();
       }
       base.Dispose( disposing );
     }

@@ -19,6 +19,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Gui.Controls
         public ctlFoerderVorlage_1()
             : base()
         {
+            Disposed += delegate { tt.Dispose(); };
         }
 
         #region Public Properties

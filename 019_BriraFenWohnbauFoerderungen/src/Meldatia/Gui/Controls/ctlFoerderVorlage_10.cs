@@ -25,6 +25,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Gui.Controls
 
         public ctlFoerderVorlage_10()
         {
+            Disposed += delegate { tt.Dispose(); };
         }
 
         #endregion

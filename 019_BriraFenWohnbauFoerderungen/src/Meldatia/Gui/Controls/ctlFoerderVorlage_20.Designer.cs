@@ -19,6 +19,10 @@ namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Gui.Controls
 			{
 				components.Dispose();
 			}
+			if (disposing)
+			{
+				tt.Dispose();
+			}
 			base.Dispose(disposing);
 		}
 

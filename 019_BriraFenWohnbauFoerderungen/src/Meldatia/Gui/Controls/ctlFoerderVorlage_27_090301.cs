@@ -173,6 +173,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Gui.Controls {
 				if (components != null) {
 					components.Dispose();
 				}
+				tt.Dispose();
 			}
 			base.Dispose(disposing);
 		}

@@ -42,6 +42,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Gui.Controls
 
 		public ctlFoerderVorlage_4()
 		{
+			Disposed += delegate { tt.Dispose(); };
 		}
 
 		public IViewer Context

@@ -20,6 +20,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Gui.Controls
         public ctlFoerderVorlage_5()
             : base()
         {
+            Disposed += delegate { tt.Dispose(); };
         }
 
         public object FoerderVorlage

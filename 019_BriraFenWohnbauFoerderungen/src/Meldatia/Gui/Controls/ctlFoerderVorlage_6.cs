@@ -16,6 +16,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Gui.Controls
 
         public ctlFoerderVorlage_6()
         {
+            Disposed += delegate { tt.Dispose(); };
         }
 
         public object FoerderVorlage

@@ -25,6 +25,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Gui.Controls
 
         public  ctlFoerderVorlage_9() 
         {
+            Disposed += delegate { tt.Dispose(); };
         }
 
         #region IViewerVorlage Members
