@@ -19,6 +19,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Controls
 
       public ctlFoerderVorlage_1()
       { 
+        Disposed += delegate { tt.Dispose(); };
       }
 
       public object FoerderVorlage

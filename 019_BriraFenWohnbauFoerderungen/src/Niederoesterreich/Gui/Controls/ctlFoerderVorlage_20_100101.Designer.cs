@@ -13,6 +13,10 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Controls
 			{
 				components.Dispose();
 			}
+			if (disposing)
+			{
+				tt.Dispose();
+			}
 			base.Dispose(disposing);
 		}
 

@@ -199,6 +199,9 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Controls {
       if(disposing && components != null) {
         components.Dispose();
       }
+      if (disposing) {
+        tt.Dispose();
+      }
       base.Dispose( disposing );
     }
 

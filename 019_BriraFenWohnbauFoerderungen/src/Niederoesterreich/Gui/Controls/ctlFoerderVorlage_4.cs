@@ -27,6 +27,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Controls
 		#region Constructors/Destructor
 		public ctlFoerderVorlage_4()
 		{
+			Disposed += delegate { tt.Dispose(); };
 		}
 		#endregion
 		#region Properties

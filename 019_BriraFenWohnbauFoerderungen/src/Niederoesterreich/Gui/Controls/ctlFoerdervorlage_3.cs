@@ -17,6 +17,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Controls
 		#region CONSTRUCTION
 		public ctlFoerderVorlage_3()
 		{
+			Disposed += delegate { tt.Dispose(); };
 		}
 		#endregion
 
