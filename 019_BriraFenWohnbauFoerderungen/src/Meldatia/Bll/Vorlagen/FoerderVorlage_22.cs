@@ -86,7 +86,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Bll.Vorlagen
                         sBuilder.Append(String.Format("\tLaufzeit: {0} Jahre\n",
                             this.Laufzeit.ToString()));
                         sBuilder.Append(String.Format("\tVerzinsung: 1. bis 30. Jahr {0} %\n",
-                            "2"));
+                            BriraFen.Wohnbau.Bll.Format.Betrag(this.Zinssatz, 3)));
 
                         pItem = new PrintableItem(this.Bezeichnung, sBuilder.ToString(), foerderhoehe);
                         darlehen[0] = pItem;
@@ -330,7 +330,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Bll.Vorlagen
                 dzk = new DarlehenZuschussKondition[5];
                 von = new Monat(this.Stichtag.Beratung.Fertigstellungsdatum);
                 bis = von.AddMonths(59);
-                dzk[0] = new DarlehenZuschussKondition(0.0443M, von, bis, "Verzinsung 2% und Tilgung 2,43%", this.Stichtag.GetDarlehen(this.Darlehenfaktor) * 0.0443M / 100 / 12);
+                dzk[0] = new DarlehenZuschussKondition(0.0443M, von, bis, "Verzinsung 2% und Tilgung 2,43%", this.Stichtag.GetDarlehen(this.Darlehenfaktor) * 0.0443M / 12);
 
                 return dzk;
             }

@@ -25,6 +25,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Gui.Controls
 
 		public ctlFoerderVorlage_2()
 		{			
+			Disposed += delegate { tt.Dispose(); };
 		}
 
         #region IViewerVorlage Members
@@ -165,6 +166,8 @@ namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Gui.Controls
 			{
 				tbEnergiezuschlag.Value = Vorlage.GetOekoFoerderung();
 			}
+
+			dlg.Dispose();
 
 			SetOtherValues();
 		}

@@ -202,6 +202,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Gui.Controls
 				{
 					components.Dispose();
 				}
+				tt.Dispose();
 			}
 			base.Dispose( disposing );
 		}
@@ -630,6 +631,8 @@ namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Gui.Controls
 			{
 				tbEnergiezuschlag.Value = Vorlage.Stichtag.GetOekoFoerderung();
 			}
+
+			dlg.Dispose();
 
 			Calculate();
 		}

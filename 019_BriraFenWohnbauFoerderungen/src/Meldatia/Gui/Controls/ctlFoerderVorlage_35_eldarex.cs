@@ -186,6 +186,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Gui.Controls
       {
         tbEnergiezuschlag.Value = Vorlage.Stichtag.GetOekoFoerderung();
       }
+      dlgOeko.Dispose();
       this.Calculate();
     }
 
@@ -221,6 +222,10 @@ namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Gui.Controls
       if (disposing && (components != null))
       {
         components.Dispose();
+      }
+      if (disposing)
+      {
+        tt.Dispose();
       }
       base.Dispose(disposing);
     }

@@ -154,6 +154,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Gui.Controls
 			bool isHaus = false;
 			isHaus = (Vorlage.CurrentGebaeudeTyp == 1);
 			
+			cboZentralheizung.SelectedIndexChanged -= new EventHandler(cboZentralheizung_SelectedIndexChanged);
 			// Type 0 binds EinbauZentralHeizungHausList and every other type binds the Wohnung
 			// list, the same split that cboGebaeudeTyp_SelectedIndexChanged uses.
 			if (Vorlage.CurrentGebaeudeTyp == 0)
@@ -193,6 +194,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Gui.Controls
             chkEinbauZentralHeizungOhneFw.Checked = Vorlage.EinbauZentralHeizungOhneFw;
             chkEntfernungZentralheizungkessel.Checked = Vorlage.EntfernungHeizkessel;
             chkEtagenheizung.Checked = Vorlage.EinbauEtagenheizung;
+            chkKostenEnergieausweis.Checked = Vorlage.Energieausweis;
             chkPersonenaufzug.Checked = Vorlage.Personenaufzug;
             chkSolaranlage.Checked = Vorlage.AktivSolaranlage;
             chkSonstigeSanierungsmaßnahmen.Checked = Vorlage.SonstigeMassnahmen;
@@ -453,12 +455,12 @@ namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Gui.Controls
 		}
 
 		/// <summary>
-		/// Stores the flag without calling Calculate, so the shown amounts change only at the next
-		/// recalculation triggered elsewhere.
+		/// Stores the flag and recalculates, so the shown amounts follow the farmhouse tick.
 		/// </summary>
 		private void chkBauernhaus_CheckedChanged(object sender, EventArgs e)
 		{
             Vorlage.Bauernhaus = chkBauernhaus.Checked;
+			Calculate();
 		}
 
 		private void chkBehindertengerechteAusstattung_CheckedChanged(object sender, EventArgs e)
@@ -560,6 +562,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Gui.Controls
 			{
                 tboeko.Value = Vorlage.Stichtag.GetOekoFoerderung();
 			}
+			dlg.Dispose();
 			Calculate();
 		}
 
@@ -604,7 +607,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Gui.Controls
 		}
 
 		/// <summary>
-		/// Releases the designer container only on explicit disposal, then lets the base class
+		/// Releases the designer container and the tooltip provider only on explicit disposal, then lets the base class
 		/// dispose the window handle and the child controls.
 		/// </summary>
 		protected override void Dispose(bool disposing)
@@ -615,6 +618,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Gui.Controls
 				{
 					components.Dispose();
 				}
+				tt.Dispose();
 			}
 
 			base.Dispose(disposing);

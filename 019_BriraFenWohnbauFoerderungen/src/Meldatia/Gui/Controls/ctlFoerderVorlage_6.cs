@@ -16,6 +16,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Gui.Controls
 
         public ctlFoerderVorlage_6()
         {
+            Disposed += delegate { tt.Dispose(); };
         }
 
         public object FoerderVorlage
@@ -95,6 +96,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Gui.Controls
             {
                 this.tbOeko.Value = Vorlage.GetOekoFoerderung();
             }
+            dlg.Dispose();
             Calculate();
         }
 

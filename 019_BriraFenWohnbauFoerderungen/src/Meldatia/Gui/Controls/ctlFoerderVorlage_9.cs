@@ -25,6 +25,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Gui.Controls
 
         public  ctlFoerderVorlage_9() 
         {
+            Disposed += delegate { tt.Dispose(); };
         }
 
         #region IViewerVorlage Members
@@ -121,6 +122,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Gui.Controls
             {
                 this.tbOeko.Value = this.Vorlage.GetOekoFoerderung();
             }
+            dlg.Dispose();
             Calculate();
 
         }

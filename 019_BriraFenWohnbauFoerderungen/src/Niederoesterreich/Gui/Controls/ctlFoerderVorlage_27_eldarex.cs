@@ -134,6 +134,10 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Controls
 			cboFoerderTyp.SelectedValue = Vorlage.CurrentFoerderTyp;
 			cboAbwanderungsgemeinde.SelectedValue = Vorlage.AbwanderungsgemeindeWert;
 			chkArbeitnehmer.Checked = Vorlage.Arbeitnehmer;
+			// Detached meanwhile: the handler would rebind cboAbwanderungsgemeinde and lose its stored value.
+			chk2Wohnung.CheckedChanged -= new EventHandler(chk2Wohnung_CheckedChanged);
+			chk2Wohnung.Checked = Vorlage.ZweiteWohnung;
+			chk2Wohnung.CheckedChanged += new EventHandler(chk2Wohnung_CheckedChanged);
 			chkNiedrigenergie.Checked = Vorlage.BonusNiedrigenergie;
 			tbOekofoerderung.Value = Vorlage.GetOekoFoerderung();
 			tbAv.Value = Vorlage.Av;
@@ -372,6 +376,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Controls
 				{
 					tbOekofoerderung.Value = Vorlage.GetOekoFoerderung();
 				}					
+				dlg.Dispose();
 			}
 			// Wohnung
 			else if (Vorlage.CurrentFoerderTyp == 1)
@@ -384,6 +389,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Controls
 				{
 					tbOekofoerderung.Value = Vorlage.GetOekoFoerderung();
 				}					
+				dlg.Dispose();
 			}
 			Calculate();
 		}
@@ -435,9 +441,9 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Controls
 			// SetVisibilities below sets Enabled again, so the combo's final state follows its Ekz
 			// bands.
 			this.cboAbwanderungsgemeinde.Enabled = (Vorlage.Ekz > 0 && Vorlage.Ekz <= Vorlage.EkzGrenzePassivhaus) ? true : false;
-			if (Vorlage.Ekz > 0 && Vorlage.Ekz <= Vorlage.EkzGrenzePassivhaus)
+			if (!(Vorlage.Ekz > 0 && Vorlage.Ekz <= Vorlage.EkzGrenzePassivhaus))
 			{
-				// In the passive-house range, the location bonus is reset in both the template and
+				// Outside the passive-house range, the location bonus is reset in both the template and
 				// the box.
 				Vorlage.BonusLagequalitaet = 0;
 				tbBonusLagequalitaet.Value = 0;
@@ -472,6 +478,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Controls
 				{
 					components.Dispose();
 				}
+				tt.Dispose();
 			}
 			base.Dispose(disposing);
 		}

@@ -127,8 +127,8 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Controls
         /// Switches the extra grant fields by the home purchase box. When it is checked, the
         /// disabled-measures option is cleared and locked and the extra grant box is loaded from
         /// FoerderHoeheErwerbEigenheim. When it is unchecked, the option is unlocked and the extra
-        /// grant is reset to zero. Both branches leave tbFoerderhoehe read-only and end with
-        /// Calculate.
+        /// grant is reset to zero and tbFoerderhoehe is writable only with flood protection. Both
+        /// branches end with Calculate.
         /// </summary>
         public void HandleErwerbZusatz()
         {
@@ -151,7 +151,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Controls
                 tbZusatz.Enabled = false;
                 tbZusatz.Value = 0.0M;
                 pbZusatz.Enabled = false;
-                tbFoerderhoehe.ReadOnly = true;
+                tbFoerderhoehe.ReadOnly = !Vorlage.Hochwasserschutz;
             }
             Calculate();
         }
@@ -170,6 +170,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Controls
             // Setting Checked raises CheckedChanged only when the value differs; once handlers are
             // attached, that handler writes the same value back into Vorlage.
             chkErwerbEigenheim.Checked = Vorlage.ErwerbEigenheim;
+            chkAbwanderungsgemeinde.Checked = Vorlage.Abwanderungsgemeinde;
             // Replaces the designer's placeholder text with "förderbar " plus MaxSanierungskosten
             // formatted to two decimals, wrapped in parentheses.
             lbMaxKosten.Text = String.Format("({0})", String.Concat("förderbar ", Format.Betrag(Vorlage.MaxSanierungskosten, 2)));
@@ -184,7 +185,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Controls
             sb.Append("Das Objekt muss mindestens ");
             sb.Append(Vorlage.MinAlter.ToString());
             sb.Append(" Jahre alt sein!");
-            Vorlage.BrokenRules.Assert("Alter", sb.ToString(), Vorlage.VoraussetzungenErfuellt);
+            Vorlage.BrokenRules.Assert("Alter", sb.ToString(), !Vorlage.VoraussetzungenErfuellt);
             Vorlage.Validate();
 
             return true;
@@ -209,6 +210,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Controls
             chkErwerbEigenheim.CheckedChanged += new System.EventHandler(this.chkErwerbEigenheim_CheckedChanged);
             chkBehindertenmassnahmen.CheckedChanged += new System.EventHandler(this.chkBehindertenmassnahmen_CheckedChanged);
             chkHochwasserschutz.CheckedChanged += new System.EventHandler(this.chkHochwasserschutz_CheckedChanged);
+            chkAbwanderungsgemeinde.CheckedChanged += new System.EventHandler(this.chkAbwanderungsgemeinde_CheckedChanged);
             tbAlter.Leave += new System.EventHandler(this.tbAlter_Leave);
             tbSanierungskosten.TextChanged += new System.EventHandler(this.tbSanierungskosten_TextChanged);
             tbFoerderhoehe.TextChanged += new System.EventHandler(this.tbFoerderhoehe_TextChanged);
@@ -297,6 +299,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Controls
                     Calculate();
                     Vorlage.Validate();
                 }
+                dlgOekoSanierung.Dispose();
             }
             tbFoerderhoehe.Value = Vorlage.GetFoerderBetrag();
         }
@@ -379,6 +382,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Controls
                 {
                     components.Dispose();
                 }
+                tt.Dispose();
             }
             base.Dispose(disposing);
         }

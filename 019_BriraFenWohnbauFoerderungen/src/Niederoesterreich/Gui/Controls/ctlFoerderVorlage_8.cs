@@ -18,6 +18,13 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Controls
 		{
 		}
 
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing)
+				tt.Dispose();
+			base.Dispose(disposing);
+		}
+
 		public virtual object FoerderVorlage
 		{
 			get
@@ -205,6 +212,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Controls
 				Calculate();
 				Vorlage.Validate();
 			}
+			dlg.Dispose();
 		}
 
 		private void rbOhneEnergieausweis_CheckedChanged(object sender, System.EventArgs e)

@@ -108,6 +108,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Gui.Controls
         }
         private void cboEnergiezuschlag_SelectedIndexChanged(object sender, EventArgs e)
         {
+            if (cboEnergiezuschlag.SelectedValue == null) return;
             this.Vorlage.EnergieZuschlag = (int) cboEnergiezuschlag.SelectedValue ;
             FillControls();
         }
@@ -128,6 +129,15 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Gui.Controls
         {
             this.tbDarlehen.Value = Vorlage.GetFoerderhoehe();
             FillControls();
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                tt.Dispose();
+            }
+            base.Dispose(disposing);
         }
     }
     public class ctlFoerderVorlage_10 : ctlFoerderVorlage_1

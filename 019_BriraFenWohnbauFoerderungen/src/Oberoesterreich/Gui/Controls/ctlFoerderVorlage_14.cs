@@ -90,6 +90,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Gui.Controls
         #region Events Subscription
         private void cboEnergiezuschlag_SelectedIndexChanged(object sender, System.EventArgs e)
         {
+            if (cboEnergiezuschlag.SelectedValue == null) return;
             Vorlage.EnergieZuschlag = (int) cboEnergiezuschlag.SelectedValue;
             FillControls();
         }
@@ -121,5 +122,14 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Gui.Controls
 
 
         #endregion
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                tt.Dispose();
+            }
+            base.Dispose(disposing);
+        }
     }
 }

@@ -92,6 +92,8 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Gui.Controls
             this.tbDarlehen.Value = this.Vorlage.Darlehensbetrag;
             this.chkTiefgarage.Checked = this.Vorlage.Tiefgarage;
             this.chkEinzelgarage.Checked = this.Vorlage.Einzelgarage;
+            this.tbKindNachZusicherung.Value = this.Vorlage.KinderNachZusicherung;
+            this.tbSummeKinderNachZusicherung.Value = this.Vorlage.KinderNachZusicherung * 0x2710;
             this.FillControls();
             return true;
         }
@@ -123,6 +125,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Gui.Controls
 
         private void cboEnergiezuschlag_SelectedIndexChanged(object sender, EventArgs e)
         {
+            if (this.cboEnergiezuschlag.SelectedValue == null) return;
             this.Vorlage.EnergieZuschlag = (int) this.cboEnergiezuschlag.SelectedValue;
             this.FillControls();
         }
@@ -169,6 +172,15 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Gui.Controls
         {
             this.Vorlage.KinderNachZusicherung = (int) this.tbKindNachZusicherung.Value;
             this.tbSummeKinderNachZusicherung.Value = this.Vorlage.KinderNachZusicherung * 0x2710;
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                tt.Dispose();
+            }
+            base.Dispose(disposing);
         }
     }
 }

@@ -120,6 +120,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Gui.Controls {
         }
 
         void cboEnergiezuschlag_SelectedIndexChanged(object sender, EventArgs e) {
+            if (cboEnergiezuschlag.SelectedValue == null) return;
             Vorlage.EnergieZuschlag =(int) cboEnergiezuschlag.SelectedValue;
             FillControls();
         }
@@ -154,5 +155,14 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Gui.Controls {
         }
 
         #endregion
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                tt.Dispose();
+            }
+            base.Dispose(disposing);
+        }
     }
 }

@@ -77,12 +77,16 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Gui.Controls
         public bool OnViewerActivate()
         {
             // Once OnViewerLoad has attached the handlers, each assignment here that changes a
-            // control also raises that control's handler. The handler writes the value back and
+            // control, except the Brauchwasser box, also raises that control's handler. The handler writes the value back and
             // recomputes the grant. Hausart is set before the fields its handler clears are read
-            // back, so those later reads see what the handler left in the template.
+            // back, so those later reads see what the handler left in the template. The stored
+            // collector-area flag is read beforehand, because that handler clears it.
             cboArtWaermepumpe.SelectedValue = Vorlage.ArtWaermepumpe;
+            bool kollektorflaecheProQM = Vorlage.KollektorflaecheProQM;
             cboHausart.SelectedValue = Vorlage.Hausart;
+            chkBrauchwasser.CheckedChanged -= new System.EventHandler(this.chkBrauchwasser_CheckedChanged);
             chkBrauchwasser.Checked = Vorlage.Brauchwasser;
+            chkBrauchwasser.CheckedChanged += new System.EventHandler(this.chkBrauchwasser_CheckedChanged);
             // The box is usable only while checking it can take off a full step without going
             // below zero. The same rule is applied in tbJahresarbeitszahl_TextChanged.
             chkBrauchwasser.Enabled = Vorlage.Jahresarbeitszahl >= Vorlage.SchrittweiteJahresarbeitszahl;
@@ -94,7 +98,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Gui.Controls
             chkFernwaerme.Checked = Vorlage.Fernwaerme;
             chkHeizkesselFernwaerme.Checked = Vorlage.HeizkesselFernwaerme;
             chkHeizkesselWaermepumpe.Checked = Vorlage.HeizkesselWaermepumpe;
-            chkKollektorflaecheProQM.Checked = Vorlage.KollektorflaecheProQM;
+            chkKollektorflaecheProQM.Checked = kollektorflaecheProQM;
             chkKollektorflaecheProQM.Enabled = Vorlage.Hausart != 0;
             chkOelFluessiggastankFernwaerme.Checked = Vorlage.OelFluessiggastankFernwaerme;
             chkOelFluessiggastankWaermepumpe.Checked = Vorlage.OelFluessiggastankWaermepumpe;
@@ -219,6 +223,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Gui.Controls
                 tbJahresarbeitszahl.Value = Vorlage.Jahresarbeitszahl;
                 Vorlage.Brauchwasser = false;
                 chkBrauchwasser.Checked = Vorlage.Brauchwasser;
+                incrementJAZ = true;
                 Vorlage.WaermepumpeAnFernwaerme = false;
                 chkWaermepumpeAnFernwaerme.Checked = Vorlage.WaermepumpeAnFernwaerme;
                 Vorlage.HeizkesselWaermepumpe = false;
@@ -263,11 +268,11 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Gui.Controls
             {
                 Vorlage.Jahresarbeitszahl -= Vorlage.SchrittweiteJahresarbeitszahl;
                 // If the lowered value falls below one step, the box is unchecked again and the
-                // lower value stays. For example, 0.15 becomes 0.05, the box unchecks itself and
-                // then becomes disabled.
+                // step is added back. For example, 0.15 becomes 0.05, the box unchecks itself and
+                // the value is 0.15 again.
                 if (Vorlage.Jahresarbeitszahl < Vorlage.SchrittweiteJahresarbeitszahl)
                 {
-                    incrementJAZ = false;
+                    incrementJAZ = true;
                     chkBrauchwasser.Checked = false;
                     Vorlage.Brauchwasser = chkBrauchwasser.Checked;
                 }
@@ -414,6 +419,8 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Gui.Controls
             {
                 components.Dispose();
             }
+            if (disposing)
+                tt.Dispose();
             base.Dispose(disposing);
         }
 
