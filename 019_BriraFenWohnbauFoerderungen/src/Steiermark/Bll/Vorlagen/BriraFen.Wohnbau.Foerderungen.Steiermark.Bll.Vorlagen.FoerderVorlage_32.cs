@@ -455,7 +455,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Steiermark.Bll.Vorlagen
 
 				list.Add(new FoerderVorlage_32.EinkommenItem(1000.00m, 1039.00m, array));
 				array[0] = 95.16m;
-				array[1] = 54.50m;
+				array[1] = 54.60m;
 				array[2] = 17.16m;
 
 				list.Add(new FoerderVorlage_32.EinkommenItem(1039.00m, 1078.00m, array));
@@ -500,7 +500,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Steiermark.Bll.Vorlagen
 				array[3] = 70.20m;
 				array[4] = 28.08m;
 
-				list.Add(new FoerderVorlage_32.EinkommenItem(1273.0m, 1351.0m, array));
+				list.Add(new FoerderVorlage_32.EinkommenItem(1312.0m, 1351.0m, array));
 				array[0] = 247.65m;
 				array[1] = 203.58m;
 				array[2] = 145.08m;
@@ -824,12 +824,15 @@ namespace BriraFen.Wohnbau.Foerderungen.Steiermark.Bll.Vorlagen
 				if (gehalt < max)
 				{
 					returnItem = GetEinkommenItem(gehalt);
+				}
+				else
+				{
+					returnItem = (EinkommenItem) list[maxElements];
+				}
 
-					if (personen <= returnItem.ZumutbarerAufwand.Length)
-					{
-						returnValue = returnItem.ZumutbarerAufwand[personen - 1];
-					}
-
+				if (personen <= returnItem.ZumutbarerAufwand.Length)
+				{
+					returnValue = returnItem.ZumutbarerAufwand[personen - 1];
 				}
 				
 				return returnValue;
