@@ -72,6 +72,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Steiermark.Bll.Vorlagen
 		protected decimal cacheDarlehen = 0.0M;
 
 		protected Konditionen konditionen;
+		protected object konditionenFertigstellung;
 		#endregion
 
 		#region IPrintable members
@@ -134,9 +135,10 @@ namespace BriraFen.Wohnbau.Foerderungen.Steiermark.Bll.Vorlagen
 				Monat von = null;
 				Monat bis = null;
 
-				if(konditionen == null)
+				if(konditionen == null || !Object.Equals(konditionenFertigstellung, this.Stichtag.Beratung.Fertigstellungsdatum))
 				{
 					konditionen = new Konditionen();
+					konditionenFertigstellung = this.Stichtag.Beratung.Fertigstellungsdatum;
 
 					von = new Monat(this.Stichtag.Beratung.Fertigstellungsdatum);
 					bis = von.AddMonths(59);
