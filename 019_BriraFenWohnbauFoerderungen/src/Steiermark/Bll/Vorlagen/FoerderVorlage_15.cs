@@ -70,7 +70,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Steiermark.Bll.Vorlagen
 					{
 						nutzflaeche = 90M + (10 * (this.Stichtag.Personen - 4));
 						
-						if (this.Stichtag.Nutzflaeche <= this.Stichtag.FoerderNutzflaecheMax)
+						if (nutzflaeche > this.Stichtag.FoerderNutzflaecheMax)
 						{
 							nutzflaeche = this.Stichtag.FoerderNutzflaecheMax;
 						}
@@ -89,7 +89,6 @@ namespace BriraFen.Wohnbau.Foerderungen.Steiermark.Bll.Vorlagen
 					{
 						erglaubterBruttowohnbetrag = erglaubterBruttowohnbetrag + (nutzflaeche * this.Oeko);
 					}
-				}
 				
 				if (this.Stichtag.Kinder == 2)
 				{
@@ -98,6 +97,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Steiermark.Bll.Vorlagen
 				else if (this.Stichtag.Kinder >= 3)
 				{
 					erglaubterBruttowohnbetrag += 7267.0M;
+				}
 				}
 
 				if (this.Stichtag.Beratung.Einkommen.FoerderbareSummeJahr <= grundgrenze)
