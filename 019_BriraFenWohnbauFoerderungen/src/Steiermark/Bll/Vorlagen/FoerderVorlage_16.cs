@@ -323,7 +323,8 @@ namespace BriraFen.Wohnbau.Foerderungen.Steiermark.Bll.Vorlagen
 				decimal maxFoerderung = 0.0M;
 				decimal Kostenbeitrag = 0.0M;
 
-				Kostenbeitrag	= this.Kosten / this.Stichtag.Nutzflaeche;
+				if (this.Stichtag.Nutzflaeche != 0)
+					Kostenbeitrag	= this.Kosten / this.Stichtag.Nutzflaeche;
 
 				if (Kostenbeitrag > this.MaxFoerderungProQM)
 					Kostenbeitrag = this.MaxFoerderungProQM;
@@ -374,7 +375,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Steiermark.Bll.Vorlagen
 				periode = this.Laufzeit[0] as TextValuePair;
 
 				subText = new StringBuilder(String.Format("\t{0} Jahre Laufzeit, {1} % Zinssatz",  
-					Convert.ToString(periode.Tag), Format.Betrag(this.Zinssatz, 3)));
+					Convert.ToString(this.CurrentLaufzeit), Format.Betrag(this.Zinssatz, 3)));
 
 				item = new PrintableItem(this.Bezeichnung, subText.ToString(), this.GetRate());
 
@@ -439,7 +440,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Steiermark.Bll.Vorlagen
 					periode = this.Laufzeit[0] as TextValuePair;
 
 					subText = new StringBuilder(String.Format("\t{0} Jahre Laufzeit",  
-						Convert.ToString(periode.Tag)));
+						Convert.ToString(this.CurrentLaufzeit)));
 
 					items = new IPrintableItem[1];
 
