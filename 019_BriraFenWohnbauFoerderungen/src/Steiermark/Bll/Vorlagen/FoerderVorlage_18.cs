@@ -176,7 +176,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Steiermark.Bll.Vorlagen
         list.Add(new EinkommenItem((decimal) 1000.00, (decimal) 1039.00, values));
 
         values[0] = (decimal) 95.16;
-        values[1] = (decimal) 54.50;
+        values[1] = (decimal) 54.60;
         values[2] = (decimal) 17.16;
         list.Add(new EinkommenItem((decimal) 1039.00, (decimal) 1078.00, values));
 
@@ -220,7 +220,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Steiermark.Bll.Vorlagen
         values[2] = (decimal) 125.58;
         values[3] = (decimal) 70.20;
         values[4] = (decimal) 28.08;
-        list.Add(new EinkommenItem((decimal) 1273.00, (decimal) 1351.00, values));
+        list.Add(new EinkommenItem((decimal) 1312.00, (decimal) 1351.00, values));
 
         values[0] = (decimal) 247.65;
         values[1] = (decimal) 203.58;
@@ -513,7 +513,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Steiermark.Bll.Vorlagen
         
       private static EinkommenItem GetEinkommenItem(decimal gehalt)
       {
-        EinkommenItem ret = new EinkommenItem();
+        EinkommenItem ret = (EinkommenItem) List[List.Count - 1];
         foreach (EinkommenItem item in List)
         {
           if (item.Obergrenze > gehalt)
@@ -538,14 +538,11 @@ namespace BriraFen.Wohnbau.Foerderungen.Steiermark.Bll.Vorlagen
         index = List.Count-1;
         maxVal = ((EinkommenItem)List[index]).Obergrenze; 
 
-        if (gehalt <= maxVal)
+        item = GetEinkommenItem(gehalt);
+        if (item.ZumutbarerAufwand != null && personen <= item.ZumutbarerAufwand.Length)
         {
-          item = GetEinkommenItem(gehalt);
-          if (item.ZumutbarerAufwand != null && personen <= item.ZumutbarerAufwand.Length)
-          {
-            ret = item.ZumutbarerAufwand[personen-1];
-          }          
-        }
+          ret = item.ZumutbarerAufwand[personen-1];
+        }          
         return ret;
       }
     }
@@ -627,7 +624,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Steiermark.Bll.Vorlagen
       /// </summary>
       public new FoerderVorlage_18 Vorlage
       {
-        get { return Vorlage; }
+        get { return this; }
       }
     #endregion // Properties
 
