@@ -150,7 +150,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Steiermark.Bll.Vorlagen
             engine = new AkEngineFoerderung(Sanierungskosten,
                 0.0m,
                 0.0m,
-                Zinssatz / 2,
+                Zinssatz,
                 Periode.GetPeriode(Periode.ID_HalbJahr),
                 ZinstageTyp.GetZinstageTyp(ZinstageTyp.Id_30360),
                 Periode.GetPeriode(Periode.ID_HalbJahr),
