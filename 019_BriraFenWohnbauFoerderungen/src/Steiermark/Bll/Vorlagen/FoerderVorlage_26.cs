@@ -233,9 +233,12 @@ namespace BriraFen.Wohnbau.Foerderungen.Steiermark.Bll.Vorlagen
 					_builder.Append (string.Format ("\t{0} Rückzahlung 1. bis 5. Jahr, {1} Rückzahlung 6. bis 10. Jahr, {2} Rückzahlung 11. bis 15. Jahr,\n\t{3} Rückzahlung 16. bis 20. Jahr,\n\t{4} Rückzahlung 21. bis 26. Jahr", Format.Betrag (RueckzahlungDirektdarlehenBetraege[0], 2), Format.Betrag (RueckzahlungDirektdarlehenBetraege[1], 2), Format.Betrag (RueckzahlungDirektdarlehenBetraege[2], 2), Format.Betrag (RueckzahlungDirektdarlehenBetraege[3], 2), Format.Betrag (RueckzahlungDirektdarlehenBetraege[4], 2), RueckzahlungDirektdarlehenBetraege[5]));
 				}
 
-				_builder.Append (string.Format ("\n\t{0} Rückzahlung 21. Jahr, {1} Rückzahlung 22. Jahr, {2} Rückzahlung 23. Jahr,", Format.Betrag (RueckzahlungZuschuesse[0], 2), Format.Betrag (RueckzahlungZuschuesse[1], 2), Format.Betrag (RueckzahlungZuschuesse[2], 2)));
-				_builder.Append (string.Format ("\n\t{0} Rückzahlung 24. Jahr, {1} Rückzahlung 25. Jahr, {2} Rückzahlung 26. Jahr,", Format.Betrag (RueckzahlungZuschuesse[3], 2), Format.Betrag (RueckzahlungZuschuesse[4], 2), Format.Betrag (RueckzahlungZuschuesse[5], 2)));
-				_builder.Append (string.Format ("\n\t{0} Rückzahlung 27. Jahr, {1} Rückzahlung 28. Jahr", Format.Betrag (RueckzahlungZuschuesse[6], 2), Format.Betrag (RueckzahlungZuschuesse[7], 2)));
+				if (!HasDirektdarlehen)
+				{
+					_builder.Append (string.Format ("\n\t{0} Rückzahlung 21. Jahr, {1} Rückzahlung 22. Jahr, {2} Rückzahlung 23. Jahr,", Format.Betrag (RueckzahlungZuschuesse[0], 2), Format.Betrag (RueckzahlungZuschuesse[1], 2), Format.Betrag (RueckzahlungZuschuesse[2], 2)));
+					_builder.Append (string.Format ("\n\t{0} Rückzahlung 24. Jahr, {1} Rückzahlung 25. Jahr, {2} Rückzahlung 26. Jahr,", Format.Betrag (RueckzahlungZuschuesse[3], 2), Format.Betrag (RueckzahlungZuschuesse[4], 2), Format.Betrag (RueckzahlungZuschuesse[5], 2)));
+					_builder.Append (string.Format ("\n\t{0} Rückzahlung 27. Jahr, {1} Rückzahlung 28. Jahr", Format.Betrag (RueckzahlungZuschuesse[6], 2), Format.Betrag (RueckzahlungZuschuesse[7], 2)));
+				}
 
 				_pi = new IPrintableItem[1];
 				_rate = new PrintableItem (Bezeichnung, _builder.ToString (), Rate);
