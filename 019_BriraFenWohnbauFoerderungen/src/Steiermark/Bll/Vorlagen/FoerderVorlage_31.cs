@@ -39,7 +39,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Steiermark.Bll.Vorlagen
 
 				result = new IPrintableItem[1];
 
-				result[0] = new PrintableItem(this.Bezeichnung, string.Empty, this.Sanierungskosten);
+				result[0] = new PrintableItem(this.Bezeichnung, string.Empty, this.Darlehenshoehe);
 
 				return result;
 			}
@@ -224,9 +224,9 @@ namespace BriraFen.Wohnbau.Foerderungen.Steiermark.Bll.Vorlagen
 				{
 					zuschuss = this.GetZuschuss();
 					
-					f = this.DarlehenshoeheMaximal / this.Darlehenshoehe;
+					if (zuschuss != 0) f = this.DarlehenshoeheMaximal / zuschuss;
 
-					count = Convert.ToInt32(f) * 12;
+					count = Convert.ToInt32(Math.Ceiling(f));
 
 					description = new System.Text.StringBuilder(string.Format("\t{0} Monate Laufzeit", count));
 					result = new IPrintableItem[1];
@@ -291,7 +291,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Steiermark.Bll.Vorlagen
 			{
 				zuschuss = this.GetZuschuss();
 					
-				f = this.DarlehenshoeheMaximal / zuschuss;
+				if (zuschuss != 0) f = this.DarlehenshoeheMaximal / zuschuss;
 
 				count = Convert.ToInt32(Math.Ceiling(f));
 					
@@ -299,7 +299,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Steiermark.Bll.Vorlagen
 
 				bis = von.AddMonths(count);
 
-				result.AddParameter(new Zeitlinie.Parameter("monatlicher Zuschuss", von, bis, zuschuss));
+				if (zuschuss != 0) result.AddParameter(new Zeitlinie.Parameter("monatlicher Zuschuss", von, bis, zuschuss));
 			}
 			return result;
 		}
