@@ -191,7 +191,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Steiermark.Bll.Vorlagen
 				sb = new System.Text.StringBuilder();
 				sb.Append("\tLaufzeit " 
 					+ this.Laufzeit.ToString() + " Jahre, Zinssatz "
-					+ this.Stichtag.WartungZinssatzEigenheim + " %,\n\t" 
+					+ this.Stichtag.WartungZinssatzEigenheimErweiterung + " %,\n\t" 
 					+ "Verzinsung halbjährlich, Rückzahlung halbjährlich ");
 				items = new IPrintableItem[1];
 				item = new PrintableItem(this.Bezeichnung, sb.ToString(), this.GetRate());
