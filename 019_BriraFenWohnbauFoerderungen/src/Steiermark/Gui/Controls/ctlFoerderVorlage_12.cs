@@ -231,6 +231,11 @@ namespace BriraFen.Wohnbau.Foerderungen.Steiermark.Gui.Controls
                 this.chk_Komplettierung.Checked = false;
                 this.chk_Funktionsfaehig.Checked = false;
             }
+            else
+            {
+                this.chk_Funktionsfaehig.Enabled = this.Vorlage.CurrentFoerderObjekt != 2;
+                this.chk_Komplettierung.Enabled = this.Vorlage.CurrentFoerderObjekt != 1;
+            }
 
             if (this.Vorlage.CurrentAnzahl > 0)
             {
@@ -258,7 +263,11 @@ namespace BriraFen.Wohnbau.Foerderungen.Steiermark.Gui.Controls
                 {
                     this.tb_Zuschuss.Value = this.Calculate();
                 }
-            }            
+            }
+            else
+            {
+                this.tb_Zuschuss.Value = 0.0M;
+            }
         }
 
         private void chk_Wohnheime_CheckedChanged(object sender, EventArgs e)
