@@ -179,6 +179,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Steiermark.Gui.Controls
 			tbRate.Value = Vorlage.Rate;
 			tbmtlZuschuss.Value = Vorlage.GetMonatlicherAnfangsZuschuss();
 			tbmtlBelastung.Value = Vorlage.GetGesamtMontatlicheGesamtbelastung();
+			pbRate.Click -= pbRate_Click;
 			pbRate.Click += pbRate_Click;
 			if (Vorlage.CurrentHaushaltsTyp == 2)
 			{
@@ -423,6 +424,10 @@ namespace BriraFen.Wohnbau.Foerderungen.Steiermark.Gui.Controls
 			if (disposing && components != null)
 			{
 				components.Dispose();
+			}
+			if (disposing)
+			{
+				tt.Dispose();
 			}
 			base.Dispose(disposing);
 		}
