@@ -53,8 +53,8 @@ namespace BriraFen.Wohnbau.Foerderungen.Steiermark.Gui.Controls
         protected XComboBox cboSanierungsart;
         protected XLabel lbSanierungsart;
         /// <summary>
-        /// The model's EinbauPersonenaufzug reaches this box only through its own handler;
-        /// OnViewerActivate does not load it from the model, unlike chkOekoMassnahmen.
+        /// The box writes the model's EinbauPersonenaufzug through its own handler;
+        /// OnViewerActivate loads it from the model, like chkOekoMassnahmen.
         /// </summary>
         private CheckBox chkEinbauPersonenaufzug;
         protected XComboBox cboHausart;
@@ -166,6 +166,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Steiermark.Gui.Controls
             this.cboLaufzeit.SelectedValue = this.Vorlage.CurrentLaufzeit;
             this.cboSanierungsart.SelectedValue = this.Vorlage.CurrentSanierungsArt;
             this.chkOekoMassnahmen.Checked = this.Vorlage.OekoMassnahmen;
+            this.chkEinbauPersonenaufzug.Checked = this.Vorlage.EinbauPersonenaufzug;
             this.tbZinssatz.Value = this.Vorlage.Zinssatz;
             // SetControls needs CurrentSanierungsArt from the model to be current, which the
             // assignments above ensure.
@@ -451,6 +452,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Steiermark.Gui.Controls
                 {
                     components.Dispose();
                 }
+                tt.Dispose();
             }
             base.Dispose( disposing );
         }
