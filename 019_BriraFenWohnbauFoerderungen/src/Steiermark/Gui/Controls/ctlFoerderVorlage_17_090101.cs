@@ -180,11 +180,15 @@ namespace BriraFen.Wohnbau.Foerderungen.Steiermark.Gui.Controls
 		/// </summary>
 		protected override void Dispose( bool disposing )
 		{
-			// Only the designer container is released here; the base call disposes the child
+			// The designer container and the tooltip are released here; the base call disposes the child
 			// controls through the control tree.
 			if( disposing && components != null )
 			{
                 components.Dispose();
+			}
+			if( disposing && tt != null )
+			{
+                tt.Dispose();
 			}
 			base.Dispose( disposing );
 		}
