@@ -235,7 +235,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Steiermark.Gui.Controls
             }
             else
             {
-                tt.SetToolTip(WohnbeihilfeBox, "Ermittelte maximale Wohnbeihilfe");
+                tt.SetToolTip(WohnbeihilfeBox, "Errechnete monatliche Wohnbeihilfe");
             }
         }
 
@@ -261,6 +261,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Steiermark.Gui.Controls
 		{
 			if (disposing)
 			{
+				tt.Dispose();
 				if (components != null)
 				{
 					components.Dispose();
