@@ -93,11 +93,18 @@ namespace BriraFen.Wohnbau.Foerderungen.Steiermark.Gui.Controls
 			// the selection actually changes, which writes the type back and resets which options
 			// are enabled.
 			this.cbo_Foerderungsobjekt.SelectedValue = Vorlage.CurrentFoerderObjekt;
-            // Only Grundschutz is read from the model. The chain keeps the first checked option in
+            // All three options are read from the model. The chain keeps the first checked option in
             // the order Grundschutz, Funktionsfaehig, Komplettierung, clears the other two in
             // control and model, and disables them. Clearing a box also fires its CheckedChanged
             // handler.
+            bool bFunktionsfaehig = Vorlage.GrundschutzHerstellungFunktion;
+            bool bKomplettierung = Vorlage.Komplettierung;
             chk_Grundschutz.Checked = Vorlage.Grundschutz;
+            if (!chk_Grundschutz.Checked)
+            {
+                chk_Komplettierung.Checked = bKomplettierung;
+                chk_Funktionsfaehig.Checked = bFunktionsfaehig;
+            }
             if (chk_Grundschutz.Checked)
             {
                 chk_Funktionsfaehig.Checked = false;
