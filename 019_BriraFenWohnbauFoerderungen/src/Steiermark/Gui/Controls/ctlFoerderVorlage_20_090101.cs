@@ -64,6 +64,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Steiermark.Gui.Controls
 			if ( disposing ) {
 				if(components != null) 
 					components.Dispose();
+				tt.Dispose();
 			}
 			base.Dispose( disposing );
 		}
