@@ -190,6 +190,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Steiermark.Gui.Controls
 			this.tbRate.Value = 0;
 			this.tbZuschuss.Value = 0;
 			this.tbBelastung.Value = 0;
+			this.tbNRZuschuss.Value = 0;
 
 			// Apartment types 0 and 1 carry an income limit: an annual income above MaxEinkommen
 			// skips all four template calculations.
@@ -233,6 +234,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Steiermark.Gui.Controls
 			// all points at zero the amount equals Kosten.
 			Vorlage.Kosten = this.tbKosten.Value;
 			Vorlage.FoerderungsBetrag=Vorlage.Kosten;
+			this.tbFoerderBetrag.Value = Vorlage.FoerderungsBetrag;
 
 			if (this.tbPunkteOeko1.Value > 0)
 			{
@@ -263,6 +265,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Steiermark.Gui.Controls
 				{
 					components.Dispose();
 				}
+				this.tt.Dispose();
 			}
 			base.Dispose( disposing );
 		}
