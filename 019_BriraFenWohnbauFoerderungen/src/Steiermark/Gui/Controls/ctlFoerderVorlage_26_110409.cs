@@ -138,6 +138,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Steiermark.Gui.Controls
 			cboEnergie.SelectedValue = Vorlage.CurrentEnergie;
 			cboHaushalt.SelectedValue = Vorlage.CurrentHaushaltsTyp;
 			chkBiomasseheizung.Checked = Vorlage.Biomasseheizung;
+			chkGruppenbauweise10.Checked = Vorlage.Minestens10Wohneinheiten;
 			chkBarrierefreiesBauen.Checked = Vorlage.BarrierefreiesBauen;
 			chkBerggemeinde.Checked = Vorlage.Berggemeinde;
 			chkFernwaerme.Checked = Vorlage.Fernwaerme;
@@ -145,9 +146,8 @@ namespace BriraFen.Wohnbau.Foerderungen.Steiermark.Gui.Controls
 			chkGruppenbauweise.Checked = Vorlage.Gruppenwohnbau;
 			chkPhotovoltaikanlage.Checked = Vorlage.Photovoltaikanlage;
 			chkSchwerbehindert.Checked = Vorlage.Schwerbehinderte;
-			// Here the checkbox is enabled by the list position of the selection (2), whereas the
-			// household handler uses the type Id.
-			chkSchwerbehindert.Enabled = cboHaushalt.SelectedIndex == 2;
+			// Here the checkbox is enabled by the type Id, as in the household handler.
+			chkSchwerbehindert.Enabled = !(Vorlage.CurrentHaushaltsTyp == 1);
 			chkSchutzzone.Checked = Vorlage.Schutzzone;
 			chkSicherheitsvorkehrungen.Checked = Vorlage.Sicherheitsvorkehrungen;
 			chkSolaranlage.Checked = Vorlage.Solaranlage;
@@ -462,6 +462,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Steiermark.Gui.Controls
 				{
 					components.Dispose();
 				}
+				tt.Dispose();
 			}
 			base.Dispose( disposing );
 		}
