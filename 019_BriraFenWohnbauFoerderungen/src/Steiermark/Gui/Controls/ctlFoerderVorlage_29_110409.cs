@@ -116,8 +116,9 @@ namespace BriraFen.Wohnbau.Foerderungen.Steiermark.Gui.Controls
 				this.chk_Wohnheime.Enabled = false;
 			}
 
-			// Only object 2 shows the stored cost; every other object shows 0 in the cost box.
-			if (Vorlage.CurrentFoerderObjekt == 2)
+			// Object 2, and object 1 with Komplettierung, show the stored cost; every other case
+			// shows 0 in the cost box.
+			if (Vorlage.CurrentFoerderObjekt == 2 || (Vorlage.CurrentFoerderObjekt == 1 && Vorlage.Komplettierung))
 			{
 				this.tb_Kosten.Value = Vorlage.Kosten;
 			}
