@@ -113,7 +113,9 @@ namespace BriraFen.Wohnbau.Foerderungen.Steiermark.Gui.Controls {
 		/// </summary>
 		public bool OnViewerActivate() {
 			this.tbSanierungskosten.Value          = Vorlage.Sanierungskosten;
+			this.cboFoerderungsart.SelectedIndexChanged -= new System.EventHandler(this.cboFoerderungsart_SelectedIndexChanged);
 			this.cboFoerderungsart.SelectedValue   = Vorlage.CurrentFoerderArt;
+			this.cboFoerderungsart.SelectedIndexChanged += new System.EventHandler(this.cboFoerderungsart_SelectedIndexChanged);
 			this.lbDarlehen.Text                   = Vorlage.CurrentFoerderArt == 0 ? "Darlehenshöhe" : "Zuschusshöhe pro Jahr";
 			this.tbDarlehen.Value                  = Vorlage.Darlehenshoehe;
 			this.lbRate.Text                       = Vorlage.CurrentFoerderArt == 0 ? "monatliche Rate"        : "monatlicher Zuschuss";
@@ -232,6 +234,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Steiermark.Gui.Controls {
 				if (components != null) {
 					components.Dispose();
 				}
+				tt.Dispose();
 			}
 			base.Dispose( disposing );
 		}
