@@ -307,12 +307,13 @@ namespace BriraFen.Wohnbau.Foerderungen.Steiermark.Gui.Controls
 		{
 			if( disposing )
 			{
-				// InitializeComponent never assigns components, so it stays null here and only the
-				// base disposal runs.
+				// InitializeComponent never assigns components, so it stays null here; the shared
+				// ToolTip is disposed directly.
 				if(components != null)
 				{
 					components.Dispose();
 				}
+				tt.Dispose();
 			}
 			base.Dispose( disposing );
 		}
