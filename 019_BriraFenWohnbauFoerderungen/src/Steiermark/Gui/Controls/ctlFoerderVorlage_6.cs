@@ -166,6 +166,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Steiermark.Gui.Controls {
 
     private void chkAlternativeEnergie_CheckedChanged(object sender, System.EventArgs e) {
       this.chkWaermepumpenheizung.Enabled = this.chkAlternativeEnergie.Checked;
+      this.chkSolaranlage.Enabled = this.chkAlternativeEnergie.Checked && !this.chkKlimatischeGruende.Checked;
       Vorlage.AlternativeEnergie = this.chkAlternativeEnergie.Checked;
       Calculate();
     }
@@ -224,7 +225,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Steiermark.Gui.Controls {
 
     private void chkKlimatischeGruende_CheckedChanged(object sender, EventArgs e) {
       if(this.chkKlimatischeGruende.Checked) this.chkSolaranlage.Checked = false;
-      this.chkSolaranlage.Enabled = !this.chkKlimatischeGruende.Checked;
+      this.chkSolaranlage.Enabled = this.chkAlternativeEnergie.Checked && !this.chkKlimatischeGruende.Checked;
       Vorlage.KlimatischeGruende = chkKlimatischeGruende.Checked;
       Calculate();
     }
