@@ -109,6 +109,8 @@ namespace BriraFen.Wohnbau.Foerderungen.Sydano.Bll.Stichtage
                 }
                 else
                 {
+                    if (foerdergrundbetrag > Foerdergrundbetraege.Foerderbetrag)
+                        foerdergrundbetrag = Foerdergrundbetraege.Foerderbetrag;
                     foerdergrundbetrag = foerdergrundbetrag * 0.5M;
                     zuschlaege = false;
                 }
