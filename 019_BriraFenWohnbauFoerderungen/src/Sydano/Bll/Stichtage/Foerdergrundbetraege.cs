@@ -136,7 +136,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Sydano.Bll.Stichtage
                     tabelle.Add(new Foerdergrundbetrag(5, 50000.01m, 51000.0m, 35000.0m));
                     tabelle.Add(new Foerdergrundbetrag(5, 51000.01m, 52500.0m, 25000.0m));
                     tabelle.Add(new Foerdergrundbetrag(5, 52500.01m, 55000.0m, 20000.0m));
-                    tabelle.Add(new Foerdergrundbetrag(5, 56090.01m, 51000.0m, 15000.0m));
+                    tabelle.Add(new Foerdergrundbetrag(5, 55000.01m, 56090.0m, 15000.0m));
 
                     tabelle.Add(new Foerdergrundbetrag(6, 0.0m, 17500.0m, 40000.0m));
                     tabelle.Add(new Foerdergrundbetrag(6, 17500.01m, 20000.0m, 40000.0m));
