@@ -136,7 +136,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Sydano.Bll.Stichtage
 					tabelle.Add(new Foerdergrundbetrag(4,50000.01m,52500.0m,20000.0m));
 					tabelle.Add(new Foerdergrundbetrag(4,52500.01m,55000.0m,18000.0m));
 					// 5 Personen
-					tabelle.Add(new Foerdergrundbetrag(5,0.0m,17500.0m,40000.0m));
+					tabelle.Add(new Foerdergrundbetrag(5,0.0m,20000.0m,40000.0m));
 					for(temp1 = 20000.0m ; temp1 <= 30000 ; temp1 = temp2)
 					{
 						temp2 = temp1 + 1000.0m;
@@ -158,7 +158,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Sydano.Bll.Stichtage
 					tabelle.Add(new Foerdergrundbetrag(5,57500.01m,60000.0m,18000.0m));
 					tabelle.Add(new Foerdergrundbetrag(5,60000.01m,62500.0m,15000.0m));
 					// 6 Personen
-					tabelle.Add(new Foerdergrundbetrag(6,0.0m,17500.0m,40000.0m));
+					tabelle.Add(new Foerdergrundbetrag(6,0.0m,20000.0m,40000.0m));
 					for(temp1 = 20000.0m ; temp1 <= 30000 ; temp1 = temp2)
 					{
 						temp2 = temp1 + 1000.0m;
