@@ -171,7 +171,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Sydano.Bll.Vorlagen
 			{
 				decimal nf = 0;
 
-				nf = BegrenzteNutzflaeche;
+				nf = (this.CurrentGebaeudeteil == 2)? (decimal) Convert.ToDecimal(1000)/10 : (decimal) Convert.ToDecimal(1300)/10;
 
 				if (this.Stichtag.Personen > 4)
 				{
