@@ -41,6 +41,11 @@ namespace BriraFen.Wohnbau.Foerderungen.Sydano.Gui.Controls
 		/// read back as FoerderVorlage_12 through Vorlage.
 		/// </summary>
 		private object foerderVorlage;
+		/// <summary>
+		/// True while OnViewerActivate fills the cost boxes from the Vorlage; the cost handlers then
+		/// keep the stored grants instead of proposing new ones.
+		/// </summary>
+		private bool fuelltBoxen;
 		#endregion
  
 		#region UserControl Location & Size
@@ -547,6 +552,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Sydano.Gui.Controls
 			// Cost boxes are filled from the Kosten members; the heat-pump row reads
 			// KostenHauszentralheizungErdLuftWasserwärmepumpe, with the umlaut, as its cost
 			// handler writes it.
+			this.fuelltBoxen = true;
 			this.tbKostenAnschlussFernwaerme.Value = this.Vorlage.KostenAnschlussFernwaerme;
 			this.tbKostenEinbauKraftWaermeKopplung.Value = this.Vorlage.KostenEinbauKraftWaermeKopplung;
 			this.tbKostenHauszentralheizungBiomasse.Value = this.Vorlage.KostenHauszentralheizungBiomasse;
@@ -560,6 +566,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Sydano.Gui.Controls
 			this.tbKostenWarmwasserSolar.Value = this.Vorlage.KostenWarmwasserSolar;
 			this.tbKostenWarmwasserWaermepumpe.Value = this.Vorlage.KostenWarmwasserWaermepumpe;
 			this.tbKostenWohnraumlueftung.Value = this.Vorlage.KostenWohnraumlueftung;
+			this.fuelltBoxen = false;
 			// Grant boxes are filled after the costs, so each grant box ends up showing whatever
 			// the Vorlage holds for that grant at this point.
 			this.tbZuschussAnschlussFernwaerme.Value = this.Vorlage.ZuschussAnschlussFernwaerme;
@@ -886,6 +893,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Sydano.Gui.Controls
 		{
 			// Copies the box value into the Vorlage before anything reads it back.
 			this.Vorlage.KostenAnschlussFernwaerme = this.tbKostenAnschlussFernwaerme.Value;
+			if(this.fuelltBoxen) return;
 			// The proposal comes from the Vorlage's Stichtag object with ProzentErneuerbar as the
 			// rate and the cap passed in. How the rate and cap are applied is decided there, not
 			// in this control.
@@ -906,6 +914,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Sydano.Gui.Controls
 		private void tbKostenEinbauKraftWaermeKopplung_TextChanged(object sender, EventArgs e)
 		{
 			this.Vorlage.KostenEinbauKraftWaermeKopplung = this.tbKostenEinbauKraftWaermeKopplung.Value;
+			if(this.fuelltBoxen) return;
 			this.Vorlage.ZuschussEinbauKraftWaermeKopplung = 
 				this.Vorlage.Stichtag.GetZuschuss(this.Vorlage.KostenEinbauKraftWaermeKopplung, 
 				this.Vorlage.ProzentErneuerbar, 
@@ -919,6 +928,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Sydano.Gui.Controls
 		private void tbKostenHauszentralheizungBiomasse_TextChanged(object sender, EventArgs e)
 		{
 			this.Vorlage.KostenHauszentralheizungBiomasse = this.tbKostenHauszentralheizungBiomasse.Value;
+			if(this.fuelltBoxen) return;
 			this.Vorlage.ZuschussHauszentralheizungBiomasse = 
 				this.Vorlage.Stichtag.GetZuschuss(this.Vorlage.KostenHauszentralheizungBiomasse, 
 				this.Vorlage.ProzentErneuerbar, 
@@ -933,6 +943,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Sydano.Gui.Controls
 		private void tbKostenHauszentralheizungErdLuftWasserwaermepumpe_TextChanged(object sender, EventArgs e)
 		{
 			this.Vorlage.KostenHauszentralheizungErdLuftWasserwärmepumpe = this.tbKostenHauszentralheizungErdLuftWasserwaermepumpe.Value;
+			if(this.fuelltBoxen) return;
 			this.Vorlage.ZuschussHauszentralheizungErdLuftWarmwasserWaermepumpe = 
 				this.Vorlage.Stichtag.GetZuschuss(this.Vorlage.KostenHauszentralheizungErdLuftWasserwärmepumpe, 
 				this.Vorlage.ProzentEnergieEffizient, 
@@ -946,6 +957,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Sydano.Gui.Controls
 		private void tbKostenHauszentralheizungErneuerbareEnergie_TextChanged(object sender, EventArgs e)
 		{
 			this.Vorlage.KostenHauszentralheizungErneuerbareEnergie = this.tbKostenHauszentralheizungErneuerbareEnergie.Value;
+			if(this.fuelltBoxen) return;
 			this.Vorlage.ZuschussHauszentralheizungErneuerbareEnergie = 
 				this.Vorlage.Stichtag.GetZuschuss(this.Vorlage.KostenHauszentralheizungErneuerbareEnergie, 
 				this.Vorlage.ProzentErneuerbar, 
@@ -960,6 +972,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Sydano.Gui.Controls
 		private void tbKostenHauszentralheizungFossileEnergie_TextChanged(object sender, EventArgs e)
 		{
 			this.Vorlage.KostenHauszentralheizungFossileEnergie = this.tbKostenHauszentralheizungFossileEnergie.Value;
+			if(this.fuelltBoxen) return;
 			this.Vorlage.ZuschussHauszentralheizungFossileEnergie = 
 				this.Vorlage.Stichtag.GetZuschuss(this.Vorlage.KostenHauszentralheizungFossileEnergie, 
 				this.Vorlage.ProzentEnergieEffizient, 
@@ -973,6 +986,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Sydano.Gui.Controls
 		private void tbKostenHauszentralheizungSolar_TextChanged(object sender, EventArgs e)
 		{
 			this.Vorlage.KostenHauszentralheizungSolar = this.tbKostenHauszentralheizungSolar.Value;
+			if(this.fuelltBoxen) return;
 			this.Vorlage.ZuschussHauszentralheizungSolar = 
 				this.Vorlage.Stichtag.GetZuschuss(this.Vorlage.KostenHauszentralheizungSolar, 
 				this.Vorlage.ProzentErneuerbar, 
@@ -986,6 +1000,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Sydano.Gui.Controls
 		private void tbKostenPhotovoltaikanlage_TextChanged(object sender, EventArgs e)
 		{
 			this.Vorlage.KostenPhotovoltaikanlage = this.tbKostenPhotovoltaikanlage.Value;
+			if(this.fuelltBoxen) return;
 			this.Vorlage.ZuschussPhotovoltaikanlage = 
 				this.Vorlage.Stichtag.GetZuschuss(this.Vorlage.KostenPhotovoltaikanlage, 
 				this.Vorlage.ProzentErneuerbar, 
@@ -999,6 +1014,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Sydano.Gui.Controls
 		private void tbKostenRegenwassernutzung_TextChanged(object sender, EventArgs e)
 		{
 			this.Vorlage.KostenRegenwassernutzung = this.tbKostenRegenwassernutzung.Value;
+			if(this.fuelltBoxen) return;
 			this.Vorlage.ZuschussRegenwassernutzung = 
 				this.Vorlage.Stichtag.GetZuschuss(this.Vorlage.KostenRegenwassernutzung, 
 				this.Vorlage.ProzentErneuerbar, 
@@ -1013,6 +1029,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Sydano.Gui.Controls
 		private void tbKostenSonstigeAnlagenBasisErneuerbarerEnergie_TextChanged(object sender, EventArgs e)
 		{
 			this.Vorlage.KostenSonstigeAnlagenErneuerbarerEnergie = this.tbKostenSonstigeAnlagenBasisErneuerbarerEnergie.Value;
+			if(this.fuelltBoxen) return;
 			this.Vorlage.ZuschussSonstigeAnlagenErneuerbarerEnergie = 
 				this.Vorlage.Stichtag.GetZuschuss(this.Vorlage.KostenSonstigeAnlagenErneuerbarerEnergie, 
 				this.Vorlage.ProzentErneuerbar, 
@@ -1026,6 +1043,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Sydano.Gui.Controls
 		private void tbKostenWarmwasserSolar_TextChanged(object sender, EventArgs e)
 		{
 			this.Vorlage.KostenWarmwasserSolar = this.tbKostenWarmwasserSolar.Value;
+			if(this.fuelltBoxen) return;
 			this.Vorlage.ZuschussWarmwasserSolar = 
 				this.Vorlage.Stichtag.GetZuschuss(this.Vorlage.KostenWarmwasserSolar, 
 				this.Vorlage.ProzentEnergieEffizient, 
@@ -1040,6 +1058,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Sydano.Gui.Controls
 		private void tbKostenWarmwasserWaermepumpe_TextChanged(object sender, EventArgs e)
 		{
 			this.Vorlage.KostenWarmwasserWaermepumpe = this.tbKostenWarmwasserWaermepumpe.Value;
+			if(this.fuelltBoxen) return;
 			this.Vorlage.ZuschussWarmwasserWaermepumpe = 
 				this.Vorlage.Stichtag.GetZuschuss(this.Vorlage.KostenWarmwasserWaermepumpe, 
 				this.Vorlage.ProzentErneuerbar, 
@@ -1054,6 +1073,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Sydano.Gui.Controls
 		private void tbKostenWohnraumlueftung_TextChanged(object sender, EventArgs e)
 		{
 			this.Vorlage.KostenWohnraumlueftung = this.tbKostenWohnraumlueftung.Value;
+			if(this.fuelltBoxen) return;
 			this.Vorlage.ZuschussWohnraumlueftung = 
 				this.Vorlage.Stichtag.GetZuschuss(this.Vorlage.KostenWohnraumlueftung, 
 				this.Vorlage.ProzentErneuerbar, 
@@ -1193,13 +1213,16 @@ namespace BriraFen.Wohnbau.Foerderungen.Sydano.Gui.Controls
 		/// </summary>
 		protected override void Dispose( bool disposing )
 		{
-			// Managed parts are released only when disposing is true and the container exists; the
-			// base class runs in both cases.
+			// Managed parts, the tooltip and the container if it exists, are released only when
+			// disposing is true; the base class runs in both cases.
 			if( disposing )
+			{
+				this.tt.Dispose();
 				if (this.components != null) 
 				{
 					this.components.Dispose();
 				}
+			}
 			// Base disposal runs last, after this class has released what it owns.
 			base.Dispose( disposing );
 		}
