@@ -315,8 +315,8 @@ namespace BriraFen.Wohnbau.Foerderungen.Sydano.Gui.Controls
 		#region Dispose and Finalize
 
 		/// <summary>
-		/// Only the designer container is released here, and then the base class disposes the child
-		/// controls.
+		/// The designer container and the tooltip are released here, and then the base class disposes
+		/// the child controls.
 		/// </summary>
 		protected override void Dispose(bool disposing)
 		{
@@ -326,6 +326,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Sydano.Gui.Controls
 				{
 					components.Dispose();
 				}
+				tt.Dispose();
 			}
 			base.Dispose(disposing);
 		}
