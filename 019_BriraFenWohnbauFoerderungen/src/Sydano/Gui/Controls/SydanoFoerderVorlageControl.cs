@@ -243,7 +243,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Sydano.Gui.Controls
 		#region <Designer Code>
 
 		/// <summary>
-		/// Only the components container is released explicitly when disposing is true; the base
+		/// The components container and the tooltip are released explicitly when disposing is true; the base
 		/// class then disposes the child controls and the window handle.
 		/// </summary>
 		protected override void Dispose( bool disposing )
@@ -254,6 +254,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Sydano.Gui.Controls
 				{
 					components.Dispose();
 				}
+				tt.Dispose();
 			}
 			base.Dispose( disposing );
 		}
