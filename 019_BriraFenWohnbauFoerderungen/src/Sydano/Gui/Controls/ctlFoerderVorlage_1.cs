@@ -16,7 +16,9 @@ namespace BriraFen.Wohnbau.Foerderungen.Sydano.Gui.Controls
         #region Constructor
 
         public ctlFoerderVorlage_1()
-        { }
+        {
+            this.Disposed += delegate { tt.Dispose(); };
+        }
 
         #endregion
 
