@@ -331,7 +331,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Sydano.Gui.Controls {
 			tbKostenHauszentralheizungFossileEnergie.Value = Vorlage.KostenHauszentralheizungFossileEnergie;
 			tbKostenHauszentralheizungMechanischKontrollierteWohnraumlueftung.Value = Vorlage.KostenHauszentralheizungMechanischKontrollierteWohnraumlueftung;
 			tbKostenHauszentralheizungSolar.Value = Vorlage.KostenHauszentralheizungSolar;
-			tbKostenSonstigeAnlagenErneuerbarerEnergieNichtZentralheizung.Value = Vorlage.KostenSonstigeAnlagenErneuerbarerEnergie;
+			tbKostenSonstigeAnlagenErneuerbarerEnergieNichtZentralheizung.Value = Vorlage.KostenSonstigeAnlagenErneuerbarerEnergieNichtZentralheizung;
 			tbKostenRegenwassernutzung.Value = Vorlage.KostenRegenwassernutzung;
 			tbKostenSonstigeAnlagenBasisErneuerbarerEnergie.Value = Vorlage.KostenSonstigeAnlagenErneuerbarerEnergie;
 			tbKostenWarmwasserMechanischKontrollierteWohnraumlueftung.Value = Vorlage.KostenWarmwasserMechanischKontrollierteWohnraumlueftung;
