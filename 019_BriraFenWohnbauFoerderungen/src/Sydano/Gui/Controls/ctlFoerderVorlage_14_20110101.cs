@@ -234,6 +234,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Sydano.Gui.Controls
 				{
 					components.Dispose();
 				}
+				tt.Dispose();
 			}
 			base.Dispose( disposing );
 		}
