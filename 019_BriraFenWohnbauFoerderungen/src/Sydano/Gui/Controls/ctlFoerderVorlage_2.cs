@@ -70,9 +70,10 @@ namespace BriraFen.Wohnbau.Foerderungen.Sydano.Gui.Controls
 
 		public bool OnViewerActivate()
 		{
+			object ekz = Vorlage.Ekz;
 			cboGebaeudeteil.SelectedValue = Vorlage.Gebaeude;
 			SetcboEkz();
-			cboEkz.SelectedValue = Vorlage.Ekz;
+			cboEkz.SelectedValue = ekz;
 			chkBrennwert.Checked = Vorlage.Brennwert;
 			chkFernwaerme.Checked = Vorlage.Fernwaerme;
 			chkGebaeudehuelle.Checked = Vorlage.Gebaeudehuelle;
@@ -146,6 +147,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Sydano.Gui.Controls
 		void cboGebaeudeteil_SelectedIndexChanged(object sender, EventArgs e)
 		{
 			Vorlage.Gebaeude = (int)cboGebaeudeteil.SelectedValue;
+			SetcboEkz();
 			Calculate();
 		}
 		void chkBrennwert_CheckedChanged(object sender, EventArgs e)
@@ -218,6 +220,8 @@ namespace BriraFen.Wohnbau.Foerderungen.Sydano.Gui.Controls
 		{
 			TextValuePair tv = null;
 			tv = cboEkz.SelectedItem as TextValuePair;
+			if (tv == null)
+				return;
 			Vorlage.Ekz = (int)tv.Tag;
 			Calculate();
 		}
