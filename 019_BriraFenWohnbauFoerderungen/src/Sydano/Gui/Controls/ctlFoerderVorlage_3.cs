@@ -190,6 +190,8 @@ namespace BriraFen.Wohnbau.Foerderungen.Sydano.Gui.Controls
 				this.tbOekozuschlag.Value = this.Vorlage.GetOekoZuschlag();
 				this.Calculate();
 			}
+
+			dlg.Dispose();
 		}
 		#endregion Event-Handler
 	}
