@@ -82,6 +82,9 @@ namespace BriraFen.Wohnbau.Foerderungen.Sydano.Gui.Controls
         }
 
         protected override void Dispose(bool disposing) {
+            if (disposing) {
+                tt.Dispose();
+            }
             if (disposing && components != null) {
                 components.Dispose();
             }
@@ -276,14 +279,27 @@ namespace BriraFen.Wohnbau.Foerderungen.Sydano.Gui.Controls
         }
 
         /// <summary>
-        /// Pushes the stored template state into the controls and recalculates. The events are
-        /// already wired at this point, so a selection that differs from the current one runs its
-        /// change handler, and the building-part handler clears all supplements and the children
-        /// count.
+        /// Pushes the stored template state into the controls and recalculates. The selection
+        /// handlers of both lists are detached while the stored selections are set, so the stored
+        /// supplements, the town-centre flag and the children count are kept.
         /// </summary>
         public bool OnViewerActivate() {
+             cboEkz.SelectedIndexChanged -= new System.EventHandler(this.cboEkz_SelectedIndexChanged);
+             cboGebaeudeteil.SelectedIndexChanged -= new System.EventHandler(this.cboGebaeudeteil_SelectedIndexChanged);
              cboEkz.SelectedValue = Vorlage.CurrentEnergieKennzahl;
              cboGebaeudeteil.SelectedValue = Vorlage.CurrentGebaeudeteil;
+             cboEkz.SelectedIndexChanged += new System.EventHandler(this.cboEkz_SelectedIndexChanged);
+             cboGebaeudeteil.SelectedIndexChanged += new System.EventHandler(this.cboGebaeudeteil_SelectedIndexChanged);
+             // The inputs of the stored part are enabled as the part handler does it.
+             cboEkz.Enabled = Vorlage.CurrentGebaeudeteil == 0;
+             tbKinderU16.Enabled = Vorlage.CurrentGebaeudeteil == 0;
+             chkOrtskernzuschlag.Enabled = Vorlage.CurrentGebaeudeteil != 1;
+             pbBehindertenzuschlag.Enabled = Vorlage.CurrentGebaeudeteil != 1;
+             tbBehindert.Enabled = Vorlage.CurrentGebaeudeteil != 1;
+             pbOekozuschlag.Enabled = Vorlage.CurrentGebaeudeteil != 1;
+             tbOekozuschlag.Enabled = Vorlage.CurrentGebaeudeteil != 1;
+             // Fills DarlehenBasis, which the supplement checks run by the boxes below read as their cap.
+             this.Calculate();
              chkOrtskernzuschlag.Checked = Vorlage.Ortskernzuschlag;
              tbBehindert.Value = Vorlage.Behindertenzuschlag;
 
