@@ -245,7 +245,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Sydano.Gui.Controls
 		}
 
 		/// <summary>
-		/// Disposes the designer container when disposing is true. The base class handles the rest.
+		/// Disposes the designer container and the tooltip when disposing is true. The base class handles the rest.
 		/// </summary>
 		protected override void Dispose( bool disposing )
 		{
@@ -255,6 +255,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Sydano.Gui.Controls
 				{
 					components.Dispose();
 				}
+				tt.Dispose();
 			}
 			base.Dispose( disposing );
 		}
