@@ -205,6 +205,9 @@ namespace BriraFen.Wohnbau.Foerderungen.Sydano.Gui.Controls {
             if (disposing && (components != null)) {
                 components.Dispose();
             }
+            if (disposing) {
+                tt.Dispose();
+            }
             base.Dispose(disposing);
         }
 
