@@ -77,11 +77,12 @@ namespace BriraFen.Wohnbau.Foerderungen.Sydano.Gui.Controls
 		#region IViewer Members
         public bool OnViewerActivate()
         {
+			decimal darlehen = Vorlage.HoeheDarlehen;
 			tbKaufpreis.Value = Vorlage.Kaufpreis;
 			chkUmfassendeSanierung.Checked = Vorlage.UmfassendeSanierung;
-			// The loan is assigned last, so the stored value is what stays on screen even if the
+			// The stored loan is read first and assigned last, so it is what stays on screen even if the
 			// price or checkbox handlers have already fired and derived a loan of their own.
-			tbDarlehen.Value = Vorlage.HoeheDarlehen;
+			tbDarlehen.Value = darlehen;
 
 			Calculate();
             return true;
