@@ -144,7 +144,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Syverex.Bll.Vorlagen
 				von  = new Zeitlinie.Monat(Beratung.Fertigstellungsdatum);
 				kapitalraten = new Konditionen();
 				
-				von	= von.AddMonths(59);
+				von	= von.AddMonths(60);
 				bis = von.AddMonths(59);
 
 				kapitalraten.Add(new BriraFen.Wohnbau.Foerderungen.Utility.DarlehenZuschussKondition(2.0M,
