@@ -94,7 +94,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Syverex.Bll.Vorlagen
             decimal darlehen = 0M;
 
             darlehen = Bankdarlehen;
-            if (darlehen > 0)
+            if (GetsAnnuitaetenzuschuss && darlehen > 0)
             {
                 //Der Zuschuss wird immer von 6% "gerechnet"
                 iZuschuss = darlehen * 6 / 100 / 12;
