@@ -314,7 +314,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Syverex.Bll.Vorlagen {
 
 					result = this.Stichtag.Nutzflaeche * this.FoerderBetrag;
 					//max begrenzung ist 33,33 % der Baukosten
-					if(result > MaxSanierungskosten / 3) result = this.FoerderDarlehen / 3;
+					if(result > MaxSanierungskosten / 3) result = MaxSanierungskosten / 3;
 
 				return result;
 			}
