@@ -272,7 +272,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Syverex.Bll.Vorlagen
                 zinsenUndRaten.Add(new DarlehenZuschussKondition(0.083333M, datum, lastDatum, "monatliche Rate 0%, Zinsen 1%"));
 
                 datum = lastDatum.AddMonths(1);
-                lastDatum = datum.AddMonths(59);
+                lastDatum = datum.AddMonths(11);
                 zinsenUndRaten.Add(new DarlehenZuschussKondition(0.25M, datum, lastDatum, "monatliche Rate 2%, Zinsen 1%"));
 
                 datum = lastDatum.AddMonths(1);
