@@ -262,7 +262,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Syverex.Bll.Vorlagen
 				zuschuesse.Add(new DarlehenZuschussKondition(6.0M, vonDattum, bisDatum,
 					"Zuschuss 6%"));
 				vonDattum = bisDatum.AddMonths(1);
-				bisDatum = vonDattum.AddMonths((int)this.Laufzeit * 12 - 60);
+				bisDatum = vonDattum.AddMonths((int)this.Laufzeit * 12 - 61);
 				zuschuesse.Add(new DarlehenZuschussKondition(3.0M, vonDattum, bisDatum,
 					"Zuschuss 3%"));
 				return zuschuesse;
@@ -345,7 +345,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Syverex.Bll.Vorlagen
 				if(this.Rueckzahlungsrate != 0)
 				{
 					von = new Monat(Beratung.Fertigstellungsdatum);
-					bis = von.AddMonths((int)this.Laufzeit * 12);
+					bis = von.AddMonths((int)this.Laufzeit * 12 - 1);
 
 					zLinie.AddParameter(new Zeitlinie.Parameter(string.Format("Rückzahlung Bankdarlehen {0} %", this.ZinsenProzent), von, bis, -this.Rueckzahlungsrate));
 				}
