@@ -270,7 +270,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Syverex.Bll.Vorlagen
 				zuschuesse.Add(new DarlehenZuschussKondition(6.0M, vonMonat, bisMonat, 
 					"Zuschuss 6%"));
 				vonMonat = bisMonat.AddMonths(1);
-				bisMonat = vonMonat.AddMonths((int)this.Laufzeit*12 - 60);
+				bisMonat = vonMonat.AddMonths((int)this.Laufzeit*12 - 61);
 				zuschuesse.Add(new DarlehenZuschussKondition(3.0M, vonMonat, bisMonat, 
 					"Zuschuss 3%"));
 
@@ -321,7 +321,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Syverex.Bll.Vorlagen
 		/// </summary>
 		public decimal GetMtlGesamtbelastung()
 		{
-			return GetRueckzahlungFinanzTyp() - GetAnnuitaetenZuschuss();
+			return GetRueckzahlungFinanzTyp() - (this.GetsAnnuitaetenzuschuss ? GetAnnuitaetenZuschuss() : 0.0M);
 		}
 		/// <summary>
 		/// Berechnet die monatliche Rückzahlungsrate des Bankdarlehens.
@@ -366,7 +366,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Syverex.Bll.Vorlagen
 				if (this.Rueckzahlungsrate != 0.0M)
 				{
 					von = new Monat(this.Beratung.Fertigstellungsdatum);
-					bis = von.AddMonths((int)this.Laufzeit*12);
+					bis = von.AddMonths((int)this.Laufzeit*12 - 1);
 					retval.AddParameter(new Parameter(string.Format("Rückzahlung Bankdarlehen {0} %", 
 						this.ZinsenProzent), 
 						von, bis, -this.Rueckzahlungsrate));
