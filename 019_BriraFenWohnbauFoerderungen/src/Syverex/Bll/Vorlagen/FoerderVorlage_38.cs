@@ -358,7 +358,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Syverex.Bll.Vorlagen
 
                     // Raten.
                     zeitlinie.AddParameter(new BriraFen.Wohnbau.Bll.Zeitlinie.Parameter(
-                        String.Format("Rückzahlung Bankdarlehen {0} %", this.ProzentAnnuitaetenzuschuss),
+                        String.Format("Rückzahlung Bankdarlehen {0} %", this.Zinssatz),
                         rateVon,
                         rateBis,
                         -zuschusshoehe));
