@@ -264,7 +264,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Syverex.Bll.Vorlagen
 
                 for (int i = 0; i < 6; i++)
                 {
-                    dzk = Annuitaeten.List[i] as DarlehenZuschussKondition;
+                    dzk = Annuitaeten.List[i == 0 ? 0 : 5 * i - 4] as DarlehenZuschussKondition;
                     rate[i] = (dzk.Prozentsatz * GetFoerderhoehe() / 100M);
                 }
 
