@@ -276,14 +276,21 @@ namespace BriraFen.Wohnbau.Foerderungen.Syverex.Bll.Vorlagen
 				PrintableItem it = null;
 				StringBuilder bld = null;
 
-				bld = new StringBuilder();
-				bld.Append(string.Format("\t{0} Zuschuss für 1. bis 5. Jahr, {1} Zuschuss für 6. bis 10. Jahr", Format.Betrag(GetZuschuss(), 2), Format.Betrag(GetZuschuss2(), 2)));
+				if (GetZuschuss() > 0)
+				{
+					bld = new StringBuilder();
+					bld.Append(string.Format("\t{0} Zuschuss für 1. bis 5. Jahr, {1} Zuschuss für 6. bis 10. Jahr", Format.Betrag(GetZuschuss(), 2), Format.Betrag(GetZuschuss2(), 2)));
 
-				it = new PrintableItem(Bezeichnung, bld.ToString(), GetZuschuss());
+					it = new PrintableItem(Bezeichnung, bld.ToString(), GetZuschuss());
 
-				items = new IPrintableItem[1];
+					items = new IPrintableItem[1];
 
-				items[0] = it;
+					items[0] = it;
+				}
+				else
+				{
+					items = new IPrintableItem[0];
+				}
 
 				return items;
 			}
