@@ -190,7 +190,8 @@ namespace BriraFen.Wohnbau.Foerderungen.Syverex.Bll.Vorlagen
 			decimal ret = 0.0M;
 
 				
-			ret = foerderNutzflaeche * ZusatzfoerderungBetrag;
+			if(Zusatzfoerderung)
+				ret = foerderNutzflaeche * ZusatzfoerderungBetrag;
 
 			// Über Maximalhöhe
 			if(ret > MaxFoerderbetrag)
