@@ -235,7 +235,10 @@ namespace BriraFen.Wohnbau.Foerderungen.Syverex.Bll.Vorlagen
 		public decimal GetZusatzfoerderung()
 		{
 			decimal zusatzfoerderung = 0;
-			zusatzfoerderung = this.foerderNutzflaeche * ZusatzfoerderungBetrag;
+			if (this.Zusatzfoerderung && ((FoerderVorlage_30)vorlage).EinkommenUnterEinkommensgrenze && ((FoerderVorlage_30)vorlage).NutzflaecheOK)
+			{
+				zusatzfoerderung = this.foerderNutzflaeche * ZusatzfoerderungBetrag;
+			}
 			if (zusatzfoerderung > MaxFoerderbetrag)
 			{
 				zusatzfoerderung = MaxFoerderbetrag;
