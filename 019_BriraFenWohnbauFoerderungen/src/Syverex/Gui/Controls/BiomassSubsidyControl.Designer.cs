@@ -28,6 +28,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Syverex.Gui.Controls
             {
                 components.Dispose();
             }
+            if (disposing) tt.Dispose();
             base.Dispose(disposing);
         }
 
