@@ -146,6 +146,8 @@ namespace BriraFen.Wohnbau.Foerderungen.Syverex.Gui.Controls
         /// </summary>
         public virtual bool OnViewerActivate()
         {
+            decimal gespeicherteRueckzahlungsrate = Vorlage.Rueckzahlungsrate;
+
             if (Vorlage.Bankdarlehen == 0)
             {
                 tbBankdarlehen.Value = Vorlage.GetDarlehen();
@@ -173,10 +175,10 @@ namespace BriraFen.Wohnbau.Foerderungen.Syverex.Gui.Controls
 
 
 
-            // This overwrites the instalment computed two steps earlier, so the stored
-            // Rueckzahlungsrate is what the box shows. The subsidy was already computed before
-            // this overwrite.
-            tbRuckzahlungFinanzTyp.Value = Vorlage.Rueckzahlungsrate;
+            // This overwrites the instalment computed two steps earlier, so the Rueckzahlungsrate
+            // stored before activation is what the box shows; a stored zero shows the computed one.
+            // The subsidy was already computed before this overwrite.
+            tbRuckzahlungFinanzTyp.Value = (gespeicherteRueckzahlungsrate != 0) ? gespeicherteRueckzahlungsrate : Vorlage.GetRueckzahlungFinanzTyp();
 
             tbmtlGesamtbelastung.Value = Vorlage.GetMtlGesamtbelastung();
 
