@@ -290,6 +290,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Syverex.Gui.Controls
 				{
 					components.Dispose();
 				}
+				TipHelper.Dispose();
 			}
 			// The base call disposes the child controls, including those created in
 			// InitializeComponent.
