@@ -267,6 +267,10 @@ namespace BriraFen.Wohnbau.Foerderungen.Syverex.Gui.Controls
             {
                 components.Dispose();
             }
+            if (disposing)
+            {
+                ToolTips.Dispose();
+            }
             base.Dispose(disposing);
         }
 
