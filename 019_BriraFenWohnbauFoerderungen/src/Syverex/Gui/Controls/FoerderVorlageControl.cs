@@ -154,6 +154,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Syverex.Gui.Controls
                 {
                     components.Dispose();
                 }
+                ToolTips.Dispose();
             }
             base.Dispose(disposing);
         }
