@@ -194,6 +194,10 @@ namespace BriraFen.Wohnbau.Foerderungen.Syverex.Gui.Controls
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                Tooltips.Dispose();
+            }
             if (disposing && (components != null))
             {
                 components.Dispose();
