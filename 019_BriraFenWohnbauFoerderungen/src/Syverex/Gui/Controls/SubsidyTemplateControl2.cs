@@ -141,6 +141,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Syverex.Gui.Controls
         public virtual bool OnViewerActivate()
         {
             // verwende die bestehenden Werte
+            decimal rate = Vorlage.Rueckzahlungsrate;
             if (Vorlage.Bankdarlehen == 0)
             {
                 tbBankdarlehen.Value = Vorlage.GetDarlehen();
@@ -162,7 +163,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Syverex.Gui.Controls
             tbAnnuitaetenzuschuss.Value = Vorlage.GetAnnuitaetenZuschuss();
             // This overwrites the computed rate two lines up, so the box ends up showing the
             // stored Rueckzahlungsrate.
-            tbRuckzahlungFinanzTyp.Value = Vorlage.Rueckzahlungsrate;
+            tbRuckzahlungFinanzTyp.Value = (rate != 0) ? rate : Vorlage.GetRueckzahlungFinanzTyp();
 
             tbmtlGesamtbelastung.Value = Vorlage.GetMtlGesamtbelastung();
 
@@ -307,6 +308,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Syverex.Gui.Controls
 				{
 					components.Dispose();
 				}
+				Tooltips.Dispose();
 			}
 			base.Dispose( disposing );
 		}
