@@ -288,6 +288,10 @@ namespace BriraFen.Wohnbau.Foerderungen.Syverex.Gui.Controls
             {
                 components.Dispose();
             }
+            if (disposing)
+            {
+                tipProvider.Dispose();
+            }
             base.Dispose(disposing);
         }
 
