@@ -40,9 +40,9 @@ namespace BriraFen.Wohnbau.Foerderungen.Syverex.Gui.Controls {
             this.cboFoerderhoehe.DisplayMember = "Bezeichnung";
             this.cboFoerderhoehe.ValueMember = "Id";
             this.cboFoerderhoehe.SelectedValue = this.Vorlage.Foerderung;
-            this.SetPanel();
             this.rbEinmalzuschuss.Checked = !this.Vorlage.Foerderdarlehen;
             this.rbFoerderdarlehen.Checked = this.Vorlage.Foerderdarlehen;
+            this.SetPanel();
             this.tbBaukosten.Value = this.Vorlage.Baukosten;
             this.lbMaxFoerderbetrag.Text = string.Format("max. Förderbetrag: {0}", Format.Betrag((this.Vorlage.Baukosten / 3M), 2));
             this.chkZusatzfoerderung.Checked = this.Vorlage.Zusatzfoerderung;
@@ -100,6 +100,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Syverex.Gui.Controls {
         private void SetPanel() {
             if (this.Vorlage.Foerderung <= 2) {
                 this.rbEinmalzuschuss.Checked = true;
+                this.Vorlage.Foerderdarlehen = false;
                 this.panelAuswahl.Enabled = false;
             }
             else {
