@@ -271,13 +271,17 @@ namespace BriraFen.Wohnbau.Foerderungen.Syverex.Gui.Controls
 		/// </summary>
 		protected override void Dispose( bool disposing )
 		{
-			// Only designer components are released here; the tooltip in tt is created outside
-			// components and is not disposed in this method.
+			// Designer components are released here; the tooltip in tt is created outside
+			// components and is disposed separately in this method.
 			if( disposing )
 			{
 				if(components != null)
 				{
 					components.Dispose();
+				}
+				if(tt != null)
+				{
+					tt.Dispose();
 				}
 			}
 			base.Dispose( disposing );
