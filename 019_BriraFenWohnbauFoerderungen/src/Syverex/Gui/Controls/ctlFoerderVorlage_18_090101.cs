@@ -252,7 +252,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Syverex.Gui.Controls
             Vorlage.WaermepumpePassivhaus = rbWPPassivhaus.Checked;
             if (rbWPPassivhaus.Checked)
             {
-                this.tbWaermepumpe.Value = 2500.00M;
+                this.tbWaermepumpe.Value = 2500.00M + (chkSolar.Checked ? 1000.00M : 0.00M);
             }
             else
             {
@@ -271,7 +271,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Syverex.Gui.Controls
             Vorlage.WaermepumpeRaumheizung = rbWPRaumheizung.Checked;
             if (rbWPRaumheizung.Checked)
             {
-                this.tbWaermepumpe.Value = 7000.00M;
+                this.tbWaermepumpe.Value = 7000.00M + (chkSolar.Checked ? 1000.00M : 0.00M);
             }
             else
             {
@@ -286,7 +286,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Syverex.Gui.Controls
             Vorlage.WaermepumpeTiefenbohrung = rbWPTiefenbohrung.Checked;
             if (rbWPTiefenbohrung.Checked)
             {
-                this.tbWaermepumpe.Value = 7000.00M;
+                this.tbWaermepumpe.Value = 7000.00M + (chkSolar.Checked ? 1000.00M : 0.00M);
             }
             else
             {
@@ -305,7 +305,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Syverex.Gui.Controls
             Vorlage.WaermepumpeVertikalKollektor = rbWPVertikalKollektor.Checked;
             if (rbWPVertikalKollektor.Checked)
             {
-                this.tbWaermepumpe.Value = 4500.00M;
+                this.tbWaermepumpe.Value = 4500.00M + (chkSolar.Checked ? 1000.00M : 0.00M);
             }
             else
             {
