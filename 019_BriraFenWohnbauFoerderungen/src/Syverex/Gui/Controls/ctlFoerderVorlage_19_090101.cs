@@ -207,6 +207,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Syverex.Gui.Controls
         /// </summary>
         public virtual bool OnViewerActivate()
         {
+            decimal foerderungProQM = Vorlage.FoerderungProQM;
             cboNutzflaeche.SelectedValue = Vorlage.Gesamtnutzflaeche;
             cboParagraph.SelectedValue = Vorlage.CurrentParagraph;
             rbNiedrigenergiehaus.Checked = Vorlage.Niedrigenergiehaus;
@@ -219,6 +220,15 @@ namespace BriraFen.Wohnbau.Foerderungen.Syverex.Gui.Controls
 
             CalculateEinmalZuschuss();
             SetControls();
+
+            if (rbNutzflaeche.Checked)
+            {
+                Vorlage.FoerderungProQM = foerderungProQM;
+                tbFoerderung.Value = foerderungProQM;
+                tbDarlehen.Value = Vorlage.GetFoerderhoehe();
+                tbRate.Value = Vorlage.GetRate();
+                CalculateEinmalZuschuss();
+            }
 
             return true;
         }
@@ -310,6 +320,10 @@ namespace BriraFen.Wohnbau.Foerderungen.Syverex.Gui.Controls
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            if (disposing)
+            {
+                toolTip.Dispose();
             }
             base.Dispose(disposing);
         }
