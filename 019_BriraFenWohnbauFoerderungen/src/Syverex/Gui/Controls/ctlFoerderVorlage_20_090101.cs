@@ -632,7 +632,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Syverex.Gui.Controls
     }
 
     /// <summary>
-    /// Refreshes the gas heating box with the monthly grant, whichever loan choice is selected.
+    /// Refreshes the gas heating box with the grant that matches the selected loan choice.
     /// </summary>
     protected void tbGasheizung_TextChanged(object sender, EventArgs e)
     {
@@ -645,13 +645,13 @@ namespace BriraFen.Wohnbau.Foerderungen.Syverex.Gui.Controls
       }
       else
       {
-        tbZuschussGasheizung.Value = Vorlage.GetZuschussGasheizung();
+        SetControlsDarlehenGasheizung();
         Calculate();
       }
     }
 
     /// <summary>
-    /// Refreshes the heating box with the monthly grant, whichever loan choice cboDarlehen holds.
+    /// Refreshes the heating box with the grant that matches the loan choice cboDarlehen holds.
     /// </summary>
     protected void tbHeizung_TextChanged(object sender, EventArgs e)
     {
@@ -664,13 +664,13 @@ namespace BriraFen.Wohnbau.Foerderungen.Syverex.Gui.Controls
       }
       else
       {
-        tbZuschussHeizung.Value = Vorlage.GetZuschussHeizung();
+        SetControlsHeizung();
         Calculate();
       }
     }
 
     /// <summary>
-    /// Puts the monthly accessibility grant into the box, whatever cboEigenmittel holds.
+    /// Puts the accessibility grant that matches what cboEigenmittel holds into the box.
     /// </summary>
     protected void tbMassnahmen_TextChanged(object sender, EventArgs e)
     {
@@ -683,7 +683,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Syverex.Gui.Controls
       }
       else
       {
-        tbZuschussBehinderten.Value = Vorlage.GetZuschussBehindertenMassnahmen();
+        SetControlsBehMassnahmen();
         Calculate();
       }
     }
