@@ -97,10 +97,11 @@ namespace BriraFen.Wohnbau.Foerderungen.Syverex.Gui.Controls
 			cboFoerderhoehe.ValueMember = "Id";
 			cboFoerderhoehe.SelectedValue = Vorlage.Foerderung;
 			
-			this.SetPanel();
-
 			rbEinmalzuschuss.Checked = !Vorlage.Foerderdarlehen;
 			rbFoerderdarlehen.Checked = Vorlage.Foerderdarlehen;
+
+			this.SetPanel();
+			Vorlage.Foerderdarlehen = rbFoerderdarlehen.Checked;
 
 			tbBaukosten.Value = Vorlage.Baukosten;
 			// The maximum is a third of the costs, e.g. 90000 gives 30000, formatted to two
@@ -234,6 +235,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Syverex.Gui.Controls
 				{
 					components.Dispose();
 				}
+				tt.Dispose();
 			}
 			base.Dispose( disposing );
 		}
