@@ -226,12 +226,13 @@ namespace BriraFen.Wohnbau.Foerderungen.Syverex.Gui.Controls {
 		/// Clean up any resources being used.
 		/// </summary>
 		protected override void Dispose( bool disposing ) {
-			// components is never assigned in InitializeComponent, so in the shown code this
-			// branch has nothing to dispose.
+			// components is never assigned in InitializeComponent, so in the shown code only
+			// the tooltip is disposed in this branch.
 			if( disposing ) {
 				if( components != null ) {
 					components.Dispose();
 				}
+				tt.Dispose();
 			}
 			base.Dispose( disposing );
 		}
