@@ -137,6 +137,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Syverex.Gui.Controls
         /// </summary>
         public virtual bool OnViewerActivate()
         {
+            decimal gespeicherteRate = this.Vorlage.Rueckzahlungsrate;
             if (Vorlage.Bankdarlehen == 0)
                 tbBankdarlehen.Value = Vorlage.GetDarlehen();
             else
@@ -157,9 +158,9 @@ namespace BriraFen.Wohnbau.Foerderungen.Syverex.Gui.Controls
             tbAnnuitaetenzuschuss.Value = this.Vorlage.GetAnnuitaetenZuschuss();
 
             // Replaces the value just computed, so on activation the rate box shows the stored
-            // Rueckzahlungsrate; the computed rate appears only via pbRateberechnen or a later
-            // Calculate.
-            tbRuckzahlungFinanzTyp.Value = this.Vorlage.Rueckzahlungsrate;
+            // Rueckzahlungsrate; a rate still at 0 counts as unset and keeps the computed one.
+            if (gespeicherteRate != 0)
+                tbRuckzahlungFinanzTyp.Value = gespeicherteRate;
             this.tbmtlGesamtbelastung.Value = this.Vorlage.GetMtlGesamtbelastung();
             
             // The last argument is the condition checked for each rule: a floor area of 0 or less,
@@ -300,6 +301,8 @@ namespace BriraFen.Wohnbau.Foerderungen.Syverex.Gui.Controls
             {
                 components.Dispose();
             }
+            if (disposing)
+                tt.Dispose();
             base.Dispose(disposing);
         }
 
