@@ -231,7 +231,8 @@ namespace BriraFen.Wohnbau.Foerderungen.Syverex.Gui.Controls
         /// <summary>
         /// Keeps the 2 m² and 5 m² options exclusive. Storing Solar2 first and then unchecking
         /// chkSolar5 fires chkSolar5's handler, which stores Solar5 = false. The solar handlers add
-        /// to the heat-pump amount shown, while the pump handlers replace it.
+        /// their signed grant (negative once unticked) to the heat-pump amount shown, while the
+        /// pump handlers set it to their grant plus that of a ticked solar box.
         /// </summary>
         private void chkSolar2_CheckedChanged(object sender, EventArgs e)
         {
@@ -383,7 +384,9 @@ namespace BriraFen.Wohnbau.Foerderungen.Syverex.Gui.Controls
 
             // Wärmepumpe für Raumheizung und Warmwasseraufbereitung mittels Horizonatal-Kollektor
             Vorlage.WaermepumpeHorizontalKollektor = rbWPHorizontalKollektor.Checked;
-            tbWaermepumpe.Value = Vorlage.WaermepumpeHorizontalKollektorFoerderung;
+            tbWaermepumpe.Value = Vorlage.WaermepumpeHorizontalKollektorFoerderung
+                + (chkSolar2.Checked ? Vorlage.Solar2Foerderung : 0)
+                + (chkSolar5.Checked ? Vorlage.Solar5Foerderung : 0);
             Vorlage.SummeWaermepumpe = tbWaermepumpe.Value;
             Calculate();
         }
@@ -433,7 +436,9 @@ namespace BriraFen.Wohnbau.Foerderungen.Syverex.Gui.Controls
 
             // Wärmepumpe für Raumheizung und Warmwasseraufbereitung
             Vorlage.WaermepumpeRaumheizung = rbWPRaumheizung.Checked;
-            tbWaermepumpe.Value = Vorlage.WaermepumpeRaumheizungFoerderung;
+            tbWaermepumpe.Value = Vorlage.WaermepumpeRaumheizungFoerderung
+                + (chkSolar2.Checked ? Vorlage.Solar2Foerderung : 0)
+                + (chkSolar5.Checked ? Vorlage.Solar5Foerderung : 0);
             Vorlage.SummeWaermepumpe = tbWaermepumpe.Value;
             Calculate();
         }
@@ -448,7 +453,9 @@ namespace BriraFen.Wohnbau.Foerderungen.Syverex.Gui.Controls
             
             // Wärmepumpe für Raumheizung und Warmwasseraufbereitung Vertikal-Kollektor (Tiefenbohrung)
             Vorlage.WaermepumpeTiefenbohrung = rbWPTiefenbohrung.Checked;
-            tbWaermepumpe.Value = Vorlage.WaermepumpeTiefenbohrungFoerderung;
+            tbWaermepumpe.Value = Vorlage.WaermepumpeTiefenbohrungFoerderung
+                + (chkSolar2.Checked ? Vorlage.Solar2Foerderung : 0)
+                + (chkSolar5.Checked ? Vorlage.Solar5Foerderung : 0);
             Vorlage.SummeWaermepumpe = tbWaermepumpe.Value;
             Calculate();
         }
