@@ -93,6 +93,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Syverex.Gui.Controls
         public bool OnViewerActivate()
         {
             cboFoerderhoehe.SelectedValue = Vorlage.Foerderung;
+            cboLaufzeit.SelectedValue = ((BriraFen.Wohnbau.Foerderungen.Syverex.Bll.Vorlagen.FoerderVorlage_30)FoerderVorlage).CurrentLaufzeit;
             tbBaukosten.Value = Vorlage.Baukosten;
             // One third of the building costs, formatted to two decimals, e.g. 90.000,00 gives
             // 30.000,00.
@@ -197,6 +198,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Syverex.Gui.Controls
 				{
 					components.Dispose();
 				}
+				tt.Dispose();
 			}
 			base.Dispose( disposing );
 		}
