@@ -148,6 +148,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Syverex.Gui.Controls
 		{
 			if( disposing )
 			{
+				tt.Dispose();
 				if (components != null) 
 				{
 					components.Dispose();
