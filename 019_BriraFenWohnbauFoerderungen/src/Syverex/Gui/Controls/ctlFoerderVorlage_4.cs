@@ -17,6 +17,12 @@ namespace BriraFen.Wohnbau.Foerderungen.Syverex.Gui.Controls
         #region ctor
         public ctlFoerderVorlage_4() : base()
         {
+            this.Disposed += new System.EventHandler(ctlFoerderVorlage_4_Disposed);
+        }
+
+        private void ctlFoerderVorlage_4_Disposed(object sender, System.EventArgs e)
+        {
+            tt.Dispose();
         }
         #endregion
 
