@@ -75,6 +75,10 @@ namespace BriraFen.Wohnbau.Foerderungen.Syverex.Gui.Controls
 				{
 					components.Dispose();
 				}
+				if(tt != null)
+				{
+					tt.Dispose();
+				}
 			}
 			base.Dispose( disposing );
 		}
