@@ -241,14 +241,15 @@ namespace BriraFen.Wohnbau.Foerderungen.Syverex.Gui.Controls
 
         protected override void Dispose(bool disposing)
         {
-            // Only the managed components container is released here; the child controls are
-            // disposed through base.Dispose.
+            // The managed components container and the ToolTip are released here; the child
+            // controls are disposed through base.Dispose.
             if (disposing)
             {
                 if (components != null)
                 {
                     components.Dispose();
                 }
+                HelpTips.Dispose();
             }
             base.Dispose(disposing);
         }
