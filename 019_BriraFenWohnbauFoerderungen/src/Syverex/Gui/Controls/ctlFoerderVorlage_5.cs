@@ -117,6 +117,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Syverex.Gui.Controls
 
 			SetlbGesamtfoerderhoehe();
 			SetlbMaxFoerderhoehe();
+			tbEinmalzuschuss.Value = Vorlage.GetEinmalZuschuss();
 
 			return true;
 		}
