@@ -258,7 +258,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Syverex.Gui.Controls
             }
             else
             {
-                this.tbZuschussHeizung.Value = Vorlage.GetZuschussHeizung();
+                SetControlsHeizung();
                 Calculate();
             }
         }
@@ -273,7 +273,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Syverex.Gui.Controls
             }
             else
             {
-                this.tbZuschussBehinderten.Value = Vorlage.GetZuschussBehindertenMassnahmen();
+                SetControlsBehMassnahmen();
                 Calculate();
             }
         }
