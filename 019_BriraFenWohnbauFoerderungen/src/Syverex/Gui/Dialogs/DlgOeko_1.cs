@@ -54,6 +54,8 @@ namespace BriraFen.Wohnbau.Foerderungen.Syverex.Gui.Dialogs
             cboBaukosten.SelectedIndexChanged += new EventHandler(cboBaukosten_SelectedIndexChanged);
             cboBrennwert.SelectedIndexChanged += new EventHandler(cboBrennwert_SelectedIndexChanged);
             cboWaermepumpe.SelectedIndexChanged += new EventHandler(cboWaermepumpe_SelectedIndexChanged);
+
+            SetLabel();
         }
 
         private void pbExit_Click(object sender, EventArgs e)
