@@ -117,6 +117,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Syverex.Gui.Dialogs
         {
             if (Vorlage.Foerderung <= 2)
             {
+                Vorlage.Foerderdarlehen = false;
                 rbEinmalzuschuss.Checked = true;
                 panelAuswahl.Enabled = false;
             }
