@@ -388,24 +388,26 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Bll.Vorlagen
 
 			if (this.InvestitionskostenPhotovoltaik > 0M)
 			{
+				decimal basis = zuschuss;
 				if (this.PhotovoltaikanlageChecked)
 				{
-					maxZuschuss = this.InvestitionskostenPhotovoltaik * 0.5M;
+					maxZuschuss = basis + this.InvestitionskostenPhotovoltaik * 0.5M;
 					zuschuss += this.PhotovoltaikanlageWert;
 					if (zuschuss > maxZuschuss)
 						zuschuss = maxZuschuss;
 				}
-				maxZuschuss = this.InvestitionskostenPhotovoltaik * 0.3M;
+				basis = zuschuss;
+				maxZuschuss = basis + this.InvestitionskostenPhotovoltaik * 0.3M;
 				if (this.OrtsfesteKlimaanlageChecked)
 				{
-					maxZuschuss = this.InvestitionskostenPhotovoltaik * 0.3M;
+					maxZuschuss = basis + this.InvestitionskostenPhotovoltaik * 0.3M;
 					zuschuss += this.OrtsfesteKlimaanlageWert;
 					if (zuschuss > maxZuschuss)
 						zuschuss = maxZuschuss;
 				}
 				if (this.WohnraumlueftungskompaktgeraetChecked)
 				{
-					maxZuschuss = this.InvestitionskostenPhotovoltaik * 0.3M;
+					maxZuschuss = basis + this.InvestitionskostenPhotovoltaik * 0.3M;
 					zuschuss += this.WohnraumlueftungskompaktgeraetWert;
 					if (zuschuss > maxZuschuss)
 						zuschuss = maxZuschuss;
