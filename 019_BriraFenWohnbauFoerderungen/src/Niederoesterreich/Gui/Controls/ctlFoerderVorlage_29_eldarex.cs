@@ -192,7 +192,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Controls {
     #region Vom Komponenten-Designer generierter Code
 
     /// <summary>
-    /// Only the designer container is disposed here; base.Dispose then releases the control and its
+    /// The designer container and the tooltip are disposed here; base.Dispose then releases the control and its
     /// child controls.
     /// </summary>
     protected override void Dispose( bool disposing ) {
