@@ -186,9 +186,15 @@ namespace BriraFen.Wohnbau.Report
 						else if ( ext == ".pdf" ) CurrentReport.Doc.Save( sfd.FileName, StreamType.AdobePDF );
 						else if ( ext == ".rtf" ) CurrentReport.Doc.Save( sfd.FileName, StreamType.RichTextFormat );
 						
-						Process.Start( sfd.FileName );
 						CurrentReport.ResetFussnote();
 						ExportVkis( fi.DirectoryName );
+						try
+						{
+							Process.Start( sfd.FileName );
+						}
+						catch
+						{
+						}
 					}
 					catch 
 					{
@@ -564,7 +570,7 @@ namespace BriraFen.Wohnbau.Report
 				int s = 0;
 
 				s = Convert.ToInt32( Adam.Preferences.GetString( "Reporting", "Filterindex", "0" ) );
-				if ( s > 2 ) s = 0;
+				if ( s > 3 ) s = 0;
 				
 				return s;
 			}
