@@ -55,7 +55,7 @@ namespace BriraFen.Wohnbau.Report.GUI
         /// </summary>
         private ReportTreeNode Node
         {
-            get { return ((TreeView)this.EditObject).TopNode as ReportTreeNode; }
+            get { TreeView tv = (TreeView)this.EditObject; return tv.Nodes.Count > 0 ? tv.Nodes[0] as ReportTreeNode : null; }
         }
 
         #endregion
