@@ -61,7 +61,7 @@ namespace BriraFen.Wohnbau.Report.Gesamtausdruck
 
 		public override void Render()
 		{
-			if ( Beratung.Barmittel.Count > 0 || Beratung.ZuschuesseEinmalig.Length > 0 )
+			if ( Beratung.Barmittel.Count > 0 || Beratung.BarmittelEinmalerlag.Length > 0 || Beratung.ZuschuesseEinmalig.Length > 0 )
 			{
 				WriteBarmittel(); 
 			}
