@@ -338,7 +338,7 @@ namespace BriraFen.Wohnbau.Report.Gesamtausdruck {
             }
 
             //-> Summe
-            if (intRows > 1) {
+            if (kat.Items.Count > 1) {
                 PrintSumme(table, kat.Value);
             }
 
