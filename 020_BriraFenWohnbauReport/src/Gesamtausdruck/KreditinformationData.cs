@@ -90,10 +90,10 @@ namespace BriraFen.Wohnbau.Report.Gesamtausdruck {
 
                 if (k is KreditAnnuitaet) {
                     makros.AddRange(VerbraucherkreditInformation.GetKreditAnnuitaetMakros(k as KreditAnnuitaet).ToArray());
-                    strText = ParseMakros(k.Info, makros);
+                    strText = ParseMakros(strText, makros);
                 } else if (k is KreditEndfaellig) {
                     makros.AddRange(VerbraucherkreditInformation.GetKreditEndfaelligMakros(k as KreditEndfaellig).ToArray());
-                    strText = ParseMakros(k.Info, makros);
+                    strText = ParseMakros(strText, makros);
                 }
 
                 if (k.isRtf) {
@@ -116,7 +116,7 @@ namespace BriraFen.Wohnbau.Report.Gesamtausdruck {
         private string ParseMakros(string info, ArrayList makros) {
             try {
                 foreach (Makro makro in makros) {
-                    while (info.IndexOf(makro.Id) > -1) {
+                    if (info.IndexOf(makro.Id) > -1) {
                         try {
                             info = info.Replace(makro.Id, makro.Value);
                         } catch (WohnbauException) {
