@@ -100,7 +100,7 @@ namespace BriraFen.Wohnbau.Report.Gesamtausdruck
                 if (Beratung.Nachspann != string.Empty)
                 {
                     ParseMakros();
-                    Doc.Selection.Load(Beratung.Nachspann, TXTextControl.StringStreamType.RichTextFormat);
+                    Doc.Selection.Load(nachspannText, TXTextControl.StringStreamType.RichTextFormat);
                     Doc.Select(-1, 0);
                     SetStyleNormal(Doc.Selection.Start);
                 }
@@ -112,17 +112,20 @@ namespace BriraFen.Wohnbau.Report.Gesamtausdruck
             }
         }
 
+        private string nachspannText = string.Empty;
+
         private void ParseMakros()
         {
             ArrayList makros = new ArrayList();
+            nachspannText = Beratung.Nachspann;
 
             try
             {
                 makros = Report.GetAllMakros();
                 foreach (Makro m in makros)
                 {
-                    while (Beratung.Nachspann.IndexOf(m.Id) > -1)
-                        Beratung.Nachspann = Beratung.Nachspann.Replace(m.Id, m.Value);
+                    if (nachspannText.IndexOf(m.Id) > -1)
+                        nachspannText = nachspannText.Replace(m.Id, m.Value);
                 }
 
             }
