@@ -12,6 +12,7 @@ namespace BriraFen.Wohnbau.Report.Gesamtausdruck
   {
     private object tag;
     private string description="Vorspann";
+    private string vorspannText;
 
     public VorspannData(ReportAbstract r) : base(r)
     {
@@ -75,7 +76,7 @@ namespace BriraFen.Wohnbau.Report.Gesamtausdruck
         {
           ParseMakros();
           Doc.NewLines(3);
-          ((TXTextControl.TextControlBase)Doc).Selection.Load(Beratung.Vorspann, TXTextControl.StringStreamType.RichTextFormat);
+          ((TXTextControl.TextControlBase)Doc).Selection.Load(vorspannText, TXTextControl.StringStreamType.RichTextFormat);
           ((TXTextControl.TextControlBase)Doc).Select(-1,0);
           SetStyleNormal(((TXTextControl.TextControlBase)Doc).Selection.Start);
 
@@ -94,10 +95,11 @@ namespace BriraFen.Wohnbau.Report.Gesamtausdruck
       ArrayList _makros = new ArrayList();
       
       try {
+        vorspannText = Beratung.Vorspann;
         _makros = Report.GetAllMakros();
         foreach(Makro m in _makros) {
-          while(Beratung.Vorspann.IndexOf(m.Id)>-1) {
-            Beratung.Vorspann=Beratung.Vorspann.Replace(m.Id, m.Value);
+          if(vorspannText.IndexOf(m.Id)>-1) {
+            vorspannText=vorspannText.Replace(m.Id, m.Value);
           }
         }
       }
