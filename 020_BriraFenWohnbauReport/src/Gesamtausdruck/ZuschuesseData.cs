@@ -97,7 +97,7 @@ namespace BriraFen.Wohnbau.Report.Gesamtausdruck
             if (item.Description!=String.Empty)
             {
               Doc.ChangeFontSize(-1,((TXTextControl.TextControlBase)Doc).Selection);
-              Write(String.Format(item.Description));
+              Write(item.Description);
               Doc.ChangeFontSize(1,((TXTextControl.TextControlBase)Doc).Selection);
             }
           }
@@ -109,7 +109,7 @@ namespace BriraFen.Wohnbau.Report.Gesamtausdruck
           if (item.Description!=String.Empty)
           {
             Doc.ChangeFontSize(-1,((TXTextControl.TextControlBase)Doc).Selection);
-            Write(String.Format(item.Description));
+            Write(item.Description);
             Doc.ChangeFontSize(1,((TXTextControl.TextControlBase)Doc).Selection);
           }
         }
@@ -122,7 +122,7 @@ namespace BriraFen.Wohnbau.Report.Gesamtausdruck
             if (item.Description!=String.Empty)
             {
               Doc.ChangeFontSize(-1,((TXTextControl.TextControlBase)Doc).Selection);
-              Write(String.Format(item.Description));
+              Write(item.Description);
               Doc.ChangeFontSize(1,((TXTextControl.TextControlBase)Doc).Selection);
             }
           }
@@ -136,7 +136,7 @@ namespace BriraFen.Wohnbau.Report.Gesamtausdruck
             if (item.Description!=String.Empty)
             {
               Doc.ChangeFontSize(-1,((TXTextControl.TextControlBase)Doc).Selection);
-              Write(String.Format(item.Description));
+              Write(item.Description);
               Doc.ChangeFontSize(1,((TXTextControl.TextControlBase)Doc).Selection);
             }
           }
