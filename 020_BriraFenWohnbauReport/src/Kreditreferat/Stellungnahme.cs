@@ -10,6 +10,7 @@ namespace BriraFen.Wohnbau.Report.Kreditreferat
 	{
 		private object tag;
 		private string description = "Stellungnahme";
+		private string stellungnahmeText;
 
 		public Stellungnahme(ReportAbstract r) : base(r)
 		{
@@ -90,7 +91,7 @@ namespace BriraFen.Wohnbau.Report.Kreditreferat
 
 				Doc.NewLine();
 
-				Doc.Selection.Load(EditObject.Stellungsnahme, TXTextControl.StringStreamType.RichTextFormat);
+				Doc.Selection.Load(stellungnahmeText, TXTextControl.StringStreamType.RichTextFormat);
 			}
 		}
 
@@ -101,13 +102,14 @@ namespace BriraFen.Wohnbau.Report.Kreditreferat
 
 			try
 			{
+				stellungnahmeText = EditObject.Stellungsnahme;
 				makros = Report.GetAllMakros();
 				
 				foreach(Bll.Makro m in makros)
 				{
-					while(EditObject.Stellungsnahme.IndexOf(m.Id) > -1)
+					if(stellungnahmeText.IndexOf(m.Id) > -1)
 					{
-						EditObject.Stellungsnahme = EditObject.Stellungsnahme.Replace(m.Id , m.Value);
+						stellungnahmeText = stellungnahmeText.Replace(m.Id , m.Value);
 					}
 				}
 			}
