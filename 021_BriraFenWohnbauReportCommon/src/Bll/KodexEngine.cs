@@ -147,6 +147,7 @@ namespace BriraFen.Wohnbau.Report.Common.Bll
 			while ((pos = Editor.Find(name, pos, FindOptions.MatchCase)) != -1)
 			{
 				Editor.Selection.Text = wert;
+				pos += wert.Length;
 			}
 		}
 
