@@ -471,7 +471,7 @@ namespace BriraFen.Wohnbau.Utility
 			XmlNodeList list = null;
 			this.sections = new StringCollection();
 
-			list = this.doc.SelectNodes(string.Format("{0}/sections/section", this.IniSection));
+			list = this.doc.SelectNodes(string.Format("{0}/section", this.IniSection));
 			foreach(XmlElement node in list)
 			{
 				this.Sections.Add(node.GetAttribute("name"));
