@@ -113,7 +113,10 @@ namespace BriraFen.Wohnbau.Utility.Windows.Gui
 
                 // Each set resizes the label to the measured string in the control's font;
                 // SetToolTip derives the balloon's width from this size.
-                this.text.Size = (this.CreateGraphics().MeasureString(value, this.Font)).ToSize();
+                using (System.Drawing.Graphics g = this.CreateGraphics())
+                {
+                    this.text.Size = (g.MeasureString(value, this.Font)).ToSize();
+                }
                 this.text.Text = value;
             }
         }
@@ -343,7 +346,15 @@ namespace BriraFen.Wohnbau.Utility.Windows.Gui
                     this.Controls.Add(this.title);
                 }
 
-                this.title.Size = (this.CreateGraphics().MeasureString(value, f)).ToSize();
+                using (System.Drawing.Graphics g = this.CreateGraphics())
+                {
+                    this.title.Size = (g.MeasureString(value, f)).ToSize();
+                }
+
+                if (!Object.ReferenceEquals(this.title.Font, f))
+                {
+                    f.Dispose();
+                }
                 this.title.Text = value;
             }
         }
@@ -421,6 +432,7 @@ namespace BriraFen.Wohnbau.Utility.Windows.Gui
 
             // Hides the balloon the next time the owner form is activated, such as when the user
             // returns to it.
+            parent.Activated -= new EventHandler(this.owner_Activated);
             parent.Activated += new EventHandler(this.owner_Activated);
         }
 
@@ -462,6 +474,10 @@ namespace BriraFen.Wohnbau.Utility.Windows.Gui
             g.DrawLine(pen, this.Width - this.StemHeight, this.CornerRadius / 2 + this.StemHeight, this.Width - this.StemHeight, this.Height - this.CornerRadius / 2 - this.StemHeight);
 
             this.DrawAnchor(g);
+
+            pen.Dispose();
+            pen2.Dispose();
+            b.Dispose();
         }
 
         /// <summary>
@@ -528,6 +544,9 @@ namespace BriraFen.Wohnbau.Utility.Windows.Gui
 
                     break;
             }
+
+            pen2.Dispose();
+            b.Dispose();
         }
 
         /// <summary>
