@@ -20,6 +20,7 @@ namespace BriraFen.Wohnbau.Utility.Windows.Gui
 		private ComboTextBoxItem selectedItem;
 		private int maxItemWidth;
 		private System.Windows.Forms.TextBox textBox;
+		private Font textBoxFont;
 
 		/// <summary>
 		/// Custom accessors store handlers in h, which OnItemClick invokes with the clicked item as
@@ -164,7 +165,7 @@ namespace BriraFen.Wohnbau.Utility.Windows.Gui
 		private void OnItemClick(object sender, EventArgs e)
 		{
 			// The regular font clears the underline set while typing.
-			TextBox.Font = new Font(this.Font.FontFamily, this.Font.Size, FontStyle.Regular);
+			SetTextBoxFont(FontStyle.Regular);
 			selectedItem = sender as ComboTextBoxItem;
 			this.lbLabel.Text = SelectedItem.Label;
 			
@@ -195,7 +196,23 @@ namespace BriraFen.Wohnbau.Utility.Windows.Gui
 
 		private void TextBox_KeyPress(object sender, KeyPressEventArgs e)
 		{
-			TextBox.Font = new Font(this.Font.FontFamily, this.Font.Size, FontStyle.Underline);
+			SetTextBoxFont(FontStyle.Underline);
+		}
+
+		private void SetTextBoxFont(FontStyle style)
+		{
+			System.Windows.Forms.TextBox tb = TextBox;
+			Font old = textBoxFont;
+			Font font = new Font(this.Font.FontFamily, this.Font.Size, style);
+			tb.Font = font;
+			// The text box keeps its font when the new one is equal; that one stays in use then.
+			if (!Object.ReferenceEquals(tb.Font, font))
+			{
+				font.Dispose();
+				return;
+			}
+			textBoxFont = font;
+			if (old != null) old.Dispose();
 		}
 
 		private void items_AfterItemAdd(object sender, EventArgs e)
@@ -206,7 +223,11 @@ namespace BriraFen.Wohnbau.Utility.Windows.Gui
 			
 			foreach (ComboTextBoxItem i in Items)
 			{
-				if (i.GetItemWidth(this.CreateGraphics()) > maxItemWidth) MaxItemWidth = i.GetItemWidth(this.CreateGraphics());
+				using (Graphics gr = this.CreateGraphics())
+				{
+					if (i.GetItemWidth(gr) > maxItemWidth) MaxItemWidth = i.GetItemWidth(gr);
+				}
+				i.Click -=new EventHandler(OnItemClick);
 				i.Click +=new EventHandler(OnItemClick);
 
 				if (i.Value!=String.Empty) i.Checked = true;
@@ -227,7 +248,7 @@ namespace BriraFen.Wohnbau.Utility.Windows.Gui
 			arrows[2] = new Point(pbDown.Width / 2, pbDown.Height / 2 + 1);
 
 			
-			g.DrawPolygon(new Pen(System.Drawing.Color.Black, 1), arrows);
+			using (Pen pen = new Pen(System.Drawing.Color.Black, 1)) g.DrawPolygon(pen, arrows);
 			g.FillPolygon(Brushes.Black, arrows);
 		}
 	}
