@@ -49,7 +49,8 @@ namespace BriraFen.Wohnbau.Utility.Windows.Gui
 
 		public int GetItemWidth(Graphics g)
 		{
-			return g.MeasureString(Label, new Font(FontFamily.GenericSansSerif,8.25F)).ToSize().Width + OFFSET;
+			using (Font font = new Font(FontFamily.GenericSansSerif,8.25F))
+				return g.MeasureString(Label, font).ToSize().Width + OFFSET;
 		}
 	}
 }
