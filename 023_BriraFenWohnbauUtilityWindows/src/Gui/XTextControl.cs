@@ -135,7 +135,7 @@ namespace BriraFen.Wohnbau.Utility.Windows.Gui
 			try
 			{
 				OpenFileDialog ofd = new OpenFileDialog();
-				ofd.Filter = "Textdatei (*.txt)|*.txt*| Rich Text Format (*.rtf)|*.rtf| Word-Dokument (*.doc)|*.doc| alle Dateien (*.*)|*.*";
+				ofd.Filter = "Textdatei (*.txt)|*.txt| Rich Text Format (*.rtf)|*.rtf| Word-Dokument (*.doc)|*.doc| alle Dateien (*.*)|*.*";
 				ofd.RestoreDirectory = true;
 				//Standard Filter ist Word-Dokument
 				ofd.FilterIndex = 3;
@@ -180,6 +180,10 @@ namespace BriraFen.Wohnbau.Utility.Windows.Gui
 					else if (filename.ToLower().EndsWith(".htm") || filename.ToLower().EndsWith(".html"))
 					{
 						this.textControl.Selection.Load(filename, StreamType.HTMLFormat);
+					}
+					else
+					{
+						return retbool;
 					}
 					retbool=true;
 				}
@@ -317,6 +321,7 @@ namespace BriraFen.Wohnbau.Utility.Windows.Gui
 			frmInsertTable frm = new frmInsertTable();
 			frm.tx = this.textControl;
 			frm.ShowDialog();
+			frm.Dispose();
 		}
 
 		public void OnColumnLeft()
