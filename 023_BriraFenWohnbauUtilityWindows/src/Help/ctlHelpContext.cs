@@ -124,7 +124,10 @@ namespace BriraFen.Wohnbau.Utility.Windows.Help
 				this.cboFile.DataSource=lst;
 				this.cboFile.DisplayMember="Text";
 				this.cboFile.ValueMember="Tag";
-				this.cboFile.SelectedIndex=0;
+				if(this.cboFile.Items.Count>0)
+				{
+					this.cboFile.SelectedIndex=0;
+				}
 			}
 			catch (Exception exc)
 			{
