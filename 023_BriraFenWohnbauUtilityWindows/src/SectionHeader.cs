@@ -73,6 +73,7 @@ namespace BriraFen.Wohnbau.Utility.Windows
 			if (Width > 0 && Height > 0)
 			{
 				// create gradient the size of the form
+				if (brush != null) brush.Dispose();
 				brush = new LinearGradientBrush(
 					DisplayRectangle,
 					Consts.ColorHigh, Consts.ColorLow,
