@@ -88,6 +88,7 @@ namespace BriraFen.Wohnbau.Wartung.Client
 			builder = new StringBuilder();
 
 			// Loads the content
+			this.Editor.Text = string.Empty;
 			this.LoadRtfContent(this.Vorlage.Content);
 
 			// validate the kodex groups > check for mapping on the letter
