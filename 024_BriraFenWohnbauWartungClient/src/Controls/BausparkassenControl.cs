@@ -119,11 +119,18 @@ namespace BriraFen.Wohnbau.Wartung.Client.Controls
 			objDialog.FileName = string.Format("bausparkassen ({0}).tarife", DateTime.Today.ToShortDateString());
 			objDialog.RestoreDirectory = true;
 			objDialog.Title = "Tarifdatei erstellen...";
-			DialogResult result = objDialog.ShowDialog(this);
-			
-			if (result == DialogResult.OK)
+			try
 			{
-				Bausparkasse.WriteToXml(this.Adam.Mandant, objDialog.FileName);
+				DialogResult result = objDialog.ShowDialog(this);
+			
+				if (result == DialogResult.OK)
+				{
+					Bausparkasse.WriteToXml(this.Adam.Mandant, objDialog.FileName);
+				}
+			}
+			finally
+			{
+				objDialog.Dispose();
 			}
 
 		}
@@ -138,6 +145,8 @@ namespace BriraFen.Wohnbau.Wartung.Client.Controls
             dialog.FilterIndex = 0;
             dialog.RestoreDirectory = true;
             dialog.Title = "Tarifdatei anwenden...";
+            try
+            {
             DialogResult result=dialog.ShowDialog(this);
             int retInt = -1;
 
@@ -160,6 +169,11 @@ namespace BriraFen.Wohnbau.Wartung.Client.Controls
                 }
                 
                 this.Adam.Commit();
+            }
+            }
+            finally
+            {
+                dialog.Dispose();
             }
         }
 
