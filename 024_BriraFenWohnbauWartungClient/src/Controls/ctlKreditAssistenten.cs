@@ -295,6 +295,7 @@ namespace BriraFen.Wohnbau.Wartung.Client.Controls
                 ka.SpesenAbschluss.Clear();
                 ka.Remove();
             }
+            dlg.Dispose();
         }
 
         private void NewEndfaellig()
@@ -319,6 +320,7 @@ namespace BriraFen.Wohnbau.Wartung.Client.Controls
                 ka.SpesenAbschluss.Clear();
                 ka.Remove();
             }
+            dlg.Dispose();
         }
 
         private void NewKapitalraten()
@@ -343,6 +345,7 @@ namespace BriraFen.Wohnbau.Wartung.Client.Controls
                 ka.SpesenAbschluss.Clear();
                 ka.Remove();
             }
+            dlg.Dispose();
         }
 
         /// <summary>
@@ -390,6 +393,7 @@ namespace BriraFen.Wohnbau.Wartung.Client.Controls
                 // is not reapplied after a name change.
                 FillListViewItem(ka, false);
             }
+            dlg.Dispose();
         }
 
         private void EditEndfaellig()
@@ -410,6 +414,7 @@ namespace BriraFen.Wohnbau.Wartung.Client.Controls
                 Adam.Commit();
                 FillListViewItem(ka, false);
             }
+            dlg.Dispose();
         }
 
         private void EditKapitalraten()
@@ -430,6 +435,7 @@ namespace BriraFen.Wohnbau.Wartung.Client.Controls
                 Adam.Commit();
                 FillListViewItem(ka, false);
             }
+            dlg.Dispose();
         }
 
         /// <summary>
