@@ -64,8 +64,8 @@ namespace BriraFen.Wohnbau.Wartung.Client.Controls
         #region properties
         internal bool HasBeratungen
         {
-            // Anzahl changes only when ShowInfo(Benutzer) finds a user, so after a deselection or
-            // a failed lookup this still reflects the last user shown.
+            // Anzahl is set by ShowInfo(Benutzer) and reset to 0 after a deselection or a failed
+            // lookup.
             get { return Anzahl > 0; }
         }
 
@@ -260,13 +260,14 @@ namespace BriraFen.Wohnbau.Wartung.Client.Controls
                     }
                 }
 
-                // If no entry matches, tbInfo and Anzahl keep whatever the previous user left.
+                // If no entry matches, the placeholder is shown and Anzahl is reset.
                 if (benutzer != null)
                 {
                     ShowInfo(benutzer);
+                    return;
                 }
-                return;
             }
+            Anzahl = 0;
             tbInfo.Text = "kein Benutzer gewählt";
         }
 
