@@ -97,7 +97,9 @@ namespace BriraFen.Wohnbau.Wartung.Client.Controls
 				if (EditObject.Italic) fstyle |= FontStyle.Italic;
 				if (EditObject.Underlined) fstyle |= FontStyle.Underline;
 
+				this.cboAlignment.SelectedIndexChanged -= new EventHandler(this.cboAlignment_SelectedIndexChanged);
 				this.cboAlignment.SelectedValue = EditObject.Alignment;
+				this.cboAlignment.SelectedIndexChanged += new EventHandler(this.cboAlignment_SelectedIndexChanged);
 				
 				font = new Font(EditObject.FontName, EditObject.FontSize, fstyle);
 				tbFont.Font = font;
@@ -131,6 +133,7 @@ namespace BriraFen.Wohnbau.Wartung.Client.Controls
 				f = new Font(editObject.FontName, EditObject.FontSize, fstyle);
 				dlg = new FontDialog();
 				dlg.Font = f;
+				dlg.Color = EditObject.Color;
 				dlg.ShowColor = true;				
 				dlg.AllowVectorFonts = true;
 				dlg.AllowVerticalFonts = true;
@@ -143,6 +146,7 @@ namespace BriraFen.Wohnbau.Wartung.Client.Controls
 					EditObject.Bold = dlg.Font.Bold;
 					EditObject.Underlined = dlg.Font.Underline;
 					EditObject.ColorArgb = dlg.Color.ToArgb();
+					this.tbFont.ForeColor = dlg.Color;
 					this.tbFont.Font = dlg.Font;
 					this.tbFont.Text = this.EditObject.ToString();
 					this.tbFont.Update();
@@ -155,6 +159,11 @@ namespace BriraFen.Wohnbau.Wartung.Client.Controls
 			catch (Exception ex)
 			{
 				throw (new WohnbauException(String.Format("Fehler in {0}.OnFontSelect() -> {1}", this.GetType().FullName, ex.ToString()),ex));
+			}
+			finally
+			{
+				if (dlg != null) dlg.Dispose();
+				if (f != null) f.Dispose();
 			}
         }
 
@@ -189,6 +198,7 @@ namespace BriraFen.Wohnbau.Wartung.Client.Controls
 		{
 			try
 			{
+				if (this.EditObject == null) return;
 				this.EditObject.Alignment = (HorizontalAlignment)this.cboAlignment.SelectedValue;
 				this.tbFont.TextAlign = this.EditObject.Alignment;
                 if (this.Updated != null)
