@@ -63,6 +63,15 @@ namespace BriraFen.Wohnbau.Wartung.Client.Dialogs
 
 		private void pbOk_Click(object sender, EventArgs e)
 		{
+			if (this.tbMa.Value > 100M)
+			{
+				MessageBox.Show(this, 
+					"Der Materialanteil kann höchstens 100% betragen.",
+					"Fehler",
+					MessageBoxButtons.OK, MessageBoxIcon.Error);
+				this.tbMa.Value = 100M;
+				return;
+			}
 			if (this.tbGa.Value <= this.MaxValue)
 			{
 				if (this.IsNew)
