@@ -137,7 +137,7 @@ namespace BriraFen.Wohnbau.Wartung.Client.Dialogs
             bool b = false;
             try
             {
-                if (tbName.Text != String.Empty)
+                if (tbName.Text.Trim() != String.Empty)
                 {
                     Formatvorlage.Bezeichnung = tbName.Text.Trim();
                     Formatvorlage.SetChanged();
@@ -304,7 +304,9 @@ namespace BriraFen.Wohnbau.Wartung.Client.Dialogs
 
                     if (li.Tag == ts)
                     {
+                        Font oldFont = li.Font;
                         li.Font = new Font(ts.FontName, lvStyles.Font.Size);
+                        if (oldFont != lvStyles.Font) oldFont.Dispose();
                         li.ForeColor = ts.Color;
                         li.SubItems[1].Text = ts.ToString();
                         break;
