@@ -104,7 +104,7 @@ namespace BriraFen.Wohnbau.Wartung.Client.Dialogs
             bool b = false;
             try
             {
-                if (tbName.Text != String.Empty &&
+                if (tbName.Text.Trim() != String.Empty &&
                   HeaderFooterTemplate.Content != string.Empty)
                 {
                     HeaderFooterTemplate.Bezeichnung = tbName.Text.Trim();
@@ -185,7 +185,7 @@ namespace BriraFen.Wohnbau.Wartung.Client.Dialogs
                   {
                     if (tbName.Text == "")
                     {
-                      this.tbName.Text = fi.Name.Replace(".rtf", "");
+                      this.tbName.Text = Path.GetFileNameWithoutExtension(fi.Name);
                     }
                   }
                   catch
