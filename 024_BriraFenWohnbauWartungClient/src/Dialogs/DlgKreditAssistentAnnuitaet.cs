@@ -288,7 +288,8 @@ namespace BriraFen.Wohnbau.Wartung.Client.Dialogs
             // Integer division of 12 by the combo's Tag value: a Tag of 3 gives 4, a Tag of 12
             // gives 1, and a Tag of 5 is truncated to 2. The cast requires the Tag to be a boxed
             // int.
-            periode = 12 / (int)this.cboVerzinsung.SelectedValue;
+            if (this.cboVerzinsung.SelectedValue != null)
+                periode = 12 / (int)this.cboVerzinsung.SelectedValue;
 
             dlg.Periode = periode;
             if (dlg.ShowDialog() == DialogResult.OK)
