@@ -18,6 +18,7 @@ namespace BriraFen.Wohnbau.Wartung.Client.Dialogs
         public DlgSetPassword()
         {
             this.Load += new System.EventHandler(this.DlgSetPassword_Load);
+            this.Disposed += delegate { tt.Dispose(); };
         }
 
         public Benutzer Benutzer
