@@ -109,6 +109,7 @@ namespace BriraFen.Wohnbau.Wartung.Client.Dialogs
             {
                 this.Vorlage.Formular.Content = letzterStand;
             }
+            dlg.Dispose();
         }
 
         private void pb_exit_Click(object sender, System.EventArgs e)
@@ -127,7 +128,8 @@ namespace BriraFen.Wohnbau.Wartung.Client.Dialogs
         {
             this.Vorlage.Name = tbVkiTitel.Text;
             this.Vorlage.Content = this.Viewer.Rtf;
-            this.Vorlage.Typ = cboTyp.SelectedValue.ToString();
+            if (cboTyp.SelectedValue != null)
+                this.Vorlage.Typ = cboTyp.SelectedValue.ToString();
         }
 
         private void pb_ok_Click(object sender, System.EventArgs e)
@@ -166,11 +168,16 @@ namespace BriraFen.Wohnbau.Wartung.Client.Dialogs
                             try
                             {
                                 sr = new StreamReader(oFileDialog.FileName, Encoding.Default);
-                                this.Vorlage.Content = sr.ReadToEnd();
-                                this.Viewer.Rtf = this.Vorlage.Content;
+                                string content = sr.ReadToEnd();
+                                this.Viewer.Rtf = content;
+                                this.Vorlage.Content = content;
                                 sr.Close();
                             }
                             catch (System.IO.IOException ex)
+                            {
+                                MessageBox.Show(this, String.Format("Datei konnte nicht geladen werden!\r\nUrsache: {0}", ex.Message), "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                            }
+                            catch (ArgumentException ex)
                             {
                                 MessageBox.Show(this, String.Format("Datei konnte nicht geladen werden!\r\nUrsache: {0}", ex.Message), "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Information);
                             }
@@ -192,6 +199,13 @@ namespace BriraFen.Wohnbau.Wartung.Client.Dialogs
             catch (Exception ex)
             {
                 throw ex;
+            }
+            finally
+            {
+                if (oFileDialog != null)
+                {
+                    oFileDialog.Dispose();
+                }
             }
         }
     }
