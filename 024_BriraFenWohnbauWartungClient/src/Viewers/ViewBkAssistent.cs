@@ -310,7 +310,7 @@ namespace BriraFen.Wohnbau.Wartung.Client.Viewers
                 cm.SetMenuItemStateVirtual("OnEdit", flag ? XMenuItem.XMenuItemState.Disabled : XMenuItem.XMenuItemState.Default);
                 cm.SetMenuItemStateVirtual("OnNew", XMenuItem.XMenuItemState.Default);
                 cm.SetMenuItemStateVirtual("OnDelete", flag ? XMenuItem.XMenuItemState.Disabled : XMenuItem.XMenuItemState.Default);
-                cm.SetMenuItemStateVirtual("OnDeleteAll", lv.Items.Count > 0 ? XMenuItem.XMenuItemState.Disabled : XMenuItem.XMenuItemState.Default);
+                cm.SetMenuItemStateVirtual("OnDeleteAll", lv.Items.Count > 0 ? XMenuItem.XMenuItemState.Default : XMenuItem.XMenuItemState.Disabled);
 
                 cm.SetMenuItemState();
             }
