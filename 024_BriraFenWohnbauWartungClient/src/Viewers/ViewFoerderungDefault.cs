@@ -139,6 +139,10 @@ namespace BriraFen.Wohnbau.Wartung.Client.Viewers
             viewer.Context = CurrentFoerderstichtag;
 
             panelFoerderdaten.Controls.Clear();
+            if(this.CurrentViewer != null)
+            {
+                ((Control) this.CurrentViewer).Dispose();
+            }
             panelFoerderdaten.Controls.Add((Control) viewer);
             panelFoerderdaten.Controls[0].Visible = true;
             panelFoerderdaten.Controls[0].Dock = DockStyle.Fill;
