@@ -290,6 +290,10 @@ namespace BriraFen.Wohnbau.Wartung.Client.Viewers
             {
                 throw new WohnbauException(string.Format("Fehler in {0}.editVorlage() -> {1}", this.GetType().FullName, e.ToString())); 
             }  
+            finally
+            {
+                if (dialog != null) dialog.Dispose();
+            }
         }
 
         /// <summary>
