@@ -175,6 +175,10 @@ namespace BriraFen.Wohnbau.Wartung.Client.Viewers
             {
                 throw new WohnbauException(string.Format("Fehler in {0}.OnOpen() -> {1}", this.GetType().FullName, e.ToString()));
             }
+            finally
+            {
+                if (dialog != null) dialog.Dispose();
+            }
         }
 
         /// <summary>
