@@ -127,6 +127,7 @@ namespace BriraFen.Wohnbau.Wartung.Client.Viewers
 					throw new NotSupportedException(String.Format("Control {0} implementiert das Interface 'ViewKrediteSonstiges.IKreditViewerClient' nicht!", this.ContentPane.Controls[0].GetType().FullName));
 				client.Commit();
 				this.ContentPane.Controls.Clear();
+				((Control)client).Dispose();
 			}
 			this.ContentPane.Controls.Add(da);
 			da.Dock=DockStyle.Fill;
