@@ -230,6 +230,10 @@ namespace BriraFen.Wohnbau.Wartung.Client.Viewers
    {
     throw new WohnbauException("ViewSanierungskostenassistent.OnNew", ex);
    }
+   finally
+   {
+    if (dlg != null) dlg.Dispose();
+   }
   }
   
   /// <summary>
@@ -259,6 +263,10 @@ namespace BriraFen.Wohnbau.Wartung.Client.Viewers
     catch (Exception ex)
     {
      throw new WohnbauException("ViewSanierungskostenassistent.OnNew", ex);
+    }
+    finally
+    {
+     if (dlg != null) dlg.Dispose();
     }
    }
    catch (Exception ex)
