@@ -96,7 +96,7 @@ namespace BriraFen.Wohnbau.Wartung.Client.Viewers {
 
         void cbUseDefaultCredentials_CheckedChanged(object sender, System.EventArgs e)
         {
-            this.grpCredentials.Enabled = !this.cbUseDefaultCredentials.Checked;
+            this.grpCredentials.Enabled = this.cbProxyVerwenden.Checked && !this.cbUseDefaultCredentials.Checked;
         }
 
 		public bool OnViewerDeactivate()
