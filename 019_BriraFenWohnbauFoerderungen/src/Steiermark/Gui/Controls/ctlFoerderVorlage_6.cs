@@ -110,6 +110,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Steiermark.Gui.Controls {
       this.tbRate.Value = Vorlage.Rate;
       this.tbmtlZuschuss.Value = Vorlage.GetMonatlicherAnfangsZuschuss();
       this.tbmtlBelastung.Value = Vorlage.GetGesamtMontatlicheGesamtbelastung();
+      this.pbRate.Click -= new System.EventHandler(pbRate_Click);
       this.pbRate.Click += new System.EventHandler(pbRate_Click);
 
       if(Vorlage.CurrentHaushaltsTyp == 2) {
