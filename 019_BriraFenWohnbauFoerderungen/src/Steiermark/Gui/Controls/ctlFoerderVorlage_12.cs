@@ -78,7 +78,14 @@ namespace BriraFen.Wohnbau.Foerderungen.Steiermark.Gui.Controls
         {
             this.cbo_Foerderungsobjekt.SelectedValue = this.Vorlage.CurrentFoerderObjekt;
 
+            bool bFunktionsfaehig = this.Vorlage.GrundschutzHerstellungFunktion;
+            bool bKomplettierung = this.Vorlage.Komplettierung;
             this.chk_Grundschutz.Checked = this.Vorlage.Grundschutz;
+            if (!this.chk_Grundschutz.Checked)
+            {
+                this.chk_Komplettierung.Checked = bKomplettierung;
+                this.chk_Funktionsfaehig.Checked = bFunktionsfaehig;
+            }
             if (this.chk_Grundschutz.Checked)
             {
                 this.chk_Funktionsfaehig.Checked = false;
