@@ -282,7 +282,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Steiermark.Gui.Controls
             }
             else
             {
-                tt.SetToolTip(tbWBH, "Ermittelte maximale Wohnbeihilfe");
+                tt.SetToolTip(tbWBH, "Errechnete monatliche Wohnbeihilfe");
             }
         }
 
