@@ -317,6 +317,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Steiermark.Gui.Controls
 				{
 					components.Dispose();
 				}
+				tt.Dispose();
 			}
 			base.Dispose(disposing);
 		}
