@@ -24,9 +24,10 @@ namespace BriraFen.Wohnbau.Foerderungen.Steiermark.Bll.Vorlagen
         {
             get
             {
-                if (this.konditionen == null)
+                if (this.konditionen == null || !Object.Equals(this.konditionenFertigstellung, Stichtag.Beratung.Fertigstellungsdatum))
                 {
                     this.konditionen = new NDF.Konditionen();
+                    this.konditionenFertigstellung = Stichtag.Beratung.Fertigstellungsdatum;
                     NDB.Zeitlinie.Monat datumVon = new NDB.Zeitlinie.Monat(Stichtag.Beratung.Fertigstellungsdatum);
                     NDB.Zeitlinie.Monat datumBis = datumVon.AddMonths(59);
                     this.konditionen.Add(new NDF.DarlehenZuschussKondition(1.6M, datumVon, datumBis, "1. bis 5. Jahr 1,6 % Rückzahlung"));
