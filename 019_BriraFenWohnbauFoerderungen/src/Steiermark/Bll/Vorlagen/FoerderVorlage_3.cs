@@ -17,6 +17,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Steiermark.Bll.Vorlagen
 		protected EinkommenCollection einkommenCollection;
 		protected ArrayList foerderArt;
 		protected Konditionen konditionen;
+		private object konditionenFertigstellung;
 		
 		#endregion
 		
@@ -83,9 +84,10 @@ namespace BriraFen.Wohnbau.Foerderungen.Steiermark.Bll.Vorlagen
 				Zeitlinie.Monat von = null;
 				Zeitlinie.Monat bis = null;
 
-				if (this.konditionen == null)
+				if (this.konditionen == null || !Object.Equals(this.konditionenFertigstellung, this.Stichtag.Beratung.Fertigstellungsdatum))
 				{
 					this.konditionen = new Konditionen();
+					this.konditionenFertigstellung = this.Stichtag.Beratung.Fertigstellungsdatum;
 
 					von = new Zeitlinie.Monat(this.Stichtag.Beratung.Fertigstellungsdatum);
 
