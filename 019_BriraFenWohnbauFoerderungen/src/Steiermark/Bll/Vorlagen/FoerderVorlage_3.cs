@@ -242,7 +242,6 @@ namespace BriraFen.Wohnbau.Foerderungen.Steiermark.Bll.Vorlagen
 					{
 						erglaubterBruttowohnbetrag = 750 * nutzflaeche;
 					}
-				}
 				
 				if (this.Stichtag.Kinder == 2)
 				{
@@ -251,6 +250,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Steiermark.Bll.Vorlagen
 				else if (this.Stichtag.Kinder >= 3)
 				{
 					erglaubterBruttowohnbetrag += 7267.0M;
+				}
 				}
 
 				if (this.Stichtag.Beratung.Einkommen.FoerderbareSummeJahr <= grundgrenze)
