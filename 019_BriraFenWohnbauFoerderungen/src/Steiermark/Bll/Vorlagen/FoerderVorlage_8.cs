@@ -99,7 +99,6 @@ namespace BriraFen.Wohnbau.Foerderungen.Steiermark.Bll.Vorlagen
 					{
 						erglaubterBruttowohnbetrag = erglaubterBruttowohnbetrag + (nutzflaeche * this.Oeko);
 					}
-				}
 				
 				if (this.Stichtag.Kinder == 2)
 				{
@@ -108,6 +107,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Steiermark.Bll.Vorlagen
 				else if (this.Stichtag.Kinder >= 3)
 				{
 					erglaubterBruttowohnbetrag += 7267.0M;
+				}
 				}
 
 				if (this.Stichtag.Beratung.Einkommen.FoerderbareSummeJahr <= grundgrenze)
