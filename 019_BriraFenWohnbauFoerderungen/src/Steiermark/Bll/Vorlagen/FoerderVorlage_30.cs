@@ -105,7 +105,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Steiermark.Bll.Vorlagen
 					else
 					{
 						m2 = 90m + (10m * (Stichtag.Personen - 4));
-						if (Stichtag.Nutzflaeche <= Stichtag.FoerderNutzflaecheMax)
+						if (m2 > Stichtag.FoerderNutzflaecheMax)
 							m2 = Stichtag.FoerderNutzflaecheMax;
 					}
 
