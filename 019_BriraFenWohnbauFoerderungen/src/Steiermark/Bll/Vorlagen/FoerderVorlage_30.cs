@@ -138,9 +138,9 @@ namespace BriraFen.Wohnbau.Foerderungen.Steiermark.Bll.Vorlagen
 
 
 				// Tilgungsnachlass feststellen
-				if (Stichtag.Kinder == 2)
+				if (Stichtag.Beratung.Einkommen.FoerderbareSummeJahr <= einkommensGrenze + 3600m && Stichtag.Kinder == 2)
 					retval = retval + 3700m;
-				else if (Stichtag.Kinder >= 3)
+				else if (Stichtag.Beratung.Einkommen.FoerderbareSummeJahr <= einkommensGrenze + 3600m && Stichtag.Kinder >= 3)
 					retval = retval + 7400m;
 
 				if (Stichtag.Beratung.Einkommen.FoerderbareSummeJahr <= einkommensGrenze)
