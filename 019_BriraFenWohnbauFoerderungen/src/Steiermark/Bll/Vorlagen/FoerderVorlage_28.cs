@@ -27,7 +27,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Steiermark.Bll.Vorlagen
                 System.Text.StringBuilder sb = null;
 
                 sb = new System.Text.StringBuilder();
-                sb.Append(string.Format("\tLaufzeit {0} Jahre, Zinssatz {1} %,\n\tVerzinsung halbjährlich, Rückzahlung halbjährlich ", Laufzeit.ToString(), Stichtag.WartungZinssatzEigenheim));
+                sb.Append(string.Format("\tLaufzeit {0} Jahre, Zinssatz {1} %,\n\tVerzinsung halbjährlich, Rückzahlung halbjährlich ", Laufzeit.ToString(), Stichtag.WartungZinssatzEigenheimErweiterung));
                 sb.Append(string.Format("\n\t{0} Rückzahlung 21. Jahr, {1} Rückzahlung 22. Jahr, {2} Rückzahlung 23. Jahr,", Format.Betrag(RueckzahlungZuschuesse[0], 2), Format.Betrag(RueckzahlungZuschuesse[1], 2), Format.Betrag(RueckzahlungZuschuesse[2], 2)));
                 sb.Append(string.Format("\n\t{0} Rückzahlung 24. Jahr, {1} Rückzahlung 25. Jahr, {2} Rückzahlung 26. Jahr,", Format.Betrag(RueckzahlungZuschuesse[3], 2), Format.Betrag(RueckzahlungZuschuesse[4], 2), Format.Betrag(RueckzahlungZuschuesse[5], 2)));
                 sb.Append(string.Format("\n\t{0} Rückzahlung 27. Jahr, {1} Rückzahlung 28. Jahr", Format.Betrag(RueckzahlungZuschuesse[6], 2), Format.Betrag(RueckzahlungZuschuesse[7], 2)));
