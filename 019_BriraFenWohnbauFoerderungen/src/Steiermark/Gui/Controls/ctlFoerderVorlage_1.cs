@@ -104,6 +104,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Steiermark.Gui.Controls
             tbRate.Value = Vorlage.Rate;
             tbmtlZuschuss.Value = Vorlage.GetMonatlicherAnfangsZuschuss();
             tbmtlBelastung.Value = Vorlage.GetGesamtMontatlicheGesamtbelastung();
+            this.pbRate.Click -= new EventHandler(pbRate_Click);
             this.pbRate.Click += new EventHandler(pbRate_Click);
             
             if (Vorlage.CurrentHaushaltsTyp == 2)
