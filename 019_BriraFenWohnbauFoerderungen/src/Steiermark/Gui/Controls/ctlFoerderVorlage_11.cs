@@ -169,8 +169,8 @@ namespace BriraFen.Wohnbau.Foerderungen.Steiermark.Gui.Controls
             }
             else
             {
-                tt.SetToolTip(tbWBH, "Ermittelte maximale Wohnbeihilfe");
-                tt.SetToolTip(lbWohnbeihilfe, "Ermittelte maximale Wohnbeihilfe");
+                tt.SetToolTip(tbWBH, "Errechnete monatliche Wohnbeihilfe");
+                tt.SetToolTip(lbWohnbeihilfe, "Errechnete monatliche Wohnbeihilfe");
             }
         } 
         #endregion
