@@ -257,6 +257,10 @@ namespace BriraFen.Wohnbau.Foerderungen.Sydano.Bll.Stichtage {
                 }
                 else
                 {
+                    if (grundbetrag > Foerdergrundbetraege.Foerderbetrag)
+                    {
+                        grundbetrag = Foerdergrundbetraege.Foerderbetrag;
+                    }
                     grundbetrag = grundbetrag * 0.5M;
                     zuschlaege = false;
                 }
@@ -603,6 +607,10 @@ namespace BriraFen.Wohnbau.Foerderungen.Sydano.Bll.Stichtage {
                 }
                 else
                 {
+                    if (grundbetrag > Foerdergrundbetraege.Foerderbetrag)
+                    {
+                        grundbetrag = Foerdergrundbetraege.Foerderbetrag;
+                    }
                     grundbetrag = grundbetrag * 0.5M;
                     zuschlaege = false;
                 }
