@@ -12,6 +12,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Sydano.Gui.Controls
 
         public ctlFoerderStichtag_1()
         {
+            this.Disposed += delegate { tt.Dispose(); };
         }
         private ToolTip tt = new ToolTip();
 
