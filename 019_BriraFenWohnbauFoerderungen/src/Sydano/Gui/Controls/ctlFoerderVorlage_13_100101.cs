@@ -103,6 +103,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Sydano.Gui.Controls {
 		#endregion
 		public ctlFoerderVorlage_13_100101() {
 			InitializeComponent();
+			this.Disposed += delegate { tt.Dispose(); };
 		}
 		#region IViewerVorlage Member
 		public IViewer Context {
