@@ -315,11 +315,15 @@ namespace BriraFen.Wohnbau.Foerderungen.Sydano.Gui.Controls
 
         protected override void Dispose(bool disposing)
         {
-            // Only the designer container is disposed here, and the base class disposes the child
-            // controls.
+            // The designer container and the tooltip are disposed here, and the base class disposes
+            // the child controls.
             if (disposing && components != null)
             {
                 components.Dispose();
+            }
+            if (disposing)
+            {
+                tt.Dispose();
             }
             base.Dispose(disposing);
         }
