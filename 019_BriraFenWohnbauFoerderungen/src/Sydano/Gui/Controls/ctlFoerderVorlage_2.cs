@@ -15,6 +15,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Sydano.Gui.Controls
 
 		public ctlFoerderVorlage_2()
 		{
+			this.Disposed += delegate { tt.Dispose(); };
 		}
 
 		public object FoerderVorlage
