@@ -16,7 +16,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Sydano.Gui.Controls
 
 		public ctlFoerderVorlage_3()
 		{
-
+			this.Disposed += delegate { tt.Dispose(); };
 		}
 
 		#endregion Konstruktoren
