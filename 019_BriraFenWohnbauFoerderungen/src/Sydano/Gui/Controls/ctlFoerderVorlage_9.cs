@@ -35,6 +35,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Sydano.Gui.Controls
         public ctlFoerderVorlage_9()
 		{
 			InitializeComponent();
+			this.Disposed += delegate { tt.Dispose(); };
 		}
 
         #region IViewerVorlage Members
