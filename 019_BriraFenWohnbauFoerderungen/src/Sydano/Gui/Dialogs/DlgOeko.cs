@@ -18,6 +18,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Sydano.Gui.Dialogs
         public DlgOeko()
         {
             this.Load+= new EventHandler(DlgOeko_Load);
+            this.Disposed += delegate { tt.Dispose(); };
         }
 
         public int Punkte
