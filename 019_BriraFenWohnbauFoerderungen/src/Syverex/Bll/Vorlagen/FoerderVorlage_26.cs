@@ -305,7 +305,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Syverex.Bll.Vorlagen
 
 		public decimal GetMtlGesamtbelastung()
 		{
-			return GetRueckzahlungFinanzTyp() - GetAnnuitaetenZuschuss();
+			return GetRueckzahlungFinanzTyp() - (GetsAnnuitaetenzuschuss ? GetAnnuitaetenZuschuss() : 0.0M);
 		}
 
 		public virtual decimal GetRueckzahlungFinanzTyp()
