@@ -359,7 +359,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Syverex.Bll.Vorlagen
 			
 			if (Zuschuss > this.MaxSanierungskosten/3)
 			{
-				Zuschuss = this.FoerderDarlehen/3;
+				Zuschuss = this.MaxSanierungskosten/3;
 			}
 			
 			return Zuschuss;
