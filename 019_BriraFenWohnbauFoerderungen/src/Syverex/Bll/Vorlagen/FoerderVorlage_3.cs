@@ -133,7 +133,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Syverex.Bll.Vorlagen
                 if (Rueckzahlungsrate != 0)
                 {
                     monatVon = new Zeitlinie.Monat(Beratung.Fertigstellungsdatum);
-                    monatBis = monatVon.AddMonths((int)Laufzeit * 12);
+                    monatBis = monatVon.AddMonths((int)Laufzeit * 12 - 1);
 					z.AddParameter(new Zeitlinie.Parameter(string.Format("Rückzahlung Bankdarlehen {0} %", ZinsenProzent), monatVon,
                                                            monatBis, -Rueckzahlungsrate));
                 }
