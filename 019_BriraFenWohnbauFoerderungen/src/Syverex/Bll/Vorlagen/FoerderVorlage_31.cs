@@ -135,7 +135,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Syverex.Bll.Vorlagen
 				if (this.Rueckzahlungsrate != 0)
 				{
 					von = new Monat(Beratung.Fertigstellungsdatum);
-					bis = von.AddMonths((int)this.Laufzeit * 12);
+					bis = von.AddMonths((int)this.Laufzeit * 12 - 1);
 
 					zLinie.AddParameter(new Zeitlinie.Parameter(string.Format("Monatliche Rate: ({0} % Verzinsung)", this.ZinsenProzent), von, bis, -this.Rueckzahlungsrate));
 				}
