@@ -154,7 +154,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Syverex.Bll.Vorlagen
 				if (this.Rueckzahlungsrate != 0.0M)
 				{
 					von = new Monat(this.Beratung.Fertigstellungsdatum);
-					bis = von.AddMonths((int)this.Laufzeit*12);
+					bis = von.AddMonths((int)this.Laufzeit*12 - 1);
 					retval.AddParameter(new Parameter(string.Format("Monatliche Rate: ({0} % Verzinsung)", 
 						this.ZinsenProzent), 
 						von, bis, -this.Rueckzahlungsrate));
