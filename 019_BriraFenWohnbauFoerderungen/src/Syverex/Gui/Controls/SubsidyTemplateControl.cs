@@ -93,6 +93,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Syverex.Gui.Controls
     /// </summary>
     public virtual bool OnViewerActivate()
     {
+      decimal rate = Vorlage.Rueckzahlungsrate;
       // Zero counts as not yet entered: the box shows the computed GetDarlehen loan, but this
       // branch does not itself store it in Bankdarlehen.
       if (Vorlage.Bankdarlehen == 0)
@@ -126,12 +127,12 @@ namespace BriraFen.Wohnbau.Foerderungen.Syverex.Gui.Controls
         tbLaufzeit.Value = Vorlage.Laufzeit;
       }
 
-      // The computed rate shown here is replaced two lines below by the stored Rueckzahlungsrate,
-      // so the box ends up showing the stored value even when it is 0.
+      // The computed rate shown here is replaced two lines below by the Rueckzahlungsrate stored
+      // before activation, so the box ends up showing the stored value, or the computed one for 0.
       tbRuckzahlungFinanzTyp.Value = Vorlage.GetRueckzahlungFinanzTyp();
       tbAnnuitaetenzuschuss.Value = Vorlage.GetAnnuitaetenZuschuss();
       //Monatsrate manuell eingeben
-      tbRuckzahlungFinanzTyp.Value = Vorlage.Rueckzahlungsrate;
+      tbRuckzahlungFinanzTyp.Value = (rate != 0) ? rate : Vorlage.GetRueckzahlungFinanzTyp();
 
       tbmtlGesamtbelastung.Value = Vorlage.GetMtlGesamtbelastung();
 
