@@ -337,6 +337,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Syverex.Gui.Controls
             {
                 components.Dispose();
             }
+            if (disposing) tooltip.Dispose();
             base.Dispose(disposing);
         }
 
