@@ -17,6 +17,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Syverex.Gui.Controls
       {
         components.Dispose();
       }
+      if (disposing) ToolTipHelper.Dispose();
       base.Dispose(disposing);
     }
 
