@@ -23,6 +23,12 @@ namespace BriraFen.Wohnbau.Foerderungen.Syverex.Gui.Controls
         public ctlFoerderVorlage_3()
 		{
 		}
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing) tt.Dispose();
+            base.Dispose(disposing);
+        }
         #region IViewer-Members
 
         protected FinanzierungsTyp currentFinanzierungsTyp = FinanzierungsTyp.GetFinanzierungsTyp(FinanzierungsTyp.ID_Bankdarlehen);
