@@ -18,6 +18,12 @@ namespace BriraFen.Wohnbau.Foerderungen.Syverex.Gui.Controls
 		{
 		}
 
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing) tt.Dispose();
+			base.Dispose(disposing);
+		}
+
 		#region Implementation of IFoerderer
 		public object FoerderVorlage
 		{
