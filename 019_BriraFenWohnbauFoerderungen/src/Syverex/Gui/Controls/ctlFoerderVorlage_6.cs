@@ -28,6 +28,12 @@ namespace BriraFen.Wohnbau.Foerderungen.Syverex.Gui.Controls
         public ctlFoerderVorlage_6()
         {
         }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing) tt.Dispose();
+            base.Dispose(disposing);
+        }
         public object FoerderVorlage { get { return foerderVorlage; } set { foerderVorlage = value; } }
         #region IViewerVorlage Members
 
