@@ -253,7 +253,10 @@ namespace BriraFen.Wohnbau.Foerderungen.Syverex.Gui.Controls
 
             waermepumpeMitSolar = (decimal)(Vorlage.WaermepumpeMitSolar[Vorlage.WaermepumpeMitSolarIndex] as Bll.Stichtage.OekofoerderungsItem).Betrag;
 
-            tbWaermepumpeMitSolar.Value = waermepumpeMitSolar;
+            // A solar option still checked keeps its surcharge on the new pump's amount.
+            tbWaermepumpeMitSolar.Value = waermepumpeMitSolar > 0
+                ? waermepumpeMitSolar + (chkSolar2.Checked ? Vorlage.Solar2Foerderung : 0) + (chkSolar5.Checked ? Vorlage.Solar5Foerderung : 0)
+                : 0;
             Vorlage.SummeWaermepumpeMitSolar = tbWaermepumpeMitSolar.Value;
 
             // The solar check boxes can only be used when the chosen entry carries a grant; an
