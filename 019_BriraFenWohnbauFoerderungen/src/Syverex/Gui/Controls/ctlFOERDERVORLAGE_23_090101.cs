@@ -128,6 +128,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Syverex.Gui.Controls
         /// </summary>
         public virtual bool OnViewerActivate()
         {
+            decimal gespeicherteRate = this.Vorlage.Rueckzahlungsrate;
             if (Vorlage.Bankdarlehen == 0)
             {
                 tbBankdarlehen.Value = this.Vorlage.GetDarlehen();
@@ -147,11 +148,12 @@ namespace BriraFen.Wohnbau.Foerderungen.Syverex.Gui.Controls
             else
                 tbLaufzeit.Value = Vorlage.Laufzeit;
 
-            // The monthly rate box is written twice; the value assigned last, the stored
-            // Rueckzahlungsrate, is the one that remains.
+            // The monthly rate box is written twice; the stored Rueckzahlungsrate, read before the
+            // boxes above wrote the computed rate into the template, remains unless it is still 0.
             tbRuckzahlungFinanzTyp.Value = this.Vorlage.GetRueckzahlungFinanzTyp();
             tbAnnuitaetenzuschuss.Value = this.Vorlage.GetAnnuitaetenZuschuss();
-            tbRuckzahlungFinanzTyp.Value = this.Vorlage.Rueckzahlungsrate;
+            if (gespeicherteRate != 0)
+                tbRuckzahlungFinanzTyp.Value = gespeicherteRate;
             tbmtlGesamtbelastung.Value = Vorlage.GetMtlGesamtbelastung();
 
             // The last argument is true exactly when the condition in the message is broken, e.g.
