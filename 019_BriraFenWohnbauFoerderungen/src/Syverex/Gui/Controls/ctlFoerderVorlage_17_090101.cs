@@ -101,6 +101,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Syverex.Gui.Controls
 
         public virtual bool OnViewerActivate()
         {
+            decimal gespeicherteRate = Vorlage.Rueckzahlungsrate;
             // Zero counts as not yet entered: a stored loan of 0 shows the amount GetDarlehen
             // computes, while a stored 150000 is shown as it is.
             if (Vorlage.Bankdarlehen == 0)
@@ -132,9 +133,10 @@ namespace BriraFen.Wohnbau.Foerderungen.Syverex.Gui.Controls
             tbRuckzahlungFinanzTyp.Value = Vorlage.GetRueckzahlungFinanzTyp();
             tbAnnuitaetenzuschuss.Value = Vorlage.GetAnnuitaetenZuschuss();
 
-            // The rate box ends up showing the stored Rueckzahlungsrate, which replaces the value
-            // set three lines above; the monthly total is read after it.
-            tbRuckzahlungFinanzTyp.Value = Vorlage.Rueckzahlungsrate;
+            // The rate box ends up showing the stored Rueckzahlungsrate, read before the boxes above
+            // wrote the computed rate into the template, unless it is still 0; the monthly total is read after it.
+            if (gespeicherteRate != 0)
+                tbRuckzahlungFinanzTyp.Value = gespeicherteRate;
             tbmtlGesamtbelastung.Value = Vorlage.GetMtlGesamtbelastung();
 
             // The third argument is true exactly when the message applies, here for a floor area
