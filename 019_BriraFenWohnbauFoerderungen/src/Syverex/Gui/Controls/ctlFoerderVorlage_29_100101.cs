@@ -112,6 +112,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Syverex.Gui.Controls {
 				if(components != null) {
 					components.Dispose();
 				}
+				tt.Dispose();
 			}
 			base.Dispose( disposing );
 		}
