@@ -191,6 +191,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Syverex.Gui.Controls
                 {
                     components.Dispose();
                 }
+                tt.Dispose();
             }
             base.Dispose(disposing);
         }
