@@ -354,6 +354,10 @@ namespace BriraFen.Wohnbau.Foerderungen.Syverex.Gui.Controls
 			{
 				components.Dispose();
 			}
+			if (disposing)
+			{
+				tt.Dispose();
+			}
 			base.Dispose( disposing );
 		}
         /// <summary>
