@@ -62,7 +62,7 @@ namespace BriraFen.Wohnbau.Report.GUI
                 iRet = Convert.ToInt32(Adam.Preferences.GetString("Reporting", "HeaderFooter", iRet.ToString()));
                 if (iRet > Adam.Mandant.HeaderFooterTemplates.Count - 1)
                 {
-                    iRet = 0;
+                    iRet = Adam.Mandant.HeaderFooterTemplates.Count > 0 ? 0 : -1;
                 }
                 return iRet;
             }
@@ -83,7 +83,7 @@ namespace BriraFen.Wohnbau.Report.GUI
                 iRet = Convert.ToInt32(Adam.Preferences.GetString("Reporting", "Formatvorlagen", iRet.ToString()));
                 if (iRet > Adam.Mandant.Formatvorlagen.Count - 1)
                 {
-                    iRet = 0;
+                    iRet = Adam.Mandant.Formatvorlagen.Count > 0 ? 0 : -1;
                 }
                 return iRet;
             }
