@@ -183,7 +183,7 @@ namespace BriraFen.Wohnbau.Report.GUI
 
 				if (result > Adam.Mandant.HeaderFooterTemplates.Count - 1)
 				{
-					result = 0;
+					result = Adam.Mandant.HeaderFooterTemplates.Count > 0 ? 0 : -1;
 				}
 
 				return result;
@@ -200,7 +200,7 @@ namespace BriraFen.Wohnbau.Report.GUI
 
 				if (result > Adam.Mandant.Formatvorlagen.Count - 1)
 				{
-					result = 0;
+					result = Adam.Mandant.Formatvorlagen.Count > 0 ? 0 : -1;
 				}
 
 				return result;
