@@ -112,7 +112,7 @@ namespace BriraFen.Wohnbau.Report.Gesamtausdruck
 				makroList = this.Report.GetAllMakros();
 				foreach (Makro makro in makroList)
 				{
-					while (rtf.IndexOf(makro.Id) > -1)
+					if (rtf.IndexOf(makro.Id) > -1)
 					{
 						rtf = rtf.Replace(makro.Id,makro.Value);
 					}
