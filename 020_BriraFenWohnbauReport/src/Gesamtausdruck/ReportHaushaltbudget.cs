@@ -113,7 +113,7 @@ namespace BriraFen.Wohnbau.Report.Gesamtausdruck
 				buffer = template.Content;
 				foreach(Makro mak in makros)
 				{
-					while(buffer.IndexOf(mak.Id) > -1)
+					if(buffer.IndexOf(mak.Id) > -1)
 					{
 						buffer = buffer.Replace(mak.Id, mak.Value);
 					}
