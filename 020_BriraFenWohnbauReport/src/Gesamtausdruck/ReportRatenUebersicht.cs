@@ -72,7 +72,7 @@ namespace BriraFen.Wohnbau.Report.Gesamtausdruck
 				// MAKROS IN KOPFZEILE EINSETZEN
 				foreach (Makro makro in makroList)
 				{
-					while (str.IndexOf(makro.Id) > -1)
+					if (str.IndexOf(makro.Id) > -1)
 					{
 						str = str.Replace(makro.Id,makro.Value);
 					}
