@@ -84,7 +84,7 @@ namespace BriraFen.Wohnbau.Report.Kreditreferat
 
 				foreach(Bll.Makro m in makros)
 				{
-					while(header.IndexOf(m.Id) > -1)
+					if(header.IndexOf(m.Id) > -1)
 					{
 						header = header.Replace(m.Id, m.Value);
 					}
