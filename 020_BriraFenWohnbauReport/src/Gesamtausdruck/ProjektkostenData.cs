@@ -273,7 +273,7 @@ namespace BriraFen.Wohnbau.Report.Gesamtausdruck
 				{
 					Doc.Select(-1, 0);
 					Doc.ChangeFontSize(-2, Doc.Selection);
-					Write(String.Format(item.Description));
+					Write(item.Description);
 					Doc.Select(-1, 0);
 					Doc.ChangeFontSize(2, Doc.Selection);
 				}
@@ -286,7 +286,7 @@ namespace BriraFen.Wohnbau.Report.Gesamtausdruck
 				{
 					Doc.Select(-1, 0);
 					Doc.ChangeFontSize(-2, Doc.Selection);
-					Write(String.Format(item.Description));
+					Write(item.Description);
 					Doc.Select(-1, 0);
 					Doc.ChangeFontSize(2, Doc.Selection);
 				}
