@@ -134,7 +134,7 @@ namespace BriraFen.Wohnbau.Report.Gesamtausdruck
 				if(item.Description != string.Empty)
 				{
 					Doc.ChangeFontSize(-1, Doc.Selection);
-					Write(string.Format(item.Description));
+					Write(item.Description);
 					Doc.ChangeFontSize(1, Doc.Selection);
 				}
 			}
@@ -144,7 +144,7 @@ namespace BriraFen.Wohnbau.Report.Gesamtausdruck
 				if(item.Description != string.Empty)
 				{
 					Doc.ChangeFontSize(-1, Doc.Selection);
-					Write(string.Format(item.Description));
+					Write(item.Description);
 					Doc.ChangeFontSize(1, Doc.Selection);
 				}
 			}
@@ -155,7 +155,7 @@ namespace BriraFen.Wohnbau.Report.Gesamtausdruck
 				if(errechnungsweg != string.Empty)
 				{
 					Doc.ChangeFontSize(-1, Doc.Selection);
-					Write(string.Format(errechnungsweg));
+					Write(errechnungsweg);
 					Doc.ChangeFontSize(1, Doc.Selection);
 				}
 			}
@@ -165,7 +165,7 @@ namespace BriraFen.Wohnbau.Report.Gesamtausdruck
 				if(item.Description != string.Empty)
 				{
 					Doc.ChangeFontSize(-1, Doc.Selection);
-					Write(string.Format(item.Description));
+					Write(item.Description);
 					Doc.ChangeFontSize(1, Doc.Selection);
 				}
 			}
@@ -175,7 +175,7 @@ namespace BriraFen.Wohnbau.Report.Gesamtausdruck
 				if(item.Description != string.Empty)
 				{
 					Doc.ChangeFontSize(-1, Doc.Selection);
-					Write(string.Format(item.Description));
+					Write(item.Description);
 					Doc.ChangeFontSize(1, Doc.Selection);
 				}
 			}
