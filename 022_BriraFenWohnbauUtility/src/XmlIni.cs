@@ -104,7 +104,16 @@ namespace BriraFen.Wohnbau.Utility
 			// Only deferred-write instances save here, because auto-flush instances have already
 			// saved after each change.
 			if (! this.autoFlush && this.fileName != string.Empty) 
-        doc.Save(this.fileName);			
+			{
+				try
+				{
+					doc.Save(this.fileName);
+				}
+				catch (Exception ex)
+				{
+					XLog.WriteLine("XmlIni.~XmlIni(): " + ex.Message);
+				}
+			}
 		}
 		//-------------------------------------------------------------
 		private XmlElement root
