@@ -592,7 +592,7 @@ namespace BriraFen.Wohnbau
 					{
 						cfgMaterialSize = sr.ReadToEnd();
 					}
-					n = root.SelectSingleNode("client");
+					n = parent.SelectSingleNode("client");
 					if (n != null)
 					{
 						parent.RemoveChild(n);
@@ -733,8 +733,8 @@ namespace BriraFen.Wohnbau
 		/// <summary>
 		/// Collects SQL batches separated by lines that equal GO after trimming. Each kept line
 		/// ends with Environment.NewLine. The input "A", "GO", "B", "GO" gives two batches, A and
-		/// B. Text after the last GO line is added as a last batch unless it is blank, and two
-		/// consecutive GO lines add an empty batch.
+		/// B. Text after the last GO line is added as a last batch unless it is blank, and blank
+		/// batches, as from two consecutive GO lines, are skipped.
 		/// </summary>
 		internal class ScriptParser
 			{
@@ -780,7 +780,8 @@ namespace BriraFen.Wohnbau
 							// batch as SQL text.
 							if (line.Trim() == "GO")
 							{
-								coll.Add(sb.ToString());
+								if (sb.ToString().Trim().Length > 0)
+									coll.Add(sb.ToString());
 								// Clearing the builder starts the next batch empty.
 								sb.Length = 0;
 							}
