@@ -90,7 +90,8 @@ namespace BriraFen.Wohnbau.Datenbank.Core
 				{
 					if (line.Trim() == "GO")
 					{
-						coll.Add(new Script(s.ToString()));
+						if (s.ToString().Trim().Length > 0)
+							coll.Add(new Script(s.ToString()));
 						s.Length=0;
 					}
 					else
