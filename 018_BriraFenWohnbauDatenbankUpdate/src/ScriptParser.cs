@@ -52,7 +52,10 @@ namespace BriraFen.Wohnbau.Datenbank.Update
 				{
 					if (current.Trim() == "GO")
 					{
-						this.coll.Add(builder.ToString());
+						if (builder.ToString().Trim().Length > 0)
+						{
+							this.coll.Add(builder.ToString());
+						}
 						builder.Length = 0;
 					}
 					else
