@@ -371,7 +371,10 @@ namespace BriraFen.Wohnbau.Utility.Windows.Gui
 		public new void Cut()
 		{
 			Copy();
-			HandleDeleteKey();
+			if (this.SelectionLength > 0)
+			{
+				HandleDeleteKey();
+			}
 		}
 
 		protected override void OnClick(EventArgs args)
@@ -574,7 +577,7 @@ namespace BriraFen.Wohnbau.Utility.Windows.Gui
 			set
 			{
 				isNegative = value < 0;
-				string newText  = Convert.ToString(value);
+				string newText  = Convert.ToString(value, CultureInfo.InvariantCulture).Replace(".", this.CurrencyDecimalSeparator);
 				Text = newText;			 
 			}
 		}
@@ -582,7 +585,7 @@ namespace BriraFen.Wohnbau.Utility.Windows.Gui
 		public string RemoveFormatting(string formattedText)
 		{
 			
-			int s = formattedText.IndexOf(this.CurrencyDecimalSeparator);
+			int s = formattedText.Trim().IndexOf(this.CurrencyDecimalSeparator);
 			
 			string integralNumber = String.Empty;
 			string decimalNumber = String.Empty;
