@@ -484,7 +484,8 @@ namespace BriraFen.Framework.UI.Controls
 		public void Cut()
 		{
 			this.Copy();
-			this.HandleDeleteKey();
+			if (this.SelectionLength > 0)
+				this.HandleDeleteKey();
 		}
 
 		protected override void OnClick(EventArgs args)
@@ -701,7 +702,7 @@ namespace BriraFen.Framework.UI.Controls
 			}
 			set
 			{ 
-				this.Text = value.ToString();
+				this.Text = value.ToString(CultureInfo.InvariantCulture).Replace(".", this.CurrencyDecimalSeparator);
 			}
 		}
 
