@@ -190,6 +190,7 @@ namespace BriraFen.Wohnbau.Wartung.Client.Viewers
 						bn.SetChanged();
 						Adam.Commit();
 					}
+					dlg.Dispose();
 				}
 			}
 			catch(Exception x)
