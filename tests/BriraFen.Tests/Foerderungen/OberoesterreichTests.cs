@@ -1,4 +1,5 @@
 using System;
+using System.Reflection;
 using System.Windows.Forms;
 using BriraFen.Wohnbau.Bll;
 using BriraFen.Wohnbau.Bll.Interfaces;
@@ -198,6 +199,33 @@ namespace BriraFen.Tests.Foerderungen
 			seite = Seite(v);
 			Assert.Equal(20000m, (decimal)Get(v, "Darlehensbetrag"));
 			Assert.Equal(20000m, ((XNumericTextBox)Field(seite, "tbDarlehen")).Value);
+		}
+
+		// the loan field (023's number field): an amount pasted with leading blanks (right-click, "Einfügen") keeps its
+		// decimal places, and Ctrl+X with nothing selected leaves the amount
+		[Fact]
+		public void LoanPastedWithLeadingBlanksAndCutWithNothingSelectedStaysRight()
+		{
+			Beratung b = Haushalt(4800m);
+			FoerderStichtag st = Stichtag(b, "FoerderStichtag_8");
+			Set(st, "Personen", 4);
+			Set(st, "Nutzflaeche", 120m);
+			FoerderVorlage v = Vorlage(st, "FoerderVorlage_49");
+			Control seite = Seite(v);
+			XNumericTextBox darlehen = (XNumericTextBox)Field(seite, "tbDarlehen");
+
+			Clipboard.SetDataObject("  20.000,00");
+			darlehen.SelectAll();
+			Wartung.WartungTests.Popup(darlehen.ContextMenu);
+			MenuItem einfuegen = darlehen.ContextMenu.MenuItems[4];
+			Assert.True(einfuegen.Enabled);
+			einfuegen.PerformClick();
+			Assert.Equal(20000m, (decimal)Get(v, "Darlehensbetrag"));
+
+			darlehen.Select(0, 0);
+			Message taste = Message.Create(darlehen.Handle, 0x100, (IntPtr)Keys.X, IntPtr.Zero);
+			typeof(Control).GetMethod("ProcessCmdKey", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(darlehen, new object[] { taste, Keys.Control | Keys.X });
+			Assert.Equal(20000m, (decimal)Get(v, "Darlehensbetrag"));
 		}
 
 		[Fact]

@@ -141,6 +141,85 @@ namespace BriraFen.Tests.Foerderungen
 			Assert.Empty(((IPrintableZuschuesseEinmalig)v).ZuschuesseEinmalig);
 		}
 
+		// Syverex Kleingarten and Pachtgrund loans: above the income limit there is neither repayment nor annuity grant
+		[Theory]
+		[InlineData("FoerderStichtag_3", "FoerderVorlage_17")]
+		[InlineData("FoerderStichtag_4", "FoerderVorlage_26")]
+		[InlineData("FoerderStichtag_4", "FoerderVorlage_27")]
+		public void SyverexTotalBurdenTakesNoAnnuityGrantAboveTheIncomeLimit(string stichtag, string vorlage)
+		{
+			Beratung b = fixture.Beratung(Bundesland.Syverex, 10000m);
+			FoerderStichtag st = Stichtag(b, stichtag);
+			Set(st, "Personen", 2);
+			Set(st, "Nutzflaeche", 100m);
+			FoerderVorlage v = Vorlage(st, vorlage);
+			Set(v, "Bankdarlehen", 50000m);
+			Assert.Equal(0m, (decimal)Get(v, "GetMtlGesamtbelastung"));
+		}
+
+		[Fact]
+		public void SyverexLoanTimelinesEndWithTheirTerm()
+		{
+			Beratung b = fixture.Beratung(Bundesland.Syverex, 2000m);
+			b.Fertigstellungsdatum = new DateTime(2011, 1, 1);
+			FoerderStichtag st = Stichtag(b, "FoerderStichtag_4");
+			Set(st, "Personen", 2);
+			Set(st, "Nutzflaeche", 100m);
+
+			// Eigenheim: five years free of repayment, then 25 of rates: 30 years
+			Zeitlinie z = ((IZeitlinie)Vorlage(st, "FoerderVorlage_24")).GetZeitlinie();
+			z.CalculateTimeLine();
+			Assert.Equal(360, z.TimeLine.Count);
+
+			// Pachtgrund: grant and repayment of the bank loan for its 15 years
+			FoerderVorlage v = Vorlage(st, "FoerderVorlage_27");
+			Set(v, "Bankdarlehen", 50000m);
+			Set(v, "Rueckzahlungsrate", 300m);
+			z = ((IZeitlinie)v).GetZeitlinie();
+			z.CalculateTimeLine();
+			Assert.Equal(180, z.TimeLine.Count);
+		}
+
+		// THEWOSAN of Stichtag 3 and 4: the extra grant of 20 per m² counts only when it is ticked
+		[Theory]
+		[InlineData("FoerderStichtag_3", "FoerderVorlage_22", "OekoVorlage_2")]
+		[InlineData("FoerderStichtag_4", "FoerderVorlage_30", "OekoVorlage")]
+		public void SyverexThewosanExtraGrantOnlyWhenTicked(string stichtag, string vorlage, string oeko)
+		{
+			Beratung b = fixture.Beratung(Bundesland.Syverex, 2000m);
+			FoerderStichtag st = Stichtag(b, stichtag);
+			Set(st, "Personen", 2);
+			Set(st, "Nutzflaeche", 100m);
+			FoerderVorlage v = Vorlage(st, vorlage);
+			Set(Get(v, oeko), "Baukosten", 300000m);
+
+			Assert.Empty(((IPrintableZuschuesseEinmalig)v).ZuschuesseEinmalig);
+			Set(Get(v, oeko), "Zusatzfoerderung", true);
+			Assert.Single(((IPrintableZuschuesseEinmalig)v).ZuschuesseEinmalig);
+		}
+
+		// Syverex Kleingarten pages: a monthly instalment the user typed stays when the page opens again, none shows the computed one
+		[Theory]
+		[InlineData("FoerderStichtag_4", "FoerderVorlage_26")]
+		[InlineData("FoerderStichtag_5", "FoerderVorlage_31")]
+		[InlineData("FoerderStichtag_5", "FoerderVorlage_34")]
+		public void SyverexKleingartenPageKeepsTheTypedInstalment(string stichtag, string vorlage)
+		{
+			Beratung b = fixture.Beratung(Bundesland.Syverex, 2000m);
+			FoerderStichtag st = Stichtag(b, stichtag);
+			Set(st, "Personen", 2);
+			Set(st, "Nutzflaeche", 100m);
+			FoerderVorlage v = Vorlage(st, vorlage);
+			Set(v, "Bankdarlehen", 50000m);
+			Set(v, "ZinsenProzent", 2m);
+			Set(v, "Rueckzahlungsrate", 123.45m);
+
+			Assert.Equal(123.45m, (decimal)Get(Field(Seite(v), "tbRuckzahlungFinanzTyp"), "Value"));
+			Assert.Equal(123.45m, (decimal)Get(v, "Rueckzahlungsrate"));
+			Set(v, "Rueckzahlungsrate", 0m);
+			Assert.Equal(Math.Round((decimal)Get(v, "GetRueckzahlungFinanzTyp"), 2, MidpointRounding.AwayFromZero), (decimal)Get(Field(Seite(v), "tbRuckzahlungFinanzTyp"), "Value"));
+		}
+
 		[Fact]
 		public void SydanoAlarmGrantIsThirtyPercentUpToThousand()
 		{
@@ -153,6 +232,80 @@ namespace BriraFen.Tests.Foerderungen
 			Set(v, "Kosten", 5000m);
 			Assert.Equal(1000m, ((IPrintableZuschuesseEinmalig)v).ZuschuesseEinmalig[0].Betrag);
 		}
+
+		// Half the eligible purchase price, at most the base amount, and half of that above an energy index of 72.
+		[Theory]
+		[InlineData("FoerderStichtag_2")]
+		[InlineData("FoerderStichtag_3")]
+		[InlineData("FoerderStichtag_4")]
+		public void SydanoOldHouseLoanAboveEnergyIndex72IsHalfTheCappedBaseAmount(string stichtag)
+		{
+			Beratung b = fixture.Beratung(Bundesland.Sydano, 2500m);
+			FoerderStichtag st = Stichtag(b, stichtag);
+			Set(st, "Personen", 1);
+			FoerderVorlage v = Vorlage(st, "FoerderVorlage_7");
+			Set(v, "FoerderbarerKaufpreis", 200000m);
+			Set(v, "CurrentEnergieKennzahl", 72);
+			decimal darlehen = ((IPrintableDarlehen)v).Darlehen[0].Betrag;
+			Assert.True(darlehen > 0m && darlehen < 100000m);
+			Set(v, "CurrentEnergieKennzahl", 85);
+			Assert.Equal(darlehen / 2m, ((IPrintableDarlehen)v).Darlehen[0].Betrag);
+		}
+
+		[Fact]
+		public void SydanoBaseAmountTablesHaveAnAmountForLargeHouseholds()
+		{
+			// five persons with 55.500 a year: the last step of the table of 2008
+			Beratung b = fixture.Beratung(Bundesland.Sydano, 4625m);
+			FoerderStichtag st = Stichtag(b, "FoerderStichtag_1");
+			Set(st, "Personen", 5);
+			Assert.Equal(15000m, (decimal)Get(st, "GetFoerderGrundbetrag"));
+
+			// five and six persons with 18.000 a year: the first step of the table of 2009
+			st = Stichtag(b, "FoerderStichtag_2");
+			foreach (int personen in new[] { 5, 6 })
+			{
+				Set(st, "Personen", personen);
+				Assert.Equal(40000m, (decimal)Get(st, "GetFoerderGrundbetrag", 18000m));
+			}
+		}
+
+		[Fact]
+		public void SydanoNewBuildAreaGrowsTenSquareMetresPerPersonAboveFour()
+		{
+			Beratung b = fixture.Beratung(Bundesland.Sydano, 2500m);
+			FoerderStichtag st = Stichtag(b, "FoerderStichtag_4");
+			Set(st, "Personen", 6);
+			Set(st, "Nutzflaeche", 200m);
+			FoerderVorlage v = Vorlage(st, "FoerderVorlage_4");
+			Set(v, "CurrentGebaeudeteil", 1);
+
+			// 130 m² and 2 x 10 m² at 590 per m²
+			Assert.Equal(150m * 590m, ((IPrintableDarlehen)v).Darlehen[0].Betrag);
+		}
+
+		// Opening a page shows what was stored and keeps it: a grant entered by hand, a cost, a loan, an energy index,
+		// a supplement of a part that is not the first or of an energy index that is not the first.
+		[Theory]
+		[InlineData("FoerderStichtag_2", "FoerderVorlage_12", "KostenAnschlussFernwaerme", 10000, "ZuschussAnschlussFernwaerme", 100)]
+		[InlineData("FoerderStichtag_4", "FoerderVorlage_13", "KostenSonstigeAnlagenErneuerbarerEnergie", 1000, "KostenSonstigeAnlagenErneuerbarerEnergieNichtZentralheizung", 3000)]
+		[InlineData("FoerderStichtag_4", "FoerderVorlage_9", "Kaufpreis", 100000, "HoeheDarlehen", 20000)]
+		[InlineData("FoerderStichtag_1", "FoerderVorlage_2", "Gebaeude", 1, "Ekz", 3)]
+		[InlineData("FoerderStichtag_4", "FoerderVorlage_4", "CurrentGebaeudeteil", 2, "Oekozuschlag", 800)]
+		[InlineData("FoerderStichtag_4", "FoerderVorlage_4", "CurrentEnergieKennzahl", 12, "Oekozuschlag", 5000)]
+		public void SydanoPageKeepsTheStoredEntriesOnOpening(string stichtag, string vorlage, string eingabe, int wert, string gespeichert, int betrag)
+		{
+			Beratung b = fixture.Beratung(Bundesland.Sydano, 2500m);
+			FoerderStichtag st = Stichtag(b, stichtag);
+			Set(st, "Personen", 3);
+			Set(st, "Nutzflaeche", 100m);
+			FoerderVorlage v = Vorlage(st, vorlage);
+			Set(v, eingabe, wert);
+			Set(v, gespeichert, betrag);
+			Seite(v);
+			Assert.Equal((decimal)betrag, Convert.ToDecimal(Get(v, gespeichert)));
+		}
+
 			[Fact]
 		public void BelmetecRenovationGrantIsInterestOnTheSubsidisedCostShares()
 		{
@@ -302,6 +455,26 @@ namespace BriraFen.Tests.Foerderungen
 			((CheckBox)Field(seite, "chkAbwanderungsgemeinde")).Checked = true;
 			Assert.True((bool)Get(v, "Abwanderungsgemeinde"));
 			Assert.True((decimal)Get(v, "GetZuschuss") > zuschuss);
+		}
+
+		[Fact]
+		public void NiederoesterreichPhotovoltaicCapsLeaveTheSolarGrantAndNeverLowerTheTotal()
+		{
+			Beratung b = fixture.Beratung(Bundesland.Niederoesterreich, 2500m);
+			FoerderVorlage v = Vorlage(Stichtag(b, "FoerderStichtag_5"), "FoerderVorlage_20");
+			Set(v, "InvestitionskostenSolarWaermepumpen", 10000m);
+			Set(v, "SolarWarmwasseraufbereitungChecked", true);
+			Set(v, "SolarWarmwasseraufbereitungWert", 1000m);
+			Set(v, "InvestitionskostenPhotovoltaik", 2000m);
+			Set(v, "PhotovoltaikanlageChecked", true);
+			Set(v, "PhotovoltaikanlageWert", 500m);
+
+			// 1.000 for solar within 30 % of 10.000, 500 for photovoltaics within 50 % of 2.000
+			Assert.Equal(1500m, (decimal)Get(v, "GetZuschuss"));
+			// an air conditioner adds up to 30 % of 2.000
+			Set(v, "OrtsfesteKlimaanlageChecked", true);
+			Set(v, "OrtsfesteKlimaanlageWert", 300m);
+			Assert.Equal(1800m, (decimal)Get(v, "GetZuschuss"));
 		}
 
 		[Fact]

@@ -262,5 +262,34 @@ namespace BriraFen.Tests.Reports
 			Assert.Contains(Format.Betrag(3200m, 2), rtf);
 			Assert.Contains("Landeszuschuss", rtf);
 		}
+
+		[Fact]
+		public void PrintedTextsShowTheMacroValuesAndTheBeratungKeepsTheMacros()
+		{
+			const string text = "{\\rtf1\\ansi{\\fonttbl{\\f0 Arial;}}\\pard\\f0\\fs20 Ihr Berater [BERATER]\\par}";
+			Beratung beratung = adam.CurrentBeratung;
+			Kredit kredit = (Kredit)beratung.Kredite[0];
+			string vorspann = beratung.Vorspann, nachspann = beratung.Nachspann, stellungnahme = beratung.Kreditreferat.Stellungsnahme, info = kredit.Info;
+			beratung.Vorspann = beratung.Nachspann = beratung.Kreditreferat.Stellungsnahme = kredit.Info = text;
+			try
+			{
+				ReportGesamtausdruck report = new ReportGesamtausdruck(adam);
+				report.Vorspann = true;
+				report.Nachspann = true;
+				report.KreditInfo = true;
+				string rtf = Export(report);
+				// Vorspann, Kreditinformation and Nachspann
+				Assert.Equal(3, rtf.Split(new[] { "Ihr Berater Berater Muster" }, StringSplitOptions.None).Length - 1);
+				Assert.Contains("Ihr Berater Berater Muster", Export(new ReportKreditreferat(adam)));
+				Assert.Equal(new[] { text, text, text }, new[] { beratung.Vorspann, beratung.Nachspann, beratung.Kreditreferat.Stellungsnahme });
+			}
+			finally
+			{
+				beratung.Vorspann = vorspann;
+				beratung.Nachspann = nachspann;
+				beratung.Kreditreferat.Stellungsnahme = stellungnahme;
+				kredit.Info = info;
+			}
+		}
 	}
 }

@@ -515,6 +515,49 @@ namespace BriraFen.Tests.Wartung
 			Schliesse(ex);
 		}
 
+		// A material share over 100% of a new cost centre is refused and set to 100%, so its labour share is not negative.
+		[Fact]
+		public void MaterialShareOverAHundredPercentIsRefused()
+		{
+			WartungExplorer ex = Oeffne();
+			ViewBaukostenaufteilung view = Zeige<ViewBaukostenaufteilung>(ex, "Baukostenaufteilung");
+			ctlBaukostenaufteilung ctl = WohnbauProgramm.Finde<ctlBaukostenaufteilung>(view, "ctlBaukostenaufteilung");
+			string name = "Aufteilung " + Guid.NewGuid().ToString("N").Substring(0, 6);
+			using (p.Antworte("DlgBaukostenaufteilung", delegate(Form f)
+			{
+				WohnbauProgramm.Finde<TextBox>(f, "tbBezeichnung").Text = name;
+				WohnbauProgramm.Finde<Button>(f, "pbOk").PerformClick();
+			}))
+			{
+				p.Run(delegate { Klicke(Feld<LinkLabel>(ctl, "lnkNeu")); });
+			}
+			List<string> meldungen = new List<string>();
+			using (p.Antworte("DlgBaukostenStelle", delegate(Form f)
+			{
+				Oesterreich();
+				WohnbauProgramm.Finde<TextBox>(f, "tbBezeichnung").Text = "Dach";
+				WohnbauProgramm.Finde<XNumericTextBox>(f, "tbGa").Value = 20m;
+				WohnbauProgramm.Finde<XNumericTextBox>(f, "tbMa").Value = 150m;
+				using (p.Antworte("MessageBoxForm", delegate(Form m) { meldungen.Add(Meldung(m)); m.DialogResult = DialogResult.OK; }))
+				{
+					WohnbauProgramm.Finde<Button>(f, "pbOk").PerformClick();
+				}
+				// confirmed again with the value set, while the dialog is still open
+				if (f.DialogResult == DialogResult.None) WohnbauProgramm.Finde<Button>(f, "pbOk").PerformClick();
+			}))
+			{
+				p.Run(delegate { ctl.OnNew(); });
+			}
+			Assert.Equal(new string[] { "Fehler: Der Materialanteil kann höchstens 100% betragen." }, meldungen.ToArray());
+			Baukostenstelle dach = null;
+			foreach (Baukostenaufteilung bka in NeueSitzung().Mandant.Baukostenaufteilungen)
+				if (bka.Bezeichnung == name) dach = (Baukostenstelle)Assert.Single(bka.Kostenstellen);
+			Assert.NotNull(dach);
+			Assert.Equal(100m, dach.Materialanteil);
+			Assert.Equal(0m, dach.Lohnanteil);
+			Schliesse(ex);
+		}
+
 		// M13: a cost assistant is created for the selected cost type in DlgAssistent; an item entered through its list's
 		// context menu "Absolut..." is saved with it, and "Alle löschen" of that menu removes it again.
 		[Fact]

@@ -227,6 +227,46 @@ namespace BriraFen.Tests.Wartung
 			Schliesse(ex);
 		}
 
+		// A colour chosen for a style stays when its font is chosen next and the font dialog is confirmed as it opens.
+		[Fact]
+		public void FormatStyleKeepsItsColourWhenItsFontIsChosen()
+		{
+			WartungExplorer ex = Oeffne();
+			ViewFormatvorlagen view = Zeige<ViewFormatvorlagen>(ex, "Formatvorlagen");
+			string name = "Farbe " + Guid.NewGuid().ToString("N").Substring(0, 6);
+			System.Drawing.Color farbe = System.Drawing.Color.FromArgb(255, 10, 20, 30);
+			using (p.Antworte("DlgFormatvorlage", delegate(Form f)
+			{
+				BriraFen.Wohnbau.Wartung.Client.Dialogs.DlgFormatvorlage dlg = (BriraFen.Wohnbau.Wartung.Client.Dialogs.DlgFormatvorlage)f;
+				WohnbauProgramm.Finde<TextBox>(f, "tbName").Text = name;
+				ListView lv = WohnbauProgramm.Finde<ListView>(f, "lvStyles");
+				lv.Items[0].Focused = true;
+				lv.Items[0].Selected = true;
+				using (p.Antworte("DialogForm", delegate(Form d)
+				{
+					ColorDialog cd = Feld<ColorDialog>(d, "owner");
+					Feld<Panel>(cd, "selectedColorPanel").BackColor = farbe;
+					Feld<Button>(cd, "okButton").PerformClick();
+				}))
+				{
+					dlg.OnColorSelect();
+				}
+				using (p.Antworte("DialogForm", delegate(Form d) { Feld<Button>(Feld<FontDialog>(d, "owner"), "okButton").PerformClick(); }))
+				{
+					dlg.OnFontSelect();
+				}
+				WohnbauProgramm.Finde<Button>(f, "pb_ok").PerformClick();
+			}))
+			{
+				p.Run(delegate { view.OnNew(); });
+			}
+			List<Formatvorlage> liste = new List<Formatvorlage>();
+			foreach (Formatvorlage fv in NeueSitzung().Formatvorlagen)
+				if (fv.Bezeichnung == name) liste.Add(fv);
+			Assert.Equal(farbe.ToArgb(), Assert.Single(liste).Styles[0].ColorArgb);
+			Schliesse(ex);
+		}
+
 		// The standard header/footer and format templates of a new database, which the reports open by default, are
 		// refused when deleted.
 		[Fact]
