@@ -17,6 +17,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Steiermark.Bll.Vorlagen
 		protected EinkommenCollection einkommenCollection;
 		protected ArrayList foerderArt;
 		protected Konditionen konditionen;
+		private object konditionenFertigstellung;
 		
 		#endregion
 		
@@ -83,9 +84,10 @@ namespace BriraFen.Wohnbau.Foerderungen.Steiermark.Bll.Vorlagen
 				Zeitlinie.Monat von = null;
 				Zeitlinie.Monat bis = null;
 
-				if (this.konditionen == null)
+				if (this.konditionen == null || !Object.Equals(this.konditionenFertigstellung, this.Stichtag.Beratung.Fertigstellungsdatum))
 				{
 					this.konditionen = new Konditionen();
+					this.konditionenFertigstellung = this.Stichtag.Beratung.Fertigstellungsdatum;
 
 					von = new Zeitlinie.Monat(this.Stichtag.Beratung.Fertigstellungsdatum);
 
@@ -240,7 +242,6 @@ namespace BriraFen.Wohnbau.Foerderungen.Steiermark.Bll.Vorlagen
 					{
 						erglaubterBruttowohnbetrag = 750 * nutzflaeche;
 					}
-				}
 				
 				if (this.Stichtag.Kinder == 2)
 				{
@@ -249,6 +250,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Steiermark.Bll.Vorlagen
 				else if (this.Stichtag.Kinder >= 3)
 				{
 					erglaubterBruttowohnbetrag += 7267.0M;
+				}
 				}
 
 				if (this.Stichtag.Beratung.Einkommen.FoerderbareSummeJahr <= grundgrenze)

@@ -110,6 +110,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Steiermark.Gui.Controls {
       this.tbRate.Value = Vorlage.Rate;
       this.tbmtlZuschuss.Value = Vorlage.GetMonatlicherAnfangsZuschuss();
       this.tbmtlBelastung.Value = Vorlage.GetGesamtMontatlicheGesamtbelastung();
+      this.pbRate.Click -= new System.EventHandler(pbRate_Click);
       this.pbRate.Click += new System.EventHandler(pbRate_Click);
 
       if(Vorlage.CurrentHaushaltsTyp == 2) {
@@ -166,6 +167,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Steiermark.Gui.Controls {
 
     private void chkAlternativeEnergie_CheckedChanged(object sender, System.EventArgs e) {
       this.chkWaermepumpenheizung.Enabled = this.chkAlternativeEnergie.Checked;
+      this.chkSolaranlage.Enabled = this.chkAlternativeEnergie.Checked && !this.chkKlimatischeGruende.Checked;
       Vorlage.AlternativeEnergie = this.chkAlternativeEnergie.Checked;
       Calculate();
     }
@@ -224,7 +226,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Steiermark.Gui.Controls {
 
     private void chkKlimatischeGruende_CheckedChanged(object sender, EventArgs e) {
       if(this.chkKlimatischeGruende.Checked) this.chkSolaranlage.Checked = false;
-      this.chkSolaranlage.Enabled = !this.chkKlimatischeGruende.Checked;
+      this.chkSolaranlage.Enabled = this.chkAlternativeEnergie.Checked && !this.chkKlimatischeGruende.Checked;
       Vorlage.KlimatischeGruende = chkKlimatischeGruende.Checked;
       Calculate();
     }

@@ -103,6 +103,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Sydano.Gui.Controls {
 		#endregion
 		public ctlFoerderVorlage_13_100101() {
 			InitializeComponent();
+			this.Disposed += delegate { tt.Dispose(); };
 		}
 		#region IViewerVorlage Member
 		public IViewer Context {
@@ -331,7 +332,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Sydano.Gui.Controls {
 			tbKostenHauszentralheizungFossileEnergie.Value = Vorlage.KostenHauszentralheizungFossileEnergie;
 			tbKostenHauszentralheizungMechanischKontrollierteWohnraumlueftung.Value = Vorlage.KostenHauszentralheizungMechanischKontrollierteWohnraumlueftung;
 			tbKostenHauszentralheizungSolar.Value = Vorlage.KostenHauszentralheizungSolar;
-			tbKostenSonstigeAnlagenErneuerbarerEnergieNichtZentralheizung.Value = Vorlage.KostenSonstigeAnlagenErneuerbarerEnergie;
+			tbKostenSonstigeAnlagenErneuerbarerEnergieNichtZentralheizung.Value = Vorlage.KostenSonstigeAnlagenErneuerbarerEnergieNichtZentralheizung;
 			tbKostenRegenwassernutzung.Value = Vorlage.KostenRegenwassernutzung;
 			tbKostenSonstigeAnlagenBasisErneuerbarerEnergie.Value = Vorlage.KostenSonstigeAnlagenErneuerbarerEnergie;
 			tbKostenWarmwasserMechanischKontrollierteWohnraumlueftung.Value = Vorlage.KostenWarmwasserMechanischKontrollierteWohnraumlueftung;

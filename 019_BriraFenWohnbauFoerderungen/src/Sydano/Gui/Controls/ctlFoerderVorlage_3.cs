@@ -16,7 +16,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Sydano.Gui.Controls
 
 		public ctlFoerderVorlage_3()
 		{
-
+			this.Disposed += delegate { tt.Dispose(); };
 		}
 
 		#endregion Konstruktoren
@@ -190,6 +190,8 @@ namespace BriraFen.Wohnbau.Foerderungen.Sydano.Gui.Controls
 				this.tbOekozuschlag.Value = this.Vorlage.GetOekoZuschlag();
 				this.Calculate();
 			}
+
+			dlg.Dispose();
 		}
 		#endregion Event-Handler
 	}
