@@ -531,12 +531,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Steiermark.Bll.Vorlagen
       public static decimal GetZumutbarerAufwand(decimal gehalt, int personen)
       {
         decimal ret = new decimal(0);
-        decimal maxVal = new decimal(0);
         EinkommenItem item;
-        int index = 0;
-
-        index = List.Count-1;
-        maxVal = ((EinkommenItem)List[index]).Obergrenze; 
 
         item = GetEinkommenItem(gehalt);
         if (item.ZumutbarerAufwand != null && personen <= item.ZumutbarerAufwand.Length)
