@@ -171,12 +171,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Sydano.Bll.Vorlagen
 			{
 				decimal nf = 0;
 
-				nf = (this.CurrentGebaeudeteil == 2)? (decimal) Convert.ToDecimal(1000)/10 : (decimal) Convert.ToDecimal(1300)/10;
-
-				if (this.Stichtag.Personen > 4)
-				{
-					nf += (decimal) Convert.ToDecimal(100)/10 * (this.Stichtag.Personen - 4);
-				}
+				nf = BegrenzteNutzflaeche;
 
 				if (this.Stichtag.Nutzflaeche < nf)
 					nf = this.Stichtag.Nutzflaeche;
