@@ -291,13 +291,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Sydano.Gui.Controls
              cboEkz.SelectedIndexChanged += new System.EventHandler(this.cboEkz_SelectedIndexChanged);
              cboGebaeudeteil.SelectedIndexChanged += new System.EventHandler(this.cboGebaeudeteil_SelectedIndexChanged);
              // The inputs of the stored part are enabled as the part handler does it.
-             cboEkz.Enabled = Vorlage.CurrentGebaeudeteil == 0;
-             tbKinderU16.Enabled = Vorlage.CurrentGebaeudeteil == 0;
-             chkOrtskernzuschlag.Enabled = Vorlage.CurrentGebaeudeteil != 1;
-             pbBehindertenzuschlag.Enabled = Vorlage.CurrentGebaeudeteil != 1;
-             tbBehindert.Enabled = Vorlage.CurrentGebaeudeteil != 1;
-             pbOekozuschlag.Enabled = Vorlage.CurrentGebaeudeteil != 1;
-             tbOekozuschlag.Enabled = Vorlage.CurrentGebaeudeteil != 1;
+             SetControlsGebaeudeteil();
              // Fills DarlehenBasis, which the supplement checks run by the boxes below read as their cap.
              this.Calculate();
              chkOrtskernzuschlag.Checked = Vorlage.Ortskernzuschlag;
@@ -386,6 +380,27 @@ namespace BriraFen.Wohnbau.Foerderungen.Sydano.Gui.Controls
         }
 
         /// <summary>
+        /// Enables the energy index, children, town-centre and supplement inputs that the current
+        /// building part uses.
+        /// </summary>
+        private void SetControlsGebaeudeteil() {
+            bool Enabled = false;
+
+            // EH/EFH/ZFH
+            Enabled = Vorlage.CurrentGebaeudeteil == 0;
+            cboEkz.Enabled = Enabled;
+            tbKinderU16.Enabled = Enabled;
+
+            // alle außer ausgebautem Dachraum
+            Enabled = Vorlage.CurrentGebaeudeteil != 1;
+            chkOrtskernzuschlag.Enabled = Enabled;
+            pbBehindertenzuschlag.Enabled = Enabled;
+            tbBehindert.Enabled = Enabled;
+            pbOekozuschlag.Enabled = Enabled;
+            tbOekozuschlag.Enabled = Enabled;
+        }
+
+        /// <summary>
         /// Switching the building part discards every user entry, so no supplement from the
         /// previous part carries over. It then enables only the inputs that the new part uses and
         /// recalculates.
@@ -417,18 +432,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Sydano.Gui.Controls
             tbKinderU16.Value = 0;
             tbKindersteigerungsbetrag.Value = 0;
 
-            // EH/EFH/ZFH
-            Enabled = Vorlage.CurrentGebaeudeteil == 0;
-            cboEkz.Enabled = Enabled;
-            tbKinderU16.Enabled = Enabled;
-
-            // alle außer ausgebautem Dachraum
-            Enabled = Vorlage.CurrentGebaeudeteil != 1;
-            chkOrtskernzuschlag.Enabled = Enabled;
-            pbBehindertenzuschlag.Enabled = Enabled;
-            tbBehindert.Enabled = Enabled;
-            pbOekozuschlag.Enabled = Enabled;
-            tbOekozuschlag.Enabled = Enabled;
+            SetControlsGebaeudeteil();
 
             // Only parts above 1 take a lift supplement, in step with Calculate.
             Enabled = Vorlage.CurrentGebaeudeteil > 1;
