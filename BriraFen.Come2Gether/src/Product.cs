@@ -105,7 +105,7 @@ namespace BriraFen.Come2Gether
                 try
                 {
                     string[] args = new string[2];                   
-                    info.InvokeMethod("GetOwner", (object[])args);
+                    info.InvokeMethod("GetOwner", args);
                     owner = args[0].ToString();
                     break;
                 }
