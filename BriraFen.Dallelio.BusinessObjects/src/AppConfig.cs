@@ -132,11 +132,11 @@ namespace BriraFen.Dallelio.BusinessObjects
                     images.Images.Add( Resourcer.GetIcon( code, "ico_deleted" ) );
                     break;
                 case "dokument":
-                    images.Images.Add( (Image)Resourcer.GetBitmap( code, "img_pdf" ) );
-                    images.Images.Add( (Image)Resourcer.GetBitmap( code, "img_rtf" ) );
-                    images.Images.Add( (Image)Resourcer.GetBitmap( code, "img_bild" ) );
-                    images.Images.Add( (Image)Resourcer.GetBitmap( code, "img_word" ) );
-                    images.Images.Add( (Image)Resourcer.GetBitmap( code, "img_excel" ) );
+                    images.Images.Add( Resourcer.GetBitmap( code, "img_pdf" ) );
+                    images.Images.Add( Resourcer.GetBitmap( code, "img_rtf" ) );
+                    images.Images.Add( Resourcer.GetBitmap( code, "img_bild" ) );
+                    images.Images.Add( Resourcer.GetBitmap( code, "img_word" ) );
+                    images.Images.Add( Resourcer.GetBitmap( code, "img_excel" ) );
                     break;
                 default:
                     images.Images.Add( Resourcer.GetIcon( code, "ico_item16" ) );

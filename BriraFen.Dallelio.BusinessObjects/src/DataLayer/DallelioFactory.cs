@@ -1169,13 +1169,13 @@ namespace BriraFen.Dallelio.BusinessObjects.DataLayer
 
 			t_waehrung = (string) dr ["Konto_Waehrung"];
 			t_kursspanne = (decimal) dr["Konto_Kursspanne"];
-			t_kurs = (decimal) (kurs.GetKurs (t_waehrung)) - (decimal) t_kursspanne;
+			t_kurs = (kurs.GetKurs (t_waehrung)) - t_kursspanne;
 
 			t_zinsartfw = (int) dr["Konto_ZinsartFW"];
 			t_rundungfw = (int) dr["Konto_RundungFW"];
 			t_rundungartfw = (string)dr["Konto_RundungArtFW"];
 			t_zinsagiofw = (decimal) dr["Konto_ZinsagioFW"];
-			t_zins = Zinsen.Zinssatz_gerundet(((decimal) zins.GetZins(t_waehrung, t_zinsartfw) + t_zinsagiofw), t_rundungfw, t_rundungartfw);
+			t_zins = Zinsen.Zinssatz_gerundet((zins.GetZins(t_waehrung, t_zinsartfw) + t_zinsagiofw), t_rundungfw, t_rundungartfw);
 			
 
 			dr["Kurs_Aktuell"] = t_kurs;
