@@ -675,8 +675,8 @@ namespace BriraFen.Dallelio.Gui
 					MessageBoxButtons.YesNo
 					) == DialogResult.Yes)
 				{
-					((PersistentObject)kunde).Delete();
-					((PersistentObject)kunde).Save();
+					kunde.Delete();
+					kunde.Save();
 
 					this.factory.Kunde = null;
 
@@ -1650,7 +1650,7 @@ namespace BriraFen.Dallelio.Gui
 				Convert.ToInt32(
 				Math.Round(
 				Convert.ToDecimal(
-				this.panelNav.Height /3)  * ((decimal)2)
+				this.panelNav.Height /3)  * 2
 				, 0)
 				);
 			

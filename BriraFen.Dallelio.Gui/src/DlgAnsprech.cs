@@ -264,12 +264,12 @@ namespace BriraFen.Dallelio.Gui
 			{
 				// wir müssen einen Knoten markiert haben
 				if( (tv.SelectedNode != null) && (tv.SelectedNode != tv.Nodes[0]) ) 
-					onEdit((ListViewItem) null, (ListItem) null);
+					onEdit((ListViewItem) null, null);
 				else
 					return;
 			}
 			if(tv.Focused)
-				onEdit((TreeNode) null, (ListItem) null);
+				onEdit((TreeNode) null, null);
 		}
 
 		private void onEdit(ListViewItem item, ListItem listItem)

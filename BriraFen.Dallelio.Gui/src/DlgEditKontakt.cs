@@ -35,7 +35,7 @@ namespace BriraFen.Dallelio.Gui
 			{
 				get
 				{
-					return (object)this.editObject;
+					return this.editObject;
 				}
 				set
 				{
@@ -47,7 +47,7 @@ namespace BriraFen.Dallelio.Gui
 			{
 				get
 				{
-					return (Kunde)this.kunde;
+					return this.kunde;
 				}
 				set
 				{

@@ -82,7 +82,7 @@ namespace BriraFen.Dallelio.Gui
 
 			bmp = Resourcer.GetBitmap("BriraFen.Dallelio.Resourcen.Images","img_geld");		
 			bmp.MakeTransparent();
-			this.imgLogo.Image = (Image)bmp;
+			this.imgLogo.Image = bmp;
 			return true; 
 		}
 

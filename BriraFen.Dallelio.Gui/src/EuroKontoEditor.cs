@@ -319,7 +319,7 @@ namespace BriraFen.Dallelio.Gui
 				picEDatum.Value=Konto.Datum;
 				tbFWBetrag.Value=Konto.FWBetrag;
 				tbEZins.Value=Konto.EZins;
-				tbLfz.Value=(decimal)Konto.Laufzeit;
+				tbLfz.Value=Konto.Laufzeit;
 				cbRundung.SelectedValue=Konto.RundungID;
 				cbRundungsArt.SelectedValue=Konto.RundungArtID;
 				cbZinsArt.SelectedValue=Konto.ZinsArtID;

@@ -419,7 +419,7 @@ namespace BriraFen.Dallelio.Gui
 
 		protected void onNextRollOverDateChanged(object sender, XEventArgs e)
 		{
-			picDatumRO.Value = (DateTime)Konto.DatumRO;
+			picDatumRO.Value = Konto.DatumRO;
 		}
 
 		private void onEditorDisposed(object sender, EventArgs e)
@@ -819,7 +819,7 @@ namespace BriraFen.Dallelio.Gui
 			tbKSpanneRO.Value = Konto.KSpanneRO;
 
 			//Rollovertermin muss nicht bekannt sein
-			picDatumRO.Value = (DateTime)Konto.DatumRO;
+			picDatumRO.Value = Konto.DatumRO;
 
 			//Euromargage
 			chkEFixZins.Checked = Konto.IsFixZinsE;
@@ -896,12 +896,12 @@ namespace BriraFen.Dallelio.Gui
 				bool retValue = false;
 				RollOver rollover = null;
 
-				if(!((PersistentObject)Konto.AnsprechPartner).IsPersistent)
+				if(!Konto.AnsprechPartner.IsPersistent)
 				{
 					sb.Append("Kein Ansprechpartner ausgewählt...\r\n");
 				}
 
-				if(!((PersistentObject)Konto.Betreuer).IsPersistent)
+				if(!Konto.Betreuer.IsPersistent)
 				{
 					sb.Append("Kein Betreuer ausgewählt...\r\n");
 				}

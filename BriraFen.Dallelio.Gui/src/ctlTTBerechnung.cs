@@ -278,7 +278,7 @@ namespace BriraFen.Dallelio.Gui
             decimal EDauer = 0;            
             try
             {
-                tage = (decimal)(Stichtag.Value - dtpEDatum.Value).Days;
+                tage = (Stichtag.Value - dtpEDatum.Value).Days;
                 EDauer = Math.Round(tage / 365.0M, 5);
                 this.jahre = EDauer;
             }

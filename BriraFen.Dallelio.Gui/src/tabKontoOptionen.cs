@@ -137,7 +137,7 @@ namespace BriraFen.Dallelio.Gui {
             cbERundung.SelectedValue = AppSettings.EZinsRundung;
             cbZinsArt.SelectedValue = AppSettings.KZinsart;
             cbEZinsArt.SelectedValue = AppSettings.EZinsart;
-            tbMonate.Value = (decimal)AppSettings.Laufzeit;
+            tbMonate.Value = AppSettings.Laufzeit;
             cboRundungArtId.SelectedValue = AppSettings.RundungArtID;
             cbERundungArtId.SelectedValue = AppSettings.ERundungArtID;
             tbEZinsMarge.Value = AppSettings.EZinsMarge;

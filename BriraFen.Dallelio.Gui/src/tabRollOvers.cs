@@ -216,12 +216,12 @@ namespace BriraFen.Dallelio.Gui
         private void createContextMenu()
         {
             XContextMenu cm=new XContextMenu();
-            MenuItem menuItem1=new MenuItem("&Bearbeiten",new EventHandler(this.onMnuEdit),(Shortcut)(Shortcut.CtrlB));
-            MenuItem menuItem2=new MenuItem("&Neu",new EventHandler(onMnuNew),(Shortcut)Shortcut.CtrlN );
-            MenuItem menuItem3=new MenuItem("&Löschen",new EventHandler(onMnuDelete),(Shortcut)(Shortcut.CtrlL));
-            MenuItem menuItem4=new MenuItem("Alle Lö&schen",new EventHandler(this.OnDeleteAll),(Shortcut)(Shortcut.CtrlS));
-            MenuItem menuItem5=new MenuItem("Assistent &Rollover",new EventHandler(onRollOverWizard),(Shortcut)(Shortcut.CtrlR));
-            MenuItem menuItem6=new MenuItem("Assistent S&witch",new EventHandler(this.onMenuSwitchWizard),(Shortcut)(Shortcut.CtrlW));
+            MenuItem menuItem1=new MenuItem("&Bearbeiten",new EventHandler(this.onMnuEdit),Shortcut.CtrlB);
+            MenuItem menuItem2=new MenuItem("&Neu",new EventHandler(onMnuNew),Shortcut.CtrlN );
+            MenuItem menuItem3=new MenuItem("&Löschen",new EventHandler(onMnuDelete),Shortcut.CtrlL);
+            MenuItem menuItem4=new MenuItem("Alle Lö&schen",new EventHandler(this.OnDeleteAll),Shortcut.CtrlS);
+            MenuItem menuItem5=new MenuItem("Assistent &Rollover",new EventHandler(onRollOverWizard),Shortcut.CtrlR);
+            MenuItem menuItem6=new MenuItem("Assistent S&witch",new EventHandler(this.onMenuSwitchWizard),Shortcut.CtrlW);
             
             cm.MenuItems.Add(menuItem1);
             cm.MenuItems.Add(menuItem2);

@@ -167,7 +167,7 @@ namespace BriraFen.Dallelio.Gui
 
 			if (obj == null)
 			{	
-				obj = (TTraeger) Tilgungstraeger.NewObject();
+				obj = Tilgungstraeger.NewObject();
 				dlg.IsNew = true;
 			}
 			else
