@@ -41,7 +41,7 @@ namespace BriraFen.Dallelio.Reports.Business {
         #region Properties
 
 		public object Parent {
-			set { ((TXTextControl.TextControl)doc).Parent = (Control)value; }
+			set { doc.Parent = (Control)value; }
 		}
 
 		/// <summary>

@@ -125,7 +125,7 @@ namespace BriraFen.Dallelio.Reports.Business
 
 			try
 			{
-				ds = (DataSet)Factory.Liste_Konten_Alle(WaehrungID, BetreuerID, KreditinstitutID, KundeID);
+				ds = Factory.Liste_Konten_Alle(WaehrungID, BetreuerID, KreditinstitutID, KundeID);
 				dt = new DataTable("Parameter");
 				dt.Columns.Add(new DataColumn("Waehrung", typeof(string)));
 				dt.Columns.Add(new DataColumn("Betreuer", typeof(string)));

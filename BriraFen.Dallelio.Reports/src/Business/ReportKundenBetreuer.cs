@@ -98,7 +98,7 @@ namespace BriraFen.Dallelio.Reports.Business
 			DataTable dt	= null;
 			DataRow row		= null;
 
-			ds = (DataSet)this.Factory.Liste_Kunden(betreuerID);
+			ds = this.Factory.Liste_Kunden(betreuerID);
 			dt = new DataTable("Parameter");
 			dt.Columns.Add(new DataColumn("Betreuer", typeof(string)));
 			dt.Columns.Add(new DataColumn("Count", typeof(int)));

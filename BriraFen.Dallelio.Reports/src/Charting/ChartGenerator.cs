@@ -30,14 +30,14 @@ namespace BriraFen.Dallelio.Reports.Charting
 				chart = new Dundas.Charting.WinControl.Chart();
 
 				area.AxisX.LabelsAutoFit = false;
-				area.AxisX.LabelStyle.Font = new System.Drawing.Font("Microsoft Sans Serif", (float) 7);
-				area.AxisX.LabelStyle.FontAngle = (int) 45;
+				area.AxisX.LabelStyle.Font = new System.Drawing.Font("Microsoft Sans Serif", 7);
+				area.AxisX.LabelStyle.FontAngle = 45;
 				area.AxisX.LineColor = System.Drawing.Color.Gray;
 				area.AxisX.MajorGrid.LineColor = System.Drawing.Color.Gray;
 				area.AxisX.Title = "Zeitraum";
 
 				area.AxisY.LabelsAutoFit = false;
-				area.AxisY.LabelStyle.Font = new System.Drawing.Font("Microsoft Sans Serif", (float) 7);
+				area.AxisY.LabelStyle.Font = new System.Drawing.Font("Microsoft Sans Serif", 7);
 				area.AxisY.LabelStyle.Format = "N5";
 				area.AxisY.LineColor = System.Drawing.Color.Gray;
 				area.AxisY.MajorGrid.LineColor = System.Drawing.Color.Gray;
@@ -55,7 +55,7 @@ namespace BriraFen.Dallelio.Reports.Charting
 				chart.Name = "KursZinsChart";
 
 				series.BorderColor = System.Drawing.Color.Black;
-				series.BorderWidth = (int) 2;
+				series.BorderWidth = 2;
 				series.ChartType = "Line";
 				series.Name = "Waehrung";
 				chart.Series.Add(series);
