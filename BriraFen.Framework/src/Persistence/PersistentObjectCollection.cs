@@ -409,7 +409,7 @@ namespace BriraFen.Framework.Persistence
 
 					if ( deference.GetType().Name != "ListItem" )
 					{
-						persistentObject = (PersistentObject) this[i];
+						persistentObject = this[i];
 
 						if ( persistentObject.IsChangedDeeply )
 						{	

@@ -201,7 +201,7 @@ namespace BriraFen.Framework.UI
 
 				#region viewer erzeugen, anhängen, setzen und Viewer-Activate laden
 
-				viewer=(IViewer)this.getViewerFromList(className);
+				viewer=this.getViewerFromList(className);
 
 				if(viewer==null)
 				{

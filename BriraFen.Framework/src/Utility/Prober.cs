@@ -162,7 +162,7 @@ namespace BriraFen.Framework.Utility
 				type = context.GetType();
 
 				// Inovoke ausführen
-				type.InvokeMember(accessorName, BindingFlags.SetProperty, null, context, new object[] { (object)wert });
+				type.InvokeMember(accessorName, BindingFlags.SetProperty, null, context, new object[] { wert });
 			}
 			catch(Exception ex)
 			{

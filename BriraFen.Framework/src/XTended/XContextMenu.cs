@@ -52,7 +52,7 @@ namespace BriraFen.Framework.XTended
 			this.UpdateMenu();
 			foreach(XMenuItem i in itemList)
 			{
-        item = (XMenuItem)i;
+        item = i;
         
 
         if(item.MethodName == "Toc")
