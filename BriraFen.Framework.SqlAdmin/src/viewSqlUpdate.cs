@@ -138,7 +138,7 @@ namespace BriraFen.Framework.SqlAdmin
 
 				foreach(SqlScriptItem xsi in sis)
 				{
-					si=(SqlScriptItem)xsi;
+					si=xsi;
 
 					this.tbInfo.Text="Verarbeite Version: " + si.Version.ToString();
 					this.tbInfo.Update();

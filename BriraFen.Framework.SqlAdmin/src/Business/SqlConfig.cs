@@ -43,9 +43,9 @@ namespace BriraFen.Framework.SqlAdmin.Business
 				// The "?? string.Empty" keeps null out of the builder, whose setters reject null.
 				// If Root is not a SqlRootNode, the cast gives null and the resulting exception
 				// ends in a false result.
-				builder.DataSource=(Root as SqlRootNode).ServerFullName ?? string.Empty;
-				builder.UserID=(Root as SqlRootNode).UserID ?? string.Empty;
-				builder.Password=(Root as SqlRootNode).Password ?? string.Empty;
+				builder.DataSource=Root.ServerFullName ?? string.Empty;
+				builder.UserID=Root.UserID ?? string.Empty;
+				builder.Password=Root.Password ?? string.Empty;
 				con.ConnectionString=builder.ConnectionString; 
 				con.Open();
 				com.Connection=con;
