@@ -191,7 +191,7 @@ namespace BriraFen.Wohnbau.Bll
 
         protected double Spesen_Abschluss
         {
-            get { return (double)this.spesen_abschluss;}
+            get { return this.spesen_abschluss;}
         }
 
         internal static double Zinsbetrag(double basis, int rueckzahlung, int verzinsung, double p, int zinstage)

@@ -148,14 +148,14 @@ namespace BriraFen.Wohnbau.Bll
 
 		public KreditAnnuitaet CreateKreditAnnuitaet()
 		{
-			KreditAnnuitaet k = (KreditAnnuitaet)ObjectFactory.CreateObject(typeof(KreditAnnuitaet)) as KreditAnnuitaet;
+			KreditAnnuitaet k = (KreditAnnuitaet)ObjectFactory.CreateObject(typeof(KreditAnnuitaet));
 			k.Beratung = this;
 			return k;
 		}
 
 		public KreditAnnuitaet OpenKreditAnnuitaet(Guid id)
 		{
-			KreditAnnuitaet k = (KreditAnnuitaet)ObjectFactory.OpenObject(typeof(KreditAnnuitaet),new Key(id)) as KreditAnnuitaet;
+			KreditAnnuitaet k = (KreditAnnuitaet)ObjectFactory.OpenObject(typeof(KreditAnnuitaet),new Key(id));
 			return k;
 		}
 
@@ -277,7 +277,7 @@ namespace BriraFen.Wohnbau.Bll
 
 		public void CreateKreditreferat()
 		{
-			Kreditreferat k=(Kreditreferat)ObjectFactory.CreateObject(typeof(Kreditreferat)) as Kreditreferat;
+			Kreditreferat k=(Kreditreferat)ObjectFactory.CreateObject(typeof(Kreditreferat));
 			k.Beratung = this;
 			this.kreditreferat = k;
 			this.hasKreditreferat = true;
@@ -311,7 +311,7 @@ namespace BriraFen.Wohnbau.Bll
 			{
 				if(bausparer == null)
 				{
-					BauspardarlehenMapper map = (BauspardarlehenMapper)ObjectFactory.MapperRegistry[typeof(Bausparkasse.TarifVorlage.Bauspardarlehen)] as BauspardarlehenMapper;
+					BauspardarlehenMapper map = (BauspardarlehenMapper)ObjectFactory.MapperRegistry[typeof(Bausparkasse.TarifVorlage.Bauspardarlehen)];
 					bausparer = map.GetBauspardarlehen(this);
 				}
 				return bausparer;
@@ -482,7 +482,7 @@ namespace BriraFen.Wohnbau.Bll
 				{
 					foreach(OnlineFoerderung o in this.OnlineFoerderungen)
 					{
-						r = o as IPrintableDarlehen;
+						r = o;
 						if(r!=null)
 						{					
 							if(r.Darlehen.Length>0)
@@ -587,7 +587,7 @@ namespace BriraFen.Wohnbau.Bll
 				{
 					foreach(OnlineFoerderung o in this.OnlineFoerderungen)
 					{
-						r = o as IPrintableZuschuesse;
+						r = o;
 						if(r!=null)
 						{					
 							if(r.Zuschuesse.Length>0)
@@ -711,7 +711,7 @@ namespace BriraFen.Wohnbau.Bll
 				{
 					foreach(OnlineFoerderung o in this.OnlineFoerderungen)
 					{
-						r = o as IPrintableZuschuesseEinmalig;
+						r = o;
 						if(r!=null)
 						{					
 							if(r.ZuschuesseEinmalig.Length>0)
@@ -823,7 +823,7 @@ namespace BriraFen.Wohnbau.Bll
 				{
 					foreach(OnlineFoerderung f in this.OnlineFoerderungen)
 					{						
-						r = f as IPrintableZuschuesseEinmalig;
+						r = f;
 						if(r!=null)
 						{
 							if(r.ZuschuesseEinmalig!=null)
@@ -1046,7 +1046,7 @@ namespace BriraFen.Wohnbau.Bll
 				{
 					foreach(OnlineFoerderung f in this.OnlineFoerderungen)
 					{
-						r = f as IPrintableRaten;
+						r = f;
 						if(r!=null)
 						{									
 							if(r.Raten.Length>0)
@@ -1360,7 +1360,7 @@ namespace BriraFen.Wohnbau.Bll
 			{
 				if(kredite == null)
 				{
-					KreditMapper map = (KreditMapper)ObjectFactory.MapperRegistry[typeof(Kredit)] as KreditMapper;
+					KreditMapper map = (KreditMapper)ObjectFactory.MapperRegistry[typeof(Kredit)];
 					kredite = map.GetKredite(this);
 				}
 				
@@ -1400,7 +1400,7 @@ namespace BriraFen.Wohnbau.Bll
 			{
 				if(this.eigenleistungen==null)
 				{
-					EigenleistungMapper map = (EigenleistungMapper)ObjectFactory.MapperRegistry[typeof(Eigenleistung)] as EigenleistungMapper;
+					EigenleistungMapper map = (EigenleistungMapper)ObjectFactory.MapperRegistry[typeof(Eigenleistung)];
 					this.eigenleistungen = map.GetEigenleistungen(this);
 				}
 				return eigenleistungen;
@@ -1532,7 +1532,7 @@ namespace BriraFen.Wohnbau.Bll
 					this.barmittel = new BarmittelCollection(this);
 					this.barmittel.ObjectFactory = this.ObjectFactory;
 					ArrayList col = null;
-					BarmittelMapper map = (BarmittelMapper)ObjectFactory.MapperRegistry[typeof(Barmittel)] as BarmittelMapper;
+					BarmittelMapper map = (BarmittelMapper)ObjectFactory.MapperRegistry[typeof(Barmittel)];
 					col = map.GetBarMittel(this);
 					foreach(Barmittel barmittel in col)
 					{
@@ -1554,7 +1554,7 @@ namespace BriraFen.Wohnbau.Bll
 			{
 				if(this.sonstigeDZ == null)
 				{
-					SonstigeDZMapper map = (SonstigeDZMapper)ObjectFactory.MapperRegistry[typeof(SonstigeDZ)] as SonstigeDZMapper;
+					SonstigeDZMapper map = (SonstigeDZMapper)ObjectFactory.MapperRegistry[typeof(SonstigeDZ)];
 					this.sonstigeDZ = map.GetSonstigeDZ(this);
 					this.sonstigeDZ.ObjectFactory = ObjectFactory;
 					foreach(SonstigeDZ darlehen in this.sonstigeDZ)
@@ -1573,7 +1573,7 @@ namespace BriraFen.Wohnbau.Bll
 			{
 				if(this.szenarien == null)
 				{
-					SzenarioMapper map = (SzenarioMapper)ObjectFactory.MapperRegistry[typeof(Szenario)] as SzenarioMapper;
+					SzenarioMapper map = (SzenarioMapper)ObjectFactory.MapperRegistry[typeof(Szenario)];
 					this.szenarien = map.GetSzenarien(this);
 					this.szenarien.ObjectFactory = ObjectFactory;
 				}
@@ -1587,7 +1587,7 @@ namespace BriraFen.Wohnbau.Bll
 			{
 				if(this.haushaltbudget == null)
 				{
-					HaushaltbudgetMapper map = (HaushaltbudgetMapper)ObjectFactory.MapperRegistry[typeof(Haushaltbudget)] as HaushaltbudgetMapper;
+					HaushaltbudgetMapper map = (HaushaltbudgetMapper)ObjectFactory.MapperRegistry[typeof(Haushaltbudget)];
 					
 					this.haushaltbudget = map.GetHaushaltbudget(this);
 					if(this.haushaltbudget==null)
@@ -1614,7 +1614,7 @@ namespace BriraFen.Wohnbau.Bll
 			{
 				if(this.foerderungen == null)
 				{					
-					FoerderungMapper map = (FoerderungMapper)ObjectFactory.MapperRegistry[typeof(Foerderung)] as FoerderungMapper;
+					FoerderungMapper map = (FoerderungMapper)ObjectFactory.MapperRegistry[typeof(Foerderung)];
 					this.foerderungen = map.GetFoerderungen(this);
 				}
 				
@@ -1630,7 +1630,7 @@ namespace BriraFen.Wohnbau.Bll
 			{
 				if(this.onlineFoerderungen == null)
 				{					
-                    OnlineFoerderungMapper map = (OnlineFoerderungMapper)ObjectFactory.MapperRegistry[typeof(OnlineFoerderung)] as OnlineFoerderungMapper;
+                    OnlineFoerderungMapper map = (OnlineFoerderungMapper)ObjectFactory.MapperRegistry[typeof(OnlineFoerderung)];
 					this.onlineFoerderungen = map.GetFoerderungen(this);
 				}
 				return onlineFoerderungen;
@@ -1889,7 +1889,7 @@ namespace BriraFen.Wohnbau.Bll
 
 				foreach(SonstigeDZ sdz in this.SonstigeDZ)
 				{
-					iRate = sdz as IZeitlinie;
+					iRate = sdz;
 					if(iRate!=null)
 					{
 						cl.AddZeitlinie(iRate.GetZeitlinie());
@@ -1912,7 +1912,7 @@ namespace BriraFen.Wohnbau.Bll
 				{
 					foreach(OnlineFoerderung f in this.OnlineFoerderungen)
 					{
-						iRate = f as IZeitlinie;
+						iRate = f;
 						if(iRate!=null)
 						{
 							cl.AddZeitlinie(iRate.GetZeitlinie());
@@ -1981,7 +1981,7 @@ namespace BriraFen.Wohnbau.Bll
 			get
 			{
 				KreditreferatMapper map=null;
-				map = (KreditreferatMapper)ObjectFactory.MapperRegistry[typeof(Kreditreferat)] as KreditreferatMapper;
+				map = (KreditreferatMapper)ObjectFactory.MapperRegistry[typeof(Kreditreferat)];
 				
 				
 					if(this.hasKreditreferat && this.kreditreferat==null)

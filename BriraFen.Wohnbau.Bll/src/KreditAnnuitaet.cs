@@ -122,12 +122,12 @@ namespace BriraFen.Wohnbau.Bll
 				AkEngine akEngine = null;
                 if (Current.Id == Spesenberechnung.IdVarianteEins)
                 {       
-                    akEngine = new AkEngineVariante1(this.Kreditbetrag, (decimal)(int)this.Monate, this.LaufzeitFix, this.Zahlungsweise.Tag, this.RueckzahlungPeriode.Tag,
+                    akEngine = new AkEngineVariante1(this.Kreditbetrag, (int)this.Monate, this.LaufzeitFix, this.Zahlungsweise.Tag, this.RueckzahlungPeriode.Tag,
                         this.VerzinsungPeriode.Tag, this.Zinstage.Tag, this.Zinssatz, this.ZinssatzFix, this.SpesenAbschlussAbsolut);
                 }
                 else
                 {
-                    akEngine = new AkEngineVariante2(this.Auszahlung, (decimal)(int)this.Monate, this.LaufzeitFix, this.Zahlungsweise.Tag, this.RueckzahlungPeriode.Tag,
+                    akEngine = new AkEngineVariante2(this.Auszahlung, (int)this.Monate, this.LaufzeitFix, this.Zahlungsweise.Tag, this.RueckzahlungPeriode.Tag,
                         this.VerzinsungPeriode.Tag, this.Zinstage.Tag, this.Zinssatz, this.ZinssatzFix, this.SpesenAbschlussAbsolut);
                 }
 				return akEngine;
@@ -176,10 +176,10 @@ namespace BriraFen.Wohnbau.Bll
 			{
                 if (Current.Id == Spesenberechnung.IdVarianteEins)
                 {       
-				    return this.KreditEngine.GetGesamtbelastung( this.Rueckzahlung, this.RueckzahlungFix, (decimal)this.Monate, this.LaufzeitFix,
+				    return this.KreditEngine.GetGesamtbelastung( this.Rueckzahlung, this.RueckzahlungFix, this.Monate, this.LaufzeitFix,
                         this.SpesenEinmalig.ValueNichtGesamtbelastung);
                 }
-                return this.KreditEngine.GetGesamtbelastung( this.Rueckzahlung, this.RueckzahlungFix, (decimal)this.Monate, this.LaufzeitFix,
+                return this.KreditEngine.GetGesamtbelastung( this.Rueckzahlung, this.RueckzahlungFix, this.Monate, this.LaufzeitFix,
                         this.SpesenEinmalig.ValueNichtGesamtbelastung );
 				
 			}

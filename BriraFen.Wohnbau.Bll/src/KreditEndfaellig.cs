@@ -217,7 +217,7 @@ namespace BriraFen.Wohnbau.Bll
 					this.Monate, 
 					(this.SpesenAbschlussGesamtbelastung) ? this.Kommission : 0.0M, 
 					(this.SpesenAbschlussGesamtbelastung) ? this.SpesenAbschlussAbsolut : 0.0M, 
-					this.ZinssatzGerundet, this.Verzinsung, this.Zinstage, (decimal) this.TTReserve, this.TTRendite,
+					this.ZinssatzGerundet, this.Verzinsung, this.Zinstage, this.TTReserve, this.TTRendite,
 					this.TTErlag);
 				return engine.MonatlicheBelastung * this.Monate;
 			}
@@ -413,7 +413,7 @@ namespace BriraFen.Wohnbau.Bll
 					Registry.Instance.Fremdwaehrung.KalkZinssatz,
 					this.Verzinsung, 
 					this.Zinstage, 
-					(decimal) w.TTReserve, 
+					w.TTReserve, 
 					Registry.Instance.Fremdwaehrung.KalkTTRendite,
 					this.TTErlag);
 				return engine.Ansparrate;
@@ -443,7 +443,7 @@ namespace BriraFen.Wohnbau.Bll
 					zinssatz, 
 					this.Verzinsung, 
 					this.Zinstage, 
-					(decimal) nettoproztilgungstraeger, 
+					nettoproztilgungstraeger, 
 					nettorendite,
 					this.TTErlag);
 				return engine.ZinsenrateMonatlich;
@@ -473,7 +473,7 @@ namespace BriraFen.Wohnbau.Bll
 					zinssatz,
 					this.Verzinsung, 
 					this.Zinstage, 
-					(decimal) nettoproztilgungstraeger, 
+					nettoproztilgungstraeger, 
 					nettorendite,
 					this.TTErlag);
 				return engine.Ansparrate;
@@ -500,7 +500,7 @@ namespace BriraFen.Wohnbau.Bll
 				(this.SpesenAbschlussGesamtbelastung) ? this.Kommission : 0.0M, 
 				(this.SpesenAbschlussGesamtbelastung) ? this.SpesenAbschlussAbsolut : 0.0M, 
 				this.ZinssatzGerundet,
-				this.Verzinsung, this.Zinstage, (decimal) this.TTReserve, this.TTRendite, this.TTErlag);
+				this.Verzinsung, this.Zinstage, this.TTReserve, this.TTRendite, this.TTErlag);
 			return engine.Effektivzinssatz;
 		}
 		#endregion Calculation Methods
@@ -626,7 +626,7 @@ namespace BriraFen.Wohnbau.Bll
 			private double M(int mz, int mv)
 			{
 				double m = 0;
-				m = (double) mz / (double) mv;
+				m = mz / mv;
 				return m;
 			}
 		}

@@ -84,7 +84,7 @@ namespace BriraFen.Wohnbau.Bll
 				Registry.WaehrungStandards.Waehrung.ById(this.Waehrung);
 
 				engine = new Engine( this.Auszahlung, this.SpesenCollectionBasis, this.Waehrung, this.Kurs, this.SpesenEinmaligProzent, this.SpesenEinmaligAbsolut,
-					this.Monate, this.SpesenAbschlussGesamtbelastung ? this.Kommission : (decimal)  0, this.SpesenAbschlussGesamtbelastung ? this.SpesenAbschlussAbsolut : (decimal)  0, Registry.Instance.KapitalratenKredit.KalkZinssatz,
+					this.Monate, this.SpesenAbschlussGesamtbelastung ? this.Kommission : 0, this.SpesenAbschlussGesamtbelastung ? this.SpesenAbschlussAbsolut : 0, Registry.Instance.KapitalratenKredit.KalkZinssatz,
 					this.Verzinsung, this.Zinstage, this.RueckzahlungPeriode, this.SpesenAbschlussGesamtbelastung );
 				return engine.AnnuitaetMonat;
 			} // get
@@ -104,7 +104,7 @@ namespace BriraFen.Wohnbau.Bll
 				Registry.WaehrungStandards.Waehrung.ById (this.Waehrung);
 				
 				engine = new Engine (this.Auszahlung, this.SpesenCollectionBasis, this.Waehrung, this.Kurs, this.SpesenEinmaligProzent, this.SpesenEinmaligAbsolut,
-					this.Monate, this.SpesenAbschlussGesamtbelastung ? this.Kommission : (decimal)  0, this.SpesenAbschlussGesamtbelastung ? this.SpesenAbschlussAbsolut : (decimal)  0, zinssatzKreditreferat,
+					this.Monate, this.SpesenAbschlussGesamtbelastung ? this.Kommission : 0, this.SpesenAbschlussGesamtbelastung ? this.SpesenAbschlussAbsolut : 0, zinssatzKreditreferat,
 					this.Verzinsung, this.Zinstage, this.RueckzahlungPeriode, this.SpesenAbschlussGesamtbelastung );
 				return engine.AnnuitaetMonat;
 			} // get
@@ -353,7 +353,7 @@ namespace BriraFen.Wohnbau.Bll
 			result = new Zeitlinie(Bezeichnung);
 			vonMonat = new Zeitlinie.Monat(this.Beratung.Fertigstellungsdatum);
 			bisMonat = vonMonat;
-			monateProRate = (decimal) (12 / this.RueckzahlungPeriode.Tag);
+			monateProRate = (12 / this.RueckzahlungPeriode.Tag);
 			for (int i = 0; i < this.KreditEngine.AnzahlRaten; i++)
 			{
 				item = this.Tilgungsplan.GetItem(i + 1);

@@ -372,7 +372,7 @@ namespace BriraFen.Wohnbau.Bll
 				get
 				{
 					decimal result = 0.0M;
-					result = this.monate / (decimal) (12 / this.zahlung.Tag);
+					result = this.monate / (12 / this.zahlung.Tag);
 					return result;
 				} // get
 			} // AnzahlRaten

@@ -100,7 +100,7 @@ namespace BriraFen.Wohnbau.Bll.Collections
 				foreach (Kredit kr in this)
 				{
 					item = null;
-					pr = kr as IPrintableItem;
+					pr = kr;
 					if (pr != null)
 					{
 						krAnn = kr as KreditAnnuitaet;

@@ -82,7 +82,7 @@ namespace BriraFen.Wohnbau.Bll.Collections
 				{
 					if ( sdz.Typ.Tag == SonstigeDZTyp.ID_Darlehen || sdz.Typ.Tag == SonstigeDZTyp.ID_DarlehenZuschuss )
 					{
-						pr = sdz as IPrintableItem;
+						pr = sdz;
 						if ( pr != null )
 						{
 							pi = new PrintableItem( pr.Title, pr.Description, sdz.GetValueMonatlich() );
@@ -119,7 +119,7 @@ namespace BriraFen.Wohnbau.Bll.Collections
 				{
 					if ( sdz.Typ.Tag == SonstigeDZTyp.ID_Zuschuss )
 					{
-						pr = sdz as IPrintableItem;
+						pr = sdz;
 						if ( pr != null )
 						{
 							pi = new PrintableItem( pr.Title, pr.Description, sdz.GetValueMonatlich() );
@@ -156,7 +156,7 @@ namespace BriraFen.Wohnbau.Bll.Collections
 				{
 					if ( sdz.Typ.Tag == SonstigeDZTyp.ID_Belastung )
 					{
-						pr = sdz as IPrintableItem;
+						pr = sdz;
 						if ( pr != null )
 						{
 							pi = new PrintableItem( pr.Title, pr.Description, sdz.GetValueMonatlich() );

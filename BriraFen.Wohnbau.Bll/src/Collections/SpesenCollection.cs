@@ -137,7 +137,7 @@ namespace BriraFen.Wohnbau.Bll.Collections
 			{
 				SpesenCollection.ISpesenCollectionBasis o = null;
 
-				o = this.Kredit as SpesenCollection.ISpesenCollectionBasis;
+				o = this.Kredit;
 				if ( o == null )
 					throw new NotImplementedException(String.Format("'{0}' implementiert das Interface SpesenCollection.ISpesenCollectionBasis nicht!", this.Kredit.GetType().FullName ));
 
@@ -391,7 +391,7 @@ namespace BriraFen.Wohnbau.Bll.Collections
 				
 				else
 				{
-					o = this.Kredit as SpesenCollection.ISpesenCollectionBasis;
+					o = this.Kredit;
 					ret_val = o.SpesenCollectionBasis * Prozent / 100 ;
 					ret_val = ret_val + Absolut;
 				}
@@ -418,7 +418,7 @@ namespace BriraFen.Wohnbau.Bll.Collections
 				
 				else
 				{
-					o = this.Kredit as SpesenCollection.ISpesenCollectionBasis;
+					o = this.Kredit;
 					ret_val = o.SpesenCollectionBasis * ProzentGesamtbelastung / 100 ;
 					ret_val = ret_val + AbsolutGesamtbelastung;
 				}

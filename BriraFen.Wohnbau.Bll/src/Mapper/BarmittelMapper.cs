@@ -143,7 +143,7 @@ namespace BriraFen.Wohnbau.Bll.Mapper
 		private void MapRow( DataRow row, Barmittel bm)
 		{
 			bm.Id = (Guid)row[ "Id" ];
-			bm.Beratung = (Beratung)this.ObjectFactory.OpenObject( typeof(BriraFen.Wohnbau.Bll.Beratung), new Key( row[ "IdBeratung" ] ) ) as Beratung;
+			bm.Beratung = (Beratung)this.ObjectFactory.OpenObject( typeof(BriraFen.Wohnbau.Bll.Beratung), new Key( row[ "IdBeratung" ] ) );
             bm.Betrag = (Decimal)row["Betrag"];
 			bm.Bezeichnung = row[ "Bezeichnung" ].ToString();
 			bm.Ordinal = (int) row["Ordinal"];

@@ -135,7 +135,7 @@ namespace BriraFen.Wohnbau.Bll.Mapper
 		private void MapRow( DataRow row, Baukostenaufteilung b)
 		{
 			b.Id = (Guid) row[ "Id" ];
-			b.Mandant = (Mandant)this.ObjectFactory.OpenObject( typeof(BriraFen.Wohnbau.Bll.Mandant), new Key( row[ "IdMandant" ] ) ) as Mandant;
+			b.Mandant = (Mandant)this.ObjectFactory.OpenObject( typeof(BriraFen.Wohnbau.Bll.Mandant), new Key( row[ "IdMandant" ] ) );
 			b.Bezeichnung = row[ "Bezeichnung" ].ToString();
 			b.Content = row[ "Content" ].ToString();
 		}

@@ -139,7 +139,7 @@ namespace BriraFen.Wohnbau.Bll.Mapper
 				(Mandant)
 					this.ObjectFactory.OpenObject(
 						typeof (BriraFen.Wohnbau.Bll.Mandant),
-						new Key(row["IdMandant"])) as Mandant;
+						new Key(row["IdMandant"]));
 			b.Content = row["Content"].ToString();
 			b.Version = (int) row["Version"];
 

@@ -27,7 +27,7 @@ namespace BriraFen.Wohnbau.Bll.Mapper
 			cmd = new SqlCommand( this.Stmt_FindById );
 			cmd.Parameters.AddWithValue( "@Id", key.Value );
 
-			dr = (DataRow)this.Dal.GetDataRow( cmd );
+			dr = this.Dal.GetDataRow( cmd );
 
 			if (dr != null)
 			{
@@ -103,7 +103,7 @@ namespace BriraFen.Wohnbau.Bll.Mapper
 			cmd = new SqlCommand( this.Stmt_GetGroupsByKodex );
 			cmd.Parameters.Add( this.GetParameter( "@IdKodex", k.Id ) );
 
-			dt = (DataTable) this.Dal.GetDataTable( cmd );
+			dt = this.Dal.GetDataTable( cmd );
 
 			c = new Kodex.Group.Collection( k );
 			c.ObjectFactory = ObjectFactory;

@@ -27,7 +27,7 @@ namespace BriraFen.Wohnbau.Bll.Mapper
 			cmd = new SqlCommand( this.Stmt_FindById );
 			cmd.Parameters.AddWithValue( "@Id", key.Value );
 
-			dr = (DataRow)this.Dal.GetDataRow( cmd );
+			dr = this.Dal.GetDataRow( cmd );
 
 			if (dr != null)
 			{
@@ -105,7 +105,7 @@ namespace BriraFen.Wohnbau.Bll.Mapper
 			cmd = new SqlCommand( this.Stmt_GetGroupsByVorlage );
 			cmd.Parameters.Add( this.GetParameter( "@IdVorlage", v.Id ) );
 
-			dt = (DataTable) this.Dal.GetDataTable( cmd );
+			dt = this.Dal.GetDataTable( cmd );
 
 			c = new Kodex.GroupVorlage.Collection();
 			c.ObjectFactory = ObjectFactory;

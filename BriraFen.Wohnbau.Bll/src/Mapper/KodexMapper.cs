@@ -27,7 +27,7 @@ namespace BriraFen.Wohnbau.Bll.Mapper
 			cmd = new SqlCommand( this.Stmt_FindById );
 			cmd.Parameters.AddWithValue( "@Id", key.Value );
 
-			dr = (DataRow)this.Dal.GetDataRow( cmd );
+			dr = this.Dal.GetDataRow( cmd );
 
 			if (dr != null)
 			{

@@ -11,7 +11,7 @@ namespace BriraFen.Wohnbau.Bll.Mapper
 	{
 		public KostenItemProzentMapper()
 		{
-			AddParameter(new SqlParameter("@Prozent", System.Data.SqlDbType.Decimal, 0, ParameterDirection.Input, false, ((System.Byte)(6)), ((System.Byte)(3)), "Prozent", System.Data.DataRowVersion.Default, null));				
+			AddParameter(new SqlParameter("@Prozent", System.Data.SqlDbType.Decimal, 0, ParameterDirection.Input, false, 6, 3, "Prozent", System.Data.DataRowVersion.Default, null));				
 		}
 		#region Statements		
 		protected override  string Stmt_Insert

@@ -68,7 +68,7 @@ namespace BriraFen.Wohnbau.Bll.Mapper
 			k.SpesenEinmalig.Absolut = (decimal)row["SpesenEinmaligAbsolut"];
 			k.SpesenAbschlussAbsolut = (decimal)row["SpesenAbschlussAbsolut"];
 			k.SpesenAbschlussGesamtbelastung = ( (int)row["SpesenAbschlussGB"] == 1 ? true : false );
-			k.Monate = (decimal)(int)row["Monate"];
+			k.Monate = (int)row["Monate"];
 			k.Zinssatz = (decimal)row["Zinssatz"];
 			k.Zinstage = Kredit.ZinstageTyp.GetZinstageTyp( (int)row["Zinstage"] );
 			k.Effektivzins = (decimal)row["Effektivzins"];

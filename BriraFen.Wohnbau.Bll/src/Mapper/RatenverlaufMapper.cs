@@ -168,7 +168,7 @@ namespace BriraFen.Wohnbau.Bll.Mapper
 			t.Id				= (Guid) row["Id"];
 			t.Bauspardarlehen	= this.ObjectFactory.OpenObject(typeof(Bausparkasse.TarifVorlage.Bauspardarlehen), new Key(row["IdBauspardarlehen"])) as Bausparkasse.TarifVorlage.Bauspardarlehen;
 			t.Monate			= (int) row["Monate"];
-			t.Rate				= (decimal) System.Convert.ToDecimal(row["Rate"]);
+			t.Rate				= System.Convert.ToDecimal(row["Rate"]);
 			t.Ordinal			= (int) row["Ordinal"];
 		}
 

@@ -18,7 +18,7 @@ namespace BriraFen.Wohnbau.Bll.Mapper
 			AddParameter(new SqlParameter("@SpesenTyp", SqlDbType.Int));
 			AddParameter(new SqlParameter("@KreditTyp", SqlDbType.UniqueIdentifier));
 			AddParameter(new SqlParameter("@Gesamtbelastung", SqlDbType.Int));
-			AddParameter(new SqlParameter("@Prozent", SqlDbType.Decimal, 0, ParameterDirection.Input, false, ((System.Byte)(6)), ((System.Byte)(3)), "Prozent", DataRowVersion.Default, null));
+			AddParameter(new SqlParameter("@Prozent", SqlDbType.Decimal, 0, ParameterDirection.Input, false, 6, 3, "Prozent", DataRowVersion.Default, null));
 		
 		}
 
@@ -174,7 +174,7 @@ namespace BriraFen.Wohnbau.Bll.Mapper
 		{
 			s.Id = (Guid)row["Id"];
 
-			s.KreditTyp			= Kredit.KreditTyp.GetKreditTypById(new Guid((string)row["KreditTyp"].ToString()));
+			s.KreditTyp			= Kredit.KreditTyp.GetKreditTypById(new Guid(row["KreditTyp"].ToString()));
 			
 			if(s.KreditTyp == Kredit.KreditTyp.GetKreditTypById(Kredit.KreditTyp.Id_Annuitaeten))
 			{

@@ -176,7 +176,7 @@ namespace BriraFen.Wohnbau.Bll.Mapper
 			s.Mandant			= this.ObjectFactory.OpenObject(typeof(Mandant), new Key(row["IdMandant"])) as Mandant; 
 			s.Bezeichnung		= row["Bezeichnung"].ToString();
 			s.SpesenTyp			= Spesen.SpesenTyp.GetSpesenTyp(Convert.ToInt32(row["SpesenTyp"]));
-			s.KreditTyp			= Kredit.KreditTyp.GetKreditTypById(new Guid((string)row["KreditTyp"].ToString()));
+			s.KreditTyp			= Kredit.KreditTyp.GetKreditTypById(new Guid(row["KreditTyp"].ToString()));
 			s.Gesamtbelastung	= (int)row["Gesamtbelastung"];
 			s.Betrag			= (Decimal)row["Betrag"];
 		}

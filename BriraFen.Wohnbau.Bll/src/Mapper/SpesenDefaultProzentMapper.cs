@@ -18,7 +18,7 @@ namespace BriraFen.Wohnbau.Bll.Mapper
 			AddParameter(new SqlParameter("@SpesenTyp", SqlDbType.Int));
 			AddParameter(new SqlParameter("@KreditTyp", SqlDbType.UniqueIdentifier));
 			AddParameter(new SqlParameter("@Gesamtbelastung", SqlDbType.Int));
-			AddParameter(new SqlParameter("@Prozent", SqlDbType.Decimal, 0, ParameterDirection.Input, false, ((System.Byte)(6)), ((System.Byte)(3)), "Prozent", DataRowVersion.Default, null));
+			AddParameter(new SqlParameter("@Prozent", SqlDbType.Decimal, 0, ParameterDirection.Input, false, 6, 3, "Prozent", DataRowVersion.Default, null));
 		}
 
 		#endregion
@@ -178,7 +178,7 @@ namespace BriraFen.Wohnbau.Bll.Mapper
 			
 			s.Bezeichnung		= row["Bezeichnung"].ToString();
 			s.SpesenTyp			= Spesen.SpesenTyp.GetSpesenTyp(Convert.ToInt32(row["SpesenTyp"]));
-			s.KreditTyp			= Kredit.KreditTyp.GetKreditTypById(new Guid((string)row["KreditTyp"].ToString()));			
+			s.KreditTyp			= Kredit.KreditTyp.GetKreditTypById(new Guid(row["KreditTyp"].ToString()));			
 			s.Gesamtbelastung	= (int)row["Gesamtbelastung"];
 			s.Prozent			= (Decimal)row["Prozent"];
 		}

@@ -16,7 +16,7 @@ namespace BriraFen.Wohnbau.Bll.Mapper
 			this.AddParameter( new SqlParameter("@IdMandant", SqlDbType.UniqueIdentifier ) );
 			this.AddParameter( new SqlParameter("@Faelligkeit", SqlDbType.DateTime));
       this.AddParameter(new SqlParameter("@Inanspruchnahme", SqlDbType.DateTime));
-      this.AddParameter( new SqlParameter("@Zinssatz", System.Data.SqlDbType.Decimal, 0, System.Data.ParameterDirection.Input, false, ((System.Byte)(6)), ((System.Byte)(3)), "Zinssatz", System.Data.DataRowVersion.Default, null));
+      this.AddParameter( new SqlParameter("@Zinssatz", System.Data.SqlDbType.Decimal, 0, System.Data.ParameterDirection.Input, false, 6, 3, "Zinssatz", System.Data.DataRowVersion.Default, null));
       this.AddParameter( new SqlParameter("@Typ", SqlDbType.VarChar, 1));
     }
     #endregion
