@@ -536,10 +536,10 @@ namespace BriraFen.Wohnbau.Client.Controls
 
 			int payType=0,payTypeFixzinsperiode=0,accrualType=0,accrualTypeFixzinsperiode=0;
 
-			payType =(int)((Kredit.ZahlungsweiseTyp)this.cboZahlungsweise.SelectedItem).Tag;
-			payTypeFixzinsperiode = (int)((Periode)this.cboRueckzahlung.SelectedItem).Tag;
-			accrualType=(int)((Periode)this.cboVerzinsung.SelectedItem).Tag;
-			accrualTypeFixzinsperiode = (int)((Kredit.ZinstageTyp)this.cboZinstage.SelectedItem).Tag;
+			payType =((Kredit.ZahlungsweiseTyp)this.cboZahlungsweise.SelectedItem).Tag;
+			payTypeFixzinsperiode = ((Periode)this.cboRueckzahlung.SelectedItem).Tag;
+			accrualType=((Periode)this.cboVerzinsung.SelectedItem).Tag;
+			accrualTypeFixzinsperiode = ((Kredit.ZinstageTyp)this.cboZinstage.SelectedItem).Tag;
 
             engine = Context.GetCurrentKreditEngine(Context.Auszahlung, (int)this.tbLaufzeit.Value, (int)this.tbLaufzeitFixzinsperiode.Value, payType, payTypeFixzinsperiode, accrualType, accrualTypeFixzinsperiode, Context.ZinssatzGerundet, tbZinssatzFixzinsperiode.Value, Context.SpesenAbschlussAbsolut);
 		
@@ -808,10 +808,10 @@ namespace BriraFen.Wohnbau.Client.Controls
 			int     accrualType=0;
 			int	accrualTypeFixzinsperiode=0;
 
-			payType=(int)((Kredit.ZahlungsweiseTyp)this.cboZahlungsweise.SelectedItem).Tag;
-			payTypeFixzinsperiode=(int)((Periode)this.cboRueckzahlung.SelectedItem).Tag;
-			accrualType=(int)((Periode)this.cboVerzinsung.SelectedItem).Tag;
-			accrualTypeFixzinsperiode=(int)((Kredit.ZinstageTyp)this.cboZinstage.SelectedItem).Tag;
+			payType=((Kredit.ZahlungsweiseTyp)this.cboZahlungsweise.SelectedItem).Tag;
+			payTypeFixzinsperiode=((Periode)this.cboRueckzahlung.SelectedItem).Tag;
+			accrualType=((Periode)this.cboVerzinsung.SelectedItem).Tag;
+			accrualTypeFixzinsperiode=((Kredit.ZinstageTyp)this.cboZinstage.SelectedItem).Tag;
 
             engine = Context.GetCurrentKreditEngine(Context.Auszahlung, (int)this.tbLaufzeit.Value, (int)this.tbLaufzeitFixzinsperiode.Value, payType, payTypeFixzinsperiode, accrualType, accrualTypeFixzinsperiode, Context.ZinssatzGerundet, tbZinssatzFixzinsperiode.Value, Context.SpesenAbschlussAbsolut);
 			if(engine is AkEngineVariante2) 
@@ -870,10 +870,10 @@ namespace BriraFen.Wohnbau.Client.Controls
             int accrualType = 0;
             int accrualTypeFixzinsperiode = 0;
 
-            payType = (int)((Kredit.ZahlungsweiseTyp)this.cboZahlungsweise.SelectedItem).Tag;
-            payTypeFixzinsperiode = (int)((Periode)this.cboRueckzahlung.SelectedItem).Tag;
-            accrualType = (int)((Periode)this.cboVerzinsung.SelectedItem).Tag;
-            accrualTypeFixzinsperiode = (int)((Kredit.ZinstageTyp)this.cboZinstage.SelectedItem).Tag;
+            payType = ((Kredit.ZahlungsweiseTyp)this.cboZahlungsweise.SelectedItem).Tag;
+            payTypeFixzinsperiode = ((Periode)this.cboRueckzahlung.SelectedItem).Tag;
+            accrualType = ((Periode)this.cboVerzinsung.SelectedItem).Tag;
+            accrualTypeFixzinsperiode = ((Kredit.ZinstageTyp)this.cboZinstage.SelectedItem).Tag;
 
             engine = Context.GetCurrentKreditEngine(Context.Auszahlung, tbLaufzeit.Value, tbLaufzeitFixzinsperiode.Value, payType, payTypeFixzinsperiode, accrualType, accrualTypeFixzinsperiode, Context.ZinssatzGerundet, tbZinssatzFixzinsperiode.Value, Context.SpesenAbschlussAbsolut);
 
@@ -891,10 +891,10 @@ namespace BriraFen.Wohnbau.Client.Controls
             int accrualType = 0;
             int accrualTypeFixzinsperiode = 0;
 
-            payType = (int)((Kredit.ZahlungsweiseTyp)this.cboZahlungsweise.SelectedItem).Tag;
-            payTypeFixzinsperiode = (int)((Periode)this.cboRueckzahlung.SelectedItem).Tag;
-            accrualType = (int)((Periode)this.cboVerzinsung.SelectedItem).Tag;
-            accrualTypeFixzinsperiode = (int)((Kredit.ZinstageTyp)this.cboZinstage.SelectedItem).Tag;
+            payType = ((Kredit.ZahlungsweiseTyp)this.cboZahlungsweise.SelectedItem).Tag;
+            payTypeFixzinsperiode = ((Periode)this.cboRueckzahlung.SelectedItem).Tag;
+            accrualType = ((Periode)this.cboVerzinsung.SelectedItem).Tag;
+            accrualTypeFixzinsperiode = ((Kredit.ZinstageTyp)this.cboZinstage.SelectedItem).Tag;
             engine = Context.GetCurrentKreditEngine(Context.Auszahlung, (int)this.tbLaufzeit.Value, (int)this.tbLaufzeitFixzinsperiode.Value, payType, payTypeFixzinsperiode, accrualType, accrualTypeFixzinsperiode, Context.ZinssatzGerundet, tbZinssatzFixzinsperiode.Value, Context.SpesenAbschlussAbsolut);
 
 
@@ -912,10 +912,10 @@ namespace BriraFen.Wohnbau.Client.Controls
             int accrualType = 0;
             int accrualTypeFixzinsperiode = 0;
 
-            payType = (int)((Kredit.ZahlungsweiseTyp)this.cboZahlungsweise.SelectedItem).Tag;
-            payTypeFixzinsperiode = (int)((Periode)this.cboRueckzahlung.SelectedItem).Tag;
-            accrualType = (int)((Periode)this.cboVerzinsung.SelectedItem).Tag;
-            accrualTypeFixzinsperiode = (int)((Kredit.ZinstageTyp)this.cboZinstage.SelectedItem).Tag;
+            payType = ((Kredit.ZahlungsweiseTyp)this.cboZahlungsweise.SelectedItem).Tag;
+            payTypeFixzinsperiode = ((Periode)this.cboRueckzahlung.SelectedItem).Tag;
+            accrualType = ((Periode)this.cboVerzinsung.SelectedItem).Tag;
+            accrualTypeFixzinsperiode = ((Kredit.ZinstageTyp)this.cboZinstage.SelectedItem).Tag;
             engine = Context.GetCurrentKreditEngine(Context.Auszahlung, (int)this.tbLaufzeit.Value, (int)this.tbLaufzeitFixzinsperiode.Value, payType, payTypeFixzinsperiode, accrualType, accrualTypeFixzinsperiode, Context.ZinssatzGerundet, tbZinssatzFixzinsperiode.Value, Context.SpesenAbschlussAbsolut);
 
             this.lbGesamtbelastung.Text = Format.Betrag(engine.GetGesamtbelastung(tbRate1.Value, tbRateFixzinsperiode.Value, tbLaufzeit.Value, tbLaufzeitFixzinsperiode.Value, this.Context.SpesenEinmalig.ValueNichtGesamtbelastung), 2);

@@ -87,7 +87,7 @@ namespace BriraFen.Wohnbau.Client.Controls
 						this.Initialize(this, EventArgs.Empty);
 					}
 
-					this.SpesenControl.Collection = ((Kredit)this.Context).SpesenEinmalig;
+					this.SpesenControl.Collection = this.Context.SpesenEinmalig;
 				}
 				else
 				{
@@ -113,10 +113,10 @@ namespace BriraFen.Wohnbau.Client.Controls
 				decimal fw = 0.0M;
 				decimal savedFw = 0.0M;
 
-				savedFw = ((Kredit)this.Context).Auszahlung;
-				((Kredit)this.Context).Auszahlung = 0M;
-				fw = ((Kredit)this.Context).Beratung.BeratungStatus.FinanzierenderBetrag;
-				((Kredit)this.Context).Auszahlung = savedFw;
+				savedFw = this.Context.Auszahlung;
+				this.Context.Auszahlung = 0M;
+				fw = this.Context.Beratung.BeratungStatus.FinanzierenderBetrag;
+				this.Context.Auszahlung = savedFw;
 
 				fw = fw >= 0M ? fw : 0.0M;
 				return fw;

@@ -174,7 +174,7 @@ namespace BriraFen.Wohnbau.Client.Controls
 					// The fee list is bound to the loan's one-off fee collection; Gather and
 					// Calculate check that collection's Count to decide whether the flat fee boxes
 					// are in use.
-					this.SpesenControl.Collection = ((Bll.Kredit)this.Context).SpesenEinmalig;
+					this.SpesenControl.Collection = this.Context.SpesenEinmalig;
 				}
 				else
 				{

@@ -335,7 +335,7 @@ namespace BriraFen.Wohnbau.Client.Controls
 
       // The preference is keyed by Kuerzel and defaults to the first listed bank; if the stored
       // value is no longer in the list, SelectedValue stays null and the first bank is used.
-      lastUsedBsk = (string) Adam.Preferences.GetString("Bauspardarlehen", "Bausparkasse",((BriraFen.Wohnbau.Bll.Bausparkasse)Bausparkassen[0]).Kuerzel);
+      lastUsedBsk = Adam.Preferences.GetString("Bauspardarlehen", "Bausparkasse",((BriraFen.Wohnbau.Bll.Bausparkasse)Bausparkassen[0]).Kuerzel);
       cboBausparkasse.SelectedValue = lastUsedBsk;
       if (cboBausparkasse.SelectedValue == null)
         cboBausparkasse.SelectedIndex = 0;

@@ -93,8 +93,8 @@ namespace BriraFen.Wohnbau.Client.Controls
 				tt.SetToolTip(tbBezeichnung,"Kurzbezeichnung");
 
 				/*Initializing cboStatus*/
-				cboStatus.Items.Add(new BriraFen.Wohnbau.Utility.TextValuePair("Passiv", (Int32)0));
-				cboStatus.Items.Add(new BriraFen.Wohnbau.Utility.TextValuePair("Aktiv", (Int32)1));
+				cboStatus.Items.Add(new BriraFen.Wohnbau.Utility.TextValuePair("Passiv", 0));
+				cboStatus.Items.Add(new BriraFen.Wohnbau.Utility.TextValuePair("Aktiv", 1));
 				cboStatus.DisplayMember = "Text";
 				cboStatus.ValueMember = "Tag";
 

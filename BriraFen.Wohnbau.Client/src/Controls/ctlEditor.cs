@@ -327,7 +327,7 @@ namespace BriraFen.Wohnbau.Client.Controls
 				this.Menu.SetMenuItemStateVirtual("OnToggleGrid", (this.TextControl.Tables.GetItem() == null) ? 0 : 1);
 				this.Menu.SetMenuItemStateVirtual("OnTableProperties", (this.TextControl.Tables.GetItem() == null) ? 0 : 1);
 
-				objItem = (XMenuItem)this.Menu.GetMenuItemByMethod("OnToggleGrid");
+				objItem = this.Menu.GetMenuItemByMethod("OnToggleGrid");
 			
 				if(this.TextControl.Tables.GridLines)
 				{

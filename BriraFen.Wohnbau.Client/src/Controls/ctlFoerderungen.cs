@@ -126,7 +126,7 @@ namespace BriraFen.Wohnbau.Client.Controls
 				this.cboStichtag.ValueMember = "Id";
 
 				ctxMenuList = new XContextMenu();
-				ctxMenuList.MenuItems.AddRange(WohnbauExplorer.Instance.GetMenu("contextListViewFoerderungen", this as IXMenuContext));
+				ctxMenuList.MenuItems.AddRange(WohnbauExplorer.Instance.GetMenu("contextListViewFoerderungen", this));
 				this.lv.ContextMenu = ctxMenuList;
 				this.lv.ContextMenu.Popup += new EventHandler(ContextMenu_Popup);
 				this.lv.DoubleClick += new EventHandler(lv_DoubleClick);
@@ -199,7 +199,7 @@ namespace BriraFen.Wohnbau.Client.Controls
 				}
 				
 				CurrentStichtag = this.cboStichtag.SelectedItem as FoerderStichtag;
-				CurrentStichtag.Context = Adam.CurrentBeratung as BriraFen.Wohnbau.Bll.Interfaces.IXmlSlave;
+				CurrentStichtag.Context = Adam.CurrentBeratung;
 
 				CurrentViewer = (CurrentStichtag.ViewerType).Assembly.CreateInstance(CurrentStichtag.ViewerType.FullName) as IViewerStichtag;
 				CurrentViewer.FoerderStichtag = CurrentStichtag;
@@ -298,7 +298,7 @@ namespace BriraFen.Wohnbau.Client.Controls
 			IViewerStichtag viewer = null;
 			FoerderStichtag stichtag = null;
 			stichtag = this.cboStichtag.SelectedItem as FoerderStichtag;
-			stichtag.Context = Adam.CurrentBeratung as BriraFen.Wohnbau.Bll.Interfaces.IXmlSlave;
+			stichtag.Context = Adam.CurrentBeratung;
 
 			if (stichtag != CurrentStichtag)
 			{
@@ -320,7 +320,7 @@ namespace BriraFen.Wohnbau.Client.Controls
 					CurrentStichtag = stichtag;
 
 
-					CurrentStichtag.Context = Adam.CurrentBeratung as BriraFen.Wohnbau.Bll.Interfaces.IXmlSlave;
+					CurrentStichtag.Context = Adam.CurrentBeratung;
 				}
 
 
@@ -503,15 +503,15 @@ namespace BriraFen.Wohnbau.Client.Controls
 
 			if (emptySelection)
 			{
-				menu.SetMenuItemStateVirtual("OnAdd", (int)ContextMenuItemState.DISABLED);
-				menu.SetMenuItemStateVirtual("OnEdit", (int)ContextMenuItemState.DISABLED);
-				menu.SetMenuItemStateVirtual("OnRemove", (int)ContextMenuItemState.DISABLED);
+				menu.SetMenuItemStateVirtual("OnAdd", ContextMenuItemState.DISABLED);
+				menu.SetMenuItemStateVirtual("OnEdit", ContextMenuItemState.DISABLED);
+				menu.SetMenuItemStateVirtual("OnRemove", ContextMenuItemState.DISABLED);
 			}
 			else
 			{
-				menu.SetMenuItemStateVirtual("OnAdd", fService?(int)ContextMenuItemState.DISABLED:(int)ContextMenuItemState.ENABLED);
-				menu.SetMenuItemStateVirtual("OnEdit", fService?(int)ContextMenuItemState.ENABLED:(int)ContextMenuItemState.DISABLED);
-				menu.SetMenuItemStateVirtual("OnRemove", fService?(int)ContextMenuItemState.ENABLED:(int)ContextMenuItemState.DISABLED);
+				menu.SetMenuItemStateVirtual("OnAdd", fService?ContextMenuItemState.DISABLED:ContextMenuItemState.ENABLED);
+				menu.SetMenuItemStateVirtual("OnEdit", fService?ContextMenuItemState.ENABLED:ContextMenuItemState.DISABLED);
+				menu.SetMenuItemStateVirtual("OnRemove", fService?ContextMenuItemState.ENABLED:ContextMenuItemState.DISABLED);
 			}
 
 			menu.SetMenuItemState();

@@ -72,7 +72,7 @@ namespace BriraFen.Wohnbau.Client.Controls {
 				tt.SetToolTip(lv, "Auflistung aller bereits angelegten Kredite");
 				CreateLV();
 				cm = new XContextMenu();
-				cm.MenuItems.AddRange(WohnbauExplorer.Instance.GetMenu("ContextMenuSpesen", (IXMenuContext)this));
+				cm.MenuItems.AddRange(WohnbauExplorer.Instance.GetMenu("ContextMenuSpesen", this));
 				lv.ContextMenu = cm;
 				lv.ContextMenu.Popup += new EventHandler(ContextMenu_Popup);
 				lv.DoubleClick += new EventHandler(lv_DoubleClick);

@@ -277,7 +277,7 @@ namespace BriraFen.Wohnbau.Client.Controls
 					item = new ListViewItem();
 					item.Text = sicherheit.Text;
 					item.SubItems.Add(Format.Betrag(sicherheit.Betrag, 2));
-					item.Tag = (Kreditreferat.Collection.Sicherheit)sicherheit;
+					item.Tag = sicherheit;
 					item.ImageIndex = 0;
 					this.lvSicherheiten.Items.Add(item);
 				}
@@ -300,7 +300,7 @@ namespace BriraFen.Wohnbau.Client.Controls
 					item = new ListViewItem();
 					item.Text = vorlast.Text;
 					item.SubItems.Add(Format.Betrag(vorlast.Betrag, 2));
-					item.Tag = (Kreditreferat.Collection.Vorlast)vorlast;
+					item.Tag = vorlast;
 					item.ImageIndex = 0;
 					this.lvVorlasten.Items.Add(item);
 				}
@@ -322,15 +322,15 @@ namespace BriraFen.Wohnbau.Client.Controls
 				{
 					cm = this.lvSicherheiten.ContextMenu as XContextMenu;
 					isEmpty = this.lvSicherheiten.SelectedItem == null;
-					cm.SetMenuItemStateVirtual("OnNewLiegenschaft", 	(int)ItemStates.Enabled);
-					cm.SetMenuItemStateVirtual("OnNewSparbuch", 		(int)ItemStates.Enabled);
-					cm.SetMenuItemStateVirtual("OnNewBausparkasse", 	(int)ItemStates.Enabled);
-					cm.SetMenuItemStateVirtual("OnNewVersicherung", 	(int)ItemStates.Enabled);
-					cm.SetMenuItemStateVirtual("OnNewWertpapiere", 		(int)ItemStates.Enabled);
-					cm.SetMenuItemStateVirtual("OnNewSonstiges", 		(int)ItemStates.Enabled);
-					cm.SetMenuItemStateVirtual("OnEdit", 				isEmpty ? (int)ItemStates.Disabled : (int)ItemStates.Enabled);
-					cm.SetMenuItemStateVirtual("OnDelete", 				isEmpty ? (int)ItemStates.Disabled : (int)ItemStates.Enabled);
-					cm.SetMenuItemStateVirtual("OnDeleteAll", 			this.lvSicherheiten.Items.Count > 0  ? (int)ItemStates.Enabled : (int)ItemStates.Disabled);
+					cm.SetMenuItemStateVirtual("OnNewLiegenschaft", 	ItemStates.Enabled);
+					cm.SetMenuItemStateVirtual("OnNewSparbuch", 		ItemStates.Enabled);
+					cm.SetMenuItemStateVirtual("OnNewBausparkasse", 	ItemStates.Enabled);
+					cm.SetMenuItemStateVirtual("OnNewVersicherung", 	ItemStates.Enabled);
+					cm.SetMenuItemStateVirtual("OnNewWertpapiere", 		ItemStates.Enabled);
+					cm.SetMenuItemStateVirtual("OnNewSonstiges", 		ItemStates.Enabled);
+					cm.SetMenuItemStateVirtual("OnEdit", 				isEmpty ? ItemStates.Disabled : ItemStates.Enabled);
+					cm.SetMenuItemStateVirtual("OnDelete", 				isEmpty ? ItemStates.Disabled : ItemStates.Enabled);
+					cm.SetMenuItemStateVirtual("OnDeleteAll", 			this.lvSicherheiten.Items.Count > 0  ? ItemStates.Enabled : ItemStates.Disabled);
 					cm.SetMenuItemState();
 				} 
 			}
@@ -351,10 +351,10 @@ namespace BriraFen.Wohnbau.Client.Controls
 				{
 					cm = this.lvVorlasten.ContextMenu as XContextMenu;
 					isEmpty = this.lvVorlasten.SelectedItem == null;
-					cm.SetMenuItemStateVirtual("OnNew", 			(int) ItemStates.Enabled);
-					cm.SetMenuItemStateVirtual("OnEdit", 			isEmpty ? (int)ItemStates.Disabled : (int)ItemStates.Enabled);
-					cm.SetMenuItemStateVirtual("OnDelete", 			isEmpty ? (int)ItemStates.Disabled : (int)ItemStates.Enabled);
-					cm.SetMenuItemStateVirtual("OnDeleteAll", 		this.lvVorlasten.Items.Count > 0  ? (int)ItemStates.Enabled : (int)ItemStates.Disabled);
+					cm.SetMenuItemStateVirtual("OnNew", 			ItemStates.Enabled);
+					cm.SetMenuItemStateVirtual("OnEdit", 			isEmpty ? ItemStates.Disabled : ItemStates.Enabled);
+					cm.SetMenuItemStateVirtual("OnDelete", 			isEmpty ? ItemStates.Disabled : ItemStates.Enabled);
+					cm.SetMenuItemStateVirtual("OnDeleteAll", 		this.lvVorlasten.Items.Count > 0  ? ItemStates.Enabled : ItemStates.Disabled);
 					cm.SetMenuItemState();
 				} 
 			}

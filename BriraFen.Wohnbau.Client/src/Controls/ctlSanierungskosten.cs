@@ -602,7 +602,7 @@ namespace BriraFen.Wohnbau.Client.Controls
             if (typeof(XMenuItem).IsInstanceOfType(sender))
             {
                 XMenuItem item = (XMenuItem)sender;
-                Prober.Send(this, item.MethodName, (object[])null);
+                Prober.Send(this, item.MethodName, null);
             }
         }
 

@@ -211,7 +211,7 @@ namespace BriraFen.Wohnbau.Client.Controls
 					foreach(IKostenItemDefault item in cDefaults)
 					{
 						d = item as KostenItemDefaultAbsolut;
-						k = (KostenItemAbsolut)this.SonstigeKosten.List.CreateAbsolut();
+						k = this.SonstigeKosten.List.CreateAbsolut();
                         k.Bezeichnung  = d.Bezeichnung;
                         k.Betrag  = d.Betrag;
                         k.KostenEinheit  = d.KostenEinheit;

@@ -107,7 +107,7 @@ namespace BriraFen.Wohnbau.Client.Controls
 			// The context menu is built once per load from the "contextListView" menu, with this
 			// control as its context.
 			m = new XContextMenu();
-			m.MenuItems.AddRange(WohnbauExplorer.Instance.GetMenu("contextListView",(IXMenuContext)this));
+			m.MenuItems.AddRange(WohnbauExplorer.Instance.GetMenu("contextListView",this));
 			this.lv.ContextMenu = m;
 			this.lv.ContextMenu.Popup += new EventHandler(ContextMenu_Popup);
 			this.lv.DoubleClick  += new EventHandler(lv_DoubleClick);

@@ -156,10 +156,10 @@ namespace BriraFen.Wohnbau.Client.Dialogs
 					Bitmap b=null;
 					b = Resourcer.GetBitmap(resources,"checked");
 					b.MakeTransparent();
-					il.Images.Add((Image)b);
+					il.Images.Add(b);
 					b = Resourcer.GetBitmap(resources,"unchecked");
 					b.MakeTransparent();
-					il.Images.Add((Image)b);
+					il.Images.Add(b);
 
 				}
 				return il;

@@ -418,7 +418,7 @@ namespace BriraFen.Wohnbau.Client.Dialogs
 			
 			foreach (Item item in Kategorie.Items)
 			{
-				if (((decimal)item.Value) == 0)
+				if (item.Value == 0)
 				{
 					b = false;
 					break;

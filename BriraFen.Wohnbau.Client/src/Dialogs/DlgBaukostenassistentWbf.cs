@@ -147,7 +147,7 @@ namespace BriraFen.Wohnbau.Client.Dialogs {
             this.pbAbbrechen.Click += new EventHandler(pbAbbrechen_Click);
 
             this.Icon = Resourcer.GetObject("BriraFen.Wohnbau.Resourcen.Images", "ico_app") as System.Drawing.Icon;
-            picBox.Image = (Bitmap) Resourcer.GetBitmap( "BriraFen.Wohnbau.Resourcen.Images", "geld" ); ;
+            picBox.Image = Resourcer.GetBitmap( "BriraFen.Wohnbau.Resourcen.Images", "geld" ); ;
 
             // ComboBox abschließend initialisieren
             cboAuswahl.DataSource = BaukostenassistentWbf.Auswahllist;

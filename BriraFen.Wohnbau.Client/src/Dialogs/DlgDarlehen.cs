@@ -101,7 +101,7 @@ namespace BriraFen.Wohnbau.Client.Dialogs
 			// 
 			this.ctlZwf.Dock = DockStyle.Fill;
 			this.ctlZwf.TabIndex = 0;
-			this.ctlZwf.Zwischenfinanzierung = (Zwischenfinanzierung) null;			
+			this.ctlZwf.Zwischenfinanzierung = null;			
 
 			SetToolTips();
 

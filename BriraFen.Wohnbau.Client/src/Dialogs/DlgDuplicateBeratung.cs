@@ -160,7 +160,7 @@ namespace BriraFen.Wohnbau.Client.Dialogs
             this.pb_Ok.Click += new EventHandler(pb_Ok_Click);
             this.pb_Cancel.Click += new EventHandler(pb_Cancel_Click);
 
-            this.picBox.Image = (Image)Resourcer.GetBitmap("BriraFen.Wohnbau.Resourcen.Images", "copy_big");
+            this.picBox.Image = Resourcer.GetBitmap("BriraFen.Wohnbau.Resourcen.Images", "copy_big");
             cboVorhaben.SelectedValue = Beratung.Vorhaben;
             cboVorhaben_SelectedIndexChanged(this, EventArgs.Empty);
             chkKreditreferat.Visible = Beratung.HasKreditreferat;

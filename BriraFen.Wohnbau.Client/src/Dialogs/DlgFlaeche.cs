@@ -25,7 +25,7 @@ namespace BriraFen.Wohnbau.Client.Dialogs {
 				ico					= Resourcer.GetObject(sRes, "ico_app") as System.Drawing.Icon;
 				this.Icon			= ico;
 
-				this.ico.Image		= Resourcer.GetBitmap(sRes, "money") as System.Drawing.Bitmap;
+				this.ico.Image		= Resourcer.GetBitmap(sRes, "money");
 
 				tt						= new ToolTip();
 

@@ -54,7 +54,7 @@ namespace BriraFen.Wohnbau.Client.Dialogs {
 				return stichtag;
 			}
 			set {
-				stichtag = value as FoerderStichtag;
+				stichtag = value;
 			}
 		}
 
@@ -72,7 +72,7 @@ namespace BriraFen.Wohnbau.Client.Dialogs {
 				return vorlage;
 			}
 			set {
-				vorlage = value as FoerderVorlage;
+				vorlage = value;
 			}
 		}
 

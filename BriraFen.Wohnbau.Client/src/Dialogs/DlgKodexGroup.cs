@@ -253,7 +253,7 @@ namespace BriraFen.Wohnbau.Client.Dialogs
 			}
 			else
 			{
-				currentIdx = (int) Kodex.Groups.Count-1;
+				currentIdx = Kodex.Groups.Count-1;
 			}
 
 			currentGroup = Kodex.Groups[currentIdx];

@@ -29,7 +29,7 @@ namespace BriraFen.Wohnbau.Client.Dialogs
 
                 icon = (Icon)Resourcer.GetObject(resSourceName, "ico_app");
                 this.Icon = icon;
-                this.ico.Image = (Image)Resourcer.GetBitmap(resSourceName, "money");
+                this.ico.Image = Resourcer.GetBitmap(resSourceName, "money");
 
                 this.tt = new ToolTip();
                 tt.SetToolTip(this.tbBezeichnung, "Bezeichnung der Fläche");

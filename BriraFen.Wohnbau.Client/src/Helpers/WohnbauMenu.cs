@@ -117,23 +117,23 @@ namespace BriraFen.Wohnbau.Client.Helpers
 		{
 			
 
-			SetMenuItemStateVirtual((int)en_MenuState.all_disable);
-			ToolBar.SetButtonStateVirtual((int)en_MenuState.all_disable);
+			SetMenuItemStateVirtual(en_MenuState.all_disable);
+			ToolBar.SetButtonStateVirtual(en_MenuState.all_disable);
 
 			if (items != null)
 			{
-				SetMenuItemStateVirtual(items, (int)en_MenuState.enable);
-				ToolBar.SetButtonStateVirtual(items, (int)en_MenuState.enable);
+				SetMenuItemStateVirtual(items, en_MenuState.enable);
+				ToolBar.SetButtonStateVirtual(items, en_MenuState.enable);
 			}
 			else
 			{
-				SetMenuItemStateVirtual((int)en_MenuState.all_disable);
-				ToolBar.SetButtonStateVirtual((int)en_MenuState.all_disable);
+				SetMenuItemStateVirtual(en_MenuState.all_disable);
+				ToolBar.SetButtonStateVirtual(en_MenuState.all_disable);
 
 			}
-			SetMenuItemStateVirtual("OnHelp", File.Exists((Application.StartupPath + "\\wohnbau.chm")) ? (int)en_MenuState.enable : (int)en_MenuState.disable);
-			SetMenuItemStateVirtual("OnFoerder", File.Exists((Application.StartupPath + "\\foerder.chm")) ? (int)en_MenuState.enable : (int)en_MenuState.disable);
-			SetMenuItemStateVirtual("OnWhatIsNew", (int)en_MenuState.enable);
+			SetMenuItemStateVirtual("OnHelp", File.Exists((Application.StartupPath + "\\wohnbau.chm")) ? en_MenuState.enable : en_MenuState.disable);
+			SetMenuItemStateVirtual("OnFoerder", File.Exists((Application.StartupPath + "\\foerder.chm")) ? en_MenuState.enable : en_MenuState.disable);
+			SetMenuItemStateVirtual("OnWhatIsNew", en_MenuState.enable);
 			
 			ToolBar.SetButtonState();
 			SetMenuItemState();

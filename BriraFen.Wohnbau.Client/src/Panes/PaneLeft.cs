@@ -641,7 +641,7 @@ namespace BriraFen.Wohnbau.Client.Panes
 				}
 				else if (oldObject is Beratung)
 				{
-					if ((object)((Beratung)oldObject).Vorhaben == newObject)
+					if (((Beratung)oldObject).Vorhaben == newObject)
 					{
 						if (!SetViewer(nodeInfo, node))
 						{
@@ -1606,7 +1606,7 @@ namespace BriraFen.Wohnbau.Client.Panes
 			bool enableRemove	    = false;
 			bool exitsKreditreferat = false;
 
-			menu = ((XContextMenu)((Control)this.TV).ContextMenu);
+			menu = ((XContextMenu)(this.TV).ContextMenu);
 
 			if(((ViewerInfo)this.TV.SelectedNode.Tag).EditObject is Vorhaben)
 			{

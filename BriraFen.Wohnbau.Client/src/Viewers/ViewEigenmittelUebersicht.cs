@@ -61,7 +61,7 @@ namespace BriraFen.Wohnbau.Client.Viewers
 	    #region ---------- IXMenuContext ---------
 	    public IViewer Context
 	    {
-	        get { return (IViewer)this; }
+	        get { return this; }
 	    }
 	    #endregion
 		#region -------- IViewer ---------

@@ -97,7 +97,7 @@ namespace BriraFen.Wohnbau.Client.Viewers
       XContextMenu contextMenu = new XContextMenu();
       // The context menu items come from the shared menu definition, with this view passed as the
       // context that handles their commands.
-      contextMenu.MenuItems.AddRange(WohnbauExplorer.Instance.GetMenu("contextListViewFoerderungen", (IXMenuContext)this));
+      contextMenu.MenuItems.AddRange(WohnbauExplorer.Instance.GetMenu("contextListViewFoerderungen", this));
 
       this.LV.ContextMenu = contextMenu;
       this.LV.ContextMenu.Popup += new EventHandler(ContextMenu_Popup);
@@ -573,17 +573,17 @@ namespace BriraFen.Wohnbau.Client.Viewers
       // Falles beachten, Änderung kommt vermutlich auch woanders hin.
       if (selectionIsEmpty)
       {
-        cm.SetMenuItemStateVirtual("OnAdd", (int)eMenuState.Disabled);
-        cm.SetMenuItemStateVirtual("OnEdit", (int)eMenuState.Disabled);
-        cm.SetMenuItemStateVirtual("OnRemove", (int)eMenuState.Disabled);
+        cm.SetMenuItemStateVirtual("OnAdd", eMenuState.Disabled);
+        cm.SetMenuItemStateVirtual("OnEdit", eMenuState.Disabled);
+        cm.SetMenuItemStateVirtual("OnRemove", eMenuState.Disabled);
       }
       else
       {
         // Example: an unchecked row enables only OnAdd, while a checked row enables OnEdit and
         // OnRemove and disables OnAdd.
-        cm.SetMenuItemStateVirtual("OnAdd", itemChecked ? (int)eMenuState.Disabled : (int)eMenuState.Enabled);
-        cm.SetMenuItemStateVirtual("OnEdit", itemChecked ? (int)eMenuState.Enabled : (int)eMenuState.Disabled);
-        cm.SetMenuItemStateVirtual("OnRemove", itemChecked ? (int)eMenuState.Enabled : (int)eMenuState.Disabled);
+        cm.SetMenuItemStateVirtual("OnAdd", itemChecked ? eMenuState.Disabled : eMenuState.Enabled);
+        cm.SetMenuItemStateVirtual("OnEdit", itemChecked ? eMenuState.Enabled : eMenuState.Disabled);
+        cm.SetMenuItemStateVirtual("OnRemove", itemChecked ? eMenuState.Enabled : eMenuState.Disabled);
       }
       // The states set above only take effect once SetMenuItemState applies them.
       cm.SetMenuItemState();

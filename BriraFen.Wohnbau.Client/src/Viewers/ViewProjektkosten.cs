@@ -74,7 +74,7 @@ namespace BriraFen.Wohnbau.Client.Viewers
                 tcProjektkosten.TabPages[2].ImageIndex = 0;
                 tcProjektkosten.TabPages[3].ImageIndex = 0;
 
-                oldSelected = (TabPage)tcProjektkosten.TabPages[0];
+                oldSelected = tcProjektkosten.TabPages[0];
 
                 // alle Pages laden
                 this.controlKauf.Adam = this.Adam;

@@ -24,7 +24,7 @@ namespace BriraFen.Wohnbau.Client.Viewers {
         }
 
         public IViewer Context {
-            get { return (IViewer)this; }
+            get { return this; }
         }
 
         #region IMenuClient Members
@@ -61,7 +61,7 @@ namespace BriraFen.Wohnbau.Client.Viewers {
             XContextMenu cm = null;
 
             cm = new XContextMenu();
-            cm.MenuItems.AddRange((MenuItem[])WohnbauExplorer.Instance.GetMenu("contextListView", (IXMenuContext)this));
+            cm.MenuItems.AddRange(WohnbauExplorer.Instance.GetMenu("contextListView", this));
             lv.ContextMenu = cm;
             lv.ContextMenu.Popup += new EventHandler(ContextMenu_Popup);
             lv.DoubleClick += new EventHandler(lv_DoubleClick);
@@ -188,9 +188,9 @@ namespace BriraFen.Wohnbau.Client.Viewers {
 
             xCM = (XContextMenu)lv.ContextMenu;
             isNull = (lv.SelectedItem == null);
-            xCM.SetMenuItemStateVirtual("OnOpen", (isNull) ? (int)MenuItemState.Disabled : (int)MenuItemState.Enabled);
-            xCM.SetMenuItemStateVirtual("OnNew", (int)MenuItemState.Enabled);
-            xCM.SetMenuItemStateVirtual("OnDelete", (isNull) ? (int)MenuItemState.Disabled : (int)MenuItemState.Enabled);
+            xCM.SetMenuItemStateVirtual("OnOpen", (isNull) ? MenuItemState.Disabled : MenuItemState.Enabled);
+            xCM.SetMenuItemStateVirtual("OnNew", MenuItemState.Enabled);
+            xCM.SetMenuItemStateVirtual("OnDelete", (isNull) ? MenuItemState.Disabled : MenuItemState.Enabled);
             xCM.SetMenuItemState();
         }
 

@@ -40,7 +40,7 @@ namespace BriraFen.Wohnbau.Client.Viewers {
         #region IViewer Members
 
         public IViewer Context {
-            get { return (IViewer)this; }
+            get { return this; }
         }
 
         #endregion

@@ -429,7 +429,7 @@ namespace BriraFen.Wohnbau.Client.Viewers
 			{
 				lvi = new ListViewItem();
 				lvi.ImageIndex = 0;
-				lvi.Tag = (object)obj;
+				lvi.Tag = obj;
 				for (int ii = 0; ii < lvBeratungen.Columns.Count; ii++)
 				{
 					subitem = new ListViewItem.ListViewSubItem();

@@ -363,7 +363,7 @@ namespace BriraFen.Wohnbau.Client.Viewers
 				this.tt.SetToolTip(this.lvZuschuesse, "Liste aller Darlehen und Zuschüsse");
 
 				cxMenu = new XContextMenu();
-				cxMenu.MenuItems.AddRange(WohnbauExplorer.Instance.GetMenu("contextSonstigeDZ", this as IXMenuContext));
+				cxMenu.MenuItems.AddRange(WohnbauExplorer.Instance.GetMenu("contextSonstigeDZ", this));
 				
 				this.lvZuschuesse.DoubleClick += new EventHandler(this.lvZuschuesse_DoubleClick);
 				this.lvZuschuesse.ContextMenu = cxMenu;

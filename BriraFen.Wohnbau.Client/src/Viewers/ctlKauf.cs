@@ -149,9 +149,9 @@ namespace BriraFen.Wohnbau.Client.Viewers
 				FillListView();
 
 				this.tbKaufpreis.Value	 = Beratung.Kaufpreis;
-				this.tbNebenkosten.Value = ((Kosten)Beratung.Projektkosten.Kaufpreis.Kaufnebenkosten).Value;
+				this.tbNebenkosten.Value = Beratung.Projektkosten.Kaufpreis.Kaufnebenkosten.Value;
 
-				this.tbNebenkosten.ReadOnly = ((Kosten)Adam.CurrentBeratung.Projektkosten.Kaufpreis.Kaufnebenkosten).List.Count > 0;
+				this.tbNebenkosten.ReadOnly = Adam.CurrentBeratung.Projektkosten.Kaufpreis.Kaufnebenkosten.List.Count > 0;
 
 				this.lbProzent.Text 	 = Format.Betrag(this.Prozent,2).ToString() + " %" ;
 
@@ -213,7 +213,7 @@ namespace BriraFen.Wohnbau.Client.Viewers
 						}
 					}
 				}
-				this.tbNebenkosten.Value = ((Kosten)Beratung.Projektkosten.Kaufpreis.Kaufnebenkosten).Value;
+				this.tbNebenkosten.Value = Beratung.Projektkosten.Kaufpreis.Kaufnebenkosten.Value;
 				this.FillListView();
 				this.tbKaufpreis.Value	 = Beratung.Kaufpreis;
 				this.tbGesamtkosten.Value = Beratung.Projektkosten.Kaufpreis.Value ;
@@ -343,7 +343,7 @@ namespace BriraFen.Wohnbau.Client.Viewers
 				{
 					this.FillListView();
 
-					this.tbNebenkosten.Value = ((Kosten)Adam.CurrentBeratung.Projektkosten.Kaufpreis.Kaufnebenkosten).Value;
+					this.tbNebenkosten.Value = Adam.CurrentBeratung.Projektkosten.Kaufpreis.Kaufnebenkosten.Value;
 					this.tbGesamtkosten.Value = Adam.CurrentBeratung.Projektkosten.Kaufpreis.Value ;
 					Adam.CurrentBeratung.Projektkosten.SetChanged();
 					Adam.CurrentBeratung.SetChanged();
@@ -384,7 +384,7 @@ namespace BriraFen.Wohnbau.Client.Viewers
 				{
 					this.FillListView();
 
-					this.tbNebenkosten.Value  = ((Kosten)Kaufpreis.Kaufnebenkosten).Value;
+					this.tbNebenkosten.Value  = Kaufpreis.Kaufnebenkosten.Value;
 					this.tbGesamtkosten.Value = Kaufpreis.Value ;
 					Adam.CurrentBeratung.Projektkosten.SetChanged();
 
@@ -460,7 +460,7 @@ namespace BriraFen.Wohnbau.Client.Viewers
 				this.tbNebenkosten.Value = (decimal) 0.0;
 				Adam.CurrentBeratung.Projektkosten.SetChanged();
 							
-				this.tbNebenkosten.ReadOnly = ((Kosten)Adam.CurrentBeratung.Projektkosten.Kaufpreis.Kaufnebenkosten).List.Count > 0;
+				this.tbNebenkosten.ReadOnly = Adam.CurrentBeratung.Projektkosten.Kaufpreis.Kaufnebenkosten.List.Count > 0;
 			}
 			catch(Exception ex)
 			{
@@ -501,7 +501,7 @@ namespace BriraFen.Wohnbau.Client.Viewers
 				}
 
 				this.tbGesamtkosten.Value = Adam.CurrentBeratung.Projektkosten.Kaufpreis.Value; 
-				this.tbNebenkosten.Value = ((Kosten)Adam.CurrentBeratung.Projektkosten.Kaufpreis.Kaufnebenkosten).Value; 
+				this.tbNebenkosten.Value = Adam.CurrentBeratung.Projektkosten.Kaufpreis.Kaufnebenkosten.Value; 
 				this.tbNebenkosten.Value = this.KaufNebenkosten.ValueAbsolut +
 					this.KaufNebenkosten.ValueProzent;
 				Adam.CurrentBeratung.Projektkosten.SetChanged();
@@ -595,7 +595,7 @@ namespace BriraFen.Wohnbau.Client.Viewers
 		{
 			get
 			{
-				return ((Kosten) this.Kaufpreis.Kaufnebenkosten).List ;
+				return this.Kaufpreis.Kaufnebenkosten.List ;
 			}		
 		}
 		
@@ -650,7 +650,7 @@ namespace BriraFen.Wohnbau.Client.Viewers
 					}
 				}
 
-				this.tbNebenkosten.Value = ((Kosten) Kaufpreis.Kaufnebenkosten).Value;
+				this.tbNebenkosten.Value = Kaufpreis.Kaufnebenkosten.Value;
 				this.lbProzent.Text 	 = Format.Betrag(this.Prozent,2).ToString() + " %" ;
 				this.tbGesamtkosten.Value = Kaufpreis.Value ;
 				this.Beratung.Projektkosten.SetChanged();
@@ -729,7 +729,7 @@ namespace BriraFen.Wohnbau.Client.Viewers
 					} 		
 				}
 				
-				this.tbNebenkosten.ReadOnly = ((Kosten)Adam.CurrentBeratung.Projektkosten.Kaufpreis.Kaufnebenkosten).List.Count > 0;
+				this.tbNebenkosten.ReadOnly = Adam.CurrentBeratung.Projektkosten.Kaufpreis.Kaufnebenkosten.List.Count > 0;
 			}
 			catch(Exception ex)
 			{
