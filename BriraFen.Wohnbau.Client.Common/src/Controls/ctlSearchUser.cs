@@ -102,7 +102,7 @@ namespace BriraFen.Wohnbau.Client.Common.Controls
 			if (HasContextMenu) 
 			{
 				cm = new XContextMenu ();
-				lv.ContextMenu = (ContextMenu) cm ;
+				lv.ContextMenu = cm ;
 			}
 
 			pb_suchen.Click +=new System.EventHandler(this.pb_suchen_Click);

@@ -74,7 +74,7 @@ namespace BriraFen.Wohnbau.Client.Common.Controls
                 }
                 else
                 {
-                    this.ctlZeitlinieChart.chartPictureBox.Image = (Image)this.Zeitlinie.GetChart();
+                    this.ctlZeitlinieChart.chartPictureBox.Image = this.Zeitlinie.GetChart();
                 }
 			}
 			catch 

@@ -62,7 +62,7 @@ namespace BriraFen.Wohnbau.Client.Common.Dialogs
       this.pbAbbrechen.Click +=new EventHandler(pbAbbrechen_Click);
 
       this.Icon = (Icon)Resourcer.GetObject("BriraFen.Wohnbau.Resourcen.Images","ico_app");
-      this.ico.Image	= (Image)Resourcer.GetBitmap("BriraFen.Wohnbau.Resourcen.Images","money");
+      this.ico.Image	= Resourcer.GetBitmap("BriraFen.Wohnbau.Resourcen.Images","money");
       this.tt.SetToolTip(this.tbBetrag,"Betrag");
       this.tt.SetToolTip(this.tbBezeichnung,"Bezeichnung");
     }

@@ -49,7 +49,7 @@ namespace BriraFen.Wohnbau.Client.Common.Dialogs
 
         private void DlgHaushaltsbudgetEinheit_Load(object sender, EventArgs e)
         {
-            this.ico.Image = (Image)Resourcer.GetBitmap("BriraFen.Wohnbau.Resourcen.Images", "money");
+            this.ico.Image = Resourcer.GetBitmap("BriraFen.Wohnbau.Resourcen.Images", "money");
             this.Icon = (Icon)Resourcer.GetObject("BriraFen.Wohnbau.Resourcen.Images", "ico_app");
 
             this.pbOk.Click += new EventHandler(this.pbOk_Click);

@@ -119,7 +119,7 @@ namespace BriraFen.Wohnbau.Client.Common.Dialogs
       // Attach image to icon property
       Icon = BriraFen.Wohnbau.Utility.Resourcer.GetObject("BriraFen.Wohnbau.Resourcen.Images", "ico_download") as System.Drawing.Icon;
       picBox.Image = 
-        (System.Drawing.Image)BriraFen.Wohnbau.Utility.Resourcer.GetBitmap("BriraFen.Wohnbau.Resourcen.Images", "kursezinsen");
+        BriraFen.Wohnbau.Utility.Resourcer.GetBitmap("BriraFen.Wohnbau.Resourcen.Images", "kursezinsen");
 
       // Datum must be set before the dialog is shown. It is put into the picker before
       // ValueChanged is subscribed, so this first assignment does not run the handler.
