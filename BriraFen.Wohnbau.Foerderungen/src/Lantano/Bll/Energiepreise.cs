@@ -555,18 +555,18 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Bll.Stichtage
             int eintraegeI = 0;
 
             if (this.Einkommen > this.StartwertEinkommen) {
-                differenz = (decimal)(this.Einkommen - this.StartwertEinkommen);
+                differenz = (this.Einkommen - this.StartwertEinkommen);
             }
 
             eintraegeD = differenz / this.SprungEinkommen;
-            test = eintraegeD - ((decimal)Decimal.Truncate(eintraegeD));
+            test = eintraegeD - (Decimal.Truncate(eintraegeD));
 
             if (test > 0) {
                 eintraegeD++;
             }
 
             if (eintraegeD > 0) {
-                eintraegeI = (int)Math.Abs((decimal)eintraegeD);
+                eintraegeI = (int)Math.Abs(eintraegeD);
             }
             else {
                 eintraegeI = 0;

@@ -917,10 +917,10 @@ namespace BriraFen.Wohnbau.Foerderungen.Belmetec.Bll.Vorlagen
                         BriraFen.Wohnbau.Bll.Kredit.ZinstageTyp.GetZinstageTyp(BriraFen.Wohnbau.Bll.Kredit.ZinstageTyp.Id_30360),
                         BriraFen.Wohnbau.Bll.Periode.GetPeriode(BriraFen.Wohnbau.Bll.Periode.ID_HalbJahr),
                         BriraFen.Wohnbau.Bll.Kredit.ZahlungsweiseTyp.GetZahlungsweiseTyp(BriraFen.Wohnbau.Bll.Kredit.ZahlungsweiseTyp.Nachschuessig),
-                        (decimal)this.LaufzeitBankdarlehen);
+                        this.LaufzeitBankdarlehen);
                     rz = ae.GetRate();
 
-                    rz = Periode.Monatlich((decimal)rz, Periode.GetPeriode(Periode.ID_HalbJahr));
+                    rz = Periode.Monatlich(rz, Periode.GetPeriode(Periode.ID_HalbJahr));
                 }
                 else if (this.FinanzierungsTyp == BriraFen.Wohnbau.Bll.FinanzierungsTyp.ID_keinDarlehen)
                 {

@@ -83,7 +83,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Belmetec.Bll.Vorlagen
 					{
 						summeFoerderbareKaufpreis = FoerderbareNutzflaeche * Foerdersatz;
 
-						einkommenItem = FoerderStichtag_1.EinkommenCollection[FoerderStichtag_1.Personen] as EinkommenItem;
+						einkommenItem = FoerderStichtag_1.EinkommenCollection[FoerderStichtag_1.Personen];
 
 						this.BrokenRules.Assert("Einkommen", "Einkommen zu hoch! Keine Gewährung der Förderung!", (Beratung.Einkommen.FoerderbareSummeJahr > einkommenItem.Darlehen));
 

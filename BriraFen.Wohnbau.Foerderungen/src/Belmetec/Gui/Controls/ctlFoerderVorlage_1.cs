@@ -104,7 +104,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Belmetec.Gui.Controls
                 this.tbRuckzahlungFinanzTyp.Value = this.Vorlage.Rueckzahlungsrate;
 
                 this.tbProzent.Value = this.Vorlage.ProzentPromillesatz;
-                this.tbLaufzeit.Value = (decimal)this.Vorlage.LaufzeitBankdarlehen;
+                this.tbLaufzeit.Value = this.Vorlage.LaufzeitBankdarlehen;
 
                 this.tbmtlGesamtbelastung.Value = this.Vorlage.GetMtlGesamtbelastung();
 
@@ -244,7 +244,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Belmetec.Gui.Controls
 
             if (dlg.ShowDialog() == DialogResult.OK)
             {
-                this.Vorlage.Energiekennzahl = (decimal)dlg.SummePunkte;
+                this.Vorlage.Energiekennzahl = dlg.SummePunkte;
 
                 this.tbOeko.Value = dlg.SummeFoerderung;
                 this.Calculate();

@@ -56,7 +56,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Belmetec.Gui.Controls {
             tbNutzflaeche.Value = Vorlage.Nutzflaeche;
             tbDarlehen.Value = Vorlage.Foerderhoehe;
             tbRate.Value = Vorlage.GetRateMtl();
-            tbLaufzeit.Value = (decimal)Vorlage.Laufzeit;
+            tbLaufzeit.Value = Vorlage.Laufzeit;
             tbProzent.Value = Vorlage.Zinssatz;
             chkZubau.Checked = Vorlage.Zubau;
             return true;

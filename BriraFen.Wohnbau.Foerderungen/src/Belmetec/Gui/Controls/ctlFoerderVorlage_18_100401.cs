@@ -178,7 +178,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Belmetec.Gui.Controls
         /// <summary>
         /// Returns the control itself through its IViewer interface.
         /// </summary>
-        public BriraFen.Wohnbau.Utility.Windows.Interfaces.IViewer Context { get { return this as BriraFen.Wohnbau.Utility.Windows.Interfaces.IViewer; } }
+        public BriraFen.Wohnbau.Utility.Windows.Interfaces.IViewer Context { get { return this; } }
 
         //Methods
         protected void Calculate()
@@ -217,7 +217,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Belmetec.Gui.Controls
         public virtual bool OnViewerActivate()
         {
             //Finanzierungsart
-            ((ComboBox)this.cboFinanzierungsTyp).SelectedValue = this.Vorlage.FinanzierungsTyp;
+            this.cboFinanzierungsTyp.SelectedValue = this.Vorlage.FinanzierungsTyp;
             // chk3Wohneinheiten takes the template flag without running its handler, so the stored
             // manual rate is kept. The photovoltaic area
             // fields below follow the template's Mindestens3Wohneinheiten flag directly.

@@ -629,7 +629,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Belmetec.Gui.Controls
                   // cancelling an edit of an existing record keeps that record.
                   if (zfAdded)
                     {
-                        (Foerderung.Zwischenfinanzierung as DomainObject).Remove();
+                        Foerderung.Zwischenfinanzierung.Remove();
                         Foerderung.Zwischenfinanzierung = null;
                     }
             }

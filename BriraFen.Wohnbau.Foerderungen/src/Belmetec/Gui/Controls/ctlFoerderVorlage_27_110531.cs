@@ -763,7 +763,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Belmetec.Gui.Controls
         private void tbLaufzeit_TextChanged(object sender, EventArgs e)
         {
             // The double cast drops any fractional years before storing, so 25,9 becomes 25.
-            Vorlage.LaufzeitBankdarlehen = (decimal)(int)tbLaufzeit.Value;
+            Vorlage.LaufzeitBankdarlehen = (int)tbLaufzeit.Value;
             Calculate();
         }
 

@@ -267,10 +267,10 @@ namespace BriraFen.Wohnbau.Foerderungen.Belmetec.Gui.Controls
             tbFlaechePhotovoltaik.Enabled = Vorlage.Photovoltaik;
             tbFoerdersatzManuell.Value = Vorlage.FoerdersatzManuell;
             // Template numbers are cast to decimal because the numeric boxes take decimal values.
-            tbHeizwaermebedarf.Value = (decimal)Vorlage.Heizwaermebedarf;
-            tbLaufzeit.Value = (decimal)Vorlage.LaufzeitBankdarlehen;
-            tbLaufzeitDirekt.Value = (decimal)Vorlage.LaufzeitDirekt;
-            tbOekoindex.Value = (decimal)Vorlage.OekoIndex;
+            tbHeizwaermebedarf.Value = Vorlage.Heizwaermebedarf;
+            tbLaufzeit.Value = Vorlage.LaufzeitBankdarlehen;
+            tbLaufzeitDirekt.Value = Vorlage.LaufzeitDirekt;
+            tbOekoindex.Value = Vorlage.OekoIndex;
             tbOekoindex.Enabled = Vorlage.OekologischeBauweise;
             tbProzent.Value = Vorlage.ProzentPromillesatz;
             // Shows twice the stored direct-loan percentage; a stored 0.5 appears as 1.

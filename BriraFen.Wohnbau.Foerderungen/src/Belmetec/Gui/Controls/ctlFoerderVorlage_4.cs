@@ -51,7 +51,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Belmetec.Gui.Controls
 	
 			SetToolTips();
 
-			this.picBox.Image = (System.Drawing.Image)Resourcer.GetBitmap("BriraFen.Wohnbau.Resourcen.Images","money");
+			this.picBox.Image = Resourcer.GetBitmap("BriraFen.Wohnbau.Resourcen.Images","money");
 
 			this.cboMassnahme.DataSource = this.FoerderVorlage_5.AKCollection.List;
 			this.cboMassnahme.ValueMember = "Id";
@@ -113,7 +113,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Belmetec.Gui.Controls
 		private void FillControls(AKDatenItem item)
 		{
 			this.tbDarlehen.Value	= item.Darlehen;
-			this.tbLaufzeit.Value	= (decimal)item.Laufzeit;
+			this.tbLaufzeit.Value	= item.Laufzeit;
 			this.tbRate.Value		= item.Rate;
 		}
 		private void SetToolTips()

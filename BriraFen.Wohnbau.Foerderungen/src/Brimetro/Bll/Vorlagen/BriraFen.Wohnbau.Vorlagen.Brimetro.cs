@@ -871,7 +871,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Bll.Vorlagen
 		#region IEnumerable
 		public IEnumerator GetEnumerator()
 		{
-			return (IEnumerator) this.List.GetEnumerator();
+			return this.List.GetEnumerator();
 		}
 		#endregion
 

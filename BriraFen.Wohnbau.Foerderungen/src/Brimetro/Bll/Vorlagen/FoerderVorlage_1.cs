@@ -88,15 +88,15 @@ namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Bll.Vorlagen
 			{
 				if (this.FoerderArt==FOERDERART_REGELFOERDERUNG)
 				{
-					return (decimal)this.NFLZ_Regelfoerderung[CurrentNFZLId].Foerderung;
+					return this.NFLZ_Regelfoerderung[CurrentNFZLId].Foerderung;
 				}
 				else if (this.FoerderArt==FOERDERART_OEKOLOGIE1)
 				{
-	                return (decimal)this.NFLZ_Oeko1[CurrentNFZLId].Foerderung;
+	                return this.NFLZ_Oeko1[CurrentNFZLId].Foerderung;
 				}
 				else
 				{
-					return (decimal)this.NFLZ_Oeko2[CurrentNFZLId].Foerderung;
+					return this.NFLZ_Oeko2[CurrentNFZLId].Foerderung;
 				}
 						
 			}
@@ -352,7 +352,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Bll.Vorlagen
 			nflz=this.NFLZ;
 			nflz=nflz*Foerdernutzflaeche.GetFoerderbareNutzflache();
 			val=nflz/10;
-			nflz=nflz-(decimal)this.KuerzungInZehntel*val;
+			nflz=nflz-this.KuerzungInZehntel*val;
 			if (nflz<0)
 			{
 				nflz=0.0M;

@@ -128,7 +128,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Bll.Vorlagen
 
             Foerderungsbetrag = this.NFLZ * zusaetzlicheNutzflache;
             Foerderung = Foerderungsbetrag / new decimal(100, 0, 0, false, 1);
-            Foerderungsbetrag -= ((decimal)this.KuerzungInZehntel * Foerderung);
+            Foerderungsbetrag -= (this.KuerzungInZehntel * Foerderung);
 
             if (Foerderungsbetrag < new decimal(0, 0, 0, false, 1))
             {

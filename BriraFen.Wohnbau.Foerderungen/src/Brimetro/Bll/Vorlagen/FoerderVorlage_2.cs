@@ -51,7 +51,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Bll.Vorlagen
 		{
 			get
 			{
-				return (decimal)this.ZumutbarerWohnungsaufwandInProzent * this.FoerderStichtag_1.EinkommenMonatlich / 100.0m;
+				return this.ZumutbarerWohnungsaufwandInProzent * this.FoerderStichtag_1.EinkommenMonatlich / 100.0m;
 			}
 		}
 
@@ -255,7 +255,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Bll.Vorlagen
 		public virtual int GetZumutbarerWohnungsaufwandInProzent (int personen, decimal einkommen)
 		{
 			int prozent = 0;
-			while (prozent < 40 && (decimal)BerechneEinkommenZumutbarerWohnungsaufwand (personen, prozent) < einkommen)
+			while (prozent < 40 && BerechneEinkommenZumutbarerWohnungsaufwand (personen, prozent) < einkommen)
 			{
 				prozent++;
 			}

@@ -51,7 +51,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Bll.Vorlagen
 		{
 			get 
 			{ 
-				return (decimal)FoerderStichtag_5.Personen;
+				return FoerderStichtag_5.Personen;
 			}
 		}
 		public override int KuerzungInZehntel
@@ -67,22 +67,22 @@ namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Bll.Vorlagen
 			{				
 				if (FoerderArt == FOERDERART_OEKOLOGIE1)
 				{
-					return (decimal)NFLZ_Oeko1[CurrentNFZLId].Foerderung;
+					return NFLZ_Oeko1[CurrentNFZLId].Foerderung;
 				}
 				if (FoerderArt == FOERDERART_OEKOLOGIE2)
 				{
-					return (decimal)NFLZ_Oeko2[CurrentNFZLId].Foerderung;
+					return NFLZ_Oeko2[CurrentNFZLId].Foerderung;
 				}
 				if (FoerderArt == FOERDERART_OEKOLOGIE3)
 				{
-					return (decimal)NFLZ_Oeko3[CurrentNFZLId].Foerderung;
+					return NFLZ_Oeko3[CurrentNFZLId].Foerderung;
 				}
 				if (FoerderArt == FOERDERART_OEKOLOGIE4)
 				{
-				    return (decimal)NFLZ_Oeko4[CurrentNFZLId].Foerderung;
+				    return NFLZ_Oeko4[CurrentNFZLId].Foerderung;
 				}
 
-			    return (decimal)NFLZ_Oeko5[CurrentNFZLId].Foerderung;
+			    return NFLZ_Oeko5[CurrentNFZLId].Foerderung;
 			}
 		}
 

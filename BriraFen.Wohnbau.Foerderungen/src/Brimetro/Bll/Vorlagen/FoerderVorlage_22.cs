@@ -97,7 +97,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Bll.Vorlagen
 		public override int GetZumutbarerWohnungsaufwandInProzent (int personen, decimal einkommen)
 		{
 			int prozent = 0;
-			while (prozent < 40 && (decimal)BerechneEinkommenZumutbarerWohnungsaufwand (personen, prozent) < einkommen)
+			while (prozent < 40 && BerechneEinkommenZumutbarerWohnungsaufwand (personen, prozent) < einkommen)
 			{
 				prozent++;
 			}

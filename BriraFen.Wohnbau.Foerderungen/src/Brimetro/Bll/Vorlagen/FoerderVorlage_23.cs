@@ -83,15 +83,15 @@ namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Bll.Vorlagen
       get
       {
         if (this.FoerderArt == FOERDERART_OEKOLOGIE1)
-          return (decimal)NFLZ_Oeko1[CurrentNFZLId].Foerderung;
+          return NFLZ_Oeko1[CurrentNFZLId].Foerderung;
         else if (this.FoerderArt == FOERDERART_OEKOLOGIE2)
-          return (decimal)NFLZ_Oeko2[CurrentNFZLId].Foerderung;
+          return NFLZ_Oeko2[CurrentNFZLId].Foerderung;
         else if (this.FoerderArt == FOERDERART_OEKOLOGIE3)
-          return (decimal)NFLZ_Oeko3[CurrentNFZLId].Foerderung;
+          return NFLZ_Oeko3[CurrentNFZLId].Foerderung;
         else if (this.FoerderArt == FOERDERART_OEKOLOGIE4)
-          return (decimal)NFLZ_Oeko4[CurrentNFZLId].Foerderung;
+          return NFLZ_Oeko4[CurrentNFZLId].Foerderung;
         else
-          return (decimal)NFLZ_Oeko5[CurrentNFZLId].Foerderung;
+          return NFLZ_Oeko5[CurrentNFZLId].Foerderung;
       }
     }
 

@@ -67,23 +67,23 @@ namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Bll.Vorlagen
             {
                 if (FoerderArt == FOERDERART_OEKOLOGIE1)
                 {
-                    return (decimal)NFLZ_Oeko1[CurrentNFZLId].Foerderung;
+                    return NFLZ_Oeko1[CurrentNFZLId].Foerderung;
                 }
                 else if (FoerderArt == FOERDERART_OEKOLOGIE2)
                 {
-                    return (decimal)NFLZ_Oeko2[CurrentNFZLId].Foerderung;
+                    return NFLZ_Oeko2[CurrentNFZLId].Foerderung;
                 }
                 else if (FoerderArt == FOERDERART_OEKOLOGIE3)
                 {
-                    return (decimal)NFLZ_Oeko3[CurrentNFZLId].Foerderung;
+                    return NFLZ_Oeko3[CurrentNFZLId].Foerderung;
                 }
                 else if (FoerderArt == FOERDERART_OEKOLOGIE4)
                 {
-                    return (decimal)NFLZ_Oeko4[CurrentNFZLId].Foerderung;
+                    return NFLZ_Oeko4[CurrentNFZLId].Foerderung;
                 }
                 else
                 {
-                    return (decimal)NFLZ_Oeko5[CurrentNFZLId].Foerderung;
+                    return NFLZ_Oeko5[CurrentNFZLId].Foerderung;
                 }
             }
         }
@@ -336,7 +336,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Bll.Vorlagen
              
             Foerderungsbetrag = this.NFLZ * Foerdernutzflaeche.GetFoerderbareNutzflache();
             Foerderung = Foerderungsbetrag / new decimal(100, 0, 0, false, 1);
-            Foerderungsbetrag -= System.Convert.ToDecimal((decimal)this.KuerzungInZehntel * Foerderung);
+            Foerderungsbetrag -= System.Convert.ToDecimal(this.KuerzungInZehntel * Foerderung);
 
             if (Foerderungsbetrag < new decimal(0, 0, 0, false, 1))
             {

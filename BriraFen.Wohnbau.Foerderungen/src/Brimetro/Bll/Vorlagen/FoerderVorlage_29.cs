@@ -352,7 +352,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Bll.Vorlagen
 
             hunderterwert = darlehen / 10.0M;
 
-            darlehen -= ((decimal)this.KuerzungInZehntel * hunderterwert);
+            darlehen -= (this.KuerzungInZehntel * hunderterwert);
 
             if (darlehen < 0.0M)
                 darlehen = 0.0M;
@@ -376,7 +376,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Bll.Vorlagen
                 else
                     ergebnis = (int)(diff / 50.0M);
 
-                ergebnis = (int)(ergebnis);
+                ergebnis = ergebnis;
             }
 
             if (ergebnis > 10)

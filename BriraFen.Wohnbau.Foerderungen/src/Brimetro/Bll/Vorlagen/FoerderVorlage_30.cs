@@ -331,7 +331,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Bll.Vorlagen
             decimal temp = 0.0M;
             darlehen = this.Foerdersatz * this.Foerdernutzflaeche.GetFoerderbareNutzflache();
             temp = darlehen/10.0M;
-            darlehen -= (decimal) this.KuerzungInZehntel*temp;
+            darlehen -= this.KuerzungInZehntel*temp;
 
             if (darlehen < 0.0M)
             {

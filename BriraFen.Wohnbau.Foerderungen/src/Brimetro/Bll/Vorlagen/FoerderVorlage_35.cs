@@ -208,7 +208,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Bll.Vorlagen
 		{
 			get
 			{
-				return ((decimal)this.ZumutbarerWohnungsaufwandInProzent * Stichtag.EinkommenMonatlich / 100);
+				return (this.ZumutbarerWohnungsaufwandInProzent * Stichtag.EinkommenMonatlich / 100);
 			}
 		}
 

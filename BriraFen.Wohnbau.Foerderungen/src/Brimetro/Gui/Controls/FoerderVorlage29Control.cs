@@ -108,7 +108,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Gui.Controls
         {
             // The level is stored as the selected index, not the item, so it is -1 when nothing is
             // selected.
-            this.Vorlage.Foerderstufe = (decimal)this.cboFoerderstufe.SelectedIndex;
+            this.Vorlage.Foerderstufe = this.cboFoerderstufe.SelectedIndex;
             return true;
         }
 
@@ -120,7 +120,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Gui.Controls
             this.cboFoerderstufe.DataSource = this.Vorlage.Foerderungsarten;
             this.cboFoerderstufe.SelectedIndex = (int)this.Vorlage.Foerderstufe;
             SetToolTip();
-            this.picBox.Image = (Bitmap)Resourcer.GetBitmap("BriraFen.Wohnbau.Resourcen.Images", "sparbuch");
+            this.picBox.Image = Resourcer.GetBitmap("BriraFen.Wohnbau.Resourcen.Images", "sparbuch");
             // Handlers are added, never removed, so calling OnViewerLoad twice would run each
             // handler twice per event.
             this.cboFoerderstufe.SelectedIndexChanged += new EventHandler(cboFoerderstufe_SelectedValueChanged);
@@ -160,7 +160,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Gui.Controls
 
         private void cboFoerderstufe_SelectedValueChanged(object sender, EventArgs e)
         {
-            this.Vorlage.Foerderstufe = (decimal)this.cboFoerderstufe.SelectedIndex;
+            this.Vorlage.Foerderstufe = this.cboFoerderstufe.SelectedIndex;
             this.ReCalculateDarlehen();
         }
 

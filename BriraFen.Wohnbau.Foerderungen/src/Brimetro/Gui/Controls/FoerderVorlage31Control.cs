@@ -90,10 +90,10 @@ namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Gui.Controls
         /// </summary>
         public bool OnViewerActivate()
         {
-            tbMiete.Value = (decimal)Vorlage.Miete;
+            tbMiete.Value = Vorlage.Miete;
             tbTatsaechlicheNutzflaeche.Value = Vorlage.Stichtag.Nutzflaeche;
             tbFoerderbareNutzflaeche.Value = Vorlage.GetFoerderbareNutzflaeche();
-            tbAnrechenbareProzent.Value = (decimal)Vorlage.ZumutbarerWohnungsaufwandInProzent;
+            tbAnrechenbareProzent.Value = Vorlage.ZumutbarerWohnungsaufwandInProzent;
             tbEinkommen.Value = Vorlage.Stichtag.EinkommenMonatlich;
             chkMinderung.Checked = Vorlage.MinderungDesHundertSatzes;
             tbEinkommenKinder.Value = Vorlage.EinkommenKinder;
@@ -125,7 +125,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Gui.Controls
         /// </summary>
         public bool OnViewerLoad()
         {
-            picBox.Image = (System.Drawing.Image)Resourcer.GetBitmap("BriraFen.Wohnbau.Resourcen.Images", "money");
+            picBox.Image = Resourcer.GetBitmap("BriraFen.Wohnbau.Resourcen.Images", "money");
             // The handlers are attached here rather than in the designer code, so edits reach the
             // template only after OnViewerLoad has run.
             tbMiete.TextChanged += new System.EventHandler(this.tbMiete_TextChanged);
@@ -151,7 +151,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Gui.Controls
             tbAnrechenbarerBetrag.Value = Vorlage.ZumutbarerWohnungsaufwandInEuro;
             // The percentage is refreshed here as well as on activation, so any change the
             // template makes to it after an edit is shown.
-            tbAnrechenbareProzent.Value = (decimal)Vorlage.ZumutbarerWohnungsaufwandInProzent;
+            tbAnrechenbareProzent.Value = Vorlage.ZumutbarerWohnungsaufwandInProzent;
         }
 
 

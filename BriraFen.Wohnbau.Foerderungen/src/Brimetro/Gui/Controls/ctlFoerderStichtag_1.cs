@@ -53,8 +53,8 @@ namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Gui.Controls
             tt.SetToolTip(this.tbNutzflaeche, "Höhe der Nutzfläche");
             tt.SetToolTip(this.tbPersonen, "Anzahl der Personen");
 
-            tbNutzflaeche.Value = (decimal)Stichtag.Nutzflaeche;
-            tbPersonen.Value = (decimal)Stichtag.Personen;
+            tbNutzflaeche.Value = Stichtag.Nutzflaeche;
+            tbPersonen.Value = Stichtag.Personen;
 
             return true;
         }
@@ -81,9 +81,9 @@ namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Gui.Controls
 
         public virtual bool OnViewerActivate()
         {
-            tbEinkommen.Value = (decimal)Stichtag.EinkommenJaehrlich;
-            tbNutzflaeche.Value = (decimal)Stichtag.Nutzflaeche;
-            tbPersonen.Value = (decimal)Stichtag.Personen;
+            tbEinkommen.Value = Stichtag.EinkommenJaehrlich;
+            tbNutzflaeche.Value = Stichtag.Nutzflaeche;
+            tbPersonen.Value = Stichtag.Personen;
 
             return true;
         }

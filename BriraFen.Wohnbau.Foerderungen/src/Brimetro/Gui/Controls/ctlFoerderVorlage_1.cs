@@ -73,7 +73,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Gui.Controls {
 			//
 			// Kürzung auslesen
 			//
-			tbKuerzung.Value = (decimal)Vorlage.GetDarlehensKuerzungInZehntel();
+			tbKuerzung.Value = Vorlage.GetDarlehensKuerzungInZehntel();
 
 			ReCalculateDarlehen();	
 			

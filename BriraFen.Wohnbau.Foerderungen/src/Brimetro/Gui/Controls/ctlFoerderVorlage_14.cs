@@ -54,7 +54,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Gui.Controls
             cboFoerderstufe.DisplayMember = "Foerderstufe";
             cboFoerderstufe.ValueMember = "Id";
 
-            this.picBox.Image = (Image)Resourcer.GetBitmap("BriraFen.Wohnbau.Resourcen.Images", "money");
+            this.picBox.Image = Resourcer.GetBitmap("BriraFen.Wohnbau.Resourcen.Images", "money");
             tbSanierungskosten.TextChanged += new EventHandler(tbSanierungskosten_TextChanged);
             chkEnergieausweis.CheckedChanged += new EventHandler(chkEnergieausweis_CheckedChanged);
             cboFoerderstufe.SelectedIndexChanged += new EventHandler(cboFoerderstufe_SelectedIndexChanged);
@@ -110,7 +110,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Gui.Controls
                 lbDarlehen.Text = "Darlehen";
                 this.tbDarlehen.Value = Vorlage.GetDarlehen();
                 panelDarlehensdaten.Visible = true;
-                tbLaufzeit.Value = (Decimal)Vorlage.Laufzeit;
+                tbLaufzeit.Value = Vorlage.Laufzeit;
                 tbZinssatz.Value = Vorlage.Zinssatz;
                 tbRate.Value = Vorlage.GetRate();
             }

@@ -138,8 +138,8 @@ namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Gui.Controls
 
 			cbFoerderungsart.SelectedValueChanged += new EventHandler(cbFoerderungsart_SelectedValueChanged);
 			cbFoerderungProQM.SelectedValueChanged += new EventHandler(cbFoerderungProQM_SelectedValueChanged);
-			((Control)tbBaukosten).TextChanged += new EventHandler(tbBaukosten_TextChanged);
-			((Control)tbGehaltKinder).TextChanged += new EventHandler(tbGehaltKinder_TextChanged);
+			tbBaukosten.TextChanged += new EventHandler(tbBaukosten_TextChanged);
+			tbGehaltKinder.TextChanged += new EventHandler(tbGehaltKinder_TextChanged);
 
 			return true;
 		}
@@ -165,7 +165,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Gui.Controls
 		{
 			Vorlage.FoerderArt = cbFoerderungsart.SelectedValue.ToString();
 			Vorlage.FoerderungProQM = ((NFLZ)cbFoerderungProQM.SelectedItem).Bezeichnung;
-			Vorlage.Baukosten = ((Control)tbBaukosten).Text;
+			Vorlage.Baukosten = tbBaukosten.Text;
 			return true;
 		}
 
@@ -184,12 +184,12 @@ namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Gui.Controls
 
 			if (Vorlage.Personen > 1)
 			{
-				((Control)tbGehaltKinder).Enabled = true;
+				tbGehaltKinder.Enabled = true;
 				tbGehaltKinder.Value = Vorlage.GehaltKinder;
 			}
 			else
 			{
-				((Control)tbGehaltKinder).Enabled = false;
+				tbGehaltKinder.Enabled = false;
 				tbGehaltKinder.Value = 0.0m;
 			}
 			ReCalculateDarlehen();
@@ -230,7 +230,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Gui.Controls
 
 		private void tbBaukosten_TextChanged(object sender,EventArgs e)
 		{
-			Vorlage.Baukosten = ((Control)tbBaukosten).Text;
+			Vorlage.Baukosten = tbBaukosten.Text;
 			ReCalculateDarlehen();
 			tbKuerzung.Value = Vorlage.GetDarlehensKuerzungInZehntel();
 		}

@@ -23,10 +23,10 @@ namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Gui.Controls
 
         public bool OnViewerLoad()
         {
-            tbMiete.Value = (decimal)Vorlage.Miete;
+            tbMiete.Value = Vorlage.Miete;
             tbTatsaechlicheNutzflaeche.Value = Vorlage.FoerderStichtag_1.Nutzflaeche;
             tbFoerderbareNutzflaeche.Value = Vorlage.Foerdernutzflaeche.GetFoerderbareNutzflache();
-            tbAnrechenbareProzent.Value = (decimal)Vorlage.ZumutbarerWohnungsaufwandInProzent;
+            tbAnrechenbareProzent.Value = Vorlage.ZumutbarerWohnungsaufwandInProzent;
             tbEinkommen.Value = Vorlage.FoerderStichtag_1.EinkommenMonatlich;
 
             // Set the changed event

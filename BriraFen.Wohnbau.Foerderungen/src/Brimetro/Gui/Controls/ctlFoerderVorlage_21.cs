@@ -189,7 +189,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Gui.Controls
 
             // The cut is shown after the income is in place, because the income fields above are
             // filled first.
-            this.tbKuerzung.Value = (decimal) this.Vorlage.GetDarlehensKuerzungInZehntel();
+            this.tbKuerzung.Value = this.Vorlage.GetDarlehensKuerzungInZehntel();
             ReCalculateDarlehen();
 
             return true;
@@ -307,7 +307,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Gui.Controls
         {
             this.Vorlage.GehaltKinder = this.tbGehaltKinder.Value;
             ReCalculateDarlehen();
-            this.tbKuerzung.Value = (decimal) this.Vorlage.GetDarlehensKuerzungInZehntel();
+            this.tbKuerzung.Value = this.Vorlage.GetDarlehensKuerzungInZehntel();
             this.tbEinkommenKinderangerechnet.Value = this.Vorlage.GehaltKinder/2;
         }
         #endregion

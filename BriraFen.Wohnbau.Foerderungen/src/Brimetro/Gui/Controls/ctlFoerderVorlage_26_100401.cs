@@ -111,7 +111,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Gui.Controls
 
 			// The subsidisable area is computed by Foerdernutzflaeche and is only displayed here.
 			this.tbFoerderbareNutzflaeche.Value = Vorlage.Foerdernutzflaeche.GetFoerderbareNutzflache();
-			this.tbAnrechenbareProzent.Value = (decimal) Vorlage.ZumutbarerWohnungsaufwandInProzent;
+			this.tbAnrechenbareProzent.Value = Vorlage.ZumutbarerWohnungsaufwandInProzent;
 			this.tbEinkommen.Value = Vorlage.Stichtag.EinkommenMonatlich;
 			this.chkMinderung.Checked = Vorlage.MinderungDesHundertSatzes;
 
@@ -141,7 +141,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Gui.Controls
 
 			this.tbWohnbeihilfe.Value = Vorlage.Wohnbeihilfe;
 			this.tbAnrechenbarerBetrag.Value = Vorlage.ZumutbarerWohnungsaufwandInEuro;
-			this.tbAnrechenbareProzent.Value = (decimal) Vorlage.ZumutbarerWohnungsaufwandInProzent;
+			this.tbAnrechenbareProzent.Value = Vorlage.ZumutbarerWohnungsaufwandInProzent;
 		}
 
 		#endregion

@@ -120,7 +120,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Gui.Controls
 		{
 			// Fixed 1.5 % a year over twelve months, bypassing the template: 120.000,00 gives
 			// 120000 × 1.5 / 100 / 12 = 150,00.
-			tbMonatlicheRate.Value = tbDarlehensbetrag.Value * (decimal)1.5 / (decimal)100 / (decimal)12;
+			tbMonatlicheRate.Value = tbDarlehensbetrag.Value * (decimal)1.5 / 100 / 12;
 		}
 
 		void tbNutzflaechenzahl_TextChanged(object sender, EventArgs e)

@@ -115,7 +115,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Gui.Controls
             tbTatsaechlicheNutzflaeche.Value = Vorlage.Stichtag.Nutzflaeche;
             tbFoerderbareNutzflaeche.Value = Vorlage.GetFoerderbareNutzflaeche();
 
-            tbAnrechenbareProzent.Value = (decimal)Vorlage.ZumutbarerWohnungsaufwandInProzent;
+            tbAnrechenbareProzent.Value = Vorlage.ZumutbarerWohnungsaufwandInProzent;
             tbEinkommen.Value = Vorlage.Stichtag.EinkommenMonatlich;
             chkMinderung.Checked = Vorlage.MinderungDesHundertSatzes;
 
@@ -173,7 +173,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Gui.Controls
             tbAnrechenbarerBetrag.Value = Vorlage.ZumutbarerWohnungsaufwandInEuro;
             // The percentage is re-read here because the reduction checkbox changes
             // MinderungDesHundertSatzes, and this is the only refresh that follows that change.
-            tbAnrechenbareProzent.Value = (decimal)Vorlage.ZumutbarerWohnungsaufwandInProzent;
+            tbAnrechenbareProzent.Value = Vorlage.ZumutbarerWohnungsaufwandInProzent;
         }
 
         private void SetToolTip()

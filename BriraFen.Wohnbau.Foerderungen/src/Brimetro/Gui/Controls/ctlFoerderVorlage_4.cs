@@ -224,7 +224,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Gui.Controls
         {
             get
             {
-                return (IViewer)this;
+                return this;
             }
         }
         #endregion

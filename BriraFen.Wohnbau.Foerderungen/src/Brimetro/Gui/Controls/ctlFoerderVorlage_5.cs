@@ -35,10 +35,10 @@ namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Gui.Controls
         public bool OnViewerLoad()
         {
             picBox.Image = Resourcer.GetBitmap("BriraFen.Wohnbau.Resourcen.Images", "money");
-            tbMiete.Value = (decimal)Vorlage.Miete;
+            tbMiete.Value = Vorlage.Miete;
             tbTatsaechlicheNutzflaeche.Value = Vorlage.FoerderStichtag_1.Nutzflaeche;
             tbFoerderbareNutzflaeche.Value = Vorlage.Foerdernutzflaeche.GetFoerderbareNutzflache();
-            tbAnrechenbareProzent.Value = (decimal)Vorlage.ZumutbarerWohnungsaufwandInProzent;
+            tbAnrechenbareProzent.Value = Vorlage.ZumutbarerWohnungsaufwandInProzent;
             tbEinkommen.Value = Vorlage.FoerderStichtag_1.EinkommenMonatlich;
             chkMinderung.Checked = Vorlage.MinderungDesHundertSatzes;
             //Ereignisse
@@ -84,7 +84,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Gui.Controls
             // Anrechenbarer Betrag
             tbAnrechenbarerBetrag.Value = Vorlage.ZumutbarerWohnungsaufwandInEuro;
             // Prozent
-            tbAnrechenbareProzent.Value = (decimal)Vorlage.ZumutbarerWohnungsaufwandInProzent;
+            tbAnrechenbareProzent.Value = Vorlage.ZumutbarerWohnungsaufwandInProzent;
         }
 
         public bool OnViewerActivate()
@@ -110,7 +110,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Gui.Controls
 
         public IViewer Context
         {
-            get { return this as IViewer; }
+            get { return this; }
         }
 
         private void tbEinkommenKinder_TextChanged(object sender, EventArgs e)

@@ -126,7 +126,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Gui.Controls
 		
 		public bool OnViewerActivate()
 		{
-            cbFoerderungProQM.SelectedValue = (int)Vorlage.CurrentNFZLId;
+            cbFoerderungProQM.SelectedValue = Vorlage.CurrentNFZLId;
             tbTatsaechlicheNutzflaeche.Value = Vorlage.Nutzflaeche;
             tbFoerderbareNutzflaeche.Value = Vorlage.Foerdernutzflaeche.GetFoerderbareNutzflache();
 
@@ -142,7 +142,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Gui.Controls
                 tbGehaltKinder.Value = 0.0m;
             }
 
-            tbKuerzung.Value = (decimal)Vorlage.GetDarlehensKuerzungInZehntel();
+            tbKuerzung.Value = Vorlage.GetDarlehensKuerzungInZehntel();
 
             ReCalculateDarlehen();
 			return true;
@@ -186,7 +186,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Gui.Controls
         {
             Vorlage.GehaltKinder = tbGehaltKinder.Value;            
             ReCalculateDarlehen();            
-            tbKuerzung.Value = (decimal)Vorlage.GetDarlehensKuerzungInZehntel();
+            tbKuerzung.Value = Vorlage.GetDarlehensKuerzungInZehntel();
             tbEinkommenKinderangerechnet.Value = Vorlage.GehaltKinder / 2;
         }
         

@@ -171,7 +171,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Gui.Controls
         tbGehaltKinder.Value = 0.0m;
       }
       ReCalculateDarlehen();
-      tbKuerzung.Value = (decimal)Vorlage.GetDarlehensKuerzungInZehntel();
+      tbKuerzung.Value = Vorlage.GetDarlehensKuerzungInZehntel();
       return true;
     }
     private void cbFoerderungsart_SelectedValueChanged(object sender, EventArgs e)
@@ -205,7 +205,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Gui.Controls
       Vorlage.GehaltKinder = this.tbGehaltKinder.Value;
       this.tbEinkommenKinderangerechnet.Value = Vorlage.GehaltKinder/2;
       ReCalculateDarlehen();
-      tbKuerzung.Value = (decimal)Vorlage.GetDarlehensKuerzungInZehntel();
+      tbKuerzung.Value = Vorlage.GetDarlehensKuerzungInZehntel();
     }
   }
 }

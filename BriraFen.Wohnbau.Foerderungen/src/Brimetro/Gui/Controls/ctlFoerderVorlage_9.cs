@@ -272,7 +272,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Gui.Controls
 	
 			Vorlage.Energieausweis = chkEnergieausweis.Checked;
 	
-			tbEnergieausweis.Value = Vorlage.Energieausweis ? (decimal) 300 : (decimal) 0;
+			tbEnergieausweis.Value = Vorlage.Energieausweis ? 300 : 0;
 		
 			CalculateDarlehen();
 

@@ -145,8 +145,8 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Bll.Vorlagen
                 result = 0;
 
                 // mantisa größer 0?
-                if ((tmpLaufzeit - (decimal)this.LaufzeitJahre) > (decimal)0.0)
-                    result = (int)(((decimal)tmpLaufzeit - (decimal)this.LaufzeitJahre) * (decimal)12.0);
+                if ((tmpLaufzeit - this.LaufzeitJahre) > (decimal)0.0)
+                    result = (int)((tmpLaufzeit - this.LaufzeitJahre) * (decimal)12.0);
 
                 return result;
             }
@@ -201,9 +201,9 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Bll.Vorlagen
                 decimal result = (decimal)0.0;
 
                 DateTime tmp = this.DatumUebernahme;
-                result = (decimal)(tmp.Year - this.DatumDarlehensvertrag.Year) +
-                         ((decimal)(this.DatumUebernahme.Month - this.DatumDarlehensvertrag.Month) / (decimal)12.0) +
-                         ((decimal)(this.DatumUebernahme.Day - this.DatumDarlehensvertrag.Day) / (decimal)365.25);
+                result = (tmp.Year - this.DatumDarlehensvertrag.Year) +
+                         ((this.DatumUebernahme.Month - this.DatumDarlehensvertrag.Month) / (decimal)12.0) +
+                         ((this.DatumUebernahme.Day - this.DatumDarlehensvertrag.Day) / (decimal)365.25);
 
                 return result;
             }
@@ -216,7 +216,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Bll.Vorlagen
                 decimal Laufzeit = (decimal)0.0;
                 decimal restlaufzeit = (decimal)0.0;
 
-                Laufzeit = (decimal)(this.LaufzeitJahre * 12 + this.LaufzeitMonate);
+                Laufzeit = (this.LaufzeitJahre * 12 + this.LaufzeitMonate);
                 restlaufzeit = Laufzeit - this.LaufzeitBisher * (decimal)12.0;
 
                 return restlaufzeit;
@@ -281,7 +281,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Bll.Vorlagen
 
             result = new Zeitlinie("Wohnbauförderung");
 
-            vMonat = new Zeitlinie.Monat(this.DatumDarlehensvertrag.AddYears((int)this.LaufzeitJahre));
+            vMonat = new Zeitlinie.Monat(this.DatumDarlehensvertrag.AddYears(this.LaufzeitJahre));
             vMonat = vMonat.AddMonths(LaufzeitMonate - 1);
 
             for (int i = this.GetFoerderungsgesetz().Items.Count; i > 0; i--)
@@ -292,8 +292,8 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Bll.Vorlagen
                 tmpLaufzeit = item.Bis - item.Von;
 
                 zeitimonat = 0;
-                if (tmpLaufzeit - (decimal)zeitijahr > (decimal)0.0)
-                    zeitimonat = (int)((tmpLaufzeit - (decimal)zeitijahr) * 12);
+                if (tmpLaufzeit - zeitijahr > (decimal)0.0)
+                    zeitimonat = (int)((tmpLaufzeit - zeitijahr) * 12);
 
                 zeiti = (zeitijahr + 1) * 12 + zeitimonat;
                 bMonat = vMonat.AddMonths(-zeiti);

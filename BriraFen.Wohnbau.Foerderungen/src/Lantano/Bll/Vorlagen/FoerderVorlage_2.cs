@@ -87,7 +87,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Bll.Vorlagen
 
             // nur wenn Förderung (Darlehen) wird der Zuschuss gewährt
             if (this.GetDarlehen() != (decimal)0.0)
-                total = (decimal)this.KinderZukunft * this.KinderZukunftZuschuss;
+                total = this.KinderZukunft * this.KinderZukunftZuschuss;
 
             return total;
         }

@@ -518,7 +518,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Bll.Vorlagen
 										 ZinstageTyp.GetZinstageTyp(ZinstageTyp.Id_30360),
 										 Periode.GetPeriode(Periode.ID_HalbJahr),
 										 ZahlungsweiseTyp.GetZahlungsweiseTyp(ZahlungsweiseTyp.Nachschuessig),
-										 (decimal)laufzeit);
+										 laufzeit);
 			result = akf.GetRate();
 
 			// Umrechnen 

@@ -428,7 +428,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Bll.Vorlagen
 
 			kuerzung = GetKuerzung();
 
-			anteil = anteil * (decimal)kuerzung / 100; 
+			anteil = anteil * kuerzung / 100; 
 			anteil = anteil * 35 / 100;	//	35 % vorausbezahlt, von der WBF (1999.Jänner = Wohnbauscheck-Vorschuss (Finanzierung offen lassen)
 
 			return anteil;

@@ -78,9 +78,9 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Gui.Controls
 		public bool OnViewerActivate()
 		{
 			tbEinkommen.Value = Beratung.Einkommen.FoerderbareSumme;
-			tbKinder.Value = (decimal) Stichtag.Kinder;
+			tbKinder.Value = Stichtag.Kinder;
 			tbNutzflaeche.Value = Stichtag.Nutzflaeche;
-			tbPersonen.Value = (decimal) Stichtag.Personen;
+			tbPersonen.Value = Stichtag.Personen;
 			return true;
 		}
 

@@ -74,7 +74,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Gui.Controls
       {
         this.cboDarlehenZuschuss.SelectedValue = Vorlage.DarlehenZuschuss;
         this.tbMehrkindzuschuss.Value = Vorlage.GetMehrkindZuschuss();
-        this.tbKinder.Value = (decimal)Vorlage.KinderZukunft;
+        this.tbKinder.Value = Vorlage.KinderZukunft;
         this.tbOeko.Value = Vorlage.Oeko;
         this.tbKindZukunftZuschuss.Value = Vorlage.GetKinderZukunftZuschuss();
         SetDarlehenZuschuss(Vorlage.DarlehenZuschuss);
@@ -107,7 +107,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Gui.Controls
         this.tbRate.Value = Vorlage.GetRate();
         this.tbJahre.Visible = true;
         this.lbJahre.Visible = true;
-        this.tbJahre.Value = (decimal)Vorlage.DarlehenLaufzeit;
+        this.tbJahre.Value = Vorlage.DarlehenLaufzeit;
         this.lbEinmaligerZuschuss40.Visible = false;
       }
       else

@@ -58,7 +58,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Gui.Controls
 
 		public bool OnViewerLoad()
 		{
-			picBox.Image = (System.Drawing.Image)Resourcer.GetBitmap("BriraFen.Wohnbau.Resourcen.Images", "money");
+			picBox.Image = Resourcer.GetBitmap("BriraFen.Wohnbau.Resourcen.Images", "money");
 			tt.SetToolTip(tbmtlRate, "H\xF6he der monatlichen Rate");
 			rbDarlehen.CheckedChanged += new EventHandler(rbDarlehen_CheckedChanged);
 			rbWohnbauscheck.CheckedChanged += new EventHandler(rbWohnbauscheck_CheckedChanged);

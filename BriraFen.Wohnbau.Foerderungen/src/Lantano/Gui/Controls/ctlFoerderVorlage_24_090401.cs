@@ -82,22 +82,22 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Gui.Controls
         /// </summary>
         public bool OnViewerLoad()
         {
-            ((ComboBox)cboGrundverbrauch).DataSource = Vorlage.GrundverbrauchCollection.List;
-            ((ListControl)cboGrundverbrauch).DisplayMember = "Grenzen";
-            ((ListControl)cboGrundverbrauch).ValueMember = "Id";
-            ((ComboBox)cboGrundverbrauch).SelectedIndexChanged += new System.EventHandler(cboGrundverbrauch_SelectedIndexChanged);
+            cboGrundverbrauch.DataSource = Vorlage.GrundverbrauchCollection.List;
+            cboGrundverbrauch.DisplayMember = "Grenzen";
+            cboGrundverbrauch.ValueMember = "Id";
+            cboGrundverbrauch.SelectedIndexChanged += new System.EventHandler(cboGrundverbrauch_SelectedIndexChanged);
 
-            ((Control)pb_Oeko).Click += new System.EventHandler(pb_Oeko_Click);
-            ((Control)pb_Wohnstarthilfe).Click += new System.EventHandler(pb_Wohnstarthilfe_Click);
+            pb_Oeko.Click += new System.EventHandler(pb_Oeko_Click);
+            pb_Wohnstarthilfe.Click += new System.EventHandler(pb_Wohnstarthilfe_Click);
 
             // CheckedChanged fires for the button being cleared as well as the one being set, so
             // each handler acts only when its own button becomes checked.
             rb5Jahre.CheckedChanged += new EventHandler(rb5Jahre_CheckedChanged);
             rb8Jahre.CheckedChanged += new EventHandler(rb8Jahre_CheckedChanged);
 
-            ((Control)tbWohnstarthilfe).TextChanged += new EventHandler(tbWohnstarthilfe_TextChanged);
-            ((Control)tbBehinderteneinrichtung).TextChanged += new EventHandler(tbBehinderteneinrichtung_TextChanged);
-            ((Control)tbOeko).TextChanged += new EventHandler(tbOeko_TextChanged);
+            tbWohnstarthilfe.TextChanged += new EventHandler(tbWohnstarthilfe_TextChanged);
+            tbBehinderteneinrichtung.TextChanged += new EventHandler(tbBehinderteneinrichtung_TextChanged);
+            tbOeko.TextChanged += new EventHandler(tbOeko_TextChanged);
 
             return true;
         }
@@ -117,7 +117,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Gui.Controls
         /// </summary>
         public bool OnViewerActivate()
         {
-            ((ListControl)cboGrundverbrauch).SelectedValue = Vorlage.Grundverbrauch;
+            cboGrundverbrauch.SelectedValue = Vorlage.Grundverbrauch;
 
             // A LaufzeitZuschuss other than 5 or 8 leaves both buttons unchecked. With 8, the
             // rb8Jahre handler writes 8 back and refreshes tbZuschuss.
@@ -129,15 +129,15 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Gui.Controls
             // and the grant are not touched and keep what they last showed.
             if (tbHoehe.Value == 0.0M)
             {
-                ((Control)tbBehinderteneinrichtung).Enabled = false;
-                ((Control)tbWohnstarthilfe).Enabled = false;
-                ((Control)tbOeko).Enabled = false;
+                tbBehinderteneinrichtung.Enabled = false;
+                tbWohnstarthilfe.Enabled = false;
+                tbOeko.Enabled = false;
             }
             else
             {
-                ((Control)tbBehinderteneinrichtung).Enabled = true;
-                ((Control)tbWohnstarthilfe).Enabled = true;
-                ((Control)tbOeko).Enabled = true;
+                tbBehinderteneinrichtung.Enabled = true;
+                tbWohnstarthilfe.Enabled = true;
+                tbOeko.Enabled = true;
 
                 tbBehinderteneinrichtung.Value = Vorlage.Behinderteneinrichtung;
                 tbOeko.Value = Vorlage.Oeko;
@@ -268,7 +268,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Gui.Controls
         /// </summary>
         private void cboGrundverbrauch_SelectedIndexChanged(object sender, EventArgs e)
         {
-            Vorlage.Grundverbrauch = (int)((ListControl)cboGrundverbrauch).SelectedValue;
+            Vorlage.Grundverbrauch = (int)(cboGrundverbrauch).SelectedValue;
             tbHoehe.Value = Vorlage.GetDarlehen();
 
             tbRate.Value = Vorlage.GetRate();

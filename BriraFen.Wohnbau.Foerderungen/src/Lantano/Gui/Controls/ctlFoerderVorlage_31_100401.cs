@@ -114,7 +114,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Gui.Controls
 
         public bool OnViewerLoad()
         {
-            picBox.Image = (System.Drawing.Image)Resourcer.GetBitmap(
+            picBox.Image = Resourcer.GetBitmap(
                             "BriraFen.Wohnbau.Resourcen.Images", "money");
 
             tt.SetToolTip(pb_Darlehen, "Berechnet die Höhe des Darlehens oder des Wohnbauschecks");

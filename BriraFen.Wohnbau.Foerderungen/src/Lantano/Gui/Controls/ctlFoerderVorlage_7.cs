@@ -143,7 +143,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Gui.Controls
 				this.tbDarlehen.Value = this.Vorlage.EigenFremdmittel;
 				this.lbLaufzeit.Visible = true;
 				this.tbLaufzeit.Visible = true;
-				this.tbLaufzeit.Value = (decimal)this.Vorlage.Laufzeit;
+				this.tbLaufzeit.Value = this.Vorlage.Laufzeit;
 				this.lbRate.Visible = true;
 				this.tbRate.Visible = true;
 				this.tbRate.Value = this.Vorlage.GetRate();
@@ -249,7 +249,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Gui.Controls
 
 		private void pbLaufzeit_Click(object sender, System.EventArgs e)
 		{
-			this.tbLaufzeit.Value = (decimal)this.Vorlage.Stichtag.WartungLaufzeitSanierung;
+			this.tbLaufzeit.Value = this.Vorlage.Stichtag.WartungLaufzeitSanierung;
 		}
 
 		private void pbZinssatz_Click(object sender, System.EventArgs e)

@@ -122,7 +122,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Gui.Dialogs
 
             Bll.Stichtage.EnergieGrundpunkt oekoPunkt = null;
             oekoPunkt = cboGrundpunkte.SelectedItem as Bll.Stichtage.EnergieGrundpunkt;
-            punkte += (decimal)oekoPunkt.Punkte;
+            punkte += oekoPunkt.Punkte;
             if (chkBiomasse.Checked)
             {
                 punkte += FoerderVorlage_1.BiomasseItem.Punkte;

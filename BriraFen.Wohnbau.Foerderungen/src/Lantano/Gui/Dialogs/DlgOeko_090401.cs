@@ -434,7 +434,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Gui.Dialogs
 			if( chkWaermepumpe.Checked ) decPunkteSum += EnergieItemCollection[ Id_Waermepumpe ].Punkte;
 
 			// The ventilation Value itself is the point count.
-			decPunkteSum += (Decimal)wohnraumlueftung0904;
+			decPunkteSum += wohnraumlueftung0904;
 
 			// Uses the field, which tbSolaranlage_TextChanged keeps in step with the text box.
 			decBetragSum += this.solaranlage;

@@ -158,7 +158,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Gui.Dialogs
             EnergieGrundpunkt oekoPunkt = cboGrundpunkte.SelectedItem as EnergieGrundpunkt;
             EnergieGrundwert fernwaerme = cboBiomasseFernwaerme.SelectedItem as EnergieGrundwert;
 
-            punkte += (decimal)oekoPunkt.Punkte;
+            punkte += oekoPunkt.Punkte;
             if (chkBiomasse.Checked)
             {
                 punkte += FoerderVorlage_10.BiomasseItem.Punkte;

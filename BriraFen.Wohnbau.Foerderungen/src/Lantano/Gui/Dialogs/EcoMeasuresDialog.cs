@@ -187,7 +187,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Gui.Dialogs
             // which is why Load selects a row before the first call.
             selectedItem = this.cboGrundpunkte.SelectedItem as EnergieGrundpunkt;
             grundwert = this.cboAnschlussFernwaerme.SelectedItem as EnergieGrundwert;
-            num += (decimal)selectedItem.Punkte;
+            num += selectedItem.Punkte;
             if (this.chkBiomasse.Checked)
             {
                 num += this.BiomasseItem.Punkte;
@@ -216,7 +216,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Gui.Dialogs
             }
             // Ventilation is added as a raw point value from the combo, not through
             // EnergieItemCollection.
-            num += (decimal)this.wohnraumlueftung0904;
+            num += this.wohnraumlueftung0904;
             // Only the points are scaled by area; oven and solar amounts are added as entered.
             num2 = ((num * new decimal(8)) * this.FoerderbareNutzflaeche) + this.ortsfesteOefen;
             num2 += this.solaranlage;

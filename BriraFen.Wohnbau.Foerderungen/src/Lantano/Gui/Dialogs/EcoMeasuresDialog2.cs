@@ -185,11 +185,11 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Gui.Dialogs
         {
             get {
                 if (Stichtag.Nutzflaeche < 300) {
-                    return EnergieItemCollection[Id_Biomasseheizung_u300] as Bll.Stichtage.EnergieItem;
+                    return EnergieItemCollection[Id_Biomasseheizung_u300];
                 } else if (Stichtag.Nutzflaeche >= 300 && Stichtag.Nutzflaeche < 1000) {
-                    return EnergieItemCollection[Id_Biomasseheizung_v300_b1000] as Bll.Stichtage.EnergieItem;
+                    return EnergieItemCollection[Id_Biomasseheizung_v300_b1000];
                 } else {
-                    return EnergieItemCollection[Id_Biomasseheizung_a1000] as Bll.Stichtage.EnergieItem;
+                    return EnergieItemCollection[Id_Biomasseheizung_a1000];
                 }
             }
         }
@@ -202,9 +202,9 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Gui.Dialogs
         {
             get {
                 if (Stichtag.Nutzflaeche < 300) {
-                    return EnergieItemCollection[Id_BiomasseFernwaerme_u300] as Bll.Stichtage.EnergieItem;
+                    return EnergieItemCollection[Id_BiomasseFernwaerme_u300];
                 } else {
-                    return EnergieItemCollection[Id_BiomasseFernwaerme_v300_b1000] as Bll.Stichtage.EnergieItem;
+                    return EnergieItemCollection[Id_BiomasseFernwaerme_v300_b1000];
                 }
             }
         }
@@ -213,9 +213,9 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Gui.Dialogs
         {
             get {
                 if (Stichtag.Nutzflaeche < 300) {
-                    return EnergieItemCollection[Id_HolzbauweiseErdoel_u300] as Bll.Stichtage.EnergieItem;
+                    return EnergieItemCollection[Id_HolzbauweiseErdoel_u300];
                 } else {
-                    return EnergieItemCollection[Id_HolzbauweiseErdoel_v300_b1000] as Bll.Stichtage.EnergieItem;
+                    return EnergieItemCollection[Id_HolzbauweiseErdoel_v300_b1000];
                 }
             }
         }
@@ -224,9 +224,9 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Gui.Dialogs
         {
             get {
                 if (Stichtag.Nutzflaeche < 300) {
-                    return EnergieItemCollection[Id_HolzbauweiseNachwachsend_u300] as Bll.Stichtage.EnergieItem;
+                    return EnergieItemCollection[Id_HolzbauweiseNachwachsend_u300];
                 } else {
-                    return EnergieItemCollection[Id_HolzbauweiseNachwachsend_v300_b1000] as Bll.Stichtage.EnergieItem;
+                    return EnergieItemCollection[Id_HolzbauweiseNachwachsend_v300_b1000];
                 }
             }
         }
@@ -235,9 +235,9 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Gui.Dialogs
         {
             get {
                 if (Stichtag.Nutzflaeche < 300) {
-                    return EnergieItemCollection[Id_KontrollierteWohnraumlueftung_u300] as Bll.Stichtage.EnergieItem;
+                    return EnergieItemCollection[Id_KontrollierteWohnraumlueftung_u300];
                 } else {
-                    return EnergieItemCollection[Id_KontrollierteWohnraumlueftung_v300_b1000] as Bll.Stichtage.EnergieItem;
+                    return EnergieItemCollection[Id_KontrollierteWohnraumlueftung_v300_b1000];
                 }
             }
         }

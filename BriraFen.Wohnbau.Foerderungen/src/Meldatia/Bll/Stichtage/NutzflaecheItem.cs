@@ -112,7 +112,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Bll.Stichtage
                         {
                             rtn = this.LastItem.Nutzflaeche
                                 + (personen - this.LastItem.Personen)
-                                * (decimal)this.ErweiterungsFlaeche;
+                                * this.ErweiterungsFlaeche;
                         }
                         if (this.Behindertengerecht)
                         {

@@ -479,13 +479,13 @@ namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Bll.Stichtage
         {
             decimal satz = 0;
             satz = foerdersatz;
-            satz = satz + ((decimal)this.OekoVorlage.OekoPunkte * this.OekoVorlage.OekoZuschlag);
+            satz = satz + (this.OekoVorlage.OekoPunkte * this.OekoVorlage.OekoZuschlag);
             return satz;
         }
 
         public virtual decimal GetOekoFoerderung()
         {
-            return ((decimal)this.OekoVorlage.OekoPunkte * this.OekoVorlage.OekoZuschlag) * this.FoerderNutzflaeche;
+            return (this.OekoVorlage.OekoPunkte * this.OekoVorlage.OekoZuschlag) * this.FoerderNutzflaeche;
         }
 
         public decimal GetRate(Konditionen zinsenUndRaten, decimal foerdersatz, bool calculate)

@@ -428,7 +428,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Bll
                     }
                     if (personen > 6)
                     {
-                        prozent -= (decimal)(personen - 6);
+                        prozent -= (personen - 6);
                     }
                     if (einkommen > 2188.0M)
                     {
@@ -441,7 +441,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Bll
                         }
                         prozent += stufen * 0.5M;
                     }
-                    prozent -= (decimal)(this.Kinder * 4);
+                    prozent -= (this.Kinder * 4);
                     if (this.Kinder >= 3)
                     {
                         prozent--;
@@ -456,7 +456,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Bll
                     }
                     if (this.BehinderteKinder > 0)
                     {
-                        prozent -= (decimal)(this.BehinderteKinder * 5);
+                        prozent -= (this.BehinderteKinder * 5);
                     }
                     if (this.Jungfamilie)
                     {

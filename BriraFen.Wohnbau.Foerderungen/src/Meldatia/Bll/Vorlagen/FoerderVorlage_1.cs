@@ -276,7 +276,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Bll.Vorlagen
         public virtual decimal GetOekoFoerderung()
 		{
 			decimal foerderung = 0.0m ;
-			foerderung = ((decimal)this.Stichtag.OekoVorlage.OekoPunkte)*Stichtag.OekoVorlage.OekoZuschlag*Stichtag.FoerderNutzflaeche;
+			foerderung = this.Stichtag.OekoVorlage.OekoPunkte*Stichtag.OekoVorlage.OekoZuschlag*Stichtag.FoerderNutzflaeche;
 			return foerderung;
 		}
 		public virtual decimal GetFoerderhoehe()
@@ -352,7 +352,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Bll.Vorlagen
 				IPrintableItem[] item = null ;
 				PrintableItem pi = null ;
 				StringBuilder sb = null ;
-				if(this.GetRate() > (decimal) 0)
+				if(this.GetRate() > 0)
 				{
 					sb = new StringBuilder();
 					sb.Append("\t10 Jahre Laufzeit, 10,77 % Annuitaet");
@@ -385,8 +385,8 @@ namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Bll.Vorlagen
 				if(this.gebaeudeTyp == null)
 				{
 					this.gebaeudeTyp = new ArrayList();
-					this.gebaeudeTyp.Add(new TextValuePair("Wohnhaus", (int)0));
-					this.gebaeudeTyp.Add(new TextValuePair("Wohnung",(int)1));
+					this.gebaeudeTyp.Add(new TextValuePair("Wohnhaus", 0));
+					this.gebaeudeTyp.Add(new TextValuePair("Wohnung",1));
 				}
 
 				return this.gebaeudeTyp;
@@ -917,7 +917,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Bll.Vorlagen
 			decimal foerderung = 0.0m ;
 			decimal zuschlag = 0.0m ;
 
-			zuschlag = (decimal)(this.Stichtag.OekoVorlage.OekoPunkte*2);
+			zuschlag = (this.Stichtag.OekoVorlage.OekoPunkte*2);
 			foerderung = this.GetDarlehen() * zuschlag/100;
 			return foerderung;
 		}

@@ -20,7 +20,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Bll.Vorlagen
                 decimal gesamt = 0;
 
                 gesamt = this.Darlehenfaktor;
-                gesamt += (decimal)Stichtag.OekoVorlage.OekoPunkte * Stichtag.OekoVorlage.OekoZuschlag;
+                gesamt += Stichtag.OekoVorlage.OekoPunkte * Stichtag.OekoVorlage.OekoZuschlag;
 
                 return gesamt;
             }

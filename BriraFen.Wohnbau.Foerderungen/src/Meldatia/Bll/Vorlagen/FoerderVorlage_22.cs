@@ -177,7 +177,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Bll.Vorlagen
                         {
                             vorschreibung *= -1;
                             rate += vorschreibung;
-                            sBuilder.Append(String.Format("Die verstärkte Rate führt zu einer verkürzten Laufzeit von ca. {0} Monaten!", Format.Betrag((decimal)this.Restlaufzeit, 0)));
+                            sBuilder.Append(String.Format("Die verstärkte Rate führt zu einer verkürzten Laufzeit von ca. {0} Monaten!", Format.Betrag(this.Restlaufzeit, 0)));
                         }
 
                         pItem = new PrintableItem(this.Bezeichnung, sBuilder.ToString(), rate);

@@ -101,7 +101,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Bll.Vorlagen
     {
       get
       {
-        return (int) 15;
+        return 15;
       }
     }
 

@@ -186,7 +186,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Bll.Vorlagen
     {
       get
       {
-        return (int) 20;
+        return 20;
       }
     }
 

@@ -263,7 +263,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Bll.Vorlagen {
 
 		public decimal GetOekoFoerderung(decimal nutzflaeche) {
 			decimal value = new decimal(0);
-			value = (decimal)Stichtag.OekoVorlage.OekoPunkte * Stichtag.OekoVorlage.OekoZuschlag * nutzflaeche;
+			value = Stichtag.OekoVorlage.OekoPunkte * Stichtag.OekoVorlage.OekoZuschlag * nutzflaeche;
 			return value;
 		}
 

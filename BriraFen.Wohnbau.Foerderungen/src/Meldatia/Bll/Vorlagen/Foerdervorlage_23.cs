@@ -234,7 +234,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Bll.Vorlagen
 				// Kaufpreis eingegeben
 				if(Beratung.Kaufpreis > 0)
 				{
-					faktor = Darlehenfaktor + (decimal) Stichtag.OekoVorlage.OekoPunkte * Stichtag.OekoVorlage.OekoZuschlag;
+					faktor = Darlehenfaktor + Stichtag.OekoVorlage.OekoPunkte * Stichtag.OekoVorlage.OekoZuschlag;
 					kaufpreisM2 = KaufpreisM2 - (KaufpreisM2 / 10);
 				}
 

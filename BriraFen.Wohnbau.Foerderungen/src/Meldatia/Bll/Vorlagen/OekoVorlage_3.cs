@@ -227,7 +227,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Bll.Vorlagen
 
 
 				punkteSonstiges = this.CalculateOekoPunkteSonstiges();
-				temp = (decimal)punkteSonstiges;
+				temp = punkteSonstiges;
 				temp = temp / 3.0m;
 
 				result = punkteAnlagen

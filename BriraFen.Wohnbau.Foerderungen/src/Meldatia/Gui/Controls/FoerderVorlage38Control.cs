@@ -69,7 +69,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Gui.Controls
         {
             SetToolTips();
 
-            picBox.Image = (System.Drawing.Image)Resourcer.GetBitmap("BriraFen.Wohnbau.Resourcen.Images",
+            picBox.Image = Resourcer.GetBitmap("BriraFen.Wohnbau.Resourcen.Images",
                                                                      "money");
             // Hooked at load rather than in the constructor because the handler dereferences
             // Vorlage, which is assigned after construction.

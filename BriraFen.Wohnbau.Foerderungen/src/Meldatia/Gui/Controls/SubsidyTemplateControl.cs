@@ -155,7 +155,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Gui.Controls
 		public bool OnViewerLoad()
 		{
 			SetToolTips();
-			picBox.Image = (Image)Resourcer.GetBitmap("BriraFen.Wohnbau.Resourcen.Images","money");
+			picBox.Image = Resourcer.GetBitmap("BriraFen.Wohnbau.Resourcen.Images","money");
 
 			tbEnergiezuschlag.TextChanged				  += new EventHandler(tbEnergiezuschlag_TextChanged);
 			tbLaufzeit.TextChanged                        += new EventHandler(tbLaufzeit_TextChanged);
@@ -219,7 +219,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Gui.Controls
 					lbAZuschuss.Text = "verstärkter Aufwand";
 					lbZuschuss.Text = "";
 					lbVerkuerzteLZ.Text = System.String.Format("Die verstärkte Rate führt zu einer verkürzten Laufzeit von ca. {0} Monaten.", 
-						BriraFen.Wohnbau.Bll.Format.Betrag((decimal)Vorlage.Restlaufzeit, 0));
+						BriraFen.Wohnbau.Bll.Format.Betrag(Vorlage.Restlaufzeit, 0));
 					lbVerkuerzteLZ.Visible = true;
 				}
 				else // Zuschuss < mindestzuschuss

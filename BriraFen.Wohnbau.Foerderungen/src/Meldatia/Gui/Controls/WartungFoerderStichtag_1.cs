@@ -70,7 +70,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Gui.Controls
       this.FoerderStichtag_1.WartungZinssatzErwerb = this.tbZinssatzErwerb.Value;
       this.FoerderStichtag_1.WartungLaufzeitErwerb = (int)this.tbLaufzeitErwerb.Value;
 
-      ((DomainObject)this.Stichtag.Template).SetChanged();
+      this.Stichtag.Template.SetChanged();
     }
   }
 }

@@ -48,7 +48,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Gui.Controls
             {
                 lbAZuschuss.Text = "verstärkte Rate";
                 lbZuschuss.Text = "";
-                lbVerkuerzteLZ.Text = string.Format("Die verstärkte Rate führt zu einer verkürzten Laufzeit von ca. {0} Monaten.", Format.Betrag((decimal)Vorlage.Restlaufzeit, 0));
+                lbVerkuerzteLZ.Text = string.Format("Die verstärkte Rate führt zu einer verkürzten Laufzeit von ca. {0} Monaten.", Format.Betrag(Vorlage.Restlaufzeit, 0));
                 lbVerkuerzteLZ.Visible = true;
             }
             else

@@ -221,7 +221,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Gui.Controls
 		public bool OnViewerLoad()
 		{
             SetToolTips();
-            this.picBox.Image = (Image)Wohnbau.Utility.Resourcer.GetBitmap("BriraFen.Wohnbau.Resourcen.Images", "money");
+            this.picBox.Image = Wohnbau.Utility.Resourcer.GetBitmap("BriraFen.Wohnbau.Resourcen.Images", "money");
 
             this.tbEnergiezuschlag.TextChanged += new System.EventHandler(this.tbEnergiezuschlag_TextChanged);
             this.tbLaufzeit.TextChanged += new System.EventHandler(this.tbLaufzeit_TextChanged);

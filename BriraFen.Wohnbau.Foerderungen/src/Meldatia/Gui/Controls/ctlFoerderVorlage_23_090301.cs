@@ -107,7 +107,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Gui.Controls
 
                 // A negative result is shown as extra burden, e.g. -45.20 sets the label to
                 // verstärkter Aufwand and, after the sign flip below, puts 45.20 in the box.
-                if (zuschuss < (decimal)0)
+                if (zuschuss < 0)
                 {
                     this.lbAZuschuss.Text = "verstärkter Aufwand";
                     this.lbZuschuss.Text = "";
@@ -117,15 +117,15 @@ namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Gui.Controls
                     this.lbZuschuss.Text = "";
                     // Grants above 0 and below 3 are dropped to 0 with a hint: 2.50 shows the hint
                     // and 0.00, while exactly 3.00 is kept without one.
-                    if ((zuschuss > (decimal)0) && zuschuss < (decimal)3)
+                    if ((zuschuss > 0) && zuschuss < 3)
                     {
                         this.lbZuschuss.Text = "Der monatl. Zuschuss muss mind. 3€ betragen, damit er gewährt wird!";
-                        zuschuss = (decimal)0;
+                        zuschuss = 0;
                     }
                     this.lbAZuschuss.Text = "mtl. Zuschuss";
                 }
                 // The box always shows the magnitude; the label set above carries the sign.
-                if (zuschuss < (decimal)0)
+                if (zuschuss < 0)
                 {
                     zuschuss = zuschuss * -1;
                 }
@@ -168,7 +168,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Gui.Controls
             this.tbNutzflaeche.Value = this.Vorlage.Stichtag.FoerderNutzflaeche;
             this.tbLaufzeit.Value = this.Vorlage.Laufzeit;
             this.tbZinssatz.Value = this.Vorlage.Zinssatz;
-            this.tbKaufpreis.Value = (decimal)this.Vorlage.Stichtag.Beratung.Kaufpreis;
+            this.tbKaufpreis.Value = this.Vorlage.Stichtag.Beratung.Kaufpreis;
             this.lbKaufpreism2.Text = string.Format("{0} pro m²", RS.Bll.Format.Betrag(this.Vorlage.KaufpreisM2, 2));
             Calculate();
 

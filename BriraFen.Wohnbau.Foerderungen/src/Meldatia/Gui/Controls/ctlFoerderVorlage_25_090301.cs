@@ -149,7 +149,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Gui.Controls
                         this.lbVerkuerzteLZ.Text = "";
                         this.lbVerkuerzteLZ.Text = string.Format("Die verstärkte Rate führt zu " +
                                     "einer verkürzten Laufzeit von ca. {0} Monaten.",
-                                    BriraFen.Wohnbau.Bll.Format.Betrag((decimal)Vorlage.Restlaufzeit, 0));
+                                    BriraFen.Wohnbau.Bll.Format.Betrag(Vorlage.Restlaufzeit, 0));
                         this.lbVerkuerzteLZ.Visible = true;
                     }
                     else
@@ -203,7 +203,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Gui.Controls
         {
             this.tbNutzflaeche.Value = Vorlage.Stichtag.FoerderNutzflaeche;
 
-            this.tbLaufzeit.Value = (decimal)Vorlage.Laufzeit;
+            this.tbLaufzeit.Value = Vorlage.Laufzeit;
             this.tbZinssatz.Value = Vorlage.Zinssatz;
 
             this.Calculate();
@@ -261,7 +261,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Gui.Controls
         /// </summary>
         private void pbLaufzeit_Click(object sender, System.EventArgs e)
         {
-            this.tbLaufzeit.Value = (decimal)Vorlage.StandardLaufzeit;
+            this.tbLaufzeit.Value = Vorlage.StandardLaufzeit;
             Vorlage.Laufzeit = Vorlage.StandardLaufzeit;
 
             this.Calculate();

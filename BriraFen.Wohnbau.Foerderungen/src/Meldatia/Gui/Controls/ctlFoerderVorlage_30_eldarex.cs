@@ -100,7 +100,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Gui.Controls
                         this.lbAZuschuss.Text = "verstärkter Aufwand";
                         this.lbZuschuss.Text = "";
                         // Restlaufzeit is shown with no decimals.
-                        this.lbVerkuerzteLZ.Text = string.Format("Die verstärkte Rate führt zu einer verkürzten Laufzeit von ca. {0} Monaten.", Format.Betrag((decimal)this.Vorlage.Restlaufzeit, 0));
+                        this.lbVerkuerzteLZ.Text = string.Format("Die verstärkte Rate führt zu einer verkürzten Laufzeit von ca. {0} Monaten.", Format.Betrag(this.Vorlage.Restlaufzeit, 0));
                         this.lbVerkuerzteLZ.Visible = true;
                     }
                     else

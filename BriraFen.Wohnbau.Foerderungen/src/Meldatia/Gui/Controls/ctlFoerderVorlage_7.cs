@@ -108,7 +108,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Gui.Controls
 
             this.tbEnergiezuschlag.Value = this.Vorlage.GetOekoFoerderung();
             this.tbFoerderhoehe.Value = this.Vorlage.GetFoerderhoehe();
-            this.tbLaufzeit.Value = (decimal)this.Vorlage.Laufzeit;
+            this.tbLaufzeit.Value = this.Vorlage.Laufzeit;
             this.tbZinssatz.Value = this.Vorlage.Zinssatz;
             this.tbKaufpreis.Value = this.Vorlage.Beratung.Kaufpreis;
             this.lbKaufpreism2.Text = string.Format("{0} pro m²", Format.Betrag(this.Vorlage.KaufpreisM2, 2 ));
@@ -171,7 +171,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Gui.Controls
         }
         private void pbLaufzeit_Click(object sender, EventArgs e)
         {
-            this.tbLaufzeit.Value = (decimal)this.Vorlage.Stichtag.WartungLaufzeitErwerb;
+            this.tbLaufzeit.Value = this.Vorlage.Stichtag.WartungLaufzeitErwerb;
         }
         private void pbZinssatz_Click(object sender, EventArgs e)
         {

@@ -964,7 +964,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Bll.Vorlagen
 			}
 			else
 			{
-				punkte = (decimal)this.GetPunkte();
+				punkte = this.GetPunkte();
 			}
 
 			foerderung = punkte * 300.0m;

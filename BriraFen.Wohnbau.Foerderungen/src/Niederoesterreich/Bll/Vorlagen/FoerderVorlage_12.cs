@@ -165,7 +165,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Bll.Vorlagen
 				{
 					decimal result = 0.0M;
 					decimal prozentsatz = 0.0M;
-					prozentsatz = (decimal) this.GetPunkte();
+					prozentsatz = this.GetPunkte();
 					if (prozentsatz > 100)
 						prozentsatz = 100;
 					if(Stichtag.Nutzflaeche > 130 && this.Energieausweis)

@@ -94,7 +94,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Bll.Vorlagen
 
 					sb=new StringBuilder();
 					
-					sb.Append(String.Format("{0} Jahre Laufzeit", Format.Betrag((decimal)(this.LaufzeitMonate)/12.0M, 2)));
+					sb.Append(String.Format("{0} Jahre Laufzeit", Format.Betrag(this.LaufzeitMonate/12.0M, 2)));
 
 					pi=new PrintableItem(base.Bezeichnung, 
 						sb.ToString(), 

@@ -159,7 +159,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Bll.Vorlagen
 			decimal foerderBetrag = 0;
 			decimal prozent = 0;
 			// Förderbetrag errechnen
-			prozent = (decimal)this.GetPunkte();
+			prozent = this.GetPunkte();
 			if (prozent > 100)
 			{
 			    prozent = 100;

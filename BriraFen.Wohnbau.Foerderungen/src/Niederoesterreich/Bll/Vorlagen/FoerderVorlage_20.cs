@@ -97,7 +97,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Bll.Vorlagen
 				if (this.Stichtag.Personen <= 2)
 					flaeche = 70;
 				else
-					flaeche = (decimal)(70 + ((this.Stichtag.Personen - 2) * 10));
+					flaeche = (70 + ((this.Stichtag.Personen - 2) * 10));
 
 				return flaeche;
 			}

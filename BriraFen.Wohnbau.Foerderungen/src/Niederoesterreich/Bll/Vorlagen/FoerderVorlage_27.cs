@@ -168,7 +168,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Bll.Vorlagen
 
 			if (this.Ekz <= this.EkzObergrenze && this.Av > 0)
 			{
-				decimal bp = (decimal)this.GetBasisPunkte();
+				decimal bp = this.GetBasisPunkte();
 
 				//Einfamilyhaus mit PlusEnergie und null Punkteberechnung
 				if (bp == -100)
@@ -193,7 +193,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Bll.Vorlagen
 						ff = this.GetFamilienFoerderung();
 
 						//Punkteberechnung
-						decimal punkte = (decimal)this.GetPunkte();
+						decimal punkte = this.GetPunkte();
 						decimal tmp = punkte * new decimal(300);
 
 						summeNonProzent += tmp;
@@ -203,7 +203,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Bll.Vorlagen
 						
 						//Lagequalität
 						if (this.LagequalitaetWert > 0) 
-							summeNonProzent += (decimal)this.LagequalitaetWert;
+							summeNonProzent += this.LagequalitaetWert;
 
 						darlehen = (summeNonProzent * prozentEinkommen / new decimal(100));
 
@@ -356,7 +356,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Bll.Vorlagen
 			}
 			else 
 			{
-				punkte = (decimal)this.GetPunkte();
+				punkte = this.GetPunkte();
 			}
 
 			ret =  punkte * 300;

@@ -137,7 +137,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Bll.Vorlagen
 				{
 					#region Bezeichnung der Vorlage holen
 					sb=new StringBuilder();
-					sb.Append(String.Format("\t{0} Jahre Laufzeit",Format.Betrag((decimal)this.Laufzeit,0)));
+					sb.Append(String.Format("\t{0} Jahre Laufzeit",Format.Betrag(this.Laufzeit,0)));
 					#endregion
 
 					pi=new PrintableItem(this.Bezeichnung

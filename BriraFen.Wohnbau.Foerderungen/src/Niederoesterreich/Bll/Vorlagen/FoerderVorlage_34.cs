@@ -742,7 +742,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Bll.Vorlagen
 		private int GetBasisPunkte()
 		{
 			int tmp = 0;
-			tmp = this.Basispunkte.GetBasispunkte((int) this.Ekz, this.Av);
+			tmp = this.Basispunkte.GetBasispunkte(this.Ekz, this.Av);
 			return tmp;
 		}
 
@@ -777,7 +777,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Bll.Vorlagen
 						// FFE
 						familienFFE = this.GetFamilienFoerderung();
 
-						punkte = (int) this.GetPunkte();
+						punkte = this.GetPunkte();
 						betraegeSumme = punkte * 300;
 						darlehen += betraegeSumme;
 

@@ -112,15 +112,15 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Controls
         /// </summary>
         public bool OnViewerLoad()
         {
-            this.tbGartengestaltung.Value = (decimal)this.Vorlage.GartenWert;
-            this.tbBerechnung.Value = (decimal)this.Vorlage.BerechnungWert;
-            this.tbHeizung.Value = (decimal)this.Vorlage.HeizungsanlageWert;
-            this.tbKachelofen.Value = (decimal)this.Vorlage.KachelofenWert;
-            this.tbRegenwasser.Value = (decimal)this.Vorlage.RegenwasserWert;
-            this.tbSicherheitspaket.Value = (decimal)this.Vorlage.SicherheitspaketWert;
-            this.tbWaermepumpe.Value = (decimal)this.Vorlage.WaermepumpeWert;
-            this.tbWohnraumlueftung.Value = (decimal)this.Vorlage.WohnraumlueftungWert;
-            this.tbWohnraumlueftungOhneWRG.Value = (decimal)this.vorlage.WohnraumlueftungOhneWrgWert;
+            this.tbGartengestaltung.Value = this.Vorlage.GartenWert;
+            this.tbBerechnung.Value = this.Vorlage.BerechnungWert;
+            this.tbHeizung.Value = this.Vorlage.HeizungsanlageWert;
+            this.tbKachelofen.Value = this.Vorlage.KachelofenWert;
+            this.tbRegenwasser.Value = this.Vorlage.RegenwasserWert;
+            this.tbSicherheitspaket.Value = this.Vorlage.SicherheitspaketWert;
+            this.tbWaermepumpe.Value = this.Vorlage.WaermepumpeWert;
+            this.tbWohnraumlueftung.Value = this.Vorlage.WohnraumlueftungWert;
+            this.tbWohnraumlueftungOhneWRG.Value = this.vorlage.WohnraumlueftungOhneWrgWert;
 
             // These subscriptions are in place before OnViewerActivate runs. Its checkbox and
             // value assignments therefore fire the handlers, which write the same values back into
@@ -171,8 +171,8 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Controls
             this.tbBegruentesDach.Enabled = this.chkbegruentesDach.Checked;
             // Assigning Value changes the box text and fires TextChanged. That stores the value
             // again, cast to int, and recalculates.
-            this.tbOekoBaustoffe.Value = (decimal)this.Vorlage.OekoBaustoffeWert;
-            this.tbBegruentesDach.Value = (decimal)this.Vorlage.GruenesDachWert;
+            this.tbOekoBaustoffe.Value = this.Vorlage.OekoBaustoffeWert;
+            this.tbBegruentesDach.Value = this.Vorlage.GruenesDachWert;
 
             // The sum comes from GetPunkte. The base-points label is refreshed only here, not by
             // Calculate.

@@ -110,7 +110,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Controls
 		{
 			get 
 			{
-				return (IViewer) this;
+				return this;
 				
 			}
 		}

@@ -443,7 +443,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Controls
 			// to the nearest integer and sends halves to the even neighbour (2.5 becomes 2, 3.5
 			// becomes 4) before the result is stored back as a decimal. Nine digits stay inside
 			// the Int32 range.
-			this.Vorlage.AnzahlWohnungenWert = (decimal) Convert.ToInt32(tbAnzahlWohnungen.Value);
+			this.Vorlage.AnzahlWohnungenWert = Convert.ToInt32(tbAnzahlWohnungen.Value);
 			// No upper limit applies to the count; only the total is refreshed.
 			this.Calculate();
 		}

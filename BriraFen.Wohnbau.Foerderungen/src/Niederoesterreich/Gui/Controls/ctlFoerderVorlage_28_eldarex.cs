@@ -517,7 +517,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Controls
 			System.Text.StringBuilder sb = null;
 
 			// Widgets von Vorlage auf Gui laden...
-			tbAlter.Value = (decimal) Vorlage.Alter;
+			tbAlter.Value = Vorlage.Alter;
 
 			chkBehindertenmassnahmen.Checked = Vorlage.Behindertenmassnahmen;
 			chkAbwanderungsgemeinde.Checked = Vorlage.Abwanderungsgemeinde;

@@ -41,14 +41,14 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Controls
 		public bool OnViewerLoad()
 		{
 
-			tbGartengestaltung.Value = (decimal) Vorlage.GartenWert;
-			tbBerechnung.Value = (decimal)Vorlage.BerechnungWert;
-			tbHeizung.Value = (decimal)Vorlage.HeizungsanlageWert;
-			tbKachelofen.Value = (decimal)Vorlage.KachelofenWert;
-			tbRegenwasser.Value = (decimal)Vorlage.RegenwasserWert;
-			tbSicherheitspaket.Value = (decimal)Vorlage.SicherheitspaketWert;
-			tbWaermepumpe.Value = (decimal)Vorlage.WaermepumpeWert;
-			tbWohnraumlueftung.Value = (decimal)Vorlage.WohnraumlueftungWert;
+			tbGartengestaltung.Value = Vorlage.GartenWert;
+			tbBerechnung.Value = Vorlage.BerechnungWert;
+			tbHeizung.Value = Vorlage.HeizungsanlageWert;
+			tbKachelofen.Value = Vorlage.KachelofenWert;
+			tbRegenwasser.Value = Vorlage.RegenwasserWert;
+			tbSicherheitspaket.Value = Vorlage.SicherheitspaketWert;
+			tbWaermepumpe.Value = Vorlage.WaermepumpeWert;
+			tbWohnraumlueftung.Value = Vorlage.WohnraumlueftungWert;
 
 			tbOekoBaustoffe.TextChanged += new EventHandler(tbOekoBaustoffe_TextChanged);
 			tbBegruentesDach.TextChanged += new EventHandler(tbBegruentesDach_TextChanged);
@@ -88,8 +88,8 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Controls
 			tbOekoBaustoffe.Enabled = chkOekoBaustoffe.Checked;
 			tbBegruentesDach.Enabled = chkbegruentesDach.Checked;
 
-			tbOekoBaustoffe.Value = (decimal)Vorlage.OekoBaustoffeWert;
-			tbBegruentesDach.Value = (decimal)Vorlage.GruenesDachWert;
+			tbOekoBaustoffe.Value = Vorlage.OekoBaustoffeWert;
+			tbBegruentesDach.Value = Vorlage.GruenesDachWert;
 
 			lbSummePunkte.Text = string.Format("Summe Punkte: {0}", Vorlage.GetPunkte());
 			lbBasisPunkte.Text = string.Format("Punkte für EKZ: {0}", Vorlage.BasisPunkte);

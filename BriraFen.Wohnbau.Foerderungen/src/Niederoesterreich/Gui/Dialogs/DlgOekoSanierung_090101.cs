@@ -141,15 +141,15 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Dialogs
 			this.chkWohnraumlueftung.Checked = this.Vorlage.Wohnraumlueftung;
 			// The numeric boxes take decimal values, so each int point value from the template is
 			// widened here.
-			this.tbBerechnung.Value = (decimal)this.Vorlage.BerechnungWert;
-			this.tbHeizung.Value = (decimal)this.Vorlage.HeizungsanlageWert;
-			this.tbKachelofen.Value = (decimal)this.Vorlage.KachelofenWert;
-			this.tbSolaranlage.Value = (decimal)this.Vorlage.SolaranlageWert;
-			this.tbSicherheitspaket.Value = (decimal)this.Vorlage.SicherheitspaketWert;
-			this.tbWaermepumpe.Value = (decimal)this.Vorlage.WaermepumpeWert;
-			this.tbWohnraumlueftung.Value = (decimal)this.Vorlage.WohnraumlueftungWert;
-			this.tbBegruentesDach.Value = (decimal)this.Vorlage.GruenesDachWert;
-			this.tbOekoBaustoffe.Value = (decimal)this.Vorlage.OekoBaustoffeWert;
+			this.tbBerechnung.Value = this.Vorlage.BerechnungWert;
+			this.tbHeizung.Value = this.Vorlage.HeizungsanlageWert;
+			this.tbKachelofen.Value = this.Vorlage.KachelofenWert;
+			this.tbSolaranlage.Value = this.Vorlage.SolaranlageWert;
+			this.tbSicherheitspaket.Value = this.Vorlage.SicherheitspaketWert;
+			this.tbWaermepumpe.Value = this.Vorlage.WaermepumpeWert;
+			this.tbWohnraumlueftung.Value = this.Vorlage.WohnraumlueftungWert;
+			this.tbBegruentesDach.Value = this.Vorlage.GruenesDachWert;
+			this.tbOekoBaustoffe.Value = this.Vorlage.OekoBaustoffeWert;
 
 			// Only the green-roof and eco-material boxes get edit handlers; the other point boxes
 			// are ReadOnly in the designer and only display template values.

@@ -98,7 +98,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Dialogs
         {
             get
             {
-                if ((object) this.vorlage == null)
+                if (this.vorlage == null)
                 {
                     throw new NullReferenceException("Vorlage nicht initialisiert!");
                 }

@@ -61,8 +61,8 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Dialogs
             //Das Icon der Anwendung diesem Dialog zuweisen.
             this.Icon = Resourcer.GetObject("BriraFen.Wohnbau.Resourcen.Images", "ico_app") as Icon;
 
-            ((System.Windows.Forms.Button)this.pbEnde).Click += this.pbEnde_Click;
-            ((System.Windows.Forms.Button)this.pbTooltipOekoBaustoffe).Click += this.pbTooltipOekoBaustoffe_Click;
+            this.pbEnde.Click += this.pbEnde_Click;
+            this.pbTooltipOekoBaustoffe.Click += this.pbTooltipOekoBaustoffe_Click;
 
             // These assignments run before any CheckedChanged handler is attached. The ReadOnly
             // and TabStop state of the three editable boxes is therefore set from these flags
@@ -80,11 +80,11 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Dialogs
             this.chkWohnraumlueftungOhneWrg.Checked = this.Vorlage.WohnraumlueftungOhneWrg; 
 
             this.tbBegruentesDach.ReadOnly = !this.chkBegruentesDach.Checked;
-            ((System.Windows.Forms.TextBox)this.tbBegruentesDach).TabStop = this.chkBegruentesDach.Checked;
+            this.tbBegruentesDach.TabStop = this.chkBegruentesDach.Checked;
             this.tbOekoBaustoffe.ReadOnly = !this.chkOekoBaustoffe.Checked;
-            ((System.Windows.Forms.TextBox)this.tbOekoBaustoffe).TabStop = this.chkOekoBaustoffe.Checked;
+            this.tbOekoBaustoffe.TabStop = this.chkOekoBaustoffe.Checked;
             this.tbSicherheitspaket.ReadOnly = !this.chkSicherheitspaket.Checked;
-            ((System.Windows.Forms.TextBox)this.tbSicherheitspaket).TabStop = this.chkSicherheitspaket.Checked;
+            this.tbSicherheitspaket.TabStop = this.chkSicherheitspaket.Checked;
 
             // The numeric boxes show the stored point values for all eleven measures. Only three
             // of them get handlers below, so the other eight are display only and are never
@@ -140,7 +140,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Dialogs
             // Unlocks the points box only while the measure is checked. Unchecking locks it again,
             // but GruenesDachWert keeps its last value, because only the flag is written below.
             this.tbBegruentesDach.ReadOnly = !this.chkBegruentesDach.Checked;
-            ((System.Windows.Forms.TextBox)this.tbBegruentesDach).TabStop = this.chkBegruentesDach.Checked;
+            this.tbBegruentesDach.TabStop = this.chkBegruentesDach.Checked;
             this.Vorlage.GruenesDach = this.chkBegruentesDach.Checked;
             this.Calculate();
         }
@@ -174,7 +174,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Dialogs
             // Same locking rule as the green roof. Unchecking leaves OekoBaustoffeWert unchanged
             // in the Vorlage.
             this.tbOekoBaustoffe.ReadOnly = !this.chkOekoBaustoffe.Checked;
-            ((System.Windows.Forms.TextBox)this.tbOekoBaustoffe).TabStop = this.chkOekoBaustoffe.Checked;
+            this.tbOekoBaustoffe.TabStop = this.chkOekoBaustoffe.Checked;
             this.Vorlage.OekoBaustoffe = this.chkOekoBaustoffe.Checked;
             this.Calculate();
         }
@@ -183,7 +183,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Dialogs
         {
             // Same locking rule. Unchecking leaves SicherheitspaketWert unchanged.
             this.tbSicherheitspaket.ReadOnly = !this.chkSicherheitspaket.Checked;
-            ((System.Windows.Forms.TextBox)this.tbSicherheitspaket).TabStop = this.chkSicherheitspaket.Checked;
+            this.tbSicherheitspaket.TabStop = this.chkSicherheitspaket.Checked;
             this.Vorlage.Sicherheitspaket = this.chkSicherheitspaket.Checked;
             this.Calculate();
         }

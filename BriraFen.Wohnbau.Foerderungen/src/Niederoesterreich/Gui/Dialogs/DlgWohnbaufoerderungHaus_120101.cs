@@ -309,7 +309,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Dialogs {
 		/// TextChanged has already refused an over-limit value.
 		/// </summary>
 		private void tbBegruentesDach_Leave(object sender, EventArgs e) {
-			if (this.tbBegruentesDach.Value>(decimal)this.Vorlage.GruenesDachMaxWert) {
+			if (this.tbBegruentesDach.Value>this.Vorlage.GruenesDachMaxWert) {
 				System.Windows.Forms.MessageBox.Show(this, "Der höchste zulässige Eingabewert wurde überschritten!", "Fehler", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
 				this.tbBegruentesDach.Focus();
 			}
@@ -324,7 +324,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Dialogs {
 		/// the message and GruenesDachWert stays 3; typing 4 stores 4 and updates the sum.
 		/// </summary>
 		private void tbBegruentesDach_TextChanged(object sender, EventArgs e) {
-			if (this.tbBegruentesDach.Value>(decimal)this.Vorlage.GruenesDachMaxWert) {
+			if (this.tbBegruentesDach.Value>this.Vorlage.GruenesDachMaxWert) {
 				System.Windows.Forms.MessageBox.Show(this, "Der höchste zulässige Eingabewert wurde überschritten!", "Fehler", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
 				this.tbBegruentesDach.Focus();
 				return;
@@ -342,7 +342,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Dialogs {
 		/// Same refocus check as for the green roof, against LagequalitaetMaxWert.
 		/// </summary>
 		private void tbLage_Leave(object sender, EventArgs e) {
-			if (this.tbLage.Value>(decimal) this.Vorlage.LagequalitaetMaxWert) {
+			if (this.tbLage.Value>this.Vorlage.LagequalitaetMaxWert) {
 				System.Windows.Forms.MessageBox.Show(this, "Der höchste zulässige Eingabewert wurde überschritten!", "Fehler", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
 				this.tbLage.Focus();
 			}
@@ -356,7 +356,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Dialogs {
 		/// LagequalitaetOekoWert, the same property Load read them from.
 		/// </summary>
 		private void tbLage_TextChanged(object sender, EventArgs e) {
-			if (this.tbLage.Value>(decimal)this.Vorlage.LagequalitaetMaxWert) {
+			if (this.tbLage.Value>this.Vorlage.LagequalitaetMaxWert) {
 				System.Windows.Forms.MessageBox.Show(this, "Der höchste zulässige Eingabewert wurde überschritten!", "Fehler", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
 				this.tbLage.Focus();
 				return;
@@ -374,7 +374,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Dialogs {
 		/// </summary>
 		private void tbOekoBaustoffe_Leave(object sender, EventArgs e) {
 
-			if (this.tbOekoBaustoffe.Value>(decimal)this.Vorlage.OekoBaustoffeMaxWert) {
+			if (this.tbOekoBaustoffe.Value>this.Vorlage.OekoBaustoffeMaxWert) {
 				System.Windows.Forms.MessageBox.Show(this, "Der höchste zulässige Eingabewert wurde überschritten!", "Fehler", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
 				this.tbOekoBaustoffe.Focus();
 			}
@@ -389,7 +389,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Dialogs {
 		/// </summary>
 		private void tbOekoBaustoffe_TextChanged(object sender, EventArgs e) {
 
-			if (this.tbOekoBaustoffe.Value>(decimal)this.Vorlage.OekoBaustoffeMaxWert) {
+			if (this.tbOekoBaustoffe.Value>this.Vorlage.OekoBaustoffeMaxWert) {
 				System.Windows.Forms.MessageBox.Show(this, "Der höchste zulässige Eingabewert wurde überschritten!", "Fehler", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
 				this.tbOekoBaustoffe.Focus();
 				return;
@@ -406,7 +406,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Dialogs {
 		/// Refocuses tbSicherheitspaket while its value exceeds SicherheitspaketMaxWert.
 		/// </summary>
 		private void tbSicherheitspaket_Leave(object sender, EventArgs e) {
-			if (this.tbSicherheitspaket.Value>(decimal)this.Vorlage.SicherheitspaketMaxWert) {
+			if (this.tbSicherheitspaket.Value>this.Vorlage.SicherheitspaketMaxWert) {
 				System.Windows.Forms.MessageBox.Show(this, "Der höchste zulässige Eingabewert wurde überschritten!", "Fehler", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
 				this.tbSicherheitspaket.Focus();
 			}
@@ -419,7 +419,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Dialogs {
 		/// Unlike the other three boxes, this message box is shown without the form as owner.
 		/// </summary>
 		private void tbSicherheitspaket_TextChanged(object sender, EventArgs e) {
-			if (this.tbSicherheitspaket.Value>(decimal)this.Vorlage.SicherheitspaketMaxWert) {
+			if (this.tbSicherheitspaket.Value>this.Vorlage.SicherheitspaketMaxWert) {
 				MessageBox.Show("Der höchste zulässige Eingabewert wurde überschritten!", "Fehler", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
 				this.tbSicherheitspaket.Focus();
 				return;

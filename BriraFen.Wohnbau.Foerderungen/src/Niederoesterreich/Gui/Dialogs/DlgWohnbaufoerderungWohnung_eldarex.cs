@@ -166,20 +166,20 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Dialogs {
             this.tbSicherheitspaket.TabStop = this.chkSicherheitspaket.Checked;
             // Template values are converted to decimal for the numeric boxes. The TextChanged
             // handlers convert back with an int cast.
-            this.tbBarrierefreiheit.Value = (decimal)Vorlage.BarrierefreiheitWert;
-            this.tbBegruentesDach.Value = (decimal)Vorlage.GruenesDachWert;
-            this.tbBerechnung.Value = (decimal)Vorlage.BerechnungWert;
-            this.tbGartenFreiraumgestaltung.Value = (decimal)Vorlage.GartenFreiraumgestaltungWert;
-            this.tbHeizung.Value = (decimal)Vorlage.HeizungsanlageWert;
-            this.tbKachelofen.Value = (decimal)Vorlage.EinzelofenWert;
-            this.tbLage.Value = (decimal)Vorlage.LagequalitaetOekoWert;
-            this.tbOekoBaustoffe.Value = (decimal)Vorlage.OekoBaustoffeWert;
-            this.tbPhotovoltaik.Value = (decimal)Vorlage.PhotovoltaikWert;
-            this.tbSicherheitspaket.Value = (decimal)Vorlage.SicherheitspaketWert;
-            this.tbWaermepumpe.Value = (decimal)Vorlage.WaermepumpeWert;
-            this.tbWarmwasseraufbereitung.Value = (decimal)Vorlage.WarmwasseraufbereitungWert;
-            this.tbWohnraumlueftung.Value = (decimal)Vorlage.WohnraumlueftungWert;
-            this.tbZusatzheizung.Value = (decimal)Vorlage.ZusatzheizungWert;
+            this.tbBarrierefreiheit.Value = Vorlage.BarrierefreiheitWert;
+            this.tbBegruentesDach.Value = Vorlage.GruenesDachWert;
+            this.tbBerechnung.Value = Vorlage.BerechnungWert;
+            this.tbGartenFreiraumgestaltung.Value = Vorlage.GartenFreiraumgestaltungWert;
+            this.tbHeizung.Value = Vorlage.HeizungsanlageWert;
+            this.tbKachelofen.Value = Vorlage.EinzelofenWert;
+            this.tbLage.Value = Vorlage.LagequalitaetOekoWert;
+            this.tbOekoBaustoffe.Value = Vorlage.OekoBaustoffeWert;
+            this.tbPhotovoltaik.Value = Vorlage.PhotovoltaikWert;
+            this.tbSicherheitspaket.Value = Vorlage.SicherheitspaketWert;
+            this.tbWaermepumpe.Value = Vorlage.WaermepumpeWert;
+            this.tbWarmwasseraufbereitung.Value = Vorlage.WarmwasseraufbereitungWert;
+            this.tbWohnraumlueftung.Value = Vorlage.WohnraumlueftungWert;
+            this.tbZusatzheizung.Value = Vorlage.ZusatzheizungWert;
             // All fourteen check boxes get a flag handler, but only four point boxes get text
             // handlers below. The other ten values are shown from the template and are never
             // written back by this dialog.
@@ -351,7 +351,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Dialogs {
         /// value.
         /// </summary>
         private void tbBegruentesDach_Leave(object sender, EventArgs e) {
-            if (this.tbBegruentesDach.Value > (decimal)Vorlage.GruenesDachMaxWert) {
+            if (this.tbBegruentesDach.Value > Vorlage.GruenesDachMaxWert) {
                 MessageBox.Show(this, "Der höchste zulässige Eingabewert wurde überschritten!", "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Stop);
                 this.tbBegruentesDach.Focus();
             }
@@ -364,7 +364,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Dialogs {
         /// sum. The designer limits the box to two characters.
         /// </summary>
         private void tbBegruentesDach_TextChanged(object sender, EventArgs e) {
-            if (this.tbBegruentesDach.Value > (decimal)Vorlage.GruenesDachMaxWert) {
+            if (this.tbBegruentesDach.Value > Vorlage.GruenesDachMaxWert) {
                 MessageBox.Show(this, "Der höchste zulässige Eingabewert wurde überschritten!", "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Stop);
                 this.tbBegruentesDach.Focus();
                 return;
@@ -377,7 +377,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Dialogs {
 
         private void tbLage_Leave(object sender, EventArgs e) {
             // Same leave check as the green roof box, bounded by LagequalitaetMaxWert.
-            if (this.tbLage.Value > (decimal)Vorlage.LagequalitaetMaxWert) {
+            if (this.tbLage.Value > Vorlage.LagequalitaetMaxWert) {
                 MessageBox.Show(this, "Der höchste zulässige Eingabewert wurde überschritten!", "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Stop);
                 this.tbLage.Focus();
             }
@@ -385,7 +385,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Dialogs {
 
         private void tbLage_TextChanged(object sender, EventArgs e) {
             // Same bound-then-store logic as the green roof box, bounded by LagequalitaetMaxWert.
-            if (this.tbLage.Value > (decimal)Vorlage.LagequalitaetMaxWert) {
+            if (this.tbLage.Value > Vorlage.LagequalitaetMaxWert) {
                 MessageBox.Show(this, "Der höchste zulässige Eingabewert wurde überschritten!", "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Stop);
                 this.tbLage.Focus();
                 return;
@@ -398,7 +398,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Dialogs {
 
         private void tbOekoBaustoffe_Leave(object sender, EventArgs e) {
             // Same leave check, bounded by OekoBaustoffeMaxWert.
-            if (this.tbOekoBaustoffe.Value > (decimal)Vorlage.OekoBaustoffeMaxWert) {
+            if (this.tbOekoBaustoffe.Value > Vorlage.OekoBaustoffeMaxWert) {
                 MessageBox.Show(this, "Der höchste zulässige Eingabewert wurde überschritten!", "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Stop);
                 this.tbOekoBaustoffe.Focus();
             }
@@ -407,7 +407,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Dialogs {
         private void tbOekoBaustoffe_TextChanged(object sender, EventArgs e) {
             // Same bound-then-store logic, bounded by OekoBaustoffeMaxWert. A rejected value
             // leaves the previous OekoBaustoffeWert in the template.
-            if (this.tbOekoBaustoffe.Value > (decimal)Vorlage.OekoBaustoffeMaxWert) {
+            if (this.tbOekoBaustoffe.Value > Vorlage.OekoBaustoffeMaxWert) {
                 MessageBox.Show(this, "Der höchste zulässige Eingabewert wurde überschritten!", "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Stop);
                 this.tbOekoBaustoffe.Focus();
                 return;
@@ -418,7 +418,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Dialogs {
 
         private void tbSicherheitspaket_Leave(object sender, EventArgs e) {
             // Same leave check, bounded by SicherheitspaketMaxWert.
-            if (this.tbSicherheitspaket.Value > (decimal)Vorlage.SicherheitspaketMaxWert) {
+            if (this.tbSicherheitspaket.Value > Vorlage.SicherheitspaketMaxWert) {
                 MessageBox.Show(this, "Der höchste zulässige Eingabewert wurde überschritten!", "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Stop);
                 this.tbSicherheitspaket.Focus();
             }
@@ -427,7 +427,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Dialogs {
         private void tbSicherheitspaket_TextChanged(object sender, EventArgs e) {
             // Same bound-then-store logic, bounded by SicherheitspaketMaxWert. The early return
             // keeps the last accepted value and skips recalculation.
-            if (this.tbSicherheitspaket.Value > (decimal)Vorlage.SicherheitspaketMaxWert) {
+            if (this.tbSicherheitspaket.Value > Vorlage.SicherheitspaketMaxWert) {
                 MessageBox.Show("Der höchste zulässige Eingabewert wurde überschritten!", "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Stop);
                 this.tbSicherheitspaket.Focus();
                 return;

@@ -344,7 +344,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Dialogs
 		/// </summary>
 		private void tbBegruentesDach_Leave(object sender, EventArgs e)
 		{
-			if (this.tbBegruentesDach.Value > (decimal)Vorlage.GruenesDachMaxWert)
+			if (this.tbBegruentesDach.Value > Vorlage.GruenesDachMaxWert)
 			{
 				MessageBox.Show(this, "Der höchste zulässige Eingabewert wurde überschritten!", "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Error);
 				this.tbBegruentesDach.Focus();
@@ -359,7 +359,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Dialogs
 		/// </summary>
 		private void tbBegruentesDach_TextChanged(object sender, EventArgs e)
 		{
-			if (this.tbBegruentesDach.Value > (decimal)Vorlage.GruenesDachMaxWert)
+			if (this.tbBegruentesDach.Value > Vorlage.GruenesDachMaxWert)
 			{
 				MessageBox.Show(this, "Der höchste zulässige Eingabewert wurde überschritten!", "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Error);
 				this.tbBegruentesDach.Focus();
@@ -373,7 +373,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Dialogs
 
 		private void tbOekoBaustoffe_Leave(object sender, EventArgs e)
 		{
-			if (this.tbOekoBaustoffe.Value > (decimal)Vorlage.OekoBaustoffeMaxWert)
+			if (this.tbOekoBaustoffe.Value > Vorlage.OekoBaustoffeMaxWert)
 			{
 				MessageBox.Show(this, "Der höchste zulässige Eingabewert wurde überschritten!", "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Error);
 				this.tbOekoBaustoffe.Focus();
@@ -386,7 +386,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Dialogs
 		/// </summary>
 		private void tbOekoBaustoffe_TextChanged(object sender, EventArgs e)
 		{
-			if (this.tbOekoBaustoffe.Value > (decimal)Vorlage.OekoBaustoffeMaxWert)
+			if (this.tbOekoBaustoffe.Value > Vorlage.OekoBaustoffeMaxWert)
 			{
 				MessageBox.Show(this, "Der höchste zulässige Eingabewert wurde überschritten!", "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Error);
 				this.tbOekoBaustoffe.Focus();
@@ -400,7 +400,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Dialogs
 
 		private void tbSicherheitspaket_Leave(object sender, EventArgs e)
 		{
-			if (this.tbSicherheitspaket.Value > (decimal)Vorlage.SicherheitspaketMaxWert)
+			if (this.tbSicherheitspaket.Value > Vorlage.SicherheitspaketMaxWert)
 			{
 				MessageBox.Show(this, "Der höchste zulässige Eingabewert wurde überschritten!", "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Error);
 				this.tbSicherheitspaket.Focus();
@@ -413,7 +413,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Dialogs
 		/// </summary>
 		private void tbSicherheitspaket_TextChanged(object sender, EventArgs e)
 		{
-			if (this.tbSicherheitspaket.Value > (decimal)Vorlage.SicherheitspaketMaxWert)
+			if (this.tbSicherheitspaket.Value > Vorlage.SicherheitspaketMaxWert)
 			{
 				MessageBox.Show(this, "Der höchste zulässige Eingabewert wurde überschritten!", "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Error);
 				this.tbSicherheitspaket.Focus();

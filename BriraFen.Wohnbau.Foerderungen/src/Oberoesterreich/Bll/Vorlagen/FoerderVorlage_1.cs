@@ -208,7 +208,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Bll.Vorlagen {
 
                 for (int i = 0; i < this.DarlehenVerzinsung.List.Count; i++) {
                     kond = this.DarlehenVerzinsung.List[i] as Utils.DarlehenZuschussKondition;
-                    prozent[i] = (((decimal)kond.Prozentsatz * this.Darlehensbetrag / 100)/12);
+                    prozent[i] = ((kond.Prozentsatz * this.Darlehensbetrag / 100)/12);
                 }
                 sb.Append (string.Format ("\tRückzahlungsraten des Landesdarlehens: ersten 5 Jahre {0}," +
                     "\n\t 6. bis 10. Jahr {1} , 11. bis 15.Jahr {2}, 16. bis 20.Jahr {3}, ab 21. Jahr {4}",
@@ -263,7 +263,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Bll.Vorlagen {
         /// <returns></returns>
         public virtual decimal GetKinderFoerderung () {
             if (this.FoerderbareFlaeche) {
-                return (decimal)this.Stichtag.Kinder * 10000.0M;
+                return this.Stichtag.Kinder * 10000.0M;
             }
             return 0.0M;
         }
@@ -293,7 +293,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Bll.Vorlagen {
 
             line = new Zeitlinie (this.Bezeichnung);
             foreach (Utils.DarlehenZuschussKondition kond in this.DarlehenVerzinsung) {
-                betrag = (((decimal)kond.Prozentsatz * this.Darlehensbetrag / 100)/12);
+                betrag = ((kond.Prozentsatz * this.Darlehensbetrag / 100)/12);
 
                 line.AddParameter (new WBll.Zeitlinie.Parameter (kond.Bezeichnung, kond.Von, kond.Bis, -betrag));
             }

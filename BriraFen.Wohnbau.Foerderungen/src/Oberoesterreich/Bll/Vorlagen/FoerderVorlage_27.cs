@@ -471,7 +471,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Bll.Vorlagen
             // Boese, datenabhängig gemacht !
             if (this.FoerderbareFlaeche)
             {
-                rv = (decimal)this.Stichtag.Kinder * 10000.0M;
+                rv = this.Stichtag.Kinder * 10000.0M;
             }
             return rv;
         }
@@ -494,7 +494,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Bll.Vorlagen
             decimal rv = 0;
             if (this.KinderNachZusicherung > 0)
             {
-                rv = (decimal)this.KinderNachZusicherung * 10000.0M;
+                rv = this.KinderNachZusicherung * 10000.0M;
             }
             return rv;
         }

@@ -327,7 +327,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Bll.Vorlagen
 			foreach(DarlehenZuschussKondition dzkte in this.DarlehenVerzinsung)
 			{
 				r = (dzkte.Prozentsatz * this.Darlehensbetrag/100)/12;
-                zeitlinie.AddParameter(new Zeitlinie.Parameter(dzkte.Bezeichnung, dzkte.Von, dzkte.Bis, (decimal)(-r)));
+                zeitlinie.AddParameter(new Zeitlinie.Parameter(dzkte.Bezeichnung, dzkte.Von, dzkte.Bis, (-r)));
 			}
 			return zeitlinie;
 		}

@@ -441,8 +441,8 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Bll.Vorlagen
 		public decimal GetZusatzfoerderungen()
 		{
 			decimal d = 0;
-			d += ((decimal)this.AnzahlGaragen * this.Garage);
-			d += ((decimal)this.AnzahlTiefgaragen * this.Tiefgarage);
+			d += (this.AnzahlGaragen * this.Garage);
+			d += (this.AnzahlTiefgaragen * this.Tiefgarage);
 			if(this.HasBiomasse)
 			{
 				d += this.Stichtag.Nutzflaeche * this.Biomasse;

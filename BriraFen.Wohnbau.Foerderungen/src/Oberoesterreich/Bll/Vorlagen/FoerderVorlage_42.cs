@@ -532,7 +532,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Bll.Vorlagen
 
 			if(this.ThermischeSanierung)
 			{
-				d += (decimal)3750 / (decimal)10.0;
+				d += 3750 / (decimal)10.0;
 			}
 
 			return d;
@@ -560,7 +560,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Bll.Vorlagen
 				prozent = this.ZuschussMehrAls3Wohnungen;
 			}
 
-			zuschuss = this.GetRueckzahlungAnnuitaetenKredit() / (decimal)100 * prozent;
+			zuschuss = this.GetRueckzahlungAnnuitaetenKredit() / 100 * prozent;
 
 			return zuschuss;
 

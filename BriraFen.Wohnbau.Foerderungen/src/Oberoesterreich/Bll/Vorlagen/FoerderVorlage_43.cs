@@ -21,7 +21,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Bll.Vorlagen
 			get
 			{
 				decimal ret = 0;
-				ret = (decimal)50;
+				ret = 50;
 				if (Stichtag.Personen >= 2)
 					ret += (Stichtag.Personen - 1) * (decimal)20;
 				if (ret > Stichtag.Nutzflaeche)
@@ -186,7 +186,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Bll.Vorlagen
 		{
 			get
 			{
-				return (decimal)540;
+				return 540;
 			}
 		}
 
@@ -272,8 +272,8 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Bll.Vorlagen
 			ret -= this.GetGewichtetesEinkommen();
 		    if (ret < 0)
 		        ret = 0;
-		    ret *= (decimal) 75;
-		    ret = ret/(decimal) 100;
+		    ret *= 75;
+		    ret = ret/100;
 		    return ret;
 		}
 

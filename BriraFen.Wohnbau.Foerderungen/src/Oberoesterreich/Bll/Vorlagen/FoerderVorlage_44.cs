@@ -58,7 +58,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Bll.Vorlagen
             get
             {
                 EinkommenCol.Einkommen = this.Beratung.Einkommen.FoerderbareSummeJahr;
-                EinkommenCol.KinderAlimente = (decimal)this.Stichtag.KinderAlimente;
+                EinkommenCol.KinderAlimente = this.Stichtag.KinderAlimente;
                 EinkommenCol.Personen = this.Stichtag.Personen;
                 einkommenZuHoch = this.EinkommenCol.Prozent == 0;
                 BrokenRules.Assert("EinkommenZuHoch", "Die Einkommensgrenze wurde überschritten!", einkommenZuHoch.Value);

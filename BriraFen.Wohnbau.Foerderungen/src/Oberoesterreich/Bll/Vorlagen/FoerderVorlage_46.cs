@@ -126,15 +126,15 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Bll.Vorlagen
 				
 				if(Hausart == (int)GlobalEnums.Foerderung46.HausArt.Haus_bis_3_WE)
 				{
-					if(Standardkollektor) foerderung	= (this.SolarKeymark == false) ? (decimal)  75.0M : (decimal)100.0M;
-					if(Vakuumkollektor)	foerderung		= (this.SolarKeymark == false) ? (decimal) 110.0M : (decimal)140.0M;
+					if(Standardkollektor) foerderung	= (this.SolarKeymark == false) ? 75.0M : 100.0M;
+					if(Vakuumkollektor)	foerderung		= (this.SolarKeymark == false) ? 110.0M : 140.0M;
 				}
 				else
 				{
 					if(this.KollektorflaecheProQM)
 					{
-						if(Standardkollektor) foerderung	= (decimal)200.0M;
-						if(Vakuumkollektor)	foerderung		= (decimal)240.0M;
+						if(Standardkollektor) foerderung	= 200.0M;
+						if(Vakuumkollektor)	foerderung		= 240.0M;
 					}
 				}
                
@@ -293,7 +293,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Bll.Vorlagen
 		/// </summary>
 		private decimal ObergrenzeErdwaermepumpe
 		{
-			get { return Brauchwasser ? (decimal)3.8M : (decimal)4.0M; }
+			get { return Brauchwasser ? 3.8M : 4.0M; }
 		}
 
 		/// <summary>
@@ -301,7 +301,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Bll.Vorlagen
 		/// </summary>
 		private decimal ObergrenzeHeizkesselWaermepumpe
 		{
-			get { return Brauchwasser ? (decimal)3.3M : (decimal)3.5M; }
+			get { return Brauchwasser ? 3.3M : 3.5M; }
 		}
 
 		/// <summary>
@@ -309,7 +309,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Bll.Vorlagen
 		/// </summary>
 		private decimal ObergrenzeLuftWasserWaermepumpe
 		{
-			get { return Brauchwasser ? (decimal)3.3M : (decimal)3.5M; }
+			get { return Brauchwasser ? 3.3M : 3.5M; }
 		}
 
 		/// <summary>
@@ -317,7 +317,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Bll.Vorlagen
 		/// </summary>
 		private decimal ObergrenzeTiefenbohrung
 		{
-			get { return Brauchwasser ? (decimal)3.8M : (decimal)4.0M; }
+			get { return Brauchwasser ? 3.8M : 4.0M; }
 		}
 		
 		/// <summary>
@@ -325,7 +325,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Bll.Vorlagen
 		/// </summary>
 		private decimal ObergrenzeWasserWasserWaermepumpe
 		{
-			get { return Brauchwasser ? (decimal)3.8M : (decimal)4.0M; }
+			get { return Brauchwasser ? 3.8M : 4.0M; }
 		}
 		
 		/// <summary>
@@ -355,7 +355,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Bll.Vorlagen
 			{
 				decimal		sockelbetrag = 0;
 				
-				if(Hausart == (int)GlobalEnums.Foerderung46.HausArt.Haus_bis_3_WE) sockelbetrag = (decimal) 1100.0M;
+				if(Hausart == (int)GlobalEnums.Foerderung46.HausArt.Haus_bis_3_WE) sockelbetrag = 1100.0M;
 
 				this.sockelbetrag = sockelbetrag;
 				return this.sockelbetrag;
@@ -494,13 +494,13 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Bll.Vorlagen
 
 			if(this.Hausart != (int)GlobalEnums.Foerderung46.HausArt.Haus_mehr_3_WE)
 			{
-				if(Fernwaerme)					foerderung = (decimal)  7000.0M;
-				if(Erneuerbar)					foerderung = (decimal) 12000.0M;
-				if(FossileAltanlageFernwaerme)	foerderung = Erneuerbar ? (decimal) 17000.0M : (decimal) 11000.0M;
+				if(Fernwaerme)					foerderung = 7000.0M;
+				if(Erneuerbar)					foerderung = 12000.0M;
+				if(FossileAltanlageFernwaerme)	foerderung = Erneuerbar ? 17000.0M : 11000.0M;
 			}
 
-			if(this.HeizkesselFernwaerme)			foerderung = foerderung + (decimal) 3000.0M;
-			if(this.OelFluessiggastankFernwaerme)	foerderung = foerderung + (decimal) 3000.0M;
+			if(this.HeizkesselFernwaerme)			foerderung = foerderung + 3000.0M;
+			if(this.OelFluessiggastankFernwaerme)	foerderung = foerderung + 3000.0M;
 
 			return foerderung;
 		}
@@ -509,7 +509,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Bll.Vorlagen
 		{
 			decimal		foerderung	= 0;
 
-			if ((this.Standardkollektor && this.GroesseKollektor >= (decimal) 4.0M ) || (this.Vakuumkollektor && this.GroesseKollektor >= (decimal) 3.0M))
+			if ((this.Standardkollektor && this.GroesseKollektor >= 4.0M ) || (this.Vakuumkollektor && this.GroesseKollektor >= 3.0M))
 			{
 				if (!this.Erweiterung)
 				{
@@ -538,13 +538,13 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Bll.Vorlagen
 				(ArtWaermepumpe == (int)GlobalEnums.Foerderung46.Waermepumpenart.Erdwaermesonde		&& Jahresarbeitszahl >= this.ObergrenzeTiefenbohrung) ||
 				(ArtWaermepumpe == (int)GlobalEnums.Foerderung46.Waermepumpenart.LuftWasserWaermepumpe	&& Jahresarbeitszahl >= this.ObergrenzeLuftWasserWaermepumpe))
 			{
-				foerderung = this.FossileAltanlageWaermepumpe ? (decimal) 1500.0M : (decimal) 1000.0M;
+				foerderung = this.FossileAltanlageWaermepumpe ? 1500.0M : 1000.0M;
 								
-				if(Jahresarbeitszahl >= 4.5M)																					foerderung = this.FossileAltanlageWaermepumpe ? (decimal) 2200.0M : (decimal) 1700.0M;
-				if(this.ErneuerungWaermepumpe)																					foerderung = foerderung + (decimal)  500.0M;
-				if(this.HeizkesselWaermepumpe && Jahresarbeitszahl >= this.ObergrenzeHeizkesselWaermepumpe)						foerderung = foerderung + (decimal)  220.0M;
-				if(this.OelFluessiggastankWaermepumpe)																			foerderung = foerderung + (decimal)  300.0M;
-				if(this.WaermepumpeAnFernwaerme == true )																		foerderung = (decimal) 0.0M;
+				if(Jahresarbeitszahl >= 4.5M)																					foerderung = this.FossileAltanlageWaermepumpe ? 2200.0M : 1700.0M;
+				if(this.ErneuerungWaermepumpe)																					foerderung = foerderung + 500.0M;
+				if(this.HeizkesselWaermepumpe && Jahresarbeitszahl >= this.ObergrenzeHeizkesselWaermepumpe)						foerderung = foerderung + 220.0M;
+				if(this.OelFluessiggastankWaermepumpe)																			foerderung = foerderung + 300.0M;
+				if(this.WaermepumpeAnFernwaerme == true )																		foerderung = 0.0M;
 			}
 
 			return foerderung;

@@ -231,7 +231,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Bll.Vorlagen {
 					result = 3200.0M;
 				}
 				if(LandwirtschaftlicheHackgutheizungSolar) {
-					result = (decimal) KostenLandwirtschaftlicheHackgutheizung * 0.2M;
+					result = KostenLandwirtschaftlicheHackgutheizung * 0.2M;
 					// §5 Kappung (keine Angabe v. höchstbetrag im Zuschussansuchen 02/2007 für Biomasse)
 					if(result > 2700) {
 						result = 2700;

@@ -216,7 +216,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Bll.Vorlagen {
 				if(Stichtag.Personen > 0) {
 
 					EinkommenCol.Personen = Stichtag.Personen;
-					EinkommenCol.KinderAlimente = (decimal) Stichtag.KinderAlimente;
+					EinkommenCol.KinderAlimente = Stichtag.KinderAlimente;
 					EinkommenCol.Einkommen = Beratung.Einkommen.FoerderbareSummeJahr;
 
 					result = GetFoerderbetrag(this.Energietyp);

@@ -108,7 +108,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Bll.Vorlagen
 		{
 			get
 			{
-				return (decimal)20;
+				return 20;
 			}
 		}
 
@@ -177,7 +177,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Bll.Vorlagen
 		{
 			get
 			{
-				return (decimal)90;
+				return 90;
 			}
 		}
 
@@ -219,11 +219,11 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Bll.Vorlagen
 			{
 				decimal ret = 0;
 				if (this.CurrentEnergiesparen == 1)
-					ret = (decimal)75;
+					ret = 75;
 				else if (this.CurrentEnergiesparen == 2)
-					ret = (decimal)150;
+					ret = 150;
 				else if (this.CurrentEnergiesparen == 3)
-					ret = (decimal)200;
+					ret = 200;
 				return ret;
 			}
 		}
@@ -232,7 +232,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Bll.Vorlagen
 		{
 			get
 			{
-				return (decimal)3000;
+				return 3000;
 			}
 		}
 
@@ -324,7 +324,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Bll.Vorlagen
 		{
 			get
 			{
-				return (decimal)50;
+				return 50;
 			}
 		}
 
@@ -332,7 +332,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Bll.Vorlagen
 		{
 			get
 			{
-				return (decimal)50;
+				return 50;
 			}
 		}
 
@@ -340,7 +340,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Bll.Vorlagen
 		{
 			get
 			{
-				return (decimal)20;
+				return 20;
 			}
 		}
 
@@ -362,7 +362,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Bll.Vorlagen
 		{
 			get
 			{
-				return (decimal)20;
+				return 20;
 			}
 		}
 
@@ -378,7 +378,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Bll.Vorlagen
 		{
 			get
 			{
-				return (decimal)6600;
+				return 6600;
 			}
 		}
 

@@ -264,7 +264,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Bll.Vorlagen
 
             if (this.GetsAnnuitaetenzuschuss)
             {
-				engFoerderung = new AkEngineFoerderung(this.GetFoerderbaresDarlehen(), 0.0m, 0.0m, this.Zinssatz, Periode.GetPeriode(Periode.ID_HalbJahr), ZinstageTyp.GetZinstageTyp(ZinstageTyp.Id_30360), Periode.GetPeriode(Periode.ID_HalbJahr), ZahlungsweiseTyp.GetZahlungsweiseTyp(ZahlungsweiseTyp.Nachschuessig), (decimal)this.LaufzeitInJahren);
+				engFoerderung = new AkEngineFoerderung(this.GetFoerderbaresDarlehen(), 0.0m, 0.0m, this.Zinssatz, Periode.GetPeriode(Periode.ID_HalbJahr), ZinstageTyp.GetZinstageTyp(ZinstageTyp.Id_30360), Periode.GetPeriode(Periode.ID_HalbJahr), ZahlungsweiseTyp.GetZahlungsweiseTyp(ZahlungsweiseTyp.Nachschuessig), this.LaufzeitInJahren);
 			
 				retVal = engFoerderung.GetRate();
 				retVal = Periode.Monatlich(retVal, Periode.GetPeriode(Periode.ID_HalbJahr));

@@ -15,7 +15,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Bll.Vorlagen {
 		public override decimal GetKinderFoerderung () {
 			if (this.FoerderbareFlaeche) {
 				if (this.Stichtag.Kinder > 0) {
-					return (decimal)(this.Stichtag.Kinder - 1) * 10000.0M;
+					return (this.Stichtag.Kinder - 1) * 10000.0M;
 				}
 				return 0.0M;
 			}

@@ -56,7 +56,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Gui.Controls
 
         public virtual bool OnViewerLoad()
         {
-            this.picBox.Image = (Image)Resourcer.GetBitmap("BriraFen.Wohnbau.Resourcen.Images", "money");
+            this.picBox.Image = Resourcer.GetBitmap("BriraFen.Wohnbau.Resourcen.Images", "money");
             this.cboEnergiezuschlag.DataSource = Vorlage.EnergieCollection.List;
             this.cboEnergiezuschlag.DisplayMember = "Bezeichnung";
             this.cboEnergiezuschlag.ValueMember = "Id";

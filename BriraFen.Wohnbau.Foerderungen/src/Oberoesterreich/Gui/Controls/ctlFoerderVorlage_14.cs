@@ -24,7 +24,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Gui.Controls
 
         public bool OnViewerLoad()
         {
-            picBox.Image = (System.Drawing.Image)Resourcer.GetBitmap( "BriraFen.Wohnbau.Resourcen.Images","money");
+            picBox.Image = Resourcer.GetBitmap( "BriraFen.Wohnbau.Resourcen.Images","money");
 
             // Daten für die Combo-Box(en) setzen
             cboEnergiezuschlag.DataSource = Vorlage.EnergieCollection.List;
@@ -72,7 +72,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Gui.Controls
             tbSockelbetrag.Value = Vorlage.Sockelbetrag;
             chkBarrierefrei.Checked = Vorlage.BarriereFrei;
             tbbarrierefrei.Value = Vorlage.BarriereFreiBetrag;
-            tbKindNachZusicherung.Value = (decimal) Vorlage.KinderNachZusicherung;
+            tbKindNachZusicherung.Value = Vorlage.KinderNachZusicherung;
             FillControls();
             return true;
         }

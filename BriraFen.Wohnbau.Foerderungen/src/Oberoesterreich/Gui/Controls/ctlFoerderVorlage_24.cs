@@ -200,8 +200,8 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Gui.Controls
 			// value back. The final Calculate still refreshes the results if no handler ran.
 			chkBiomasse.Checked = Vorlage.HasBiomasse;
 			chkDaemmstoffe.Checked = Vorlage.HasDaemmstoffe;
-			tbAnzahlGaragen.Value = (decimal)Vorlage.AnzahlGaragen;
-			tbAnzahlTGaragen.Value = (decimal)Vorlage.AnzahlTiefgaragen;
+			tbAnzahlGaragen.Value = Vorlage.AnzahlGaragen;
+			tbAnzahlTGaragen.Value = Vorlage.AnzahlTiefgaragen;
 			tbZinssatz.Value = Vorlage.Zinssatz;
 			Calculate();
 			return true;

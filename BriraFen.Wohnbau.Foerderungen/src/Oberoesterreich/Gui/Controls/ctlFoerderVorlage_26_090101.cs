@@ -97,7 +97,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Gui.Controls
             this.chkOekologischeDaemmstoffe.Checked = this.Vorlage.OekologischeDaemmstoffe;
             this.tbKinderzuschlag.Value = this.Vorlage.GetFoerderungKinder();
             // KinderNachZusicherung is an int in the template, while the box holds a decimal.
-            this.tbKindNachZusicherung.Value = (decimal)this.Vorlage.KinderNachZusicherung;
+            this.tbKindNachZusicherung.Value = this.Vorlage.KinderNachZusicherung;
             this.tbFoerderbetrag.Value = this.Vorlage.GetFoerderbetrag(this.Vorlage.Energietyp);
             this.FillControls();
 

@@ -106,7 +106,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Gui.Controls
 
       this.tbDarlehen.Value = Vorlage.Darlehenshoehe;
       this.tbZinssatz.Value = Vorlage.Zinssatz;
-      this.tbLaufzeit.Value = (decimal) Vorlage.LaufzeitInJahren;
+      this.tbLaufzeit.Value = Vorlage.LaufzeitInJahren;
 
 			// Handlers fire only when a value actually changes, so enablement and the max label
 			// are refreshed explicitly here.
@@ -189,7 +189,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Gui.Controls
 
       // Re-read after the template changed, since the term box is read-only and shows the
       // template's value.
-      this.tbLaufzeit.Value = (decimal) Vorlage.LaufzeitInJahren;
+      this.tbLaufzeit.Value = Vorlage.LaufzeitInJahren;
 
       if (Vorlage.FoerderArt == 1 && Vorlage.Passivhaus)
         this.chkBrennwertgeraet.Checked = false;
@@ -207,7 +207,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Gui.Controls
       Vorlage.Passivhaus = Vorlage.FoerderArt == 1 &&
         this.cboNez.SelectedIndex == 0;
 
-      this.tbLaufzeit.Value = (decimal) Vorlage.LaufzeitInJahren;
+      this.tbLaufzeit.Value = Vorlage.LaufzeitInJahren;
 
       if (Vorlage.FoerderArt == 1 && Vorlage.Passivhaus)
         this.chkBrennwertgeraet.Checked = false;

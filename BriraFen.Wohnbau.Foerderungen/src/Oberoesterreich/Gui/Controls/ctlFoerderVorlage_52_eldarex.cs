@@ -232,7 +232,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Gui.Controls
             // formatted into the message.
             Vorlage.BrokenRules.Assert(
                 "Kosten",
-                "Kosten müssen mindestens " + Format.Betrag(Vorlage.KostenMinimal, (byte)2) + " EUR betragen!",
+                "Kosten müssen mindestens " + Format.Betrag(Vorlage.KostenMinimal, 2) + " EUR betragen!",
                 broken);
             // Validate runs after Assert so it sees the rule state just set.
             Vorlage.Validate();
@@ -261,7 +261,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Gui.Controls
                 || (Vorlage.KostenScheitholzheizung > 0 && Vorlage.KostenScheitholzheizung < Vorlage.KostenMinimal);
             Vorlage.BrokenRules.Assert(
                 "Kosten",
-                "Kosten müssen mindestens " + Format.Betrag(Vorlage.KostenMinimal, (byte)2) + " EUR betragen!",
+                "Kosten müssen mindestens " + Format.Betrag(Vorlage.KostenMinimal, 2) + " EUR betragen!",
                 broken);
             Vorlage.Validate();
         }
@@ -288,7 +288,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Gui.Controls
                 || (Vorlage.KostenScheitholzheizung > 0 && Vorlage.KostenScheitholzheizung < Vorlage.KostenMinimal);
             Vorlage.BrokenRules.Assert(
                 "Kosten",
-                "Kosten müssen mindestens " + Format.Betrag(Vorlage.KostenMinimal, (byte)2) + " EUR betragen!",
+                "Kosten müssen mindestens " + Format.Betrag(Vorlage.KostenMinimal, 2) + " EUR betragen!",
                 broken);
             Vorlage.Validate();
         }

@@ -138,8 +138,8 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Gui.Controls
         /// <returns></returns>
         public bool OnViewerActivate()
         {
-            ((ListControl)this.cboEnergiesparen).SelectedIndex = Vorlage.CurrentEnergiesparen;
-            ((ListControl)this.cboFoerdertyp).SelectedValue = Vorlage.CurrentFoerdertyp;
+            this.cboEnergiesparen.SelectedIndex = Vorlage.CurrentEnergiesparen;
+            this.cboFoerdertyp.SelectedValue = Vorlage.CurrentFoerdertyp;
             // When the handlers are already attached, each assignment here can fire its handler.
             // On the first activation the flag is still true, so the handlers only write the same
             // values back. On a later activation each fired handler recomputes Darlehenshoehe.

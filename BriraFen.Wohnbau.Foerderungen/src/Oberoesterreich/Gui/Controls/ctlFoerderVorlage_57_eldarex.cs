@@ -135,7 +135,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Gui.Controls
 			// that read Darlehenshoehe see the loan just displayed, including a zeroed one.
 			Vorlage.Darlehenshoehe = this.tbDarlehen.Value;
 			// The term is always taken from the model, even when canCalc is false.
-			this.tbLaufzeit.Value  =	(decimal)Vorlage.LaufzeitInJahren;
+			this.tbLaufzeit.Value  =	Vorlage.LaufzeitInJahren;
 			this.tbRate.Value      = canCalc        ? Vorlage.GetRueckzahlungAnnuitaetenKredit() : 0M;
 			this.tbZuschuss.Value  = canCalc        ? Vorlage.GetZuschuss()  : 0M;
 			this.tbBelastung.Value = canCalc        ? Vorlage.GetBelastung() : 0M;
@@ -185,7 +185,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Gui.Controls
 			this.tbKostenNeuerWohnraum.Value = Vorlage.KostenNeuerWohnraum;
 			this.tbFlaeche.Value =         Vorlage.Flaeche;
 			this.tbZinssatz.Value =        Vorlage.Zinssatz;
-			this.tbLaufzeit.Value =					(decimal)Vorlage.LaufzeitInJahren;
+			this.tbLaufzeit.Value =					Vorlage.LaufzeitInJahren;
 
 			// Shows the larger of the stored loan and the new-living-space loan. For example,
 			// stored 20.000 and new-space loan 35.000 shows 35.000. Any later Calculate call

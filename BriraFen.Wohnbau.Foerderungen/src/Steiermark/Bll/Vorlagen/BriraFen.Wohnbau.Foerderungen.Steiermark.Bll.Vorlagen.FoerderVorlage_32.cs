@@ -180,7 +180,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Steiermark.Bll.Vorlagen
 		{
 			get
 			{
-				return (FoerderVorlage_32) this;
+				return this;
 			}
 		}
 
@@ -406,7 +406,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Steiermark.Bll.Vorlagen
 					{
 						returnValue = 70 + 10 * (personen - 2);
 					}
-					return (decimal) returnValue;
+					return returnValue;
 				}
 			}
 			

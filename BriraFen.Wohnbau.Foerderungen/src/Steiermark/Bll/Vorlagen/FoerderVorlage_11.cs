@@ -103,8 +103,8 @@ namespace BriraFen.Wohnbau.Foerderungen.Steiermark.Bll.Vorlagen
 				if (this.foerderArt == null) 
 				{
 					this.foerderArt = new ArrayList();
-					this.foerderArt.Add(new TextValuePair("Familien oder Alleinstehende", (int)0));
-					this.foerderArt.Add(new TextValuePair("Unterhaltsberechtigte Kinder", (int)1));
+					this.foerderArt.Add(new TextValuePair("Familien oder Alleinstehende", 0));
+					this.foerderArt.Add(new TextValuePair("Unterhaltsberechtigte Kinder", 1));
 				}
 				return this.foerderArt;
 			}

@@ -34,7 +34,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Steiermark.Bll.Vorlagen
 			{
 				if (einkommenCollection == null)
 				{
-					einkommenCollection = new EinkommenCollection((decimal)4500);
+					einkommenCollection = new EinkommenCollection(4500);
 					einkommenCollection.Add(new EinkommenItem(1, (decimal)34000.0));
 					einkommenCollection.Add(new EinkommenItem(2, (decimal)51000.0));
 				}	// if (einkommenCollection == null)

@@ -138,7 +138,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Steiermark.Bll.Vorlagen
               nfl = 130 + (10 * (personen - 8));
               break;
           }
-          return (decimal) nfl; 
+          return nfl; 
         }
       }
         
@@ -585,7 +585,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Steiermark.Bll.Vorlagen
         else 
         {
           BrokenRules.Assert("Ungueltige_Personenanzahl", "Die angegebene Personenanzahl ist ungültig!", (Stichtag.Personen > 0 && Stichtag.Personen < 9) == false);                        
-          return (decimal) 0;
+          return 0;
         }        
       }
     }
@@ -669,7 +669,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Steiermark.Bll.Vorlagen
           }
           else 
           {   // keine Person
-            return (decimal) 0;
+            return 0;
           }
         }        
         else 
@@ -695,7 +695,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Steiermark.Bll.Vorlagen
           }          
           else 
           {   // keine Person
-            return (decimal) 0;
+            return 0;
           }
         }
       }

@@ -146,7 +146,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Steiermark.Bll.Vorlagen
         public decimal GetRate()
         {
             AkEngineFoerderung engine = null;
-            decimal rate = (decimal)0;
+            decimal rate = 0;
             engine = new AkEngineFoerderung(Sanierungskosten,
                 0.0m,
                 0.0m,
@@ -155,7 +155,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Steiermark.Bll.Vorlagen
                 ZinstageTyp.GetZinstageTyp(ZinstageTyp.Id_30360),
                 Periode.GetPeriode(Periode.ID_HalbJahr),
                 ZahlungsweiseTyp.GetZahlungsweiseTyp(ZahlungsweiseTyp.Nachschuessig),
-                (decimal)Laufzeit);
+                Laufzeit);
             rate = engine.GetRate();
             rate = Periode.Monatlich(rate, Periode.GetPeriode(Periode.ID_HalbJahr));
             return rate;
@@ -180,9 +180,9 @@ namespace BriraFen.Wohnbau.Foerderungen.Steiermark.Bll.Vorlagen
 
         public decimal GetZuschuss()
         {
-            decimal sanierungskosten = (decimal)0;
-            decimal jahresZuschuss = (decimal)0;
-            decimal annuitaet = (decimal)0;
+            decimal sanierungskosten = 0;
+            decimal jahresZuschuss = 0;
+            decimal annuitaet = 0;
 
             AkEngineFoerderung engine = null;
             sanierungskosten = Sanierungskosten;
@@ -195,7 +195,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Steiermark.Bll.Vorlagen
                 ZinstageTyp.GetZinstageTyp(ZinstageTyp.Id_30360),
                 Periode.GetPeriode(Periode.ID_HalbJahr),
                 ZahlungsweiseTyp.GetZahlungsweiseTyp(ZahlungsweiseTyp.Nachschuessig),
-                (decimal)Laufzeit);
+                Laufzeit);
             annuitaet = engine.GetRate();
             annuitaet = Periode.Monatlich(annuitaet, Periode.GetPeriode(Periode.ID_HalbJahr));
 

@@ -113,9 +113,9 @@ namespace BriraFen.Wohnbau.Foerderungen.Steiermark.Bll.Vorlagen
 			{
 				if (col == null)
 				{
-					col = new EinkommenCollection ((decimal) 4500);
-					col.Add (new EinkommenItem (1, (decimal) 34000));
-					col.Add (new EinkommenItem (2, (decimal) 51000));
+					col = new EinkommenCollection (4500);
+					col.Add (new EinkommenItem (1, 34000));
+					col.Add (new EinkommenItem (2, 51000));
 				}
 				return col;
 			}
@@ -173,7 +173,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Steiermark.Bll.Vorlagen
 		{
 			get
 			{
-				return (decimal) 3;
+				return 3;
 			}
 		}
 
@@ -185,7 +185,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Steiermark.Bll.Vorlagen
 		{
 			get
 			{
-				return (decimal) 7;
+				return 7;
 			}
 		}
 
@@ -446,7 +446,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Steiermark.Bll.Vorlagen
 
 				_ze = GetEinmalZuschuss();
 
-				if (_ze > (decimal) 0)
+				if (_ze > 0)
 				{
 					_builder = new StringBuilder ();
 					_pi = new IPrintableItem[1];
@@ -504,9 +504,9 @@ namespace BriraFen.Wohnbau.Foerderungen.Steiermark.Bll.Vorlagen
 
 			_ak = new AkEngineFoerderung (
 				Kosten,
-				(decimal) 0,
-				(decimal) 0,
-				(decimal) 7,
+				0,
+				0,
+				7,
 				Periode.GetPeriode (Periode.ID_HalbJahr),
 				Kredit.ZinstageTyp.GetZinstageTyp (Kredit.ZinstageTyp.Id_30360),
 				Periode.GetPeriode (Periode.ID_HalbJahr),
@@ -552,8 +552,8 @@ namespace BriraFen.Wohnbau.Foerderungen.Steiermark.Bll.Vorlagen
 
 			_ak = new AkEngineFoerderung (
 				Kosten,
-				(decimal) 0,
-				(decimal) 0,
+				0,
+				0,
 				(decimal) 0.5,
 				Periode.GetPeriode (Periode.ID_HalbJahr),
 				Kredit.ZinstageTyp.GetZinstageTyp (Kredit.ZinstageTyp.Id_30360),

@@ -35,7 +35,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Steiermark.Bll.Vorlagen
 		{
 			get
 			{
-				return (decimal) 7000;
+				return 7000;
 			}
 		}
 
@@ -47,7 +47,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Steiermark.Bll.Vorlagen
 		{
 			get
 			{
-				return (decimal) 15000;
+				return 15000;
 			}
 		}
 
@@ -59,7 +59,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Steiermark.Bll.Vorlagen
 		{
 			get
 			{
-				return (decimal) 20000;
+				return 20000;
 			}
 		}
 
@@ -71,7 +71,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Steiermark.Bll.Vorlagen
 		{
 			get
 			{
-				return (decimal) 7000;
+				return 7000;
 			}
 		}
 
@@ -83,7 +83,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Steiermark.Bll.Vorlagen
 		{
 			get
 			{
-				return (decimal) 7000;
+				return 7000;
 			}
 		}
 
@@ -95,7 +95,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Steiermark.Bll.Vorlagen
 		{
 			get
 			{
-				return (decimal) 5000;
+				return 5000;
 			}
 		}
 
@@ -129,11 +129,11 @@ namespace BriraFen.Wohnbau.Foerderungen.Steiermark.Bll.Vorlagen
 
 				if (CurrentHaushaltsTyp == 0)       // Einzelpersonen
 				{
-					_fg = (decimal) 30000;
+					_fg = 30000;
 				}
 				else if (CurrentHaushaltsTyp == 1)  // Ehepaare, Lebensgemeinschaften
 				{
-					_fg = (decimal) 33700;
+					_fg = 33700;
 
 					if (Stichtag.Kinder > 0)
 					{
@@ -147,7 +147,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Steiermark.Bll.Vorlagen
 				}
 				else if (CurrentHaushaltsTyp == 2)    // Jungfamilien,Unverheiratete mit Kind,
 				{
-					_fg = (decimal) 44800;
+					_fg = 44800;
 				}
 
 				return _fg;
@@ -367,11 +367,11 @@ namespace BriraFen.Wohnbau.Foerderungen.Steiermark.Bll.Vorlagen
 			decimal dr = new Decimal(0);
 
 			dr = Grundfoerderung;
-			dr = dr + (decimal) AnzahlElternTeil * BetragElternTeil;
+			dr = dr + AnzahlElternTeil * BetragElternTeil;
 
 			if (Schwerbehinderte)
 			{
-				dr = dr + (decimal) 10000;
+				dr = dr + 10000;
 			}
 
 			if (Biomasseheizung)

@@ -48,7 +48,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Steiermark.Bll.Vorlagen
 			{
 				if (einkommenCollection == null)
 				{
-					einkommenCollection = new EinkommenCollection((decimal)4000);
+					einkommenCollection = new EinkommenCollection(4000);
 					einkommenCollection.Add(new EinkommenItem(1, (decimal)30000.0));
 					einkommenCollection.Add(new EinkommenItem(2, (decimal)45000.0));
 				}	// if (einkommenCollection == null)

@@ -29,7 +29,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Steiermark.Gui.Controls
 
       public IViewer Context
       {
-        get { return (IViewer)this; }
+        get { return this; }
       }
 
       public FoerderStichtag_1 Stichtag

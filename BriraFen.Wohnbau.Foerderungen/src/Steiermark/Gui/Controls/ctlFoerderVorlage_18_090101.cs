@@ -59,7 +59,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Steiermark.Gui.Controls
 		{
 			get
 			{
-				return (IViewer)this;
+				return this;
 			}
 		}
 
@@ -93,7 +93,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Steiermark.Gui.Controls
 		{
 			bool mindOk = false;
 
-            ((ListControl)cboFoerderung).SelectedValue = Vorlage.CurrentFoerderArt;
+            cboFoerderung.SelectedValue = Vorlage.CurrentFoerderArt;
 
 			mindOk = checkMindestEinkommen();
 
@@ -101,15 +101,15 @@ namespace BriraFen.Wohnbau.Foerderungen.Steiermark.Gui.Controls
 			// allowance box gets the text saying the income cannot be funded.
 			if (!mindOk)
 			{
-				((XNumericTextBox) MaxWohnbeihilfeBox).Value = 0;
-				((XNumericTextBox) ZumutbarAufwandBox).Value = 0;
-				((XNumericTextBox) WohnbeihilfeBox).Value = 0;
+				MaxWohnbeihilfeBox.Value = 0;
+				ZumutbarAufwandBox.Value = 0;
+				WohnbeihilfeBox.Value = 0;
 			}
 			else
 			{
-				((XNumericTextBox) MaxWohnbeihilfeBox).Value = Vorlage.MaxWBH;
-				((XNumericTextBox) ZumutbarAufwandBox).Value = Vorlage.ZumutbarerAufwand;
-				((XNumericTextBox) WohnbeihilfeBox).Value = Vorlage.GetMonatlichenZuschuss();
+				MaxWohnbeihilfeBox.Value = Vorlage.MaxWBH;
+				ZumutbarAufwandBox.Value = Vorlage.ZumutbarerAufwand;
+				WohnbeihilfeBox.Value = Vorlage.GetMonatlichenZuschuss();
 			}
 
             checkToolTipText();
@@ -140,10 +140,10 @@ namespace BriraFen.Wohnbau.Foerderungen.Steiermark.Gui.Controls
 		/// </summary>
 		public bool OnViewerLoad()
 		{
-			((ComboBox)cboFoerderung).DataSource = Vorlage.FoerderArt;
-			((ComboBox)cboFoerderung).DisplayMember = "Text";
-			((ComboBox)cboFoerderung).ValueMember = "Tag";
-			((ComboBox)cboFoerderung).SelectedIndexChanged += new EventHandler(cboFoerderung_SelectedIndexChanged);
+			cboFoerderung.DataSource = Vorlage.FoerderArt;
+			cboFoerderung.DisplayMember = "Text";
+			cboFoerderung.ValueMember = "Tag";
+			cboFoerderung.SelectedIndexChanged += new EventHandler(cboFoerderung_SelectedIndexChanged);
             setToolTipText();
             picBox.Image = Resourcer.GetBitmap("BriraFen.Wohnbau.Resourcen.Images", "money");
 			return true;
@@ -155,18 +155,18 @@ namespace BriraFen.Wohnbau.Foerderungen.Steiermark.Gui.Controls
 		{
 			// Unboxing to int requires each item's Tag to hold a boxed int; any other type throws
 			// InvalidCastException.
-			Vorlage.CurrentFoerderArt = (int)((ComboBox)cboFoerderung).SelectedValue;
+			Vorlage.CurrentFoerderArt = (int)(cboFoerderung).SelectedValue;
 			if (checkMindestEinkommen())
 			{
-				((XNumericTextBox) MaxWohnbeihilfeBox).Value = Vorlage.MaxWBH;
-				((XNumericTextBox) ZumutbarAufwandBox).Value = Vorlage.ZumutbarerAufwand;
-				((XNumericTextBox) WohnbeihilfeBox).Value = Vorlage.GetMonatlichenZuschuss();
+				MaxWohnbeihilfeBox.Value = Vorlage.MaxWBH;
+				ZumutbarAufwandBox.Value = Vorlage.ZumutbarerAufwand;
+				WohnbeihilfeBox.Value = Vorlage.GetMonatlichenZuschuss();
 			}
 			else
 			{
-				((XNumericTextBox) MaxWohnbeihilfeBox).Value = 0;
-				((XNumericTextBox) ZumutbarAufwandBox).Value = 0;
-				((XNumericTextBox) WohnbeihilfeBox).Value = 0;
+				MaxWohnbeihilfeBox.Value = 0;
+				ZumutbarAufwandBox.Value = 0;
+				WohnbeihilfeBox.Value = 0;
 			}
 
             checkToolTipText();

@@ -37,7 +37,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Steiermark.Gui.Controls
 
 		public bool OnViewerLoad()
 		{
-			picBox.Image = (Image)Resourcer.GetBitmap ("BriraFen.Wohnbau.Resourcen.Images", "sparbuch");
+			picBox.Image = Resourcer.GetBitmap ("BriraFen.Wohnbau.Resourcen.Images", "sparbuch");
 
 			cboHausstand.DataSource = Vorlage.FoerderTyp;
 			cboHausstand.DisplayMember = "Bezeichnung";

@@ -134,7 +134,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Steiermark.Gui.Controls
 		}
 		public virtual bool OnViewerLoad()
 		{
-			picBox.Image = (System.Drawing.Image)Resourcer.GetBitmap("BriraFen.Wohnbau.Resourcen.Images","money");
+			picBox.Image = Resourcer.GetBitmap("BriraFen.Wohnbau.Resourcen.Images","money");
 
 			// The lists are bound before any handler is attached below, so binding and its initial
 			// selection neither write into the template nor trigger a recalculation.
@@ -790,7 +790,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Steiermark.Gui.Controls
 					zusatzbetrag = Vorlage.FoerderungOekoPunkteRueckzahlbar * Vorlage.Stichtag.Nutzflaeche;
 					// The bonus is added to Kosten and not to the current amount, so repeated
 					// calls do not stack.
-					Vorlage.FoerderungsBetrag = (Vorlage.Kosten + ((decimal)punktweise*zusatzbetrag));
+					Vorlage.FoerderungsBetrag = (Vorlage.Kosten + (punktweise*zusatzbetrag));
 					this.tbFoerderBetrag.Value = Vorlage.FoerderungsBetrag;
 					CalculateValues();
 				}
@@ -831,7 +831,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Steiermark.Gui.Controls
 					this.tbOekoPunkte.Value = Vorlage.OekoPunkteGesamt;
 					punktweise = Vorlage.OekoPunkteGesamt * 10;
 					zusatzbetrag = Vorlage.FoerderungOekoPunkteRueckzahlbar * Vorlage.Stichtag.Nutzflaeche;
-					Vorlage.FoerderungsBetrag = (Vorlage.Kosten + ((decimal)punktweise*zusatzbetrag));
+					Vorlage.FoerderungsBetrag = (Vorlage.Kosten + (punktweise*zusatzbetrag));
 					this.tbFoerderBetrag.Value = Vorlage.FoerderungsBetrag;
 					CalculateValues();
 				}
@@ -867,7 +867,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Steiermark.Gui.Controls
 					this.tbOekoPunkte.Value = Vorlage.OekoPunkteGesamt;
 					punktweise = Vorlage.OekoPunkteGesamt * 10;
 					zusatzbetrag = Vorlage.FoerderungOekoPunkteRueckzahlbar * Vorlage.Stichtag.Nutzflaeche;
-					Vorlage.FoerderungsBetrag = (Vorlage.Kosten + ((decimal)punktweise*zusatzbetrag));
+					Vorlage.FoerderungsBetrag = (Vorlage.Kosten + (punktweise*zusatzbetrag));
 					this.tbFoerderBetrag.Value = Vorlage.FoerderungsBetrag;
 					CalculateValues();
 				}

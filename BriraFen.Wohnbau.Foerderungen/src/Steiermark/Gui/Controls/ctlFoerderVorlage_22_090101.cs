@@ -431,7 +431,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Steiermark.Gui.Controls
 		/// </summary>
 		private void tbRate_TextChanged(object sender, System.EventArgs e)
 		{
-			Vorlage.Rate = (decimal) this.tbRate.Value;
+			Vorlage.Rate = this.tbRate.Value;
 			Calculate();
 		}
 		#endregion

@@ -28,7 +28,7 @@ using System.Windows.Forms;
         }
         public bool OnViewerLoad()
         {
-            picBox.Image = (System.Drawing.Image)Resourcer.GetBitmap("BriraFen.Wohnbau.Resourcen.Images", "money");
+            picBox.Image = Resourcer.GetBitmap("BriraFen.Wohnbau.Resourcen.Images", "money");
             cboFoerderung.DataSource = Vorlage.FoerderArt;
             cboFoerderung.DisplayMember = "Text";
             cboFoerderung.ValueMember = "Tag";

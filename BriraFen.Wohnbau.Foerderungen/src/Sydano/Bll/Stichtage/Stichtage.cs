@@ -247,7 +247,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Sydano.Bll.Stichtage {
                 Foerdergrundbetraege.Personen = Personen;
                 
 
-                grundbetrag = (decimal)foerderbarerKaufpreis * 0.5M;
+                grundbetrag = foerderbarerKaufpreis * 0.5M;
                 if (energieKennzahl <= 72)
                 {
                     if (grundbetrag > Foerdergrundbetraege.Foerderbetrag)
@@ -274,7 +274,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Sydano.Bll.Stichtage {
 				Foerdergrundbetraege.Einkommen = einkommen;
 				Foerdergrundbetraege.Personen = Personen;
 
-				grundbetrag = (decimal)sanierungskosten * 0.5M;
+				grundbetrag = sanierungskosten * 0.5M;
 				if (mehrfamilienhaus == false) {
 					if (grundbetrag > Foerdergrundbetraege.Foerderbetrag) {
 						grundbetrag = Foerdergrundbetraege.Foerderbetrag;
@@ -597,7 +597,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Sydano.Bll.Stichtage {
                 Foerdergrundbetraege.Personen = Personen;
 
 
-                grundbetrag = (decimal)foerderbarerKaufpreis * 0.5M;
+                grundbetrag = foerderbarerKaufpreis * 0.5M;
                 if (energieKennzahl <= 72)
                 {
                     if (grundbetrag > Foerdergrundbetraege.Foerderbetrag)
@@ -624,7 +624,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Sydano.Bll.Stichtage {
 				Foerdergrundbetraege.Einkommen = einkommen;
 				Foerdergrundbetraege.Personen = Personen;
 
-				grundbetrag = (decimal)sanierungskosten * 0.5M;
+				grundbetrag = sanierungskosten * 0.5M;
 				if (mehrfamilienhaus == false) {
 					if (grundbetrag > Foerdergrundbetraege.Foerderbetrag) {
 						grundbetrag = Foerdergrundbetraege.Foerderbetrag;

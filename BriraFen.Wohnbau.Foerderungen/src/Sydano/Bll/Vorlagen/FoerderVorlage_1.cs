@@ -37,11 +37,11 @@ namespace BriraFen.Wohnbau.Foerderungen.Sydano.Bll.Vorlagen
 				if (this.sozialpauschale == null)
 				{
 					this.sozialpauschale = new SozialpauschaleList();
-					this.sozialpauschale.Add(new Sozialpauschale(0, (decimal) Convert.ToDecimal(4730)/10, 15000));
-					this.sozialpauschale.Add(new Sozialpauschale((decimal) Convert.ToDecimal(47301)/100, (decimal) Convert.ToDecimal(5460)/10, 11000));
-					this.sozialpauschale.Add(new Sozialpauschale((decimal) Convert.ToDecimal(54601)/100, (decimal) Convert.ToDecimal(6180)/10, 7500));
-					this.sozialpauschale.Add(new Sozialpauschale((decimal) Convert.ToDecimal(61801)/100,(decimal) Convert.ToDecimal(6900)/10, 5500));
-					this.sozialpauschale.Add(new Sozialpauschale((decimal) Convert.ToDecimal(69001)/100, (decimal) Convert.ToDecimal(7650)/10, 3700));
+					this.sozialpauschale.Add(new Sozialpauschale(0, Convert.ToDecimal(4730)/10, 15000));
+					this.sozialpauschale.Add(new Sozialpauschale(Convert.ToDecimal(47301)/100, Convert.ToDecimal(5460)/10, 11000));
+					this.sozialpauschale.Add(new Sozialpauschale(Convert.ToDecimal(54601)/100, Convert.ToDecimal(6180)/10, 7500));
+					this.sozialpauschale.Add(new Sozialpauschale(Convert.ToDecimal(61801)/100,Convert.ToDecimal(6900)/10, 5500));
+					this.sozialpauschale.Add(new Sozialpauschale(Convert.ToDecimal(69001)/100, Convert.ToDecimal(7650)/10, 3700));
 				}
 				return this.sozialpauschale;
 			}
@@ -98,15 +98,15 @@ namespace BriraFen.Wohnbau.Foerderungen.Sydano.Bll.Vorlagen
 					von = new Monat(Beratung.Fertigstellungsdatum);
 					bis = von.AddMonths(119);
 					this.rueckzahlung = new Konditionen();
-					this.rueckzahlung.Add(new DarlehenZuschussKondition((decimal) Convert.ToDecimal(10)/10, von, bis, "Rückzahlung 1 %"));
+					this.rueckzahlung.Add(new DarlehenZuschussKondition(Convert.ToDecimal(10)/10, von, bis, "Rückzahlung 1 %"));
 
 					von = bis.AddMonths(1);
 					bis = von.AddMonths(149);
-					this.rueckzahlung.Add(new DarlehenZuschussKondition((decimal) Convert.ToDecimal(35)/10, von, bis, "Rückzahlung 3,5 %"));
+					this.rueckzahlung.Add(new DarlehenZuschussKondition(Convert.ToDecimal(35)/10, von, bis, "Rückzahlung 3,5 %"));
 
 					von = bis.AddMonths(1);
 					bis = von.AddMonths(119);
-					this.rueckzahlung.Add(new DarlehenZuschussKondition((decimal) Convert.ToDecimal(774)/100, von, bis, "Rückzahlung 7,74 %"));
+					this.rueckzahlung.Add(new DarlehenZuschussKondition(Convert.ToDecimal(774)/100, von, bis, "Rückzahlung 7,74 %"));
 				}
 
 				return this.rueckzahlung;
@@ -133,7 +133,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Sydano.Bll.Vorlagen
 
 				sb = new StringBuilder();
 				sb.Append(string.Format("\tLaufzeit beträgt {0} Jahre, Rückzahlung vom 1. bis 10. Jahr {1},\nvom 11. bis 22,5 Jahr {2}, danach {3}",
-										Format.Betrag((decimal) Convert.ToDecimal(325)/10, 2),
+										Format.Betrag(Convert.ToDecimal(325)/10, 2),
 										Format.Betrag(raten[0], 2),
 										Format.Betrag(raten[1], 2),
 										Format.Betrag(raten[2], 2)));
@@ -186,7 +186,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Sydano.Bll.Vorlagen
 			if ((this.Stichtag.Personen > 0 )
 				&&(this.Beratung.Einkommen.FoerderbareSummeJahr <= this.Stichtag.EinkommenCollection[this.Stichtag.Personen].Grenze))
 			{
-				personen = this.Stichtag.Personen - this.KinderUnter16 * (decimal) Convert.ToDecimal(5)/10;
+				personen = this.Stichtag.Personen - this.KinderUnter16 * Convert.ToDecimal(5)/10;
 
 				if (personen > 0)
 				{

@@ -44,7 +44,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Sydano.Bll.Vorlagen
 				if (Stichtag.Personen <= 4)
 					ret = 130.0m;
 				else
-					ret = 130.0m + (decimal)((Stichtag.Personen - 4) * 10);
+					ret = 130.0m + ((Stichtag.Personen - 4) * 10);
 
 				return ret;
 			}

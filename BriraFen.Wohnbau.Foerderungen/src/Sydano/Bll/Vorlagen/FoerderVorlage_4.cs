@@ -30,11 +30,11 @@ namespace BriraFen.Wohnbau.Foerderungen.Sydano.Bll.Vorlagen
 			get	
 			{
 				decimal nf = 0;
-				nf = (this.CurrentGebaeudeteil == 2)? (decimal) Convert.ToDecimal(1000)/10 : (decimal) Convert.ToDecimal(1300)/10;
+				nf = (this.CurrentGebaeudeteil == 2)? Convert.ToDecimal(1000)/10 : Convert.ToDecimal(1300)/10;
 
 				if (this.Stichtag.Personen > 4)
 				{
-					nf += (decimal) Convert.ToDecimal(100)/10 * (this.Stichtag.Personen - 4);
+					nf += Convert.ToDecimal(100)/10 * (this.Stichtag.Personen - 4);
 				}
 				return nf;
 			}
@@ -135,9 +135,9 @@ namespace BriraFen.Wohnbau.Foerderungen.Sydano.Bll.Vorlagen
 				decimal foerderung = 0;
 
 				if ((this.CurrentGebaeudeteil == 1) ||(this.CurrentGebaeudeteil == 3))
-					foerderung = (decimal) Convert.ToDecimal(5900)/10;
+					foerderung = Convert.ToDecimal(5900)/10;
 				else
-					foerderung = (decimal) Convert.ToDecimal(6500)/10;
+					foerderung = Convert.ToDecimal(6500)/10;
 
 				return foerderung;
 			}
@@ -188,7 +188,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Sydano.Bll.Vorlagen
 
 		public decimal OekozuschlagProPunkt
 		{
-			get	{return (decimal) Convert.ToDecimal(10000)/10;}
+			get	{return Convert.ToDecimal(10000)/10;}
 		}
 
 		public bool Ortskernzuschlag
@@ -202,9 +202,9 @@ namespace BriraFen.Wohnbau.Foerderungen.Sydano.Bll.Vorlagen
 			get
 			{
 				prozentAnnuitaet = new decimal[3];
-				prozentAnnuitaet[0] = (decimal) Convert.ToDecimal(20)/10;
-				prozentAnnuitaet[1] = (decimal) Convert.ToDecimal(70)/10;
-				prozentAnnuitaet[2] = (decimal) Convert.ToDecimal(1548)/100;
+				prozentAnnuitaet[0] = Convert.ToDecimal(20)/10;
+				prozentAnnuitaet[1] = Convert.ToDecimal(70)/10;
+				prozentAnnuitaet[2] = Convert.ToDecimal(1548)/100;
 				return prozentAnnuitaet;
 			}			
 		}
@@ -214,9 +214,9 @@ namespace BriraFen.Wohnbau.Foerderungen.Sydano.Bll.Vorlagen
 			get
 			{
 				prozentVerzinsung = new decimal[3];
-				prozentVerzinsung[0] = (decimal) Convert.ToDecimal(5)/10;
+				prozentVerzinsung[0] = Convert.ToDecimal(5)/10;
 				prozentVerzinsung[1] = (decimal) 15/10;
-				prozentVerzinsung[2] = (decimal) 3;
+				prozentVerzinsung[2] = 3;
 				return prozentVerzinsung;
 			}			
 		}
@@ -260,7 +260,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Sydano.Bll.Vorlagen
 
 				sb = new StringBuilder();
 				sb.Append(string.Format("\tLaufzeit beträgt {0} Jahre, Rückzahlung vom 1. bis 10. Jahr {1},\nvom 11. bis 22,5 Jahr {2}, danach {3}",
-										Format.Betrag((decimal) Convert.ToDecimal(325)/10, 2),
+										Format.Betrag(Convert.ToDecimal(325)/10, 2),
 										Format.Betrag(raten[0], 2),
 										Format.Betrag(raten[1], 2),
 										Format.Betrag(raten[2], 2)));

@@ -156,7 +156,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Sydano.Bll.Vorlagen
                     //Wohnhaus mit mehr als 2 Wohnungen
                     else
                     {
-                        amount = (10000.00M * (decimal)this.AnzahlWohnungen);
+                        amount = (10000.00M * this.AnzahlWohnungen);
                     }
                 }
                 else

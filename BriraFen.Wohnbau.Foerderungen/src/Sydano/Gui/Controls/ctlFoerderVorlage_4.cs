@@ -375,7 +375,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Sydano.Gui.Controls
             Ekz = cboEkz.SelectedItem as TextValuePair;
             // Tag must hold a boxed int; a null selection or a Tag of another type throws here.
             Vorlage.CurrentEnergieKennzahl = (int)Ekz.Tag;
-            Vorlage.Oekozuschlag = Vorlage.Stichtag.GetOekozuschlag((decimal)Vorlage.CurrentEnergieKennzahl, Vorlage.OekozuschlagProPunkt);
+            Vorlage.Oekozuschlag = Vorlage.Stichtag.GetOekozuschlag(Vorlage.CurrentEnergieKennzahl, Vorlage.OekozuschlagProPunkt);
             Calculate();
         }
 

@@ -98,7 +98,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Sydano.Gui.Controls
 
         public bool OnViewerLoad()
         {
-			picBox.Image = (Image)Resourcer.GetBitmap("BriraFen.Wohnbau.Resourcen.Images", "money");
+			picBox.Image = Resourcer.GetBitmap("BriraFen.Wohnbau.Resourcen.Images", "money");
 			
 			tt.SetToolTip(chkUmfassendeSanierung, "umfassende Sanierung");
 			tt.SetToolTip(pbDarlehen, "Automatische Berechnung der Höhe des Darlehens");

@@ -36,7 +36,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Syverex.Bll.Stichtage
 				{
 					last = list[list.Count - 1] as EinkommenGrenzeItem;
 					diff = personen - last.Personen;
-					retVal = new EinkommenGrenzeItem(personen, last.Einkommen + ((decimal)diff * this.betrag));
+					retVal = new EinkommenGrenzeItem(personen, last.Einkommen + (diff * this.betrag));
 				}
 				return retVal;
 			}

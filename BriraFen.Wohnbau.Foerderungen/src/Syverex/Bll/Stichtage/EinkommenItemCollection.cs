@@ -106,7 +106,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Syverex.Bll.Stichtage
 				{
 					last = Richtwerte[Richtwerte.Count - 1] as EinkommenGrenzeItem;
 					diff = personen - last.Personen;
-					grenze = last.Einkommen + ((decimal)diff * 4000.0M);
+					grenze = last.Einkommen + (diff * 4000.0M);
 				}
 
 				if(KinderAlimente > 0)

@@ -124,7 +124,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Syverex.Bll.Vorlagen {
 						result = this.Foerderbetraege[this.CurrentFoerderbetrag].Betrag;
 						if(this.Kinder > 4) {
 							result += 72800.0M;		// 4 * 18200.0M
-						} else result += (18200.0M * (decimal) this.Kinder);
+						} else result += (18200.0M * this.Kinder);
 						if(this.PlanungZiviltechniker) result += 18200.00M;
 					}
 					else result = this.Foerderbetraege[this.CurrentFoerderbetrag].Betrag;

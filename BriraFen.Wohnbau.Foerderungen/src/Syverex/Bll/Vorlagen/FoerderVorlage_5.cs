@@ -30,9 +30,9 @@ namespace BriraFen.Wohnbau.Foerderungen.Syverex.Bll.Vorlagen
 				if (col == null)
 				{
 					col   = new FoerderStichtag_1.MaxFoerderBetrag.Collection();
-					col.Add(new FoerderStichtag_1.MaxFoerderBetrag(0, "Standard - 12.000,--", (decimal)12000));
-					col.Add(new FoerderStichtag_1.MaxFoerderBetrag(1, "Kategorie anhebende Maßnahmen - 40.000,--", (decimal)40000));
-					col.Add(new FoerderStichtag_1.MaxFoerderBetrag(2, "Zukauf, Umbau, Aufstockung - 21.800,--", (decimal)21800));
+					col.Add(new FoerderStichtag_1.MaxFoerderBetrag(0, "Standard - 12.000,--", 12000));
+					col.Add(new FoerderStichtag_1.MaxFoerderBetrag(1, "Kategorie anhebende Maßnahmen - 40.000,--", 40000));
+					col.Add(new FoerderStichtag_1.MaxFoerderBetrag(2, "Zukauf, Umbau, Aufstockung - 21.800,--", 21800));
 				}
 				return col;
 			}
@@ -126,7 +126,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Syverex.Bll.Vorlagen
 					max = Foerderbetraege[CurrentFoerderbetrag].Betrag;
 					if (Kinder > 4)
 					{
-						max += (decimal)7280;
+						max += 7280;
 					}
 					else
 					{
@@ -134,7 +134,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Syverex.Bll.Vorlagen
 					}
 					if (PlanungZiviltechniker)
 					{
-						max += (decimal)1820;
+						max += 1820;
 					}
 				}
 				else
@@ -161,7 +161,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Syverex.Bll.Vorlagen
 			get
 			{
 				decimal mkosten = 0;
-				mkosten = Stichtag.Nutzflaeche * (decimal)600;
+				mkosten = Stichtag.Nutzflaeche * 600;
 				return mkosten;
 			}
 		}

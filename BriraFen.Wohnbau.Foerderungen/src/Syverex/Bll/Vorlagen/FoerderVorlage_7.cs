@@ -171,7 +171,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Syverex.Bll.Vorlagen
                 PrintableItem zuschuesseItem = null;
 
 
-                if (InvestionBiomasseheizung > (decimal)0)
+                if (InvestionBiomasseheizung > 0)
                 {
                     zuschuesseItem = new PrintableItem("Investition Biomasseheizung", "", InvestionBiomasseheizung);
                     zuschuesse.Add(zuschuesseItem);
@@ -182,12 +182,12 @@ namespace BriraFen.Wohnbau.Foerderungen.Syverex.Bll.Vorlagen
                     zuschuesseItem = new PrintableItem("Wartung Biomasseheizung", "", BiomasseheizungBetrag);
                     zuschuesse.Add(zuschuesseItem);
                 }
-                if (Solaranlage > (decimal)0)
+                if (Solaranlage > 0)
                 {
                     zuschuesseItem = new PrintableItem("Solaranlage", "", Solaranlage);
                     zuschuesse.Add(zuschuesseItem);
                 }
-                if(Fernwaermeanschluss > (decimal)0)
+                if(Fernwaermeanschluss > 0)
                 {
                     zuschuesseItem = new PrintableItem("Fernwärmeanschluss", "", Fernwaermeanschluss);
                     zuschuesse.Add(zuschuesseItem);

@@ -119,8 +119,8 @@ namespace BriraFen.Wohnbau.Foerderungen.Syverex.Gui.Controls
         {
             // All inputs are copied before Calculate so the monthly figures come from the stored
             // values rather than from the designer defaults.
-            tbAlter.Value = (decimal)Vorlage.Alter;
-            tbKosten.Value = (decimal)Vorlage.Kosten;
+            tbAlter.Value = Vorlage.Alter;
+            tbKosten.Value = Vorlage.Kosten;
             rb10Jahre.Checked = Vorlage.Laufzeit10Jahre;
             rb5Jahre.Checked = Vorlage.Laufzeit5Jahre;
             tbZinssatz.Value = Vorlage.Zinssatz;

@@ -120,7 +120,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Syverex.Gui.Controls
       // A term of 0 falls back to the default term, cast to decimal for the box.
       if (Vorlage.Laufzeit == 0)
       {
-        tbLaufzeit.Value = (decimal)Vorlage.Stichtag.WartungLaufzeitKleingartenhaus;
+        tbLaufzeit.Value = Vorlage.Stichtag.WartungLaufzeitKleingartenhaus;
       }
       else
       {
@@ -220,7 +220,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Syverex.Gui.Controls
     {
       // Only the box is set here. Calculate reads Vorlage.Laufzeit, so the new term reaches the
       // results only through tbLaufzeit_TextChanged.
-      tbLaufzeit.Value = (decimal)Vorlage.Stichtag.WartungLaufzeitKleingartenhaus;
+      tbLaufzeit.Value = Vorlage.Stichtag.WartungLaufzeitKleingartenhaus;
       Calculate();
     }
 

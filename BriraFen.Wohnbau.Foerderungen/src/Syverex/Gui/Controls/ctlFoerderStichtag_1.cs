@@ -60,7 +60,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Syverex.Gui.Controls
 
         public bool OnViewerDeactivate()
         {
-            this.Stichtag.Nutzflaeche = (Decimal)tbNutzflaeche.Value;
+            this.Stichtag.Nutzflaeche = tbNutzflaeche.Value;
             this.Stichtag.Personen = (Int32)tbPersonen.Value;
             this.Stichtag.Kinder = (Int32)tbKinder.Value;
 

@@ -144,7 +144,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Syverex.Gui.Controls
 			// Hint Images Laden
 			SetToolTip();
 
-			picBox1.Image = (Image) Resourcer.GetBitmap("BriraFen.Wohnbau.Resourcen.Images", "money");
+			picBox1.Image = Resourcer.GetBitmap("BriraFen.Wohnbau.Resourcen.Images", "money");
 			
 			// Events
 			this.chkJungfamilie.CheckedChanged += new System.EventHandler(chkJungfamilie_CheckedChanged);

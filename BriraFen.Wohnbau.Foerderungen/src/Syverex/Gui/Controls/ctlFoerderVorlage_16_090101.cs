@@ -97,7 +97,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Syverex.Gui.Controls
 		public virtual bool OnViewerLoad()
 		{
 			SetToolTip();
-			picBox1.Image = (Image)Resourcer.GetBitmap("BriraFen.Wohnbau.Resourcen.Images", "money");
+			picBox1.Image = Resourcer.GetBitmap("BriraFen.Wohnbau.Resourcen.Images", "money");
 
 			// Eventhandlers
 			chkJungfamilie.CheckedChanged += new EventHandler(chkJungfamilie_CheckedChanged);

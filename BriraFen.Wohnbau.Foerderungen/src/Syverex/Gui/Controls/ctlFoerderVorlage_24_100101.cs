@@ -149,7 +149,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Syverex.Gui.Controls {
 		public virtual bool OnViewerLoad() {
 			SetToolTip();
 
-			picBox1.Image = (System.Drawing.Image)Resourcer.GetBitmap( "BriraFen.Wohnbau.Resourcen.Images", "money" );
+			picBox1.Image = Resourcer.GetBitmap( "BriraFen.Wohnbau.Resourcen.Images", "money" );
 
 			this.chkJungfamilie.CheckedChanged += new EventHandler( chkJungfamilie_CheckedChanged );
 			this.chkWartung.CheckedChanged += new EventHandler( chkWartung_CheckedChanged );

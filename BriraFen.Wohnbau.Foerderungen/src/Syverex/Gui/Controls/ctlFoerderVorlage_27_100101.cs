@@ -150,7 +150,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Syverex.Gui.Controls
             
             // The cast is needed because the text box holds a decimal.
             if (Vorlage.Laufzeit == 0)
-                tbLaufzeit.Value = (decimal)(Vorlage.Stichtag.WartungLaufzeitKleingartenhaus);
+                tbLaufzeit.Value = Vorlage.Stichtag.WartungLaufzeitKleingartenhaus;
             else
                 tbLaufzeit.Value = Vorlage.Laufzeit;
 
@@ -237,7 +237,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Syverex.Gui.Controls
         /// </summary>
         protected void pbLaufzeit_Click(object sender, EventArgs e)
         {
-            this.tbLaufzeit.Value = (decimal)(this.Vorlage.Stichtag.WartungLaufzeitKleingartenhaus);
+            this.tbLaufzeit.Value = this.Vorlage.Stichtag.WartungLaufzeitKleingartenhaus;
             this.Calculate();
         }
 

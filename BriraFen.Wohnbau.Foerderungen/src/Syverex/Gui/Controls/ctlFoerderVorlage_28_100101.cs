@@ -144,7 +144,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Syverex.Gui.Controls
             SetTooltip();
 
             // GetBitmap returns an object, so it is cast to Image for the PictureBox.
-            picBox1.Image = (Image)Resourcer.GetBitmap("BriraFen.Wohnbau.Resourcen.Images", "money");
+            picBox1.Image = Resourcer.GetBitmap("BriraFen.Wohnbau.Resourcen.Images", "money");
 
             // Events für steuernde Felder
             chkMiniBlockHeizkraftwerk.CheckedChanged += new EventHandler(chkMiniBlockHeizkraftwerk_CheckedChanged);

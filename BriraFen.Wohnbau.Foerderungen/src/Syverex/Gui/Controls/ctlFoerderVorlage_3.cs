@@ -71,7 +71,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Syverex.Gui.Controls
             SetTooltip();
             
             //ContentImage Horten
-            picBox1.Image = (Image)Resourcer.GetBitmap("BriraFen.Wohnbau.Resourcen.Images", "money");
+            picBox1.Image = Resourcer.GetBitmap("BriraFen.Wohnbau.Resourcen.Images", "money");
 
             //Control initialisieren
             tbLaufzeit.Value = Vorlage.Laufzeit;
@@ -170,7 +170,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Syverex.Gui.Controls
 
         protected void pbLaufzeit_Click(object sender, EventArgs e)
         {
-            this.tbLaufzeit.Value = (decimal)Vorlage.FoerderStichtag_1.WartungLaufzeitKleingartenhaus;
+            this.tbLaufzeit.Value = Vorlage.FoerderStichtag_1.WartungLaufzeitKleingartenhaus;
         }
 
         protected void pbZinssatz_Click(object sender, EventArgs e)

@@ -112,7 +112,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Syverex.Gui.Controls
 		public virtual bool OnViewerLoad()
 		{
 			SetToolTip();
-			picBox1.Image = (System.Drawing.Image)Resourcer.GetBitmap("BriraFen.Wohnbau.Resourcen.Images", "money");
+			picBox1.Image = Resourcer.GetBitmap("BriraFen.Wohnbau.Resourcen.Images", "money");
 			// This is subscribed here, not in the constructor, so calling OnViewerLoad twice would
 			// run the handler twice per change.
 			chkJungfamilie.CheckedChanged +=new EventHandler(chkJungfamilie_CheckedChanged);

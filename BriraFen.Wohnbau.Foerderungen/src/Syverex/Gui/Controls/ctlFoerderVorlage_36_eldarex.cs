@@ -219,7 +219,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Syverex.Gui.Controls
 
             // Example: choosing the item with Id 2 stores 2, reads Niedrigenergiehaus[2].Betrag
             // and shows it. The shown value is then copied into SummeNiedrigenergiehaus.
-            niedrigenergiehaus = (decimal) (Vorlage.Niedrigenergiehaus[Vorlage.NiedrigenergiehausIndex] as Bll.Stichtage.OekofoerderungsItem).Betrag;
+            niedrigenergiehaus = (Vorlage.Niedrigenergiehaus[Vorlage.NiedrigenergiehausIndex] as Bll.Stichtage.OekofoerderungsItem).Betrag;
                         
             tbNiedrigenergiehaus.Value = niedrigenergiehaus;
 
@@ -235,7 +235,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Syverex.Gui.Controls
             // Same rule as the low-energy list: the Id doubles as the index into Waermepumpe.
             Vorlage.WaermepumpeIndex = (int)cboWaermepumpe.SelectedValue;
             
-            waermepumpe = (decimal)(Vorlage.Waermepumpe[Vorlage.WaermepumpeIndex] as Bll.Stichtage.OekofoerderungsItem).Betrag;
+            waermepumpe = (Vorlage.Waermepumpe[Vorlage.WaermepumpeIndex] as Bll.Stichtage.OekofoerderungsItem).Betrag;
             
             tbWaermepumpe.Value = waermepumpe;
             Vorlage.SummeWaermepumpe = tbWaermepumpe.Value;
@@ -251,7 +251,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Syverex.Gui.Controls
             // that position indexes WaermepumpeMitSolar directly.
             Vorlage.WaermepumpeMitSolarIndex = cboWaermepumpeMitSolar.SelectedIndex;
 
-            waermepumpeMitSolar = (decimal)(Vorlage.WaermepumpeMitSolar[Vorlage.WaermepumpeMitSolarIndex] as Bll.Stichtage.OekofoerderungsItem).Betrag;
+            waermepumpeMitSolar = (Vorlage.WaermepumpeMitSolar[Vorlage.WaermepumpeMitSolarIndex] as Bll.Stichtage.OekofoerderungsItem).Betrag;
 
             // A solar option still checked keeps its surcharge on the new pump's amount.
             tbWaermepumpeMitSolar.Value = waermepumpeMitSolar > 0

@@ -80,7 +80,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Syverex.Gui.Controls
 
 			this.tbAlter.Focus();
 
-			this.tbAlter.Value = (decimal)Vorlage.Alter;
+			this.tbAlter.Value = Vorlage.Alter;
 
 			this.tbKostenZentralheizungsanlage.Value = Vorlage.KostenZentralheizungsanlage;
 			this.tbKostenEinzelofen.Value = Vorlage.KostenEinzelofen;

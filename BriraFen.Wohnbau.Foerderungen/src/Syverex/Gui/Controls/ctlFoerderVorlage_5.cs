@@ -40,7 +40,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Syverex.Gui.Controls
 		#region Implementation of IControlAdapter
 		public IViewer Context 
 		{
-			get { return this as IViewer; }
+			get { return this; }
 		}
 
 

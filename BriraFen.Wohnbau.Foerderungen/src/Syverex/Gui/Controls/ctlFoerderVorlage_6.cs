@@ -55,7 +55,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Syverex.Gui.Controls
 
         public bool OnViewerLoad()
         {
-            this.picBox.Image = (System.Drawing.Image)Resourcer.GetBitmap("BriraFen.Wohnbau.Resourcen.Images", "money");
+            this.picBox.Image = Resourcer.GetBitmap("BriraFen.Wohnbau.Resourcen.Images", "money");
             SetToolTips();
 
             this.cboFoerderbetrag.DataSource = Vorlage.MaxFoerderbetraege.List;

@@ -39,7 +39,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Syverex.Gui.Controls
 
         public virtual bool OnViewerLoad()
         {
-            picBox1.Image = (Image)BriraFen.Wohnbau.Utility.Resourcer.GetBitmap("BriraFen.Wohnbau.Resourcen.Images", "money");
+            picBox1.Image = BriraFen.Wohnbau.Utility.Resourcer.GetBitmap("BriraFen.Wohnbau.Resourcen.Images", "money");
 
             chkJungfamilie.CheckedChanged += chkJungfamilie_CheckedChanged;
             
