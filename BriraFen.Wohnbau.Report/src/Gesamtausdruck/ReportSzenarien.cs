@@ -132,13 +132,13 @@ namespace BriraFen.Wohnbau.Report.Gesamtausdruck
 			
 			for (int i=1;i<=table.Rows.Count;i++)
 			{
-				cell = (TXTextControl.TableCell)table.Cells.GetItem(i,1);
+				cell = table.Cells.GetItem(i,1);
 				cell.Select();
 				this.Doc.Selection.ParagraphFormat.Alignment = TXTextControl.HorizontalAlignment.Right;
-				cell = (TXTextControl.TableCell)table.Cells.GetItem(i,2);
+				cell = table.Cells.GetItem(i,2);
 				cell.Select();
 				this.Doc.Selection.ParagraphFormat.Alignment = TXTextControl.HorizontalAlignment.Right;
-				cell = (TXTextControl.TableCell)table.Cells.GetItem(i,3);
+				cell = table.Cells.GetItem(i,3);
 				cell.Select();
 				this.Doc.Selection.ParagraphFormat.Alignment = TXTextControl.HorizontalAlignment.Center;
 			}

@@ -48,7 +48,7 @@ namespace BriraFen.Wohnbau.Report.Gesamtausdruck
       Doc.SavePosition();
       FormatSelectionNormal();
 
-      int oldStart = ((TXTextControl.TextControlBase)Doc).Selection.Start;
+      int oldStart = Doc.Selection.Start;
       
       FormatSelectionNormal();
 
@@ -59,9 +59,9 @@ namespace BriraFen.Wohnbau.Report.Gesamtausdruck
           engine = new VkiEngine();
           _makros = new System.Collections.ArrayList();
           
-          ((TXTextControl.TextControlBase)Doc).Selection.Text="\f";
-          ((TXTextControl.TextControlBase)Doc).Select(-1,0);
-          SetStyleNormal(((TXTextControl.TextControlBase)Doc).Selection.Start);
+          Doc.Selection.Text="\f";
+          Doc.Select(-1,0);
+          SetStyleNormal(Doc.Selection.Start);
 
           #region vorhandene Makros einfügen
           try
@@ -97,10 +97,10 @@ namespace BriraFen.Wohnbau.Report.Gesamtausdruck
           }
 
           engine.Merge();
-          ((TXTextControl.TextControlBase)Doc).Select(-1,0);
-          ((TXTextControl.TextControlBase)Doc).Selection.Load(engine.AsRtf, TXTextControl.StringStreamType.RichTextFormat);
-          ((TXTextControl.TextControlBase)Doc).Select(-1,0);
-          SetStyleNormal(((TXTextControl.TextControlBase)Doc).Selection.Start);
+          Doc.Select(-1,0);
+          Doc.Selection.Load(engine.AsRtf, TXTextControl.StringStreamType.RichTextFormat);
+          Doc.Select(-1,0);
+          SetStyleNormal(Doc.Selection.Start);
         }
       }
     }
@@ -122,7 +122,7 @@ namespace BriraFen.Wohnbau.Report.Gesamtausdruck
           {
             if (statusItems.Length==1) 
             { // nur eine Gültigkeit - Auswahl indizierbar
-              msgText = ((VerbraucherkreditInformation.StatusListItem)statusItems[0]).Text;
+              msgText = (statusItems[0]).Text;
             } else {
               foreach (VerbraucherkreditInformation.StatusListItem item in statusItems)
               {

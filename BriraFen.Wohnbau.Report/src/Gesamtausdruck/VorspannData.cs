@@ -63,10 +63,10 @@ namespace BriraFen.Wohnbau.Report.Gesamtausdruck
     private void WriteVorspann()
     {
       try {
-        ((TXTextControl.TextControlBase)Doc).Select(-1,0);
-        ((TXTextControl.TextControlBase)Doc).Selection.Text="\f";
+        Doc.Select(-1,0);
+        Doc.Selection.Text="\f";
 
-        SetStyleNormal(((TXTextControl.TextControlBase)Doc).Selection.Start);
+        SetStyleNormal(Doc.Selection.Start);
 
         FormatSelectionNormal();
 
@@ -76,9 +76,9 @@ namespace BriraFen.Wohnbau.Report.Gesamtausdruck
         {
           ParseMakros();
           Doc.NewLines(3);
-          ((TXTextControl.TextControlBase)Doc).Selection.Load(vorspannText, TXTextControl.StringStreamType.RichTextFormat);
-          ((TXTextControl.TextControlBase)Doc).Select(-1,0);
-          SetStyleNormal(((TXTextControl.TextControlBase)Doc).Selection.Start);
+          Doc.Selection.Load(vorspannText, TXTextControl.StringStreamType.RichTextFormat);
+          Doc.Select(-1,0);
+          SetStyleNormal(Doc.Selection.Start);
 
         }
       }

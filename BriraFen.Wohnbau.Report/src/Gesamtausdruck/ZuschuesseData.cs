@@ -73,21 +73,21 @@ namespace BriraFen.Wohnbau.Report.Gesamtausdruck
 				Doc.SavePosition();
         FormatSelectionNormal();
 
-				insertIndex = ((TXTextControl.TextControlBase)Doc).Selection.Start;
-				((TXTextControl.TextControlBase)Doc).Selection.Text = "<H5>"+Description+"</H5>";			
+				insertIndex = Doc.Selection.Start;
+				Doc.Selection.Text = "<H5>"+Description+"</H5>";			
  
 				SetStyle("H5",insertIndex);
 
-        ((TXTextControl.TextControlBase)Doc).Select(-1,0);
+        Doc.Select(-1,0);
         Doc.NewLines(2);
 
         FormatSelectionNormal();
 
-        ((TXTextControl.TextControlBase)Doc).Selection.ParagraphFormat.ResetTabPositions();
-        ((TXTextControl.TextControlBase)Doc).Selection.ParagraphFormat.ResetTabTypes();
+        Doc.Selection.ParagraphFormat.ResetTabPositions();
+        Doc.Selection.ParagraphFormat.ResetTabTypes();
 
-        ((TXTextControl.TextControlBase)Doc).Selection.ParagraphFormat.TabTypes = TabData.TypesSdz;
-        ((TXTextControl.TextControlBase)Doc).Selection.ParagraphFormat.TabPositions = TabData.TabsSdz;
+        Doc.Selection.ParagraphFormat.TabTypes = TabData.TypesSdz;
+        Doc.Selection.ParagraphFormat.TabPositions = TabData.TabsSdz;
 
         if (Beratung.Zuschuesse!=null) 
         {
@@ -96,9 +96,9 @@ namespace BriraFen.Wohnbau.Report.Gesamtausdruck
             Write(String.Format("{0}\t{1}", item.Title, Format.Betrag(item.Betrag,2)));
             if (item.Description!=String.Empty)
             {
-              Doc.ChangeFontSize(-1,((TXTextControl.TextControlBase)Doc).Selection);
+              Doc.ChangeFontSize(-1,Doc.Selection);
               Write(item.Description);
-              Doc.ChangeFontSize(1,((TXTextControl.TextControlBase)Doc).Selection);
+              Doc.ChangeFontSize(1,Doc.Selection);
             }
           }
         }
@@ -108,9 +108,9 @@ namespace BriraFen.Wohnbau.Report.Gesamtausdruck
           Write(String.Format("{0}\t{1}", item.Title, Format.Betrag(item.Betrag,2)));
           if (item.Description!=String.Empty)
           {
-            Doc.ChangeFontSize(-1,((TXTextControl.TextControlBase)Doc).Selection);
+            Doc.ChangeFontSize(-1,Doc.Selection);
             Write(item.Description);
-            Doc.ChangeFontSize(1,((TXTextControl.TextControlBase)Doc).Selection);
+            Doc.ChangeFontSize(1,Doc.Selection);
           }
         }
 
@@ -121,9 +121,9 @@ namespace BriraFen.Wohnbau.Report.Gesamtausdruck
             Write(String.Format("{0}\t{1}", item.Title, Format.Betrag(-item.Betrag,2)));
             if (item.Description!=String.Empty)
             {
-              Doc.ChangeFontSize(-1,((TXTextControl.TextControlBase)Doc).Selection);
+              Doc.ChangeFontSize(-1,Doc.Selection);
               Write(item.Description);
-              Doc.ChangeFontSize(1,((TXTextControl.TextControlBase)Doc).Selection);
+              Doc.ChangeFontSize(1,Doc.Selection);
             }
           }
         }
@@ -135,9 +135,9 @@ namespace BriraFen.Wohnbau.Report.Gesamtausdruck
             Write(String.Format("{0}\t{1}", item.Title, Format.Betrag(item.Betrag,2)));
             if (item.Description!=String.Empty)
             {
-              Doc.ChangeFontSize(-1,((TXTextControl.TextControlBase)Doc).Selection);
+              Doc.ChangeFontSize(-1,Doc.Selection);
               Write(item.Description);
-              Doc.ChangeFontSize(1,((TXTextControl.TextControlBase)Doc).Selection);
+              Doc.ChangeFontSize(1,Doc.Selection);
             }
           }
         }
@@ -147,19 +147,19 @@ namespace BriraFen.Wohnbau.Report.Gesamtausdruck
               || Beratung.ZuschuesseDarlehenHatZuschuss.Length>0
               || Beratung.ZuschuesseFoerderungen.Length>0)
         {
-          ((TXTextControl.TextControlBase)Doc).Selection.ParagraphFormat.Frame = TXTextControl.Frame.TopLine;
-          ((TXTextControl.TextControlBase)Doc).Selection.ParagraphFormat.FrameStyle = TXTextControl.FrameStyle.Single;
+          Doc.Selection.ParagraphFormat.Frame = TXTextControl.Frame.TopLine;
+          Doc.Selection.ParagraphFormat.FrameStyle = TXTextControl.FrameStyle.Single;
 
           Write("Summe", false);
-          ((TXTextControl.TextControlBase)Doc).Selection.Bold=true;
+          Doc.Selection.Bold=true;
           Write(String.Format("\t{0}", Format.Betrag(Beratung.SummeZuschuesse,2)));
-          ((TXTextControl.TextControlBase)Doc).Selection.Bold=false;
+          Doc.Selection.Bold=false;
 
-          ((TXTextControl.TextControlBase)Doc).Selection.ParagraphFormat.Frame = (TXTextControl.Frame)9371648;
+          Doc.Selection.ParagraphFormat.Frame = (TXTextControl.Frame)9371648;
         }
 
-				((TXTextControl.TextControlBase)Doc).Select(-1,0);
-        SetStyleNormal(((TXTextControl.TextControlBase)Doc).Selection.Start);
+				Doc.Select(-1,0);
+        SetStyleNormal(Doc.Selection.Start);
         Doc.CheckPageBreak();
 				Doc.NewLines(2);
 			}
