@@ -13,7 +13,7 @@ namespace BriraFen.Wohnbau.Utility.Windows.Gui
 
 		public void Add(XToolBarButton button)
 		{
-			this.Buttons.Add((ToolBarButton)button);
+			this.Buttons.Add(button);
 		}
 
 		public void SetButtonState()

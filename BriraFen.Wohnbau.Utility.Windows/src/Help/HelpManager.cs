@@ -52,7 +52,7 @@ namespace BriraFen.Wohnbau.Utility.Windows.Help
 				foreach ( DictionaryEntry de in files )
 				{
 					hf = (HelpFile)de.Value;
-					list.Add( new TextValuePair( hf.FileName, (object)hf.Id ) );
+					list.Add( new TextValuePair( hf.FileName, hf.Id ) );
 				}
 
 				return list;
