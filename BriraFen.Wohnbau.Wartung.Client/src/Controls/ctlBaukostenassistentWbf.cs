@@ -126,7 +126,7 @@ namespace BriraFen.Wohnbau.Wartung.Client.Controls {
 			BaukostenassistentWbf.BetragTiefgarage = tbTiefgarage.Value;
 
 			BaukostenassistentWbf.UpdateContent();
-			((BriraFen.Wohnbau.Core.Bll.DomainObject)BaukostenassistentWbf).SetChanged();
+			BaukostenassistentWbf.SetChanged();
 			Adam.Commit();
 		}
 

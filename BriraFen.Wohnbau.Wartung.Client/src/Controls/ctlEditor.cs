@@ -76,7 +76,7 @@ namespace BriraFen.Wohnbau.Wartung.Client.Controls
 			{
 				if (WartungExplorer.Instance != null)
 				{
-					TextControl.ContextMenu = (ContextMenu)new XContextMenu(WartungExplorer.Instance.GetMenu("Editor", this));
+					TextControl.ContextMenu = new XContextMenu(WartungExplorer.Instance.GetMenu("Editor", this));
 					TextControl.ContextMenu.Popup += new EventHandler(ContextMenu_Popup);
           TextControl.HeadersAndFooters.Remove(HeaderFooterType.Header | HeaderFooterType.Footer | HeaderFooterType.FirstPageHeader | HeaderFooterType.FirstPageFooter);
         }
@@ -221,7 +221,7 @@ namespace BriraFen.Wohnbau.Wartung.Client.Controls
 				//	Table Properties
 				Menu.SetMenuItemStateVirtual("OnTableProperties", TextControl.Tables.GetItem() != null ? 1 : 0);
 
-				item = (XMenuItem)Menu.GetMenuItemByMethod("OnToggleGrid");
+				item = Menu.GetMenuItemByMethod("OnToggleGrid");
 				if (TextControl.Tables.GridLines)
 					item.Checked = true;
 				else

@@ -179,7 +179,7 @@ namespace BriraFen.Wohnbau.Wartung.Client.Dialogs
                 {
                   sr = new StreamReader(fd.FileName, System.Text.Encoding.Default);
                   fi = new FileInfo(fd.FileName);
-                  this.HeaderFooterTemplate.Content = (string)sr.ReadToEnd();
+                  this.HeaderFooterTemplate.Content = sr.ReadToEnd();
                   this.lbInfo.Text = "Datei erfolgreich geladen!";
                   try
                   {

@@ -117,7 +117,7 @@ namespace BriraFen.Wohnbau.Wartung.Client.Dialogs
 			Textbaustein.Name = this.tbName.Text;
 			Textbaustein.Content = content;
 			Textbaustein.Standard = this.chkDefault.Checked;
-			Textbaustein.Ordinal = ((BriraFen.Wohnbau.Bll.Kodex.TextbausteinVorlage.Collection)Textbaustein.Gruppe.Textbausteine).IndexOf(Textbaustein);
+			Textbaustein.Ordinal = Textbaustein.Gruppe.Textbausteine.IndexOf(Textbaustein);
 			Textbaustein.SetChanged();
 		} // Gather
 

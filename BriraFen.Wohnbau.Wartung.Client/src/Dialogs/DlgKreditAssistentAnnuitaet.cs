@@ -201,7 +201,7 @@ namespace BriraFen.Wohnbau.Wartung.Client.Dialogs
             this.Icon = (Icon)Resourcer.GetObject(
                 "BriraFen.Wohnbau.Resourcen.Images",
                 "ico_properties");
-            this.picBox.Image = (Image)Resourcer.GetBitmap(
+            this.picBox.Image = Resourcer.GetBitmap(
                 "BriraFen.Wohnbau.Resourcen.Images", "money");
 
             this.pbOK.Click += new EventHandler(pbOK_Click);

@@ -228,7 +228,7 @@ namespace BriraFen.Wohnbau.Wartung.Client.Viewers
         {
             get
             {
-                return this as IViewer;
+                return this;
             }
         }
 

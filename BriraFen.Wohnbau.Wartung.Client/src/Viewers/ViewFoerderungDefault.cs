@@ -35,7 +35,7 @@ namespace BriraFen.Wohnbau.Wartung.Client.Viewers
         {
             get
             {
-                return this as IViewer;
+                return this;
             }
         }
 

@@ -208,7 +208,7 @@ namespace BriraFen.Wohnbau.Wartung.Client.Viewers
 			{
 				while (this.CurrentVorlage != null || (alle && this.vorlagen.Count > 0))
 				{
-					this.vorlagen.Remove(this.CurrentVorlage != null ? this.CurrentVorlage : (Kodex.Vorlage)this.vorlagen[0]);
+					this.vorlagen.Remove(this.CurrentVorlage != null ? this.CurrentVorlage : this.vorlagen[0]);
 					this.lvVorlagen.SelectedItems.Clear();
 					if (!alle) break;
 				}

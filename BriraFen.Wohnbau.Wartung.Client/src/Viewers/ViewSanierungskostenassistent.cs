@@ -63,7 +63,7 @@ namespace BriraFen.Wohnbau.Wartung.Client.Viewers
    {
     this.CreateLV();
     cm = new XContextMenu();
-    cm.MenuItems.AddRange((MenuItem[])WartungExplorer.Instance.GetMenu("contextListViewCompact"));
+    cm.MenuItems.AddRange(WartungExplorer.Instance.GetMenu("contextListViewCompact"));
     this.lv.ContextMenu = cm;
     this.lv.ContextMenu.Popup += new EventHandler(this.ContextMenu_Popup);
     this.lv.DoubleClick += new EventHandler(this.lv_DoubleClick);
