@@ -628,7 +628,7 @@ sealed class Session(TcpClient client)
 			new() { Name = "DATABASE_SIZE", Kind = Kind.Int, Size = 4 },
 			new() { Name = "REMARKS", Kind = Kind.VarChar, Size = 254 },
 		};
-		var rows = Server.Databases().Select(f => new object[] { Path.GetFileNameWithoutExtension(f), (long)(new FileInfo(f).Length / 1024), DBNull.Value }).ToList();
+		var rows = Server.Databases().Select(f => new object[] { Path.GetFileNameWithoutExtension(f), (new FileInfo(f).Length / 1024), DBNull.Value }).ToList();
 		SendRows(cols, rows, new Scope { InProc = true });
 	}
 

@@ -249,7 +249,7 @@ sealed class TdsReader(byte[] b, int pos = 0)
 				p.Value = type switch
 				{
 					0x24 => new Guid(Bytes(16)),
-					0x26 => len switch { 1 => (long)Byte(), 2 => (long)(short)UShort(), 4 => (long)Int(), _ => Long() },
+					0x26 => len switch { 1 => Byte(), 2 => (short)UShort(), 4 => Int(), _ => Long() },
 					0x68 => Byte() != 0,
 					0x6D => len == 4 ? (double)BitConverter.Int32BitsToSingle(Int()) : BitConverter.Int64BitsToDouble(Long()),
 					0x6E => MoneyValue(len),
