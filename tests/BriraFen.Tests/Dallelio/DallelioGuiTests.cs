@@ -270,7 +270,7 @@ namespace BriraFen.Tests.Dallelio
 			foreach (string bezeichnung in new string[] { "Lebenspolizze Nord", "Fondssparplan" })
 			{
 				// as the customer's tab "Tilgungsträger" adds them
-				TTraeger tt = (TTraeger)kunde.Tilgungstraeger.NewObject();
+				TTraeger tt = kunde.Tilgungstraeger.NewObject();
 				tt.TTraegerID = 1;
 				tt.Bezeichnung = bezeichnung;
 				tt.Betrag = 5000m;
@@ -308,7 +308,7 @@ namespace BriraFen.Tests.Dallelio
 			DallelioFactory factory = NewFactory();
 			Kunde kunde = factory.NewKunde();
 			kunde.Nachname = "Sparer";
-			TTraeger tt = (TTraeger)kunde.Tilgungstraeger.NewObject();
+			TTraeger tt = kunde.Tilgungstraeger.NewObject();
 			tt.TTraegerID = 1;
 			tt.Bezeichnung = "Polizze; Nord";
 			tt.Betrag = 5000m;

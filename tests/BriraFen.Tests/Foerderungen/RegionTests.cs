@@ -303,7 +303,7 @@ namespace BriraFen.Tests.Foerderungen
 			Set(v, eingabe, wert);
 			Set(v, gespeichert, betrag);
 			Seite(v);
-			Assert.Equal((decimal)betrag, Convert.ToDecimal(Get(v, gespeichert)));
+			Assert.Equal(betrag, Convert.ToDecimal(Get(v, gespeichert)));
 		}
 
 			[Fact]

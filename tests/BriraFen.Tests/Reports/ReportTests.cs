@@ -268,7 +268,7 @@ namespace BriraFen.Tests.Reports
 		{
 			const string text = "{\\rtf1\\ansi{\\fonttbl{\\f0 Arial;}}\\pard\\f0\\fs20 Ihr Berater [BERATER]\\par}";
 			Beratung beratung = adam.CurrentBeratung;
-			Kredit kredit = (Kredit)beratung.Kredite[0];
+			Kredit kredit = beratung.Kredite[0];
 			string vorspann = beratung.Vorspann, nachspann = beratung.Nachspann, stellungnahme = beratung.Kreditreferat.Stellungsnahme, info = kredit.Info;
 			beratung.Vorspann = beratung.Nachspann = beratung.Kreditreferat.Stellungsnahme = kredit.Info = text;
 			try
