@@ -231,8 +231,7 @@ namespace BriraFen.Dallelio.BusinessObjects
 		{
 			get
 			{
-				string institut1 = xmlIni.GetString( "UserSettings", "Institut1", "" );
-				return institut1;
+				return xmlIni.GetString( "UserSettings", "Institut1", "" );
 			}
 			set
 			{
@@ -243,8 +242,7 @@ namespace BriraFen.Dallelio.BusinessObjects
 		{
 			get
 			{
-				string institut2 = xmlIni.GetString( "UserSettings", "Institut2", "" );
-				return institut2;
+				return xmlIni.GetString( "UserSettings", "Institut2", "" );
 			}
 			set
 			{
@@ -255,8 +253,7 @@ namespace BriraFen.Dallelio.BusinessObjects
 		{
 			get
 			{
-				string strasse = xmlIni.GetString( "UserSettings", "Strasse", "" );
-				return strasse;
+				return xmlIni.GetString( "UserSettings", "Strasse", "" );
 			}
 			set
 			{
@@ -267,8 +264,7 @@ namespace BriraFen.Dallelio.BusinessObjects
 		{
 			get
 			{
-				string plz = xmlIni.GetString( "UserSettings", "Plz", "" );
-				return plz;
+				return xmlIni.GetString( "UserSettings", "Plz", "" );
 			}
 			set
 			{
@@ -279,8 +275,7 @@ namespace BriraFen.Dallelio.BusinessObjects
 		{
 			get
 			{
-				string ort = xmlIni.GetString( "UserSettings", "Ort", "" );
-				return ort;
+				return xmlIni.GetString( "UserSettings", "Ort", "" );
 			}
 			set
 			{
@@ -291,8 +286,7 @@ namespace BriraFen.Dallelio.BusinessObjects
 		{
 			get
 			{
-				string telefon = xmlIni.GetString( "UserSettings", "Telefon", "" );
-				return telefon;
+				return xmlIni.GetString( "UserSettings", "Telefon", "" );
 			}
 			set
 			{
@@ -303,8 +297,7 @@ namespace BriraFen.Dallelio.BusinessObjects
 		{
 			get
 			{
-				string fax = xmlIni.GetString( "UserSettings", "Fax", "" );
-				return fax;
+				return xmlIni.GetString( "UserSettings", "Fax", "" );
 			}
 			set
 			{
@@ -315,8 +308,7 @@ namespace BriraFen.Dallelio.BusinessObjects
 		{
 			get
 			{
-				string eMail = xmlIni.GetString( "UserSettings", "EMail", "" );
-				return eMail;
+				return xmlIni.GetString( "UserSettings", "EMail", "" );
 			}
 			set
 			{
@@ -342,8 +334,7 @@ namespace BriraFen.Dallelio.BusinessObjects
 		{
 			get
 			{
-				decimal devComm = Convert.ToDecimal( xmlIni.GetString( "KtoOption", "Devisenkommission", "0" ).Trim() );
-				return devComm;
+				return Convert.ToDecimal( xmlIni.GetString( "KtoOption", "Devisenkommission", "0" ).Trim() );
 			}
 			set
 			{
@@ -354,8 +345,7 @@ namespace BriraFen.Dallelio.BusinessObjects
 		{
 			get
 			{
-				decimal spesenFW = Convert.ToDecimal( xmlIni.GetString( "KtoOption", "AbschlussspesenFW", "0" ).Trim() );
-				return spesenFW;
+				return Convert.ToDecimal( xmlIni.GetString( "KtoOption", "AbschlussspesenFW", "0" ).Trim() );
 			}
 			set
 			{
@@ -366,8 +356,7 @@ namespace BriraFen.Dallelio.BusinessObjects
 		{
 			get
 			{
-				decimal spesenE = Convert.ToDecimal( xmlIni.GetString( "KtoOption", "AbschlussspesenE", "0" ).Trim() );
-				return spesenE;
+				return Convert.ToDecimal( xmlIni.GetString( "KtoOption", "AbschlussspesenE", "0" ).Trim() );
 			}
 			set
 			{
@@ -378,8 +367,7 @@ namespace BriraFen.Dallelio.BusinessObjects
 		{
 			get
 			{
-				decimal eZins = Convert.ToDecimal( xmlIni.GetString( "KtoOption", "EZinsMarge", "0" ).Trim() );
-				return eZins;
+				return Convert.ToDecimal( xmlIni.GetString( "KtoOption", "EZinsMarge", "0" ).Trim() );
 			}
 			set
 			{
@@ -390,8 +378,7 @@ namespace BriraFen.Dallelio.BusinessObjects
 		{
 			get
 			{
-				decimal kursO = Convert.ToDecimal( xmlIni.GetString( "KtoOption", "KurswarnungO", "0" ).Trim() );
-				return kursO;
+				return Convert.ToDecimal( xmlIni.GetString( "KtoOption", "KurswarnungO", "0" ).Trim() );
 			}
 			set
 			{
@@ -402,8 +389,7 @@ namespace BriraFen.Dallelio.BusinessObjects
 		{
 			get
 			{
-				decimal kursU = Convert.ToDecimal( xmlIni.GetString( "KtoOption", "KurswarnungU", "0" ).Trim() );
-				return kursU;
+				return Convert.ToDecimal( xmlIni.GetString( "KtoOption", "KurswarnungU", "0" ).Trim() );
 			}
 			set
 			{
@@ -414,8 +400,7 @@ namespace BriraFen.Dallelio.BusinessObjects
 		{
 			get
 			{
-				decimal zinsW = Convert.ToDecimal( xmlIni.GetString( "KtoOption", "Zinswarnung", "0" ).Trim() );
-				return zinsW;
+				return Convert.ToDecimal( xmlIni.GetString( "KtoOption", "Zinswarnung", "0" ).Trim() );
 			}
 			set
 			{
@@ -426,8 +411,7 @@ namespace BriraFen.Dallelio.BusinessObjects
 		{
 			get
 			{
-				decimal zinsA = Convert.ToDecimal( xmlIni.GetString( "KtoOption", "Zinsagio", "0" ).Trim() );
-				return zinsA;
+				return Convert.ToDecimal( xmlIni.GetString( "KtoOption", "Zinsagio", "0" ).Trim() );
 			}
 			set
 			{
@@ -438,8 +422,7 @@ namespace BriraFen.Dallelio.BusinessObjects
 		{
 			get
 			{
-				string devComm = xmlIni.GetString( "KtoOption", "Waehrung", "JPY" ).Trim();
-				return devComm;
+				return xmlIni.GetString( "KtoOption", "Waehrung", "JPY" ).Trim();
 			}
 			set
 			{
@@ -450,8 +433,7 @@ namespace BriraFen.Dallelio.BusinessObjects
 		{
 			get
 			{
-				int kA = Convert.ToInt32( xmlIni.GetString( "KtoOption", "Zinsart", "3" ).Trim() );
-				return kA;
+				return Convert.ToInt32( xmlIni.GetString( "KtoOption", "Zinsart", "3" ).Trim() );
 			}
 			set
 			{
@@ -462,8 +444,7 @@ namespace BriraFen.Dallelio.BusinessObjects
 		{
 			get
 			{
-				int eA = Convert.ToInt32( xmlIni.GetString( "KtoOption", "Zinsart Euro", "3" ).Trim() );
-				return eA;
+				return Convert.ToInt32( xmlIni.GetString( "KtoOption", "Zinsart Euro", "3" ).Trim() );
 			}
 			set
 			{
@@ -474,8 +455,7 @@ namespace BriraFen.Dallelio.BusinessObjects
 		{
 			get
 			{
-				int laufZ = Convert.ToInt32( xmlIni.GetString( "KtoOption", "Laufzeit", "0" ).Trim() );
-				return laufZ;
+				return Convert.ToInt32( xmlIni.GetString( "KtoOption", "Laufzeit", "0" ).Trim() );
 			}
 			set
 			{
@@ -486,8 +466,7 @@ namespace BriraFen.Dallelio.BusinessObjects
 		{
 			get
 			{
-				int rundung = Convert.ToInt32( xmlIni.GetString( "KtoOption", "Rundung", "3" ).Trim() );
-				return rundung;
+				return Convert.ToInt32( xmlIni.GetString( "KtoOption", "Rundung", "3" ).Trim() );
 			}
 			set
 			{
@@ -498,8 +477,7 @@ namespace BriraFen.Dallelio.BusinessObjects
 		{
 			get
 			{
-				int rundung = Convert.ToInt32( xmlIni.GetString( "KtoOption", "EZinsRundung", "3" ).Trim() );
-				return rundung;
+				return Convert.ToInt32( xmlIni.GetString( "KtoOption", "EZinsRundung", "3" ).Trim() );
 			}
 			set
 			{
@@ -510,8 +488,7 @@ namespace BriraFen.Dallelio.BusinessObjects
 		{
 			get
 			{
-				string rArtID = xmlIni.GetString( "KtoOption", "ERundungArtID", "K" );
-				return rArtID;
+				return xmlIni.GetString( "KtoOption", "ERundungArtID", "K" );
 			}
 			set
 			{
@@ -522,8 +499,7 @@ namespace BriraFen.Dallelio.BusinessObjects
 		{
 			get
 			{
-				string rArtID = xmlIni.GetString( "KtoOption", "RundungsArtID", "K" );
-				return rArtID;
+				return xmlIni.GetString( "KtoOption", "RundungsArtID", "K" );
 			}
 			set
 			{
@@ -571,8 +547,7 @@ namespace BriraFen.Dallelio.BusinessObjects
 		{
 			get
 			{
-				decimal tilgR = Convert.ToDecimal( xmlIni.GetString( "Tilgungsträger", "Nettorendite", "4" ).Trim() );
-				return tilgR;
+				return Convert.ToDecimal( xmlIni.GetString( "Tilgungsträger", "Nettorendite", "4" ).Trim() );
 			}
 			set
 			{
