@@ -233,8 +233,7 @@ namespace BriraFen.Dallelio.Gui
 		{
 			get
 			{
-				Kunde kunde = (Kunde) this.Konten.ParentObject;				
-				return kunde;
+				return (Kunde) this.Konten.ParentObject;
 			}
 		}
 

@@ -21,8 +21,7 @@ namespace BriraFen.Dallelio.Gui.TT
 		{
 			get 
 			{
-				string[] empty = new string[0];
-				return empty;
+				return new string[0];
 			}
 		}
 
