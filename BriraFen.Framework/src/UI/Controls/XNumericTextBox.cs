@@ -313,8 +313,7 @@ namespace BriraFen.Framework.UI.Controls
 		{
 			get 
 			{
-				string rawValue = this.RemoveFormatting(this.Text);
-				return rawValue;
+				return this.RemoveFormatting(this.Text);
 			}
 		}
 
