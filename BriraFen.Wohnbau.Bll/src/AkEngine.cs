@@ -175,8 +175,7 @@ namespace BriraFen.Wohnbau.Bll
         {
             get
             {
-                decimal rateFix = 0.0m;
-                return rateFix;
+                return 0.0m;
             }
         }
 
@@ -184,8 +183,7 @@ namespace BriraFen.Wohnbau.Bll
         {
             get
             {
-                decimal rateGesamt = 0.0m;
-                return rateGesamt;
+                return 0.0m;
             }
         }
 

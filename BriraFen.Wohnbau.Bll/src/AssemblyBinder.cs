@@ -11,8 +11,7 @@ namespace BriraFen.Wohnbau.Bll
             string assemblyStr = string.Empty;
             assemblyName = Assembly.GetExecutingAssembly().FullName;
             assemblyStr = string.Format("{0}, {1}", typeName, assemblyName);
-            Type typeToDeserialize = Type.GetType(assemblyStr);      
-            return typeToDeserialize;
+            return Type.GetType(assemblyStr);
         }
     }
 }

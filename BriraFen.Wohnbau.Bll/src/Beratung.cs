@@ -155,8 +155,7 @@ namespace BriraFen.Wohnbau.Bll
 
 		public KreditAnnuitaet OpenKreditAnnuitaet(Guid id)
 		{
-			KreditAnnuitaet k = (KreditAnnuitaet)ObjectFactory.OpenObject(typeof(KreditAnnuitaet),new Key(id));
-			return k;
+			return (KreditAnnuitaet)ObjectFactory.OpenObject(typeof(KreditAnnuitaet),new Key(id));
 		}
 
 		public override void ObjectCreated()
@@ -408,8 +407,7 @@ namespace BriraFen.Wohnbau.Bll
 		{
 			get
 			{
-				Zeitlinie z = new Zeitlinie();
-				return z;
+				return new Zeitlinie();
 			}
 		}
 

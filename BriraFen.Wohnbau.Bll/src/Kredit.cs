@@ -409,8 +409,7 @@ namespace BriraFen.Wohnbau.Bll
 		{
 			get
 			{
-                bool result = !(this.VerbraucherkreditInformation == null);
-				return result;
+				return !(this.VerbraucherkreditInformation == null);
 			}
 		}
 
@@ -418,8 +417,7 @@ namespace BriraFen.Wohnbau.Bll
 		{
 			get
 			{
-				bool result = !(this.Kodex == null);
-				return result;
+				return !(this.Kodex == null);
 			}
 		}
 

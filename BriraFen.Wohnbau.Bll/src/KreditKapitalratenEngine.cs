@@ -238,8 +238,7 @@ namespace BriraFen.Wohnbau.Bll
 			{
 				get
 				{
-					decimal result = this.TilgungsplanInstance.GetEffektivzinssatz (this.RueckzahlungPeriode.Tag, this.Einmalspesen);
-					return result;
+					return this.TilgungsplanInstance.GetEffektivzinssatz (this.RueckzahlungPeriode.Tag, this.Einmalspesen);
 				}
 			}  // Effektivzinssatz
 

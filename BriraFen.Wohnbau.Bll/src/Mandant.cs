@@ -49,8 +49,7 @@ namespace BriraFen.Wohnbau.Bll
 				try
 				{
 					mapper = ObjectFactory.MapperRegistry[typeof(Baukostenaufteilung)] as Mapper.BaukostenAufteilungMapper;
-					ArrayList list = mapper.GetBaukostenAufteilung(this);
-					return list;
+					return mapper.GetBaukostenAufteilung(this);
 				}
 				catch (Exception ex)
 				{
@@ -416,8 +415,7 @@ namespace BriraFen.Wohnbau.Bll
 		
 		public HeaderFooterTemplate OpenHeaderFooterTemplate(Guid id)
 		{
-			HeaderFooterTemplate hft = ObjectFactory.OpenObject(typeof(HeaderFooterTemplate), new Key(id)) as HeaderFooterTemplate;
-			return hft;
+			return ObjectFactory.OpenObject(typeof(HeaderFooterTemplate), new Key(id)) as HeaderFooterTemplate;
 		}
 		
 		#endregion
@@ -433,8 +431,7 @@ namespace BriraFen.Wohnbau.Bll
 		
 		public Formatvorlage OpenFormatvorlage(Guid id)
 		{
-			Formatvorlage fv = ObjectFactory.OpenObject(typeof(Formatvorlage), new Key(id)) as Formatvorlage;
-			return fv;
+			return ObjectFactory.OpenObject(typeof(Formatvorlage), new Key(id)) as Formatvorlage;
 		}
 		
 		#endregion
@@ -490,8 +487,7 @@ namespace BriraFen.Wohnbau.Bll
 		
 		public Baukostenassistent OpenBaukostenassistent(Guid id)
 		{
-			Baukostenassistent ba = ObjectFactory.OpenObject(typeof(Baukostenassistent),new Key(id)) as Baukostenassistent;
-			return ba;
+			return ObjectFactory.OpenObject(typeof(Baukostenassistent),new Key(id)) as Baukostenassistent;
 		}
 		#endregion
 
@@ -527,8 +523,7 @@ namespace BriraFen.Wohnbau.Bll
 		
 		public Baukostenaufteilung OpenBaukostenaufteilung(Guid id)
 		{
-			Baukostenaufteilung ba = ObjectFactory.OpenObject(typeof(Baukostenaufteilung),new Key(id)) as Baukostenaufteilung;
-			return ba;
+			return ObjectFactory.OpenObject(typeof(Baukostenaufteilung),new Key(id)) as Baukostenaufteilung;
 		}
 
 		#endregion
@@ -584,8 +579,7 @@ namespace BriraFen.Wohnbau.Bll
 		/// </summary>
 		public Vorhaben OpenVorhaben(Guid id)
 		{
-			Vorhaben vo = ObjectFactory.OpenObject(typeof(Vorhaben),new Key(id)) as Vorhaben;
-			return vo;
+			return ObjectFactory.OpenObject(typeof(Vorhaben),new Key(id)) as Vorhaben;
 		}
 		#endregion
 

@@ -97,8 +97,7 @@ namespace BriraFen.Wohnbau.Bll
 		{
 			get 
 			{
-				Periode p = new Periode("Empty", 0);
-				return p;
+				return new Periode("Empty", 0);
 			}
 		}
 

@@ -600,8 +600,7 @@ namespace BriraFen.Wohnbau.Bll
 		    {
 		        get
 		        {
-		            string tmp = Item.GetString("Global", "FoerderungenDLL", "");
-		            return tmp;
+		            return Item.GetString("Global", "FoerderungenDLL", "");
 		        }
 		        
 		        set
@@ -614,8 +613,7 @@ namespace BriraFen.Wohnbau.Bll
             {
                 get
                 {
-                    string tmp = Item.GetString("Global", "PathFoerderungenDLL", "");
-                    return tmp;
+                    return Item.GetString("Global", "PathFoerderungenDLL", "");
                 }
 
                 set
@@ -633,8 +631,7 @@ namespace BriraFen.Wohnbau.Bll
 				    // is called without ignoring case; any other text throws. With no entry, the
 				    // default "Windows" is used.
 				    typ = Item.GetString("Global", "Authentication", "Windows");
-				    Authentication a = (Authentication)System.Enum.Parse(typeof(Authentication), typ);
-				    return a;
+				    return (Authentication)System.Enum.Parse(typeof(Authentication), typ);
 			    }
 			    set
 			    {

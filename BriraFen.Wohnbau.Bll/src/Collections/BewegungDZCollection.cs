@@ -34,14 +34,12 @@ namespace BriraFen.Wohnbau.Bll.Collections
 
 		public BewegungAbsolutDZ OpenBewegungDZAbsolut( Guid id )
 		{
-			BewegungAbsolutDZ b = base.ObjectFactory.OpenObject( typeof( BewegungAbsolutDZ ), new Key( id ) ) as BewegungAbsolutDZ;
-			return b;
+			return base.ObjectFactory.OpenObject( typeof( BewegungAbsolutDZ ), new Key( id ) ) as BewegungAbsolutDZ;
 		}
 
 		public BewegungProzentDZ OpenBewegungDZProzent( Guid id )
 		{
-			BewegungProzentDZ b = base.ObjectFactory.OpenObject( typeof( BewegungProzentDZ ), new Key( id ) ) as BewegungProzentDZ;
-			return b;
+			return base.ObjectFactory.OpenObject( typeof( BewegungProzentDZ ), new Key( id ) ) as BewegungProzentDZ;
 		}
 
 
