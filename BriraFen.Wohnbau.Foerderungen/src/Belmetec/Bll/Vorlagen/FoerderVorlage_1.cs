@@ -636,8 +636,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Belmetec.Bll.Vorlagen
         {
             get{ 
                 string str  = Context.GetString("Wbf", "Jungfamilie", "false");
-                bool b = Convert.ToBoolean(str);
-                return b;
+                return Convert.ToBoolean(str);
             }
             set{ Context.WriteString("Wbf", "Jungfamilie", value.ToString());}
         }

@@ -658,8 +658,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Bll.Vorlagen
 
         public virtual decimal GetSummeZusatzfoerderungen()
         {
-            decimal ret = Oeko + GetMehrkindZuschuss() + GetKinderZukunftZuschuss();
-            return ret;
+            return Oeko + GetMehrkindZuschuss() + GetKinderZukunftZuschuss();
         }
 
         #endregion

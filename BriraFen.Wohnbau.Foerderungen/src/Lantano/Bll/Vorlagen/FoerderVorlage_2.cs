@@ -94,8 +94,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Bll.Vorlagen
 
         public decimal GetSummeZusatzfoerderungen()
         {
-            decimal total = this.Oeko + this.GetMehrkindZuschuss() + this.GetKinderZukunftZuschuss();
-            return total;
+            return this.Oeko + this.GetMehrkindZuschuss() + this.GetKinderZukunftZuschuss();
         }
 
         #region IZeitlinie Member
