@@ -238,8 +238,7 @@ namespace BriraFen.Wohnbau.Utility.Windows.Gui
 	 	{
 			get
 			{
-				string returnString = this.RemoveFormatting(this.Text);
-				return returnString;
+				return this.RemoveFormatting(this.Text);
 			}
 	 	}
 
