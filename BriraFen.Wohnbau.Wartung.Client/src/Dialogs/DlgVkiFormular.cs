@@ -48,8 +48,7 @@ namespace BriraFen.Wohnbau.Wartung.Client.Dialogs {
         #region Klasseneigenschaften
         private bool IsValid {
             get {
-                bool returnValue = true;
-                return returnValue;
+                return true;
             }        
         }
         public MakroManager MakroManager {
