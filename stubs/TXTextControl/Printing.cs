@@ -183,8 +183,7 @@ namespace TXTextControl
 
 		static Op Rule(float x1, float y1, float x2, float y2, ParaFormat p)
 		{
-			Op op = new Op { IsLine = true, Box = RectangleF.FromLTRB(x1, y1, x2, y2), Width = p.FrameStyle == FrameStyle.Single || p.FrameStyle == FrameStyle.Sides ? 1 : 2 };
-			return op;
+			return new Op { IsLine = true, Box = RectangleF.FromLTRB(x1, y1, x2, y2), Width = p.FrameStyle == FrameStyle.Single || p.FrameStyle == FrameStyle.Sides ? 1 : 2 };
 		}
 
 		void AddHeaderFooter()
