@@ -289,43 +289,43 @@ namespace BriraFen.Wohnbau.Client.Controls
 
 			try
 			{
-				this.Menu.SetMenuItemStateVirtual("OnOpen", 1);
-				this.Menu.SetMenuItemStateVirtual("OnOpenTextbaustein", 1);
-				this.Menu.SetMenuItemStateVirtual("OnOpenMakros", 1);
+				this.Menu.SetMenuItemStateVirtual("OnOpen", MenuItemState.menuEnabled);
+				this.Menu.SetMenuItemStateVirtual("OnOpenTextbaustein", MenuItemState.menuEnabled);
+				this.Menu.SetMenuItemStateVirtual("OnOpenMakros", MenuItemState.menuEnabled);
 
-				this.Menu.SetMenuItemStateVirtual("OnInsertImageAsCharacter", 1);
+				this.Menu.SetMenuItemStateVirtual("OnInsertImageAsCharacter", MenuItemState.menuEnabled);
 
-				this.Menu.SetMenuItemStateVirtual("OnUndo", this.TextControl.CanUndo ? 1 : 0);
-				this.Menu.SetMenuItemStateVirtual("OnRedo", this.TextControl.CanRedo ? 1 : 0);
-				this.Menu.SetMenuItemStateVirtual("OnCut", 1);
-				this.Menu.SetMenuItemStateVirtual("OnCopy", this.TextControl.CanCopy ? 1 : 0);
-				this.Menu.SetMenuItemStateVirtual("OnPaste", this.TextControl.CanPaste ? 1 : 0);
-				this.Menu.SetMenuItemStateVirtual("OnDelete", 1);
-				this.Menu.SetMenuItemStateVirtual("OnSelectAll", this.TextControl.CanSelect ? 1 : 0);
-				this.Menu.SetMenuItemStateVirtual("OnSearch", 1);
-				this.Menu.SetMenuItemStateVirtual("OnReplace", 1);
+				this.Menu.SetMenuItemStateVirtual("OnUndo", this.TextControl.CanUndo ? MenuItemState.menuEnabled : MenuItemState.menuGrayed);
+				this.Menu.SetMenuItemStateVirtual("OnRedo", this.TextControl.CanRedo ? MenuItemState.menuEnabled : MenuItemState.menuGrayed);
+				this.Menu.SetMenuItemStateVirtual("OnCut", MenuItemState.menuEnabled);
+				this.Menu.SetMenuItemStateVirtual("OnCopy", this.TextControl.CanCopy ? MenuItemState.menuEnabled : MenuItemState.menuGrayed);
+				this.Menu.SetMenuItemStateVirtual("OnPaste", this.TextControl.CanPaste ? MenuItemState.menuEnabled : MenuItemState.menuGrayed);
+				this.Menu.SetMenuItemStateVirtual("OnDelete", MenuItemState.menuEnabled);
+				this.Menu.SetMenuItemStateVirtual("OnSelectAll", this.TextControl.CanSelect ? MenuItemState.menuEnabled : MenuItemState.menuGrayed);
+				this.Menu.SetMenuItemStateVirtual("OnSearch", MenuItemState.menuEnabled);
+				this.Menu.SetMenuItemStateVirtual("OnReplace", MenuItemState.menuEnabled);
 			
-				this.Menu.SetMenuItemStateVirtual("OnFontDialog", 1);
-				this.Menu.SetMenuItemStateVirtual("OnParagraphFormat", 1);
-				this.Menu.SetMenuItemStateVirtual("OnListFormatDialog", 1);
-				this.Menu.SetMenuItemStateVirtual("OnTabDialog", 1);
-				this.Menu.SetMenuItemStateVirtual("OnTextColor", 1);
-				this.Menu.SetMenuItemStateVirtual("OnTextBackgroundColor", 1);
-				this.Menu.SetMenuItemStateVirtual("OnDocumentBackgroundColor", 1);
+				this.Menu.SetMenuItemStateVirtual("OnFontDialog", MenuItemState.menuEnabled);
+				this.Menu.SetMenuItemStateVirtual("OnParagraphFormat", MenuItemState.menuEnabled);
+				this.Menu.SetMenuItemStateVirtual("OnListFormatDialog", MenuItemState.menuEnabled);
+				this.Menu.SetMenuItemStateVirtual("OnTabDialog", MenuItemState.menuEnabled);
+				this.Menu.SetMenuItemStateVirtual("OnTextColor", MenuItemState.menuEnabled);
+				this.Menu.SetMenuItemStateVirtual("OnTextBackgroundColor", MenuItemState.menuEnabled);
+				this.Menu.SetMenuItemStateVirtual("OnDocumentBackgroundColor", MenuItemState.menuEnabled);
 
-				this.Menu.SetMenuItemStateVirtual("OnInsertTable", this.TextControl.Tables.CanAdd ? 1 : 0);
-				this.Menu.SetMenuItemStateVirtual("OnColumnLeft", (this.TextControl.Tables.GetItem() == null) ? 0 : 1);
-				this.Menu.SetMenuItemStateVirtual("OnColumnRight", (this.TextControl.Tables.GetItem() == null) ? 0 : 1);
-				this.Menu.SetMenuItemStateVirtual("OnRowAbove", (this.TextControl.Tables.GetItem() == null) ? 0 : 1);
-				this.Menu.SetMenuItemStateVirtual("OnRowBelow", (this.TextControl.Tables.GetItem() == null) ? 0 : 1);
-				this.Menu.SetMenuItemStateVirtual("OnDeleteTable", (this.TextControl.Tables.GetItem() == null) ? 0 : 1);
-				this.Menu.SetMenuItemStateVirtual("OnDeleteColumn", (this.TextControl.Tables.GetItem() == null) ? 0 : 1);
-				this.Menu.SetMenuItemStateVirtual("OnDeleteRow", (this.TextControl.Tables.GetItem() == null) ? 0 : 1);
-				this.Menu.SetMenuItemStateVirtual("OnSelectTable", (this.TextControl.Tables.GetItem() == null) ? 0 : 1);
-				this.Menu.SetMenuItemStateVirtual("OnSelectRow", (this.TextControl.Tables.GetItem() == null) ? 0 : 1);
-				this.Menu.SetMenuItemStateVirtual("OnSelectCell", (this.TextControl.Tables.GetItem() == null) ? 0 : 1);
-				this.Menu.SetMenuItemStateVirtual("OnToggleGrid", (this.TextControl.Tables.GetItem() == null) ? 0 : 1);
-				this.Menu.SetMenuItemStateVirtual("OnTableProperties", (this.TextControl.Tables.GetItem() == null) ? 0 : 1);
+				this.Menu.SetMenuItemStateVirtual("OnInsertTable", this.TextControl.Tables.CanAdd ? MenuItemState.menuEnabled : MenuItemState.menuGrayed);
+				this.Menu.SetMenuItemStateVirtual("OnColumnLeft", (this.TextControl.Tables.GetItem() == null) ? MenuItemState.menuGrayed : MenuItemState.menuEnabled);
+				this.Menu.SetMenuItemStateVirtual("OnColumnRight", (this.TextControl.Tables.GetItem() == null) ? MenuItemState.menuGrayed : MenuItemState.menuEnabled);
+				this.Menu.SetMenuItemStateVirtual("OnRowAbove", (this.TextControl.Tables.GetItem() == null) ? MenuItemState.menuGrayed : MenuItemState.menuEnabled);
+				this.Menu.SetMenuItemStateVirtual("OnRowBelow", (this.TextControl.Tables.GetItem() == null) ? MenuItemState.menuGrayed : MenuItemState.menuEnabled);
+				this.Menu.SetMenuItemStateVirtual("OnDeleteTable", (this.TextControl.Tables.GetItem() == null) ? MenuItemState.menuGrayed : MenuItemState.menuEnabled);
+				this.Menu.SetMenuItemStateVirtual("OnDeleteColumn", (this.TextControl.Tables.GetItem() == null) ? MenuItemState.menuGrayed : MenuItemState.menuEnabled);
+				this.Menu.SetMenuItemStateVirtual("OnDeleteRow", (this.TextControl.Tables.GetItem() == null) ? MenuItemState.menuGrayed : MenuItemState.menuEnabled);
+				this.Menu.SetMenuItemStateVirtual("OnSelectTable", (this.TextControl.Tables.GetItem() == null) ? MenuItemState.menuGrayed : MenuItemState.menuEnabled);
+				this.Menu.SetMenuItemStateVirtual("OnSelectRow", (this.TextControl.Tables.GetItem() == null) ? MenuItemState.menuGrayed : MenuItemState.menuEnabled);
+				this.Menu.SetMenuItemStateVirtual("OnSelectCell", (this.TextControl.Tables.GetItem() == null) ? MenuItemState.menuGrayed : MenuItemState.menuEnabled);
+				this.Menu.SetMenuItemStateVirtual("OnToggleGrid", (this.TextControl.Tables.GetItem() == null) ? MenuItemState.menuGrayed : MenuItemState.menuEnabled);
+				this.Menu.SetMenuItemStateVirtual("OnTableProperties", (this.TextControl.Tables.GetItem() == null) ? MenuItemState.menuGrayed : MenuItemState.menuEnabled);
 
 				objItem = this.Menu.GetMenuItemByMethod("OnToggleGrid");
 			

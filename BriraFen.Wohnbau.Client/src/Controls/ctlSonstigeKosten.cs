@@ -327,11 +327,11 @@ namespace BriraFen.Wohnbau.Client.Controls
 					e_selectedItem = false;
 
 				
-				cMenu.SetMenuItemStateVirtual("OnNew",1);
-                cMenu.SetMenuItemStateVirtual("OnEdit", e_selectedItem ? 0 : 1);
-				cMenu.SetMenuItemStateVirtual("OnDelete",e_selectedItem ? 0 : 1);
-				cMenu.SetMenuItemStateVirtual("OnDeleteAll",this.lvSonstigeKosten.Items.Count>0 ? 1 : 0);
-				cMenu.SetMenuItemStateVirtual("OnWizard",1);
+				cMenu.SetMenuItemStateVirtual("OnNew",Gui.XMenuItem.MenuItemState.Enabled);
+                cMenu.SetMenuItemStateVirtual("OnEdit", e_selectedItem ? Gui.XMenuItem.MenuItemState.Disabled : Gui.XMenuItem.MenuItemState.Enabled);
+				cMenu.SetMenuItemStateVirtual("OnDelete",e_selectedItem ? Gui.XMenuItem.MenuItemState.Disabled : Gui.XMenuItem.MenuItemState.Enabled);
+				cMenu.SetMenuItemStateVirtual("OnDeleteAll",this.lvSonstigeKosten.Items.Count>0 ? Gui.XMenuItem.MenuItemState.Enabled : Gui.XMenuItem.MenuItemState.Disabled);
+				cMenu.SetMenuItemStateVirtual("OnWizard",Gui.XMenuItem.MenuItemState.Enabled);
                 cMenu.SetMenuItemState();
 			}
 			catch(Exception ex)

@@ -217,9 +217,9 @@ namespace BriraFen.Wohnbau.Client.Controls
 			// True when no row is selected. Open and Delete then get state 0, otherwise 1, while
 			// New always gets 1.
 			_bIsOpen = this.lv.SelectedItem==null;
-			m.SetMenuItemStateVirtual("OnOpen"  , (_bIsOpen)?0:1);
-			m.SetMenuItemStateVirtual("OnNew"   , 1);
-			m.SetMenuItemStateVirtual("OnDelete", (_bIsOpen)?0:1);
+			m.SetMenuItemStateVirtual("OnOpen"  , (_bIsOpen)?XMenuItem.MenuItemState.Disabled:XMenuItem.MenuItemState.Enabled);
+			m.SetMenuItemStateVirtual("OnNew"   , XMenuItem.MenuItemState.Enabled);
+			m.SetMenuItemStateVirtual("OnDelete", (_bIsOpen)?XMenuItem.MenuItemState.Disabled:XMenuItem.MenuItemState.Enabled);
 			m.SetMenuItemState();
 		}
 

@@ -119,10 +119,10 @@ namespace BriraFen.Wohnbau.Client.Controls
                 }
 
                 menu = this.lvKondition.ContextMenu as XContextMenu;
-                menu.SetMenuItemStateVirtual( "OnNew", 1 );
-                menu.SetMenuItemStateVirtual( "OnEdit", state ? 0 : 1 );
-                menu.SetMenuItemStateVirtual( "OnDelete", state ? 0 : 1 );
-                menu.SetMenuItemStateVirtual( "OnDeleteAll", this.lvKondition.Items.Count > 0 ? 1 : 0 );
+                menu.SetMenuItemStateVirtual( "OnNew", XMenuItem.MenuItemState.Enabled );
+                menu.SetMenuItemStateVirtual( "OnEdit", state ? XMenuItem.MenuItemState.Disabled : XMenuItem.MenuItemState.Enabled );
+                menu.SetMenuItemStateVirtual( "OnDelete", state ? XMenuItem.MenuItemState.Disabled : XMenuItem.MenuItemState.Enabled );
+                menu.SetMenuItemStateVirtual( "OnDeleteAll", this.lvKondition.Items.Count > 0 ? XMenuItem.MenuItemState.Enabled : XMenuItem.MenuItemState.Disabled );
                 menu.SetMenuItemState();
             }
             catch (Exception ex)

@@ -285,8 +285,8 @@ namespace BriraFen.Wohnbau.Client.Dialogs
 					selectionMade = false;
 				}			
 			
-				cm.SetMenuItemStateVirtual("OnSelectAll",selectionMade ? 0 : 1);
-				cm.SetMenuItemStateVirtual("OnUnSelectAll",selectionMade ? 1 : 0);
+				cm.SetMenuItemStateVirtual("OnSelectAll",selectionMade ? XMenuItem.MenuItemState.Disabled : XMenuItem.MenuItemState.Enabled);
+				cm.SetMenuItemStateVirtual("OnUnSelectAll",selectionMade ? XMenuItem.MenuItemState.Enabled : XMenuItem.MenuItemState.Disabled);
 				cm.SetMenuItemState();
 			}
 			catch(Exception ex)

@@ -1631,12 +1631,12 @@ namespace BriraFen.Wohnbau.Client.Panes
 				enableRemove = true;
 			}   
 
-			menu.SetMenuItemStateVirtual("OnNewKunde",1);
-			menu.SetMenuItemStateVirtual("OnNewBeratung",((isBeratung || isVorhaben) ? 1 : 0));
-			menu.SetMenuItemStateVirtual("OnNewVorhaben",((isVorhaben || isKunde) ? 1: 0 ));
-			menu.SetMenuItemStateVirtual("OnNewKreditreferat",((isBeratung && !exitsKreditreferat) ? 1 : 0 ));
-			menu.SetMenuItemStateVirtual("OnClone",(isBeratung ? 1 : 0));
-			menu.SetMenuItemStateVirtual("OnDelete",(enableRemove ? 1 : 0));
+			menu.SetMenuItemStateVirtual("OnNewKunde",XMenuItem.MenuItemState.Enabled);
+			menu.SetMenuItemStateVirtual("OnNewBeratung",((isBeratung || isVorhaben) ? XMenuItem.MenuItemState.Enabled : XMenuItem.MenuItemState.Disabled));
+			menu.SetMenuItemStateVirtual("OnNewVorhaben",((isVorhaben || isKunde) ? XMenuItem.MenuItemState.Enabled: XMenuItem.MenuItemState.Disabled ));
+			menu.SetMenuItemStateVirtual("OnNewKreditreferat",((isBeratung && !exitsKreditreferat) ? XMenuItem.MenuItemState.Enabled : XMenuItem.MenuItemState.Disabled ));
+			menu.SetMenuItemStateVirtual("OnClone",(isBeratung ? XMenuItem.MenuItemState.Enabled : XMenuItem.MenuItemState.Disabled));
+			menu.SetMenuItemStateVirtual("OnDelete",(enableRemove ? XMenuItem.MenuItemState.Enabled : XMenuItem.MenuItemState.Disabled));
 			 
 			menu.SetMenuItemState();
 		}

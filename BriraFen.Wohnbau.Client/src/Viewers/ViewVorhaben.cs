@@ -318,11 +318,11 @@ namespace BriraFen.Wohnbau.Client.Viewers
 			cm = (XContextMenu)lvBeratungen.ContextMenu;
 			if (lvBeratungen.SelectedItem == null) itemSelected = true;
 
-			cm.SetMenuItemStateVirtual("OnOpen", itemSelected ? 0 : 1);
-			cm.SetMenuItemStateVirtual("OnNew", 1);
-			cm.SetMenuItemStateVirtual("OnDelete", itemSelected ? 0 : 1);
-			cm.SetMenuItemStateVirtual("OnClone", itemSelected ? 0 : 1);
-			cm.SetMenuItemStateVirtual("OnChangeBerater", (!Adam.User.IsAdmin || itemSelected) ? 0 : 1);
+			cm.SetMenuItemStateVirtual("OnOpen", itemSelected ? XMenuItem.MenuItemState.Disabled : XMenuItem.MenuItemState.Enabled);
+			cm.SetMenuItemStateVirtual("OnNew", XMenuItem.MenuItemState.Enabled);
+			cm.SetMenuItemStateVirtual("OnDelete", itemSelected ? XMenuItem.MenuItemState.Disabled : XMenuItem.MenuItemState.Enabled);
+			cm.SetMenuItemStateVirtual("OnClone", itemSelected ? XMenuItem.MenuItemState.Disabled : XMenuItem.MenuItemState.Enabled);
+			cm.SetMenuItemStateVirtual("OnChangeBerater", (!Adam.User.IsAdmin || itemSelected) ? XMenuItem.MenuItemState.Disabled : XMenuItem.MenuItemState.Enabled);
 			cm.SetMenuItemState();
 		}
 
