@@ -201,11 +201,11 @@ namespace BriraFen.Wohnbau.Wartung.Client.Controls
 		#region Eventhandler
 		private void menu_Popup(object sender, EventArgs e)
 		{
-			this.menu.SetMenuItemStateVirtual("OnAbsolut", this.Current == null ? 0 : 1);
-			this.menu.SetMenuItemStateVirtual("OnProzent", this.Current == null ? 0 : 1);
-			this.menu.SetMenuItemStateVirtual("OnEdit", this.CurrentItem == null ? 0 : 1);
-			this.menu.SetMenuItemStateVirtual("OnDelete", this.CurrentItem == null ? 0 : 1);
-			this.menu.SetMenuItemStateVirtual("OnDeleteAll", this.lvItems.Items.Count == 0 ? 0 : 1);
+			this.menu.SetMenuItemStateVirtual("OnAbsolut", this.Current == null ? ControlState.Disabled : ControlState.Enabled);
+			this.menu.SetMenuItemStateVirtual("OnProzent", this.Current == null ? ControlState.Disabled : ControlState.Enabled);
+			this.menu.SetMenuItemStateVirtual("OnEdit", this.CurrentItem == null ? ControlState.Disabled : ControlState.Enabled);
+			this.menu.SetMenuItemStateVirtual("OnDelete", this.CurrentItem == null ? ControlState.Disabled : ControlState.Enabled);
+			this.menu.SetMenuItemStateVirtual("OnDeleteAll", this.lvItems.Items.Count == 0 ? ControlState.Disabled : ControlState.Enabled);
 			this.menu.SetMenuItemState();
 		}
 

@@ -137,89 +137,89 @@ namespace BriraFen.Wohnbau.Wartung.Client.Controls
 			try
 			{
 				//Standardmäßig visible
-        Menu.SetMenuItemStateVirtual("OnOpen", 1);
-        Menu.SetMenuItemStateVirtual("OnOpenMakros", 1);
-        Menu.SetMenuItemStateVirtual("OnOpenTextbaustein", 1);
+        Menu.SetMenuItemStateVirtual("OnOpen", ControlState.Enabled);
+        Menu.SetMenuItemStateVirtual("OnOpenMakros", ControlState.Enabled);
+        Menu.SetMenuItemStateVirtual("OnOpenTextbaustein", ControlState.Enabled);
 
 				//Undo
-				Menu.SetMenuItemStateVirtual("OnUndo", TextControl.CanUndo ? 1 : 0);
+				Menu.SetMenuItemStateVirtual("OnUndo", TextControl.CanUndo ? ControlState.Enabled : ControlState.Disabled);
 
 				//Redo
-				Menu.SetMenuItemStateVirtual("OnRedo", TextControl.CanRedo ? 1 : 0);
+				Menu.SetMenuItemStateVirtual("OnRedo", TextControl.CanRedo ? ControlState.Enabled : ControlState.Disabled);
         
 				//Cut, Copy, Paste, Delete
-        Menu.SetMenuItemStateVirtual("OnCut", 1);
-				Menu.SetMenuItemStateVirtual("OnCopy", TextControl.CanCopy ? 1 : 0);
-				Menu.SetMenuItemStateVirtual("OnPaste", TextControl.CanPaste ? 1 : 0);
-        Menu.SetMenuItemStateVirtual("OnDelete", 1);
+        Menu.SetMenuItemStateVirtual("OnCut", ControlState.Enabled);
+				Menu.SetMenuItemStateVirtual("OnCopy", TextControl.CanCopy ? ControlState.Enabled : ControlState.Disabled);
+				Menu.SetMenuItemStateVirtual("OnPaste", TextControl.CanPaste ? ControlState.Enabled : ControlState.Disabled);
+        Menu.SetMenuItemStateVirtual("OnDelete", ControlState.Enabled);
 
 				///Select All
-				Menu.SetMenuItemStateVirtual("OnSelectAll", TextControl.CanSelect ? 1 : 0);
+				Menu.SetMenuItemStateVirtual("OnSelectAll", TextControl.CanSelect ? ControlState.Enabled : ControlState.Disabled);
 
 				///Search
-				Menu.SetMenuItemStateVirtual("OnSearch", 1);
-				Menu.SetMenuItemStateVirtual("OnReplace", 1);
+				Menu.SetMenuItemStateVirtual("OnSearch", ControlState.Enabled);
+				Menu.SetMenuItemStateVirtual("OnReplace", ControlState.Enabled);
 				
 				///FontDialog
-				Menu.SetMenuItemStateVirtual("OnFontDialog", 1);
+				Menu.SetMenuItemStateVirtual("OnFontDialog", ControlState.Enabled);
 				
 				///ParagraphFormat
-				Menu.SetMenuItemStateVirtual("OnParagraphFormat", 1);		
+				Menu.SetMenuItemStateVirtual("OnParagraphFormat", ControlState.Enabled);		
 				
 				///ListFormatDialog
-				Menu.SetMenuItemStateVirtual("OnListFormatDialog", 1);
+				Menu.SetMenuItemStateVirtual("OnListFormatDialog", ControlState.Enabled);
 			
 				///TabDialog
-				Menu.SetMenuItemStateVirtual("OnTabDialog", 1);
+				Menu.SetMenuItemStateVirtual("OnTabDialog", ControlState.Enabled);
 				
 				///FormattingStylesDialog
-				Menu.SetMenuItemStateVirtual("OnFormattingStylesDialog", 1);
+				Menu.SetMenuItemStateVirtual("OnFormattingStylesDialog", ControlState.Enabled);
 				
 				///Text Color
-				Menu.SetMenuItemStateVirtual("OnTextColor", 1);
+				Menu.SetMenuItemStateVirtual("OnTextColor", ControlState.Enabled);
 				///Text Background Color
-				Menu.SetMenuItemStateVirtual("OnTextBackgroundColor", 1);
+				Menu.SetMenuItemStateVirtual("OnTextBackgroundColor", ControlState.Enabled);
 				///Document Background Color
-				Menu.SetMenuItemStateVirtual("OnDocumentBackgroundColor", 1);
+				Menu.SetMenuItemStateVirtual("OnDocumentBackgroundColor", ControlState.Enabled);
 				
 				///InsertTable
-				Menu.SetMenuItemStateVirtual("OnInsertTable", TextControl.Tables.CanAdd ? 1 : 0);
+				Menu.SetMenuItemStateVirtual("OnInsertTable", TextControl.Tables.CanAdd ? ControlState.Enabled : ControlState.Disabled);
 
 				///ColumnLeft
-				Menu.SetMenuItemStateVirtual("OnColumnLeft", TextControl.Tables.GetItem() != null ? 1 : 0);
+				Menu.SetMenuItemStateVirtual("OnColumnLeft", TextControl.Tables.GetItem() != null ? ControlState.Enabled : ControlState.Disabled);
 
 				///ColumnRight
-				Menu.SetMenuItemStateVirtual("OnColumnRight", TextControl.Tables.GetItem() != null ? 1 : 0);
+				Menu.SetMenuItemStateVirtual("OnColumnRight", TextControl.Tables.GetItem() != null ? ControlState.Enabled : ControlState.Disabled);
 
 				///RowAbove
-				Menu.SetMenuItemStateVirtual("OnRowAbove", TextControl.Tables.GetItem() != null ? 1 : 0);
+				Menu.SetMenuItemStateVirtual("OnRowAbove", TextControl.Tables.GetItem() != null ? ControlState.Enabled : ControlState.Disabled);
 
 				///RowBelow
-				Menu.SetMenuItemStateVirtual("OnRowBelow", TextControl.Tables.GetItem() != null ? 1 : 0);
+				Menu.SetMenuItemStateVirtual("OnRowBelow", TextControl.Tables.GetItem() != null ? ControlState.Enabled : ControlState.Disabled);
 
 				///	DeleteTable
-				Menu.SetMenuItemStateVirtual("OnDeleteTable", TextControl.Tables.GetItem() != null ? 1 : 0);
+				Menu.SetMenuItemStateVirtual("OnDeleteTable", TextControl.Tables.GetItem() != null ? ControlState.Enabled : ControlState.Disabled);
 
 				///	DeleteColumn
-				Menu.SetMenuItemStateVirtual("OnDeleteColumn", TextControl.Tables.GetItem() != null ? 1 : 0);
+				Menu.SetMenuItemStateVirtual("OnDeleteColumn", TextControl.Tables.GetItem() != null ? ControlState.Enabled : ControlState.Disabled);
 
 				///	DeleteRow
-				Menu.SetMenuItemStateVirtual("OnDeleteRow", TextControl.Tables.GetItem() != null ? 1 : 0);
+				Menu.SetMenuItemStateVirtual("OnDeleteRow", TextControl.Tables.GetItem() != null ? ControlState.Enabled : ControlState.Disabled);
 
 				//	Select Table
-				Menu.SetMenuItemStateVirtual("OnSelectTable", TextControl.Tables.GetItem() != null ? 1 : 0);
+				Menu.SetMenuItemStateVirtual("OnSelectTable", TextControl.Tables.GetItem() != null ? ControlState.Enabled : ControlState.Disabled);
 
 				//	Select Row
-				Menu.SetMenuItemStateVirtual("OnSelectRow", TextControl.Tables.GetItem() != null ? 1 : 0);
+				Menu.SetMenuItemStateVirtual("OnSelectRow", TextControl.Tables.GetItem() != null ? ControlState.Enabled : ControlState.Disabled);
 
 				//	Select Cell
-				Menu.SetMenuItemStateVirtual("OnSelectCell", TextControl.Tables.GetItem() != null ? 1 : 0);
+				Menu.SetMenuItemStateVirtual("OnSelectCell", TextControl.Tables.GetItem() != null ? ControlState.Enabled : ControlState.Disabled);
 
 				//	Toggle Grid
-				Menu.SetMenuItemStateVirtual("OnToggleGrid", TextControl.Tables.GetItem() != null ? 1 : 0);
+				Menu.SetMenuItemStateVirtual("OnToggleGrid", TextControl.Tables.GetItem() != null ? ControlState.Enabled : ControlState.Disabled);
 
 				//	Table Properties
-				Menu.SetMenuItemStateVirtual("OnTableProperties", TextControl.Tables.GetItem() != null ? 1 : 0);
+				Menu.SetMenuItemStateVirtual("OnTableProperties", TextControl.Tables.GetItem() != null ? ControlState.Enabled : ControlState.Disabled);
 
 				item = Menu.GetMenuItemByMethod("OnToggleGrid");
 				if (TextControl.Tables.GridLines)

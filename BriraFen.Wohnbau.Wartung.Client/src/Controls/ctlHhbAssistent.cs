@@ -209,12 +209,12 @@ namespace BriraFen.Wohnbau.Wartung.Client.Controls
 
 		private void menu_Popup(object sender, EventArgs e)
 		{
-			this.menu.SetMenuItemStateVirtual("OnAbsolut", this.Current == null ? 0 : 1);
-			this.menu.SetMenuItemStateVirtual("OnProzent", this.Current == null ? 0 : 1);
-			this.menu.SetMenuItemStateVirtual("OnEinheit", this.Current == null ? 0 : 1);
-			this.menu.SetMenuItemStateVirtual("OnEdit", this.lv.SelectedItem == null ? 0 : 1);
-			this.menu.SetMenuItemStateVirtual("OnDelete", this.lv.SelectedItem == null ? 0 : 1);
-			this.menu.SetMenuItemStateVirtual("OnDeleteAll", this.lv.Items.Count == 0 ? 0 : 1);
+			this.menu.SetMenuItemStateVirtual("OnAbsolut", this.Current == null ? ControlState.Disabled : ControlState.Enabled);
+			this.menu.SetMenuItemStateVirtual("OnProzent", this.Current == null ? ControlState.Disabled : ControlState.Enabled);
+			this.menu.SetMenuItemStateVirtual("OnEinheit", this.Current == null ? ControlState.Disabled : ControlState.Enabled);
+			this.menu.SetMenuItemStateVirtual("OnEdit", this.lv.SelectedItem == null ? ControlState.Disabled : ControlState.Enabled);
+			this.menu.SetMenuItemStateVirtual("OnDelete", this.lv.SelectedItem == null ? ControlState.Disabled : ControlState.Enabled);
+			this.menu.SetMenuItemStateVirtual("OnDeleteAll", this.lv.Items.Count == 0 ? ControlState.Disabled : ControlState.Enabled);
 			this.menu.SetMenuItemState();
 		}
 		#endregion

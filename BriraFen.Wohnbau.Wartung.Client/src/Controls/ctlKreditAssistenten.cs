@@ -585,10 +585,10 @@ namespace BriraFen.Wohnbau.Wartung.Client.Controls
 
                 // New is always offered; Edit and Delete depend on a selected row and DeleteAll on
                 // at least one row in the view.
-                cm.SetMenuItemStateVirtual("OnNew", 1);
-                cm.SetMenuItemStateVirtual("OnEdit", b ? 0 : 1);
-                cm.SetMenuItemStateVirtual("OnDelete", b ? 0 : 1);
-                cm.SetMenuItemStateVirtual("OnDeleteAll", this.lv.Items.Count > 0 ? 1 : 0);
+                cm.SetMenuItemStateVirtual("OnNew", ControlState.Enabled);
+                cm.SetMenuItemStateVirtual("OnEdit", b ? ControlState.Disabled : ControlState.Enabled);
+                cm.SetMenuItemStateVirtual("OnDelete", b ? ControlState.Disabled : ControlState.Enabled);
+                cm.SetMenuItemStateVirtual("OnDeleteAll", this.lv.Items.Count > 0 ? ControlState.Enabled : ControlState.Disabled);
 
                 // Applies the states set above to the menu items.
                 cm.SetMenuItemState();

@@ -381,7 +381,7 @@ namespace BriraFen.Wohnbau.Wartung.Client.Dialogs
 			try
 			{
 				xMenu = this.lvFlaeche.ContextMenu as XContextMenu;						
-				xMenu.SetMenuItemStateVirtual("OnEdit", this.lvFlaeche.SelectedItem == null ? 0 : 1);
+				xMenu.SetMenuItemStateVirtual("OnEdit", this.lvFlaeche.SelectedItem == null ? ControlState.Disabled : ControlState.Enabled);
 				xMenu.SetMenuItemState();
 			} 
 			catch (Exception ex)       
@@ -396,7 +396,7 @@ namespace BriraFen.Wohnbau.Wartung.Client.Dialogs
 			try
 			{		
 				xMenu = this.lvKubaturwerte.ContextMenu as XContextMenu;						
-				xMenu.SetMenuItemStateVirtual("OnEdit", this.lvKubaturwerte.SelectedItem == null ? 0 : 1);
+				xMenu.SetMenuItemStateVirtual("OnEdit", this.lvKubaturwerte.SelectedItem == null ? ControlState.Disabled : ControlState.Enabled);
 				xMenu.SetMenuItemState();
 			} 
 			catch (Exception ex)       
@@ -411,7 +411,7 @@ namespace BriraFen.Wohnbau.Wartung.Client.Dialogs
 			try
 			{
 				xMenu = this.lvVerbauteFlaeche.ContextMenu as XContextMenu;						
-				xMenu.SetMenuItemStateVirtual("OnEdit", this.lvVerbauteFlaeche.SelectedItem == null ? 0 : 1);
+				xMenu.SetMenuItemStateVirtual("OnEdit", this.lvVerbauteFlaeche.SelectedItem == null ? ControlState.Disabled : ControlState.Enabled);
 				xMenu.SetMenuItemState();
 			} 
 			catch (Exception ex)       

@@ -235,11 +235,11 @@ namespace BriraFen.Wohnbau.Wartung.Client.Dialogs
         private void ContextMenu_Popup(object sender, EventArgs e)
         {
             XContextMenu cm = null;
-            int state = 0;
+            int state = ControlState.Disabled;
 
             try
             {
-                state = (lvStyles.FocusedItem == null ? 0 : 1);
+                state = (lvStyles.FocusedItem == null ? ControlState.Disabled : ControlState.Enabled);
                 cm = (XContextMenu)lvStyles.ContextMenu;
 
                 cm.SetMenuItemStateVirtual("OnColorSelect", state);

@@ -80,7 +80,7 @@ namespace BriraFen.Wohnbau.Wartung.Client.Dialogs
 			XContextMenu sen = null;
 
 			sen = sender as XContextMenu;
-			sen.SetMenuItemStateVirtual("OnOpenMakros", 0);
+			sen.SetMenuItemStateVirtual("OnOpenMakros", ControlState.Disabled);
 		} // Editor_Menu_Popup
 
 		private void DlgKodexTextbaustein_Load(object sender, System.EventArgs e) {

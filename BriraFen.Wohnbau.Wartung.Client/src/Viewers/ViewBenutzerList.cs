@@ -330,17 +330,17 @@ namespace BriraFen.Wohnbau.Wartung.Client.Viewers
 
 				if (ctlSearchUser.Lv.SelectedItem == null)
 				{
-					cm.SetMenuItemStateVirtual("OnOpen", 0);
-					cm.SetMenuItemStateVirtual("OnNew", this.Adam.User.IsAdmin ? 1 : 0);
-					cm.SetMenuItemStateVirtual("OnDelete", 0);
-					cm.SetMenuItemStateVirtual("OnPasswortReset", 0);
+					cm.SetMenuItemStateVirtual("OnOpen", ControlState.Disabled);
+					cm.SetMenuItemStateVirtual("OnNew", this.Adam.User.IsAdmin ? ControlState.Enabled : ControlState.Disabled);
+					cm.SetMenuItemStateVirtual("OnDelete", ControlState.Disabled);
+					cm.SetMenuItemStateVirtual("OnPasswortReset", ControlState.Disabled);
 				}
 				else
 				{
-					cm.SetMenuItemStateVirtual("OnOpen", 1);
-					cm.SetMenuItemStateVirtual("OnNew",this.Adam.User.IsAdmin ? 1 : 0);
-					cm.SetMenuItemStateVirtual("OnDelete", this.Adam.User.IsAdmin ? 1 : 0);
-					cm.SetMenuItemStateVirtual("OnPasswortReset", this.Adam.User.IsSysAdmin ? 1 : 0);
+					cm.SetMenuItemStateVirtual("OnOpen", ControlState.Enabled);
+					cm.SetMenuItemStateVirtual("OnNew",this.Adam.User.IsAdmin ? ControlState.Enabled : ControlState.Disabled);
+					cm.SetMenuItemStateVirtual("OnDelete", this.Adam.User.IsAdmin ? ControlState.Enabled : ControlState.Disabled);
+					cm.SetMenuItemStateVirtual("OnPasswortReset", this.Adam.User.IsSysAdmin ? ControlState.Enabled : ControlState.Disabled);
 				}
 
 				cm.SetMenuItemState();

@@ -336,15 +336,15 @@ namespace BriraFen.Wohnbau.Wartung.Client.Viewers
 		private void ContextMenu_Popup(object sender, EventArgs e)
 		{
             XContextMenu menu = null;
-            int state = 0;
+            int state = ControlState.Disabled;
 			
             try
 			{
-				state = lv.FocusedItem == null ? 0 : 1;
+				state = lv.FocusedItem == null ? ControlState.Disabled : ControlState.Enabled;
                 menu = (XContextMenu)lv.ContextMenu;
 				
 				menu.SetMenuItemStateVirtual("OnOpen", state);
-                menu.SetMenuItemStateVirtual("OnNew", 1);
+                menu.SetMenuItemStateVirtual("OnNew", ControlState.Enabled);
 				menu.SetMenuItemStateVirtual("OnDelete", state);
                 menu.SetMenuItemStateVirtual("OnSaveAsFile", state);
                 menu.SetMenuItemStateVirtual("OnReset", state);

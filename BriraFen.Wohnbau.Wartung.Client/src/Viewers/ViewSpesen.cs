@@ -205,11 +205,11 @@ namespace BriraFen.Wohnbau.Wartung.Client.Viewers
 		#region Eventhandler
 		private void menu_Popup(object sender, EventArgs e)
 		{
-			this.menu.SetMenuItemStateVirtual("OnAbsolut", 1);
-			this.menu.SetMenuItemStateVirtual("OnProzent", this.IsAbschluss ? 0 : 1);
-			this.menu.SetMenuItemStateVirtual("OnEdit", this.Current == null ? 0 : 1);
-			this.menu.SetMenuItemStateVirtual("OnDelete", this.Current == null ? 0 : 1);
-			this.menu.SetMenuItemStateVirtual("OnDeleteAll", this.lv.Items.Count == 0 ? 0 : 1);
+			this.menu.SetMenuItemStateVirtual("OnAbsolut", ControlState.Enabled);
+			this.menu.SetMenuItemStateVirtual("OnProzent", this.IsAbschluss ? ControlState.Disabled : ControlState.Enabled);
+			this.menu.SetMenuItemStateVirtual("OnEdit", this.Current == null ? ControlState.Disabled : ControlState.Enabled);
+			this.menu.SetMenuItemStateVirtual("OnDelete", this.Current == null ? ControlState.Disabled : ControlState.Enabled);
+			this.menu.SetMenuItemStateVirtual("OnDeleteAll", this.lv.Items.Count == 0 ? ControlState.Disabled : ControlState.Enabled);
 			this.menu.SetMenuItemState();
 		}
 
