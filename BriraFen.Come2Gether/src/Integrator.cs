@@ -348,9 +348,9 @@ namespace BriraFen.Come2Gether
             {
                 bytes = Convert.FromBase64String(data);
                 using (MemoryStream ms = new MemoryStream(bytes))
-                using (Bitmap temp = new Bitmap(ms))
+                using (Bitmap decoded = new Bitmap(ms))
                 {
-                    bitmap = new Bitmap(temp);
+                    bitmap = new Bitmap(decoded);
                 }
             }
 
