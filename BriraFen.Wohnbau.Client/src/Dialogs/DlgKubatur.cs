@@ -45,9 +45,9 @@ namespace BriraFen.Wohnbau.Client.Dialogs
 				pbOk.Click += new EventHandler(pbOk_Click);
 				pbAbbrechen.Click += new EventHandler(pbAbbrechen_Click);
 			}
-			catch (Exception generatedExceptionName)
+			catch (Exception ex)
 			{
-				throw new WohnbauException("adsfsd", generatedExceptionName);
+				throw new WohnbauException("adsfsd", ex);
 			}
 		}
 
@@ -98,9 +98,9 @@ namespace BriraFen.Wohnbau.Client.Dialogs
 
 				this.DialogResult = DialogResult.OK;
 			}
-			catch (Exception generatedExceptionName)
+			catch (Exception ex)
 			{
-				throw new WohnbauException("DlgKubatur.pbOK_Click",generatedExceptionName);
+				throw new WohnbauException("DlgKubatur.pbOK_Click",ex);
 			}
 		}
 

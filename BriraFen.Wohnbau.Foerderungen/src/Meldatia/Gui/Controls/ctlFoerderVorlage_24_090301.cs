@@ -319,16 +319,16 @@ namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Gui.Controls
     {
       // The dialog edits the OekoVorlage of Stichtag directly, so changes apply to the template
       // itself, not to a copy made here.
-      DlgOeko dlgDlgOeko = null;
-      dlgDlgOeko = new DlgOeko();
-      dlgDlgOeko.Vorlage = Vorlage.Stichtag.OekoVorlage;
+      DlgOeko dlg = null;
+      dlg = new DlgOeko();
+      dlg.Vorlage = Vorlage.Stichtag.OekoVorlage;
 
       // Only an OK result refreshes the bonus box.
-      if (dlgDlgOeko.ShowDialog() == DialogResult.OK)
+      if (dlg.ShowDialog() == DialogResult.OK)
       {
         tbEnergiezuschlag.Value = Vorlage.Stichtag.GetOekoFoerderung();
       }
-      dlgDlgOeko.Dispose();
+      dlg.Dispose();
       // Calculate runs even after Cancel, so all other amounts are refreshed from the current
       // template either way.
       Calculate();
