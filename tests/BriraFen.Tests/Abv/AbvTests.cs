@@ -8,7 +8,7 @@ using Xunit;
 
 namespace BriraFen.Tests.Abv
 {
-	// W20 (web part): the building-society calculator (here its stand-in) computes the loan of the page that the ABV
+	// The building-society calculator (here its stand-in) computes the loan of the page that the ABV
 	// dialog requests; AbvPro then fetches that offer with its password and the VKI, and the parser gives the rates.
 	public class AbvTests
 	{

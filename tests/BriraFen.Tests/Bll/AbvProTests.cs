@@ -3,7 +3,7 @@ using Xunit;
 
 namespace BriraFen.Tests.Bll
 {
-	// The answer of the building-society calculator (W20, AbvPro): the offer with its rate phases, or its error message.
+	// The answer of the building-society calculator (AbvPro): the offer with its rate phases, or its error message.
 	public class AbvProTests
 	{
 		[Fact]

@@ -6,7 +6,7 @@ using Xunit;
 
 namespace BriraFen.Tests.Bll
 {
-	// Log in and keep a customer with project, consultation, income and loans of each kind, and loan templates (W2, W7, W13, W21, M7)
+	// Log in and keep a customer with project, consultation, income and loans of each kind, and loan templates
 	// through the business layer on the SQL Server stand-in.
 	public class AdamTests
 	{
@@ -101,7 +101,7 @@ namespace BriraFen.Tests.Bll
 			}
 		}
 
-		// W2: the login dialog keeps the server and its connection in servers.xml (ConnectionInfo.Write); the next start
+		// The login dialog keeps the server and its connection in servers.xml (ConnectionInfo.Write); the next start
 		// reads the connection back, also when its password holds an ampersand.
 		[Fact]
 		public void ServerFileKeepsAConnectionWhosePasswordHoldsAnAmpersand()
@@ -118,7 +118,7 @@ namespace BriraFen.Tests.Bll
 			}
 		}
 
-		// M5: the tariff file of a Mandant whose Bausparkasse has no tariffs yet ("Tarifdatei erstellen...") holds the
+		// The tariff file of a Mandant whose Bausparkasse has no tariffs yet ("Tarifdatei erstellen...") holds the
 		// Bausparkasse and empty tariff and condition tables.
 		[Fact]
 		public void BausparkasseWithoutTariffsIsExported()

@@ -3,7 +3,7 @@ using Xunit;
 
 namespace BriraFen.Tests.Bll
 {
-	// Roles of a user (W2, M2): which users may administrate, and the password as stored.
+	// Roles of a user: which users may administrate, and the password as stored.
 	public class BenutzerTests
 	{
 		[Fact]

@@ -3,7 +3,7 @@ using Xunit;
 
 namespace BriraFen.Tests.Bll
 {
-	// Household income (W14): monthly total, the part that counts for subsidies, and the XML it is kept in.
+	// Household income: monthly total, the part that counts for subsidies, and the XML it is kept in.
 	public class EinkommenTests
 	{
 		[Fact]

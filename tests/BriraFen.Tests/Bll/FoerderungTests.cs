@@ -3,7 +3,7 @@ using Xunit;
 
 namespace BriraFen.Tests.Bll
 {
-	// The annuity that subsidy templates and calculatory rates compute with (W18, AkEngineFoerderung).
+	// The annuity that subsidy templates and calculatory rates compute with (AkEngineFoerderung).
 	public class FoerderungTests
 	{
 		private static readonly Kredit.ZinstageTyp Tage30360 = Kredit.ZinstageTyp.GetZinstageTyp(Kredit.ZinstageTyp.Id_30360);

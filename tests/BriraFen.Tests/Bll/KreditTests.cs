@@ -4,7 +4,7 @@ using Xunit;
 
 namespace BriraFen.Tests.Bll
 {
-	// The three loan engines (W21): rate, schedule and effective rate of annuity, Kapitalraten and endfällig loans.
+	// The three loan engines: rate, schedule and effective rate of annuity, Kapitalraten and endfällig loans.
 	public class KreditTests
 	{
 		[Fact]

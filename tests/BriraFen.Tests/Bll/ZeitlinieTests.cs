@@ -5,7 +5,7 @@ using Xunit;
 
 namespace BriraFen.Tests.Bll
 {
-	// The monthly cash-flow time line that loans, subsidies and budgets add to, its cumulation and chart (W25).
+	// The monthly cash-flow time line that loans, subsidies and budgets add to, its cumulation and chart.
 	public class ZeitlinieTests
 	{
 		private static Zeitlinie Linie(string name, int vonJahr, int vonMonat, int monate, decimal wert)

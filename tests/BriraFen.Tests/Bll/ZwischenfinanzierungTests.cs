@@ -5,7 +5,7 @@ using Xunit;
 
 namespace BriraFen.Tests.Bll
 {
-	// Bridge financing of cash, subsidies and other loans (W17, W24): interest into project costs or as a monthly rate.
+	// Bridge financing of cash, subsidies and other loans: interest into project costs or as a monthly rate.
 	public class ZwischenfinanzierungTests
 	{
 		private static Zwischenfinanzierung Zwf(string typ)

@@ -13,8 +13,8 @@ using Xunit;
 
 namespace BriraFen.Tests.Dallelio
 {
-	// The Dallelio dialogs that the main window's menu opens, worked as the user works them: search and open a customer
-	// (D4), staff (D13), banks and bank contacts (D14), options (D17), the Tilgungsträger list (D10), info (D22).
+	// The Dallelio dialogs that the main window's menu opens, worked as the user works them: search and open a customer,
+	// staff, banks and bank contacts, options, the Tilgungsträger list, info.
 	public class DallelioGuiTests
 	{
 		static DallelioGuiTests()
@@ -97,7 +97,7 @@ namespace BriraFen.Tests.Dallelio
 		[SqlServerFact]
 		public void Suche_FindsTheCustomerByNameAndOpensIt()
 		{
-			// D4: "Öffnen" searches customers by the start of their name; the one chosen is opened (the explorer builds its tree)
+			// "Öffnen" searches customers by the start of their name; the one chosen is opened (the explorer builds its tree)
 			DallelioFactory factory = NewFactory();
 			Kunde kunde = factory.NewKunde();
 			kunde.Nachname = "Suchmann";
@@ -128,7 +128,7 @@ namespace BriraFen.Tests.Dallelio
 		[SqlServerFact]
 		public void Mitarbeiter_AreAddedAndDeletedInTheStaffList()
 		{
-			// D13: "Mitarbeiter": Neu opens the staff member's dialog, OK stores it in tdBetreuer; Löschen removes it
+			// "Mitarbeiter": Neu opens the staff member's dialog, OK stores it in tdBetreuer; Löschen removes it
 			DallelioFactory factory = NewFactory();
 			using (DlgMitarbeiter dlg = new DlgMitarbeiter())
 			{
@@ -156,7 +156,7 @@ namespace BriraFen.Tests.Dallelio
 		[SqlServerFact]
 		public void Banken_HoldTheirContacts()
 		{
-			// D14: "Kreditinstitute": a new bank in the tree, a new contact of that bank in the list
+			// "Kreditinstitute": a new bank in the tree, a new contact of that bank in the list
 			DallelioFactory factory = NewFactory();
 			using (DlgAnsprech dlg = new DlgAnsprech())
 			{
@@ -194,7 +194,7 @@ namespace BriraFen.Tests.Dallelio
 		[SqlServerFact]
 		public void Ansprechpartner_WithoutLastName_IsNotSaved()
 		{
-			// D14: a new bank contact whose last name is left at "<undefiniert>" gets the required field's message, not saved
+			// A new bank contact whose last name is left at "<undefiniert>" gets the required field's message, not saved
 			DallelioFactory factory = NewFactory();
 			Bank bank = (Bank)factory.NewObject("Bank");
 			bank.Firma1 = "Testbank";
@@ -228,7 +228,7 @@ namespace BriraFen.Tests.Dallelio
 		[SqlServerFact]
 		public void Kontakt_KeepsItsStaffMemberWhenConfirmed()
 		{
-			// D11: OK in a contact's dialog (as tabKontakte opens it) keeps the staff member the contact has
+			// OK in a contact's dialog (as tabKontakte opens it) keeps the staff member the contact has
 			DallelioFactory factory = NewFactory();
 			foreach (string vorname in new string[] { "Anna", "Berta" })
 			{
@@ -262,7 +262,7 @@ namespace BriraFen.Tests.Dallelio
 		[SqlServerFact]
 		public void Tilgungstraegerliste_FiltersAndExportsCsv()
 		{
-			// D10: "Tilgungsträger": the filter "Bezeichnung enthält" narrows the list; "Datei speichern unter..." writes
+			// "Tilgungsträger": the filter "Bezeichnung enthält" narrows the list; "Datei speichern unter..." writes
 			// the rows shown as CSV (and then opens it, which Mono cannot: see README)
 			DallelioFactory factory = NewFactory();
 			Kunde kunde = factory.NewKunde();
@@ -303,7 +303,7 @@ namespace BriraFen.Tests.Dallelio
 		[SqlServerFact]
 		public void Tilgungstraegerliste_CsvKeepsABezeichnungWithASemicolonInItsColumn()
 		{
-			// D10: a Bezeichnung with the separator ";" stays one field of the exported row (quoted); the other fields
+			// A Bezeichnung with the separator ";" stays one field of the exported row (quoted); the other fields
 			// are written as before
 			DallelioFactory factory = NewFactory();
 			Kunde kunde = factory.NewKunde();
@@ -339,7 +339,7 @@ namespace BriraFen.Tests.Dallelio
 		[SqlServerFact]
 		public void Optionen_AreKeptInTheSettingsAndTheCurrencyTable()
 		{
-			// D17: "Optionen" of the main window: the account defaults and the proxy go to the settings files, the
+			// "Optionen" of the main window: the account defaults and the proxy go to the settings files, the
 			// exchange-rate margins to tkWaehrung
 			DallelioExplorer explorer = WizardTests.Start();
 			using (Antworte("DlgOptionen", delegate(Form f)
@@ -383,7 +383,7 @@ namespace BriraFen.Tests.Dallelio
 		[SqlServerFact]
 		public void Info_ShowsProgramAndVersion()
 		{
-			// D22: "Hilfe" > "Info" shows the program's name and version
+			// "Hilfe" > "Info" shows the program's name and version
 			DallelioExplorer explorer = WizardTests.Start();
 			string version = null;
 			using (Antworte("DlgInfo", delegate(Form f)
@@ -398,7 +398,7 @@ namespace BriraFen.Tests.Dallelio
 		[SqlServerFact]
 		public void Ansicht_IsKeptInTheUserSettings()
 		{
-			// D23: "Ansicht": toolbar style, list view mode and the tree pane are kept per user
+			// "Ansicht": toolbar style, list view mode and the tree pane are kept per user
 			DallelioExplorer explorer = WizardTests.Start();
 			ToolBar toolBar = Feld<ToolBar>(explorer, "toolBar");
 			ToolBarAppearance vorher = toolBar.Appearance;

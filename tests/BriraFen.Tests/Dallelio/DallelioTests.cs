@@ -96,7 +96,7 @@ namespace BriraFen.Tests.Dallelio
 		[Fact]
 		public void Menus_EveryCommandHasAHandler()
 		{
-			// D1: the menus and the toolbar of the resource assembly name methods that sendCommand can reach
+			// The menus and the toolbar of the resource assembly name methods that sendCommand can reach
 			Assembly resourcen = Assembly.LoadFrom(Path.Combine(Programm, "BriraFen.Dallelio.Resourcen.dll"));
 			Resourcer.AddAssembly("BriraFen.Dallelio.Resourcen.System", resourcen);
 			Resourcer.AddAssembly("BriraFen.Dallelio.Resourcen.Menu", resourcen);
@@ -132,7 +132,7 @@ namespace BriraFen.Tests.Dallelio
 		[Fact]
 		public void Trial_RunsThirtyDaysAndRefusesEveryKey()
 		{
-			// D2: the trial bookkeeping of the registration library (stays in force, no key is accepted)
+			// The trial bookkeeping of the registration library (stays in force, no key is accepted)
 			string old = Environment.GetEnvironmentVariable("XDG_CONFIG_HOME");
 			Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(Folder, "config"));
 			try
@@ -163,7 +163,7 @@ namespace BriraFen.Tests.Dallelio
 		[SqlServerFact]
 		public void Kunde_WithAccountsAndRollover_IsSavedReopenedAndDeleted()
 		{
-			// D3-D7: connect (database created and updated), new customer with a CHF and a Euro account, rollover
+			// Connect (database created and updated), new customer with a CHF and a Euro account, rollover
 			string database;
 			DallelioFactory factory = NewFactory(out database);
 			// the seed script is read in the locale's encoding (README: de_AT.UTF-8), so its umlauts arrive
@@ -173,7 +173,7 @@ namespace BriraFen.Tests.Dallelio
 			kunde.KundNr = "2001";
 			Konto chf = NewKonto(factory, kunde, "CHF", "FW-1");
 			Konto euro = NewKonto(factory, kunde, "EUR", "EU-1");
-			// D9, D11: a flat-rate Tilgungsträger and a contact of the customer
+			// A flat-rate Tilgungsträger and a contact of the customer
 			TTraeger tt = kunde.Tilgungstraeger.NewObject();
 			kunde.Tilgungstraeger.Add(tt);
 			tt.Bezeichnung = "Lebensversicherung Nr. 7";
@@ -217,7 +217,7 @@ namespace BriraFen.Tests.Dallelio
 		[SqlServerFact]
 		public void Kontakt_WithoutAccount_KeepsTheAccountChosenLater()
 		{
-			// D11: a contact kept without an account gets one later (DlgEditKontakt sets KontoId), saved with the customer
+			// A contact kept without an account gets one later (DlgEditKontakt sets KontoId), saved with the customer
 			string database;
 			DallelioFactory factory = NewFactory(out database);
 			Kunde kunde = factory.NewKunde();
@@ -289,7 +289,7 @@ namespace BriraFen.Tests.Dallelio
 		[SqlServerFact]
 		public void QuickInfo_ListsTheAccountsDueForRollover()
 		{
-			// D16: an active account whose interest period ends in the window, with today's rate and interest; after the
+			// An active account whose interest period ends in the window, with today's rate and interest; after the
 			// rollover due two months ago it is due at the next rollover that the rollover stored (DatumRO)
 			string database;
 			DallelioFactory factory = NewFactory(out database);
@@ -322,7 +322,7 @@ namespace BriraFen.Tests.Dallelio
 		[SqlServerFact]
 		public void LiveUpdate_StoresTheRatesOfTheRateService()
 		{
-			// D15: the rates the rate service answers are written with Kurs_LiveUpdate / Zins_LiveUpdate
+			// The rates the rate service answers are written with Kurs_LiveUpdate / Zins_LiveUpdate
 			string database;
 			DallelioFactory factory = NewFactory(out database);
 			int port = new Random().Next(20000, 30000);
@@ -360,7 +360,7 @@ namespace BriraFen.Tests.Dallelio
 		[SqlServerFact]
 		public void Backup_AndRestore_BringBackTheData()
 		{
-			// D19: DlgBackup / DlgRestore through MsdeManager
+			// DlgBackup / DlgRestore through MsdeManager
 			string database;
 			DallelioFactory factory = NewFactory(out database);
 			Kunde kunde = factory.NewKunde();
@@ -387,7 +387,7 @@ namespace BriraFen.Tests.Dallelio
 		[Fact]
 		public void Update_IsFoundInTheManifestAndDownloaded()
 		{
-			// D20: the updater reads the manifest at UpdateUrl and unpacks a newer package beside the program
+			// The updater reads the manifest at UpdateUrl and unpacks a newer package beside the program
 			string location = Path.Combine(Folder, "update");
 			Directory.CreateDirectory(location);
 			string content = Path.Combine(Folder, "content");

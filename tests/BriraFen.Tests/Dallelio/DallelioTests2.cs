@@ -18,8 +18,8 @@ using Xunit;
 
 namespace BriraFen.Tests.Dallelio
 {
-	// More of the Dallelio program's jobs, through its screens and dialogs as the user works them: documents (D12),
-	// restore of a backup (D19), the error report by mail (D21) and the upgrade of an old install folder (D1).
+	// More of the Dallelio program's jobs, through its screens and dialogs as the user works them: documents,
+	// restore of a backup, the error report by mail and the upgrade of an old install folder.
 	public class DallelioTests2
 	{
 		private static readonly string Folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
@@ -106,7 +106,7 @@ namespace BriraFen.Tests.Dallelio
 		[SqlServerFact]
 		public void Dokument_OfANewKunde_IsAddedListedAndOpened()
 		{
-			// D12: on the customer's tab "Dokumente" a picture is loaded through DlgDokument (its file dialog, filter
+			// On the customer's tab "Dokumente" a picture is loaded through DlgDokument (its file dialog, filter
 			// "Bitmap"), saved with the new customer, listed, and saved to a file again to be opened ("Datei speichern
 			// unter..."), unchanged
 			string database;
@@ -165,7 +165,7 @@ namespace BriraFen.Tests.Dallelio
 		[SqlServerFact]
 		public void Restore_ThroughItsDialog_BringsBackTheBackup()
 		{
-			// D19: "Datenbank sichern" writes the backup, "Datenbank wiederherstellen" reads the chosen file's contents
+			// "Datenbank sichern" writes the backup, "Datenbank wiederherstellen" reads the chosen file's contents
 			// and restores it over the changed database (OnBackup / OnRestore hand them the connection string)
 			string database;
 			DallelioFactory factory = NewFactory(out database);
@@ -234,7 +234,7 @@ namespace BriraFen.Tests.Dallelio
 		[MailPortFact]
 		public void Fehlerbericht_IsMailedWithTheLog()
 		{
-			// D21: the report with the description and the log goes by mail to the SmtpServer of the program's config
+			// The report with the description and the log goes by mail to the SmtpServer of the program's config
 			string root = AppDomain.CurrentDomain.BaseDirectory;
 			while (!Directory.Exists(Path.Combine(root, "stubs"))) root = Path.GetDirectoryName(root);
 			string mails = Path.Combine(Folder, "mails");
@@ -271,7 +271,7 @@ namespace BriraFen.Tests.Dallelio
 		[Fact]
 		public void Upgrade_MovesTheOldInstallationIntoBackup()
 		{
-			// D1: the new program in <old install>\app moves the old files aside at its start and keeps its settings
+			// The new program in <old install>\app moves the old files aside at its start and keeps its settings
 			// and letter template (Splash.Upgrade with the program folder)
 			string alt = Path.Combine(Folder, "Dallelio");
 			string app = Path.Combine(alt, "app");

@@ -15,7 +15,7 @@ using Xunit;
 
 namespace BriraFen.Tests.Dallelio
 {
-	// The rollover wizard (D7) and the switch wizard (D8) as a user runs them: the main window of the program on a
+	// The rollover wizard and the switch wizard as a user runs them: the main window of the program on a
 	// new database of the SQL Server stand-in, the customer opened in the tree, the account selected, the wizard
 	// started from the menu, its pages answered, then "Speichern".
 	public class WizardTests : IClassFixture<WizardTests.Hauptfenster>
@@ -191,7 +191,7 @@ namespace BriraFen.Tests.Dallelio
 		[SqlServerFact]
 		public void RolloverWizard_WritesOneRolloverPerInterestPeriod()
 		{
-			// D7: the wizard's second page asks for the last rollover; one rollover per 3-month period is made
+			// The wizard's second page asks for the last rollover; one rollover per 3-month period is made
 			DallelioExplorer explorer = Start();
 			Konto konto = OpenKonto(explorer);
 			ArrayList errors = new ArrayList();
@@ -222,7 +222,7 @@ namespace BriraFen.Tests.Dallelio
 		[SqlServerFact]
 		public void RolloverWizard_EndsAPeriodOnTheLastDayOfALeapFebruary()
 		{
-			// D7: rollovers on the 30th of a month; the period that ends in February 2028 ends on the 29th
+			// Rollovers on the 30th of a month; the period that ends in February 2028 ends on the 29th
 			DallelioExplorer explorer = Start();
 			// the wizard offers dates up to the last rate: rates of December 2027
 			DataTable kurse = new DataTable("tdKurs");
@@ -261,7 +261,7 @@ namespace BriraFen.Tests.Dallelio
 		[SqlServerFact]
 		public void SwitchWizard_SplitsTheAccountIntoANewOne()
 		{
-			// D8: half of the Euro balance moves into a new CHF account, the old account is paid down by it
+			// Half of the Euro balance moves into a new CHF account, the old account is paid down by it
 			DallelioExplorer explorer = Start();
 			Konto konto = OpenKonto(explorer);
 			decimal saldo = konto.ESaldo;

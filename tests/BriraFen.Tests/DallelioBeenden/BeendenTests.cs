@@ -7,7 +7,7 @@ using Xunit;
 
 namespace BriraFen.Tests.DallelioBeenden
 {
-	// The end of the Dallelio program (D1). Its main window is one per process and the Dallelio tests share it, so
+	// The end of the Dallelio program. Its main window is one per process and the Dallelio tests share it, so
 	// the test that ends it runs in a process of its own (a part of its own, see .ci/test).
 	public class BeendenTests
 	{

@@ -51,7 +51,7 @@ namespace BriraFen.Tests.Datenbank
 			}
 		}
 
-		// T2: the new database holds the structure, the global data and the data of the default Mandant,
+		// The new database holds the structure, the global data and the data of the default Mandant,
 		// and its version is the one the client's update scripts reach, so the first login needs no update.
 		[SqlServerFact]
 		public void NewDatabaseHoldsTenantDataAndTheCurrentVersion()
@@ -67,7 +67,7 @@ namespace BriraFen.Tests.Datenbank
 			Assert.Equal(1.5m, (decimal)Scalar(connection, "SELECT [Prozent] FROM [dbo].[SpesenDefaultProzent]"));
 		}
 
-		// T3: an older database (version 6, before the rate schedules) is brought up by the update: update 7 loads the
+		// An older database (version 6, before the rate schedules) is brought up by the update: update 7 loads the
 		// loan and fee assistants, script 23 creates the rate schedules and its updater (001 ConvertTarife) converts the
 		// loans that have a tariff; the version becomes the newest.
 		[SqlServerFact]

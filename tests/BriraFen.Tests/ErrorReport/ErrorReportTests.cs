@@ -5,7 +5,7 @@ using Xunit;
 
 namespace BriraFen.Tests.ErrorReport
 {
-	// W31 / T5: the error report goes from ER.WF's Provider to the issue service (here its stand-in).
+	// The error report goes from ER.WF's Provider to the issue service (here its stand-in).
 	public class ErrorReportTests
 	{
 		private static object NewProvider(string url, string logfile)

@@ -11,7 +11,7 @@ using Xunit;
 
 namespace BriraFen.Tests.Finanzierung
 {
-	// Jobs W14-W18 and W20-W27: the finance screens under a Beratung of the running Wohnbau program, each opened
+	// The finance screens under a Beratung of the running Wohnbau program, each opened
 	// from the tree and worked through its menu commands and dialogs as a user does.
 	[Collection("Wohnbau")]
 	public class FinanzierungTests
@@ -95,7 +95,7 @@ namespace BriraFen.Tests.Finanzierung
 			return p.Scalar(sql, (Guid)b.Id);
 		}
 
-		// W14: an income entered through the Einkommen screen's Neu is kept in the Beratung and shown in its list.
+		// An income entered through the Einkommen screen's Neu is kept in the Beratung and shown in its list.
 		[Fact]
 		public void EinkommenEingeben()
 		{
@@ -120,7 +120,7 @@ namespace BriraFen.Tests.Finanzierung
 			view = Oeffne(b, "ViewEinkommen");
 			p.Run(delegate { Assert.Equal("Gehalt", WohnbauProgramm.Finde<ListView>(view, "lv").Items[0].Text); });
 		}
-			// W16: renovation costs entered as a lump sum and taken over from the Sanierungskostenassistent; the Projektkosten
+			// Renovation costs entered as a lump sum and taken over from the Sanierungskostenassistent; the Projektkosten
 		// screen totals them and the costs are saved.
 		[Fact]
 		public void SanierungskostenPauschalUndAssistent()
@@ -165,7 +165,7 @@ namespace BriraFen.Tests.Finanzierung
 			});
 		}
 
-		// W27: a Kreditreferat with a Sicherheit (Liegenschaft at its Belehnwert) and a Vorlast; the sums are shown and saved.
+		// A Kreditreferat with a Sicherheit (Liegenschaft at its Belehnwert) and a Vorlast; the sums are shown and saved.
 		[Fact]
 		public void KreditreferatMitSicherheitUndVorlast()
 		{
@@ -215,7 +215,7 @@ namespace BriraFen.Tests.Finanzierung
 			});
 		}
 
-		// W25: the financing overview of a Beratung with an income draws its chart and shows the income.
+		// The financing overview of a Beratung with an income draws its chart and shows the income.
 		[Fact]
 		public void FinanzierungsuebersichtMitDiagramm()
 		{
@@ -232,7 +232,7 @@ namespace BriraFen.Tests.Finanzierung
 			});
 		}
 
-		// W26: Neu on the Szenarien screen adds a scenario of the Beratung (with a loan) to the tree, its items are entered
+		// Neu on the Szenarien screen adds a scenario of the Beratung (with a loan) to the tree, its items are entered
 		// through DlgSzenario and it is saved; reopened, the items keep their amounts and categories, and the scenario's
 		// Zeitlinie adds the income and takes off the expenses and the loan charge.
 		[Fact]

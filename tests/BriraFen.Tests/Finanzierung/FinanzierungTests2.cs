@@ -13,7 +13,7 @@ using Xunit;
 
 namespace BriraFen.Tests.Finanzierung
 {
-	// Jobs W15, W17, W20-W22 and W24: the finance screens under a Beratung, opened from the tree of the running
+	// The finance screens under a Beratung, opened from the tree of the running
 	// Wohnbau program and worked through their commands and dialogs as a user does.
 	[Collection("Wohnbau")]
 	public class FinanzierungTests2 : IDisposable
@@ -115,7 +115,7 @@ namespace BriraFen.Tests.Finanzierung
 			return at;
 		}
 
-		// W15: an expense entered in the detail dialog of a budget category; the budget screen and the budget overview
+		// An expense entered in the detail dialog of a budget category; the budget screen and the budget overview
 		// show the sum, and the budget is saved.
 		[Fact]
 		public void HaushaltsbudgetAusgaben()
@@ -148,7 +148,7 @@ namespace BriraFen.Tests.Finanzierung
 			p.Run(delegate { Assert.Equal(450m, WohnbauProgramm.Finde<XNumericTextBox>(view, "tbAusgaben").Value); });
 		}
 
-		// W17: own work (Eigenleistung) and own funds (Barmittel) with a bridge financing until they are paid out, each
+		// Own work (Eigenleistung) and own funds (Barmittel) with a bridge financing until they are paid out, each
 		// added through Neu of its screen, shown in its list and saved.
 		[Fact]
 		public void EigenmittelMitZwischenfinanzierungUndEigenleistung()
@@ -207,7 +207,7 @@ namespace BriraFen.Tests.Finanzierung
 			p.Run(delegate { Assert.Single(WohnbauProgramm.Finde<ListView>(view, "lvEigenleistung").Items); });
 		}
 
-		// W21: an annuity loan with a one-off fee entered through Neu of the Kredite screen (DlgKredit); its rate and an
+		// An annuity loan with a one-off fee entered through Neu of the Kredite screen (DlgKredit); its rate and an
 		// effective rate above the nominal rate are computed, the loan is listed and saved.
 		[Fact]
 		public void AnnuitaetenkreditMitSpesen()
@@ -256,7 +256,7 @@ namespace BriraFen.Tests.Finanzierung
 			});
 		}
 
-		// W21: a new one-off fee of a loan whose dialog (DlgSpesen) is closed without OK is taken out of the loan again;
+		// A new one-off fee of a loan whose dialog (DlgSpesen) is closed without OK is taken out of the loan again;
 		// the fees list of DlgKredit stays empty.
 		[Fact]
 		public void NeueSpesenAbgebrochen()
@@ -280,7 +280,7 @@ namespace BriraFen.Tests.Finanzierung
 			Assert.Equal(0, zeilen);
 		}
 
-		// W21: a percentage typed into the fee dialog of a fee and left with Ende (no OK) does not change the fee.
+		// A percentage typed into the fee dialog of a fee and left with Ende (no OK) does not change the fee.
 		[Fact]
 		public void SpesenProzentOhneOkBleibt()
 		{
@@ -317,7 +317,7 @@ namespace BriraFen.Tests.Finanzierung
 			Assert.Equal(2m, prozent);
 		}
 
-		// W22: the loan wizard (Assistent of the Kredite screen) creates an annuity loan from the Mandant's template and
+		// The loan wizard (Assistent of the Kredite screen) creates an annuity loan from the Mandant's template and
 		// opens it in DlgKredit, where its rate and effective rate are computed; the loan is listed and saved.
 		[Fact]
 		public void KreditassistentErstelltKredit()
@@ -363,7 +363,7 @@ namespace BriraFen.Tests.Finanzierung
 			Assert.Equal(1, Convert.ToInt32(Wert("SELECT COUNT(*) FROM Kredit WHERE IdBeratung=@p0", b)));
 		}
 
-		// W24: a grant paid over a term, entered through Neu of the Sonstiges screen (DlgZuschuss), is listed and saved.
+		// A grant paid over a term, entered through Neu of the Sonstiges screen (DlgZuschuss), is listed and saved.
 		[Fact]
 		public void ZuschussEingeben()
 		{

@@ -12,7 +12,7 @@ using Xunit;
 
 namespace BriraFen.Tests.Finanzierung
 {
-	// Jobs W18 and W20: the offline subsidy page and a Bauspardarlehen from a tariff, opened from the tree of the running
+	// The offline subsidy page and a Bauspardarlehen from a tariff, opened from the tree of the running
 	// Wohnbau program, worked through their dialogs, saved and shown again after logging out and in.
 	[Collection("Wohnbau")]
 	public class FinanzierungTests3 : IDisposable
@@ -147,7 +147,7 @@ namespace BriraFen.Tests.Finanzierung
 			typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(c, new object[] { EventArgs.Empty });
 		}
 
-		// W18: the offline subsidy page of a consultation that is not in the online mode (one of an older database):
+		// The offline subsidy page of a consultation that is not in the online mode (one of an older database):
 		// household data for the Stichtag of its Bundesland, the template "Errichtung Eigenheim" added and computed with
 		// its time line; the Foerderung is saved and shown again after a new login.
 		[Fact]
@@ -205,7 +205,7 @@ namespace BriraFen.Tests.Finanzierung
 			});
 		}
 
-		// W20: a Bauspardarlehen of the Mandant's Bausparkasse and tariff entered through Neu; its rates follow the tariff's
+		// A Bauspardarlehen of the Mandant's Bausparkasse and tariff entered through Neu; its rates follow the tariff's
 		// conditions, are saved and shown again (read only) after a new login.
 		[Fact]
 		public void BauspardarlehenNachTarif()

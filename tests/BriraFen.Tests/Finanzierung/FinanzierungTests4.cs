@@ -12,8 +12,8 @@ using Xunit;
 
 namespace BriraFen.Tests.Finanzierung
 {
-	// Jobs W21 (endfällig and Kapitalraten loans), W23 (VKI of a loan; the Kodex button is hidden in this version) and W24
-	// (movements of another loan): entered through the screens of the running Wohnbau program, saved, and shown again
+	// Endfällig and Kapitalraten loans, the VKI of a loan (the Kodex button is hidden in this version) and the
+	// movements of another loan: entered through the screens of the running Wohnbau program, saved, and shown again
 	// after a new login.
 	[Collection("Wohnbau")]
 	public class FinanzierungTests4 : IDisposable
@@ -114,7 +114,7 @@ namespace BriraFen.Tests.Finanzierung
 			return at;
 		}
 
-		// W21: an endfällig loan and a Kapitalraten loan, each chosen in DlgKredit's kind box, with a one-off fee; the
+		// An endfällig loan and a Kapitalraten loan, each chosen in DlgKredit's kind box, with a one-off fee; the
 		// kind's own figure (interest instalment of the endfällig loan, quarterly repayment of the Kapitalraten loan) and
 		// an effective rate that holds the fee are computed, saved in the kind's table and shown again after a new login.
 		[Theory]
@@ -192,7 +192,7 @@ namespace BriraFen.Tests.Finanzierung
 			Assert.Equal(eigenerWert, wieder);
 		}
 
-		// W23: a consumer-credit information (VKI) from the Mandant's template for annuity loans attached to a loan through
+		// A consumer-credit information (VKI) from the Mandant's template for annuity loans attached to a loan through
 		// DlgKredit's button, its form filled in; saved as a Vki row linked to the loan, and its entries shown again after
 		// a new login.
 		[Fact]
@@ -268,7 +268,7 @@ namespace BriraFen.Tests.Finanzierung
 			Assert.Equal("Kauf einer Wohnung", zweck);
 		}
 
-		// W24: another loan (Darlehen of the Sonstiges screen) whose rate changes at a date: the movement entered in
+		// Another loan (Darlehen of the Sonstiges screen) whose rate changes at a date: the movement entered in
 		// DlgBewegung from the loan's Raten page, saved with the loan, and listed again after a new login.
 		[Fact]
 		public void SonstigesDarlehenMitBewegung()
@@ -325,7 +325,7 @@ namespace BriraFen.Tests.Finanzierung
 			Assert.Equal(Format.Betrag(150m, 2), bewegung[2]);
 		}
 
-		// W24: a loan with grant (Darlehen mit Zuschuss) entered in DlgDarlehen: its time line ("Zeitlinie") holds the
+		// A loan with grant (Darlehen mit Zuschuss) entered in DlgDarlehen: its time line ("Zeitlinie") holds the
 		// grant for the grant's term of 12 months, and the loan is saved.
 		[Fact]
 		public void SonstigesDarlehenMitZuschussZeitlinie()
@@ -379,7 +379,7 @@ namespace BriraFen.Tests.Finanzierung
 			});
 		}
 
-		// W24: a loan first given a grant (its page written back by a change of tab) and then set back to a plain loan is
+		// A loan first given a grant (its page written back by a change of tab) and then set back to a plain loan is
 		// saved without a grant.
 		[Fact]
 		public void SonstigesDarlehenOhneZuschussNachTypwechsel()

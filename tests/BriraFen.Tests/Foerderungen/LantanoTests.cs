@@ -8,7 +8,7 @@ using static BriraFen.Tests.Foerderungen.FoerderungenFixture;
 
 namespace BriraFen.Tests.Foerderungen
 {
-	// Lantano, Stichtag 7, Fertigstellung eines Wohnobjektes: direct loan or Wohnbauscheck, cut in steps above the income limit (W18).
+	// Lantano, Stichtag 7, Fertigstellung eines Wohnobjektes: direct loan or Wohnbauscheck, cut in steps above the income limit.
 	[Collection("Foerderungen")]
 	public class LantanoTests
 	{

@@ -9,7 +9,7 @@ using static BriraFen.Tests.Foerderungen.FoerderungenFixture;
 
 namespace BriraFen.Tests.Foerderungen
 {
-	// Oberösterreich, Stichtag 8: household data of the Beratung, Vorlagen added with CreateFoerderung, loan, rate and time line (W18).
+	// Oberösterreich, Stichtag 8: household data of the Beratung, Vorlagen added with CreateFoerderung, loan, rate and time line.
 	[Collection("Foerderungen")]
 	public class OberoesterreichTests
 	{

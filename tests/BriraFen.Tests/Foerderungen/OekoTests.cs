@@ -8,7 +8,7 @@ using static BriraFen.Tests.Foerderungen.FoerderungenFixture;
 
 namespace BriraFen.Tests.Foerderungen
 {
-	// Eco bonus of a Lantano Vorlage of Stichtag 3 (job 6): the dialog its page opens adds points for the heating and
+	// Eco bonus of a Lantano Vorlage of Stichtag 3: the dialog its page opens adds points for the heating and
 	// the district heating amount, and keeps the choice in the Vorlage on OK.
 	[Collection("Foerderungen")]
 	public class OekoTests

@@ -7,7 +7,7 @@ using static BriraFen.Tests.Foerderungen.FoerderungenFixture;
 
 namespace BriraFen.Tests.Foerderungen
 {
-	// One Vorlage of the newest Stichtag of a region, computed from the household data of a Beratung (W18).
+	// One Vorlage of the newest Stichtag of a region, computed from the household data of a Beratung.
 	[Collection("Foerderungen")]
 	public class RegionTests
 	{

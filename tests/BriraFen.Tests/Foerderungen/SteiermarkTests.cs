@@ -6,7 +6,7 @@ using static BriraFen.Tests.Foerderungen.FoerderungenFixture;
 
 namespace BriraFen.Tests.Foerderungen
 {
-	// Vorlagen of the Steiermark Stichtage, computed from the household data of a Beratung (W18).
+	// Vorlagen of the Steiermark Stichtage, computed from the household data of a Beratung.
 	[Collection("Foerderungen")]
 	public class SteiermarkTests
 	{

@@ -7,7 +7,7 @@ using static BriraFen.Tests.Foerderungen.FoerderungenFixture;
 
 namespace BriraFen.Tests.Foerderungen
 {
-	// Syverex, Stichtage 3 to 5: the pages of the Vorlagen, opened as DlgFoerderVorlage shows them, with values entered there (W18).
+	// Syverex, Stichtage 3 to 5: the pages of the Vorlagen, opened as DlgFoerderVorlage shows them, with values entered there.
 	[Collection("Foerderungen")]
 	public class SyverexTests
 	{

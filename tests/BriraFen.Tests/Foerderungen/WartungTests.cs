@@ -9,7 +9,7 @@ using Xunit;
 
 namespace BriraFen.Tests.Foerderungen
 {
-	// Subsidy defaults of the Mandant per Stichtag (M19): the Stichtag's maintenance viewer, as ViewFoerderungDefault
+	// Subsidy defaults of the Mandant per Stichtag: the Stichtag's maintenance viewer, as ViewFoerderungDefault
 	// creates it, writes the default into the Stichtag's template, which is kept and read again.
 	[Collection("Foerderungen")]
 	public class WartungTests

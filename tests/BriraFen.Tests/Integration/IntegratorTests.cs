@@ -5,7 +5,7 @@ using Xunit;
 
 namespace BriraFen.Tests.Integration
 {
-	// T4: a product registered by one program is offered to another one in its integration list.
+	// A product registered by one program is offered to another one in its integration list.
 	public class IntegratorTests
 	{
 		[Fact]

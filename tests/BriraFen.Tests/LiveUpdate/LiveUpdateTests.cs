@@ -9,7 +9,7 @@ using Xunit;
 
 namespace BriraFen.Tests.LiveUpdate
 {
-	// W30: the main window's LiveUpdate checks the update location, downloads the newer version and applies it to the program folder.
+	// The main window's LiveUpdate checks the update location, downloads the newer version and applies it to the program folder.
 	[Collection("Wohnbau")]
 	public class LiveUpdateTests
 	{

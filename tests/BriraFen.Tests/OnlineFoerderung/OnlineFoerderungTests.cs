@@ -10,7 +10,7 @@ using Xunit;
 
 namespace BriraFen.Tests.OnlineFoerderung
 {
-	// W19: the online subsidies of a consultation's Bundesland come from the subsidy service (here its stand-in),
+	// The online subsidies of a consultation's Bundesland come from the subsidy service (here its stand-in),
 	// are filled in on the portal's form and read back into the consultation.
 	public class OnlineFoerderungTests
 	{

@@ -109,7 +109,7 @@ namespace BriraFen.Tests.Reports
 		}
 	}
 
-	// DlgReportManager's reports (W39), built for the fixture's Beratung the way the dialog joins them and saved as RTF.
+	// DlgReportManager's reports, built for the fixture's Beratung the way the dialog joins them and saved as RTF.
 	public class ReportTests : IClassFixture<BeratungFixture>
 	{
 		private readonly Adam adam;

@@ -101,7 +101,7 @@ namespace BriraFen.Tests.SqlAdmin
 			return view;
 		}
 
-		// T1: the connection test with a SQL login succeeds, keeps the settings for the other viewers and finds the
+		// The connection test with a SQL login succeeds, keeps the settings for the other viewers and finds the
 		// database among the server's databases (sp_databases); a database the server lacks is named as missing.
 		[SqlServerFact]
 		public void ConnectionTestKeepsTheSettingsAndFindsTheDatabase()
@@ -132,7 +132,7 @@ namespace BriraFen.Tests.SqlAdmin
 			}
 		}
 
-		// T1: "Sichern ..." writes the database to the file, "Wiederherstellen ..." brings that state back.
+		// "Sichern ..." writes the database to the file, "Wiederherstellen ..." brings that state back.
 		[SqlServerFact]
 		public void BackupAndRestoreBringBackTheSavedState()
 		{
@@ -174,7 +174,7 @@ namespace BriraFen.Tests.SqlAdmin
 			}
 		}
 
-		// T1: "Update" runs the update scripts of the resource assembly on the database: the tables of the business
+		// "Update" runs the update scripts of the resource assembly on the database: the tables of the business
 		// objects are there. A second run stops at the first script, whose table exists, and says so.
 		[SqlServerFact]
 		public void UpdateRunsTheScriptsOfTheResourceAssembly()

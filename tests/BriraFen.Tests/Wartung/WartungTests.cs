@@ -16,7 +16,7 @@ using Xunit;
 
 namespace BriraFen.Tests.Wartung
 {
-	// Jobs M1-M21 of the maintenance client (024), opened from the running Wohnbau program with the logged-in Adam
+	// The maintenance client (024), opened from the running Wohnbau program with the logged-in Adam
 	// as its Optionen command does (new WartungExplorer(adam), OnViewerLoad, show); each area is opened by selecting
 	// its node in the tree, the dialogs are answered as a user would.
 	[Collection("Wohnbau")]
@@ -131,7 +131,7 @@ namespace BriraFen.Tests.Wartung
 			typeof(Registry).GetProperty("Adam", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(Registry.Instance, p.Explorer.Adam, null);
 		}
 
-		// M1: Optionen opens the maintenance window; every area of its tree opens its screen without an error.
+		// Optionen opens the maintenance window; every area of its tree opens its screen without an error.
 		[Fact]
 		public void OptionenOpensEveryAreaOfTheTree()
 		{
@@ -172,7 +172,7 @@ namespace BriraFen.Tests.Wartung
 			}
 		}
 
-		// M2: a user is created in DlgBenutzer, given a new password in DlgSetPassword, logs in with it, and is deleted.
+		// A user is created in DlgBenutzer, given a new password in DlgSetPassword, logs in with it, and is deleted.
 		[Fact]
 		public void UserIsCreatedGivenAPasswordLogsInAndIsDeleted()
 		{
@@ -222,7 +222,7 @@ namespace BriraFen.Tests.Wartung
 			Schliesse(ex);
 		}
 
-		// M5: a tariff with a condition is entered for a Bausparkasse, exported to a tariff file through "Tarifdatei
+		// A tariff with a condition is entered for a Bausparkasse, exported to a tariff file through "Tarifdatei
 		// erstellen...", deleted and imported again.
 		[Fact]
 		public void TariffWithConditionIsEnteredExportedAndImportedAgain()
@@ -288,7 +288,7 @@ namespace BriraFen.Tests.Wartung
 			Schliesse(ex);
 		}
 
-		// M8: a default fee for a loan type is entered in DlgSpesen through the list's context menu "Absolut..." and is
+		// A default fee for a loan type is entered in DlgSpesen through the list's context menu "Absolut..." and is
 		// what new loans of that type get; with a fee in the list the menu offers "Alle löschen".
 		[Fact]
 		public void DefaultFeeIsSavedForTheLoanType()
@@ -316,7 +316,7 @@ namespace BriraFen.Tests.Wartung
 			Schliesse(ex);
 		}
 
-		// M12: a renovation-cost item is entered in DlgSkAssistent.
+		// A renovation-cost item is entered in DlgSkAssistent.
 		[Fact]
 		public void RenovationCostItemIsSaved()
 		{
@@ -345,7 +345,7 @@ namespace BriraFen.Tests.Wartung
 			Schliesse(ex);
 		}
 
-		// M15: a Nachspann text block is added, named and written; it is what the editors' text-block dialog lists for its
+		// A Nachspann text block is added, named and written; it is what the editors' text-block dialog lists for its
 		// type: a right-click in the next block's editor (its menu's Popup) offers Textbausteine..., which inserts it.
 		// That block, renamed, shows its new name in the list when the first one is selected.
 		[Fact]
@@ -398,7 +398,7 @@ namespace BriraFen.Tests.Wartung
 			Schliesse(ex);
 		}
 
-		// M21: a project name is added to the pick list that the Vorhaben screen offers.
+		// A project name is added to the pick list that the Vorhaben screen offers.
 		[Fact]
 		public void ProjectNameIsAddedToThePickList()
 		{
@@ -417,7 +417,7 @@ namespace BriraFen.Tests.Wartung
 			Schliesse(ex);
 		}
 
-		// M16: a Kodex template loaded from an RTF file, with a group and a text block of the group, is entered and saved.
+		// A Kodex template loaded from an RTF file, with a group and a text block of the group, is entered and saved.
 		[Fact]
 		public void KodexTemplateWithGroupAndTextBlockIsSaved()
 		{
@@ -477,7 +477,7 @@ namespace BriraFen.Tests.Wartung
 			Schliesse(ex);
 		}
 
-		// M20: a consumer-credit-information template is entered in DlgVkiVorlage.
+		// A consumer-credit-information template is entered in DlgVkiVorlage.
 		[Fact]
 		public void VkiTemplateIsSaved()
 		{
@@ -496,7 +496,7 @@ namespace BriraFen.Tests.Wartung
 			Schliesse(ex);
 		}
 
-		// M11: a building-cost split is created in DlgBaukostenaufteilung.
+		// A building-cost split is created in DlgBaukostenaufteilung.
 		[Fact]
 		public void BuildingCostSplitIsCreated()
 		{
@@ -558,7 +558,7 @@ namespace BriraFen.Tests.Wartung
 			Schliesse(ex);
 		}
 
-		// M13: a cost assistant is created for the selected cost type in DlgAssistent; an item entered through its list's
+		// A cost assistant is created for the selected cost type in DlgAssistent; an item entered through its list's
 		// context menu "Absolut..." is saved with it, and "Alle löschen" of that menu removes it again.
 		[Fact]
 		public void CostAssistantIsCreatedForTheCostType()
@@ -591,7 +591,7 @@ namespace BriraFen.Tests.Wartung
 			Schliesse(ex);
 		}
 
-		// M4: the maximum document size is saved in the Registry.
+		// The maximum document size is saved in the Registry.
 		[Fact]
 		public void SystemSettingsAreSaved()
 		{

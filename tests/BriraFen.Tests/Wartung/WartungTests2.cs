@@ -16,7 +16,7 @@ using Xunit;
 
 namespace BriraFen.Tests.Wartung
 {
-	// Jobs M3, M6, M7, M9 and M10 of the maintenance client (024), opened from the running Wohnbau program as
+	// The maintenance client (024), opened from the running Wohnbau program as
 	// WartungTests does; each area is opened by selecting its node in the tree, the dialogs are answered as a user would.
 	[Collection("Wohnbau")]
 	public class WartungTests2 : IDisposable
@@ -43,7 +43,7 @@ namespace BriraFen.Tests.Wartung
 			return ex;
 		}
 
-		// A test that fails leaves no maintenance window open for the next one (M1 answers the window by its type).
+		// A test that fails leaves no maintenance window open for the next one (the Optionen test answers the window by its type).
 		public void Dispose()
 		{
 			foreach (WartungExplorer ex in offen)
@@ -142,7 +142,7 @@ namespace BriraFen.Tests.Wartung
 				lvi.Selected = lvi.SubItems[1].Text == login;
 		}
 
-		// M3: all Beratungen of the administrator move to a new user in DlgTransferBeratungen, and back again.
+		// All Beratungen of the administrator move to a new user in DlgTransferBeratungen, and back again.
 		[Fact]
 		public void BeratungenMoveFromOneUserToAnother()
 		{
@@ -204,7 +204,7 @@ namespace BriraFen.Tests.Wartung
 			Schliesse(ex);
 		}
 
-		// M6: the annuity loan's term, the bridge financing rate and a currency's margin are saved in the Registry
+		// The annuity loan's term, the bridge financing rate and a currency's margin are saved in the Registry
 		// and shown again.
 		[Fact]
 		public void LoanDefaultsBridgeRateAndCurrencyMarginAreSaved()
@@ -250,7 +250,7 @@ namespace BriraFen.Tests.Wartung
 			Schliesse(ex);
 		}
 
-		// M7: an annuity loan assistant template with a one-time fee and an info text is entered in
+		// An annuity loan assistant template with a one-time fee and an info text is entered in
 		// DlgKreditAssistentAnnuitaet; the loan wizard's start page lists the Mandant's templates of the type.
 		[Fact]
 		public void LoanAssistantTemplateWithFeeAndInfoIsSaved()
@@ -354,7 +354,7 @@ namespace BriraFen.Tests.Wartung
 			}
 		}
 
-		// M9: a building-cost assistant is entered in DlgBkAssistent, every building part's values through
+		// A building-cost assistant is entered in DlgBkAssistent, every building part's values through
 		// DlgBkaAusstattung; it is saved with its values and listed for the Baukosten screen's assistant.
 		[Fact]
 		public void BuildingCostAssistantIsSaved()
@@ -435,7 +435,7 @@ namespace BriraFen.Tests.Wartung
 			Schliesse(ex);
 		}
 
-		// M10: the WBF building-cost assistant's two choices and garage amounts are saved; the Baukosten screen's
+		// The WBF building-cost assistant's two choices and garage amounts are saved; the Baukosten screen's
 		// WBF assistant reads them from the Mandant.
 		[Fact]
 		public void WbfBuildingCostAssistantIsSaved()

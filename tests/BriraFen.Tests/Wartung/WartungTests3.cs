@@ -15,7 +15,7 @@ using Xunit;
 
 namespace BriraFen.Tests.Wartung
 {
-	// Jobs M14, M17, M18 and M19 of the maintenance client (024), opened from the running Wohnbau program as its
+	// The maintenance client (024), opened from the running Wohnbau program as its
 	// Optionen command does; what is saved is read back by a new session, as the Wohnbau screens that use it read it.
 	[Collection("Wohnbau")]
 	public class WartungTests3
@@ -113,7 +113,7 @@ namespace BriraFen.Tests.Wartung
 			Thread.CurrentThread.CurrentCulture = Thread.CurrentThread.CurrentUICulture = at;
 		}
 
-		// M14: the template of a new database lists its ten categories; benchmarks added to a category through the
+		// The template of a new database lists its ten categories; benchmarks added to a category through the
 		// list's context menu (Absolut, and Prozent listed with its percentage) are what the budget assistant of a
 		// consultation (DlgAusgaben) offers.
 		[Fact]
@@ -163,7 +163,7 @@ namespace BriraFen.Tests.Wartung
 			Schliesse(ex);
 		}
 
-		// M17: a header/footer template is made from an RTF file chosen in the file dialog; the report screens list it.
+		// A header/footer template is made from an RTF file chosen in the file dialog; the report screens list it.
 		[Fact]
 		public void HeaderFooterTemplateIsImportedFromAnRtfFile()
 		{
@@ -197,7 +197,7 @@ namespace BriraFen.Tests.Wartung
 			Schliesse(ex);
 		}
 
-		// M18: a new format template with a centred first style; the report screens list it with that style.
+		// A new format template with a centred first style; the report screens list it with that style.
 		[Fact]
 		public void FormatTemplateIsSavedWithItsStyle()
 		{
@@ -298,7 +298,7 @@ namespace BriraFen.Tests.Wartung
 			}
 		}
 
-		// M19: the subsidy defaults of the first Bundesland's newest Stichtag are entered in its screen (019) and saved;
+		// The subsidy defaults of the first Bundesland's newest Stichtag are entered in its screen (019) and saved;
 		// they show again when the area is opened anew and are what a new session's Stichtag holds.
 		[Fact]
 		public void SubsidyDefaultsOfAStichtagAreSaved()

@@ -16,7 +16,7 @@ using Xunit;
 
 namespace BriraFen.Tests.Wohnbau
 {
-	// W33 F1 help (HTML Help with the file and topic of the help map) and W20 "Tarife aktualisieren" on the
+	// F1 help (HTML Help with the file and topic of the help map) and "Tarife aktualisieren" on the
 	// Bauspardarlehen page, both in the running main window.
 	[Collection("Wohnbau")]
 	public class HilfeTests
@@ -125,7 +125,7 @@ namespace BriraFen.Tests.Wohnbau
 			}
 		}
 
-		// W20: "Tarife aktualisieren" reads the newer tariffs from TarifeUrl (the maintenance client's export with a new
+		// "Tarife aktualisieren" reads the newer tariffs from TarifeUrl (the maintenance client's export with a new
 		// tariff) into the Mandant's Bausparkassen and shows the file's date; a second click finds nothing newer.
 		[Fact]
 		public void TarifeAktualisierenLiestNeuereTarife()

@@ -14,7 +14,7 @@ using Xunit;
 
 namespace BriraFen.Tests.Wohnbau
 {
-	// Jobs W3, W5, W28, W29, W32 and W33 of the Wohnbau program, each run through the running main window.
+	// Jobs of the Wohnbau program, each run through the running main window.
 	[Collection("Wohnbau")]
 	public class ProgrammJobsTests
 	{
@@ -74,7 +74,7 @@ namespace BriraFen.Tests.Wohnbau
 			Assert.NotNull(p.Run(() => p.Explorer.Adam.CurrentBeratung));
 		}
 
-		// W3: logging in to a database one version older than the client updates it for an admin only; a newer database
+		// Logging in to a database one version older than the client updates it for an admin only; a newer database
 		// is refused as "Client zu alt"; a refusal logs out.
 		[Fact]
 		public void AnmeldenPrueftUndAktualisiertDieDatenbankversion()
@@ -141,7 +141,7 @@ namespace BriraFen.Tests.Wohnbau
 			}
 		}
 
-		// W5: "/resetadmin" (Splash.ResetAdmin) gives the Admin row of the database in servers.xml the default password.
+		// "/resetadmin" (Splash.ResetAdmin) gives the Admin row of the database in servers.xml the default password.
 		// Mono answers WindowsPrincipal.IsInRole(Administrator) with membership of the group root: true for root, false
 		// for other users, who get the message about missing rights and no change.
 		[Fact]
@@ -175,7 +175,7 @@ namespace BriraFen.Tests.Wohnbau
 			}
 		}
 
-		// W28: Drucken needs a consultation; with one it goes to the licence check first, which refuses here, so the
+		// Drucken needs a consultation; with one it goes to the licence check first, which refuses here, so the
 		// report manager is not opened.
 		[Fact]
 		public void DruckenBrauchtEineBeratungUndDieLizenz()
@@ -200,7 +200,7 @@ namespace BriraFen.Tests.Wohnbau
 			Assert.False(berichte);
 		}
 
-		// W29: the registration prompt inside Drucken refuses every key it is given; only Abbrechen leaves it.
+		// The registration prompt inside Drucken refuses every key it is given; only Abbrechen leaves it.
 		[Fact]
 		public void RegistrierungLehntJedenSchluesselAb()
 		{
@@ -234,7 +234,7 @@ namespace BriraFen.Tests.Wohnbau
 			Assert.Equal(2, texte.FindAll(t => t.Contains("Lizenzschlüssel ist ungültig")).Count);
 		}
 
-		// W32: Optionen closes the customer and opens the maintenance client as a dialog on the same session.
+		// Optionen closes the customer and opens the maintenance client as a dialog on the same session.
 		[Fact]
 		public void OptionenOeffnetDenWartungsclient()
 		{
@@ -251,7 +251,7 @@ namespace BriraFen.Tests.Wohnbau
 			Assert.Null(p.Run(() => p.Explorer.Adam.CurrentKunde));
 		}
 
-		// W33: view toggles, Sicher Wohnen without its plug-in, the integration drop-down and Beenden.
+		// View toggles, Sicher Wohnen without its plug-in, the integration drop-down and Beenden.
 		[Fact]
 		public void AnsichtSicherWohnenIntegrationUndBeenden()
 		{

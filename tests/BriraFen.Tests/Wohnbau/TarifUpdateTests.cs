@@ -9,7 +9,7 @@ using Xunit;
 
 namespace BriraFen.Tests.Wohnbau
 {
-	// W4: "BriraFen.Wohnbau.exe /tarifupdate /file=... /c=..." reads a newer tariff file into the database without a window
+	// "BriraFen.Wohnbau.exe /tarifupdate /file=... /c=..." reads a newer tariff file into the database without a window
 	// and writes the result to the event log.
 	[Collection("Wohnbau")]
 	public class TarifUpdateTests
@@ -21,7 +21,7 @@ namespace BriraFen.Tests.Wohnbau
 			p = programm;
 		}
 
-		// The tariff file as the maintenance client exports it (M5, Bausparkasse.WriteToXml: tariffs and conditions nested
+		// The tariff file as the maintenance client exports it (Bausparkasse.WriteToXml: tariffs and conditions nested
 		// in their Bausparkasse) from the program's database, dated 2099-01-01 (the export writes the date in the culture of
 		// the test's UI thread); the seeded tariff and its two conditions get new Ids (c30000<n>2-..., c30000<n>3-...).
 		internal static string Tarifdatei(WohnbauProgramm p, char n)

@@ -15,7 +15,7 @@ using Xunit;
 
 namespace BriraFen.Tests.Wohnbau
 {
-	// Jobs W1, W2, W6-W13 of the Wohnbau program, each run through the running main window as a user runs it.
+	// Jobs of the Wohnbau program, each run through the running main window as a user runs it.
 	[Collection("Wohnbau")]
 	public class WohnbauTests
 	{
@@ -80,7 +80,7 @@ namespace BriraFen.Tests.Wohnbau
 			}
 		}
 
-		// W1: the main window shows the menu and the toolbar of the resource assembly, and every item names a command
+		// The main window shows the menu and the toolbar of the resource assembly, and every item names a command
 		// that its window, the tree or the screen that asks for the menu carries.
 		[Fact]
 		public void HauptfensterZeigtMenueUndSymbolleisteDerRessourcenMitIhrenBefehlen()
@@ -115,7 +115,7 @@ namespace BriraFen.Tests.Wohnbau
 			PruefeMethoden(doc.SelectSingleNode("//Menu[@name='Editor']"), typeof(ctlEditor));
 		}
 
-		// W2: logging in through the session root connects the window (user in the status bar, the menu item turns
+		// Logging in through the session root connects the window (user in the status bar, the menu item turns
 		// to Logout); Login again logs out.
 		[Fact]
 		public void AnmeldenUndAbmelden()
@@ -133,7 +133,7 @@ namespace BriraFen.Tests.Wohnbau
 			p.Anmelden();
 		}
 
-		// W7: Neu makes a customer with its first Vorhaben and Beratung in the tree; Speichern keeps all three.
+		// Neu makes a customer with its first Vorhaben and Beratung in the tree; Speichern keeps all three.
 		[Fact]
 		public void NeuerKundeMitVorhabenUndBeratung()
 		{
@@ -150,7 +150,7 @@ namespace BriraFen.Tests.Wohnbau
 			Assert.Equal(1, Convert.ToInt32(p.Scalar("SELECT COUNT(*) FROM Beratung b, Vorhaben v, Kunde k WHERE b.IdVorhaben=v.Id AND v.IdKunde=k.Id AND k.Kdnr=@p0", "W7")));
 		}
 
-		// W8: the customer's screen keeps name, address and a contact point.
+		// The customer's screen keeps name, address and a contact point.
 		[Fact]
 		public void KundeUndKontaktBearbeiten()
 		{
@@ -169,7 +169,7 @@ namespace BriraFen.Tests.Wohnbau
 			Assert.Contains("0664 1234", (string)p.Scalar("SELECT Kommunikation FROM Kunde WHERE Kdnr=@p0", "W8"));
 		}
 
-		// W9: the project screen keeps its name and takes over the customer's address.
+		// The project screen keeps its name and takes over the customer's address.
 		[Fact]
 		public void VorhabenMitAdresseDesKunden()
 		{
@@ -192,7 +192,7 @@ namespace BriraFen.Tests.Wohnbau
 			Assert.Equal("Graz", p.Scalar("SELECT v.Ort FROM Vorhaben v, Kunde k WHERE v.IdKunde=k.Id AND k.Kdnr=@p0", "W9"));
 		}
 
-		// W10: the consultation's screen keeps its name and the text of the Vorspann.
+		// The consultation's screen keeps its name and the text of the Vorspann.
 		[Fact]
 		public void BeratungMitVorspann()
 		{
@@ -211,7 +211,7 @@ namespace BriraFen.Tests.Wohnbau
 			Assert.Contains("Sehr geehrte Familie Muster", (string)p.Scalar("SELECT b.Vorspann" + where, "W10"));
 		}
 
-		// W11: Beratung duplizieren (tree) copies the consultation under the name given in the dialog and opens it.
+		// Beratung duplizieren (tree) copies the consultation under the name given in the dialog and opens it.
 		[Fact]
 		public void BeratungDuplizieren()
 		{
@@ -233,7 +233,7 @@ namespace BriraFen.Tests.Wohnbau
 			Assert.Equal(1, Convert.ToInt32(p.Scalar("SELECT COUNT(*)" + where + " AND b.Bezeichnung=@p1", "W11", "Variante B")));
 		}
 
-		// W12: Berater ändern (list of the project's consultations) gives the consultation to the user chosen in the dialog.
+		// Berater ändern (list of the project's consultations) gives the consultation to the user chosen in the dialog.
 		[Fact]
 		public void BeraterAendern()
 		{
@@ -259,7 +259,7 @@ namespace BriraFen.Tests.Wohnbau
 			Assert.Equal(berta.ToString().ToUpper(), p.Scalar("SELECT b.IdBenutzer FROM Beratung b, Vorhaben v, Kunde k WHERE b.IdVorhaben=v.Id AND v.IdKunde=k.Id AND k.Kdnr=@p0", "W12").ToString().ToUpper());
 		}
 
-		// W6: after logging out and in again, Öffnen finds the customer by its number and opens it in the tree.
+		// After logging out and in again, Öffnen finds the customer by its number and opens it in the tree.
 		[Fact]
 		public void KundeNachNeuanmeldungSuchenUndOeffnen()
 		{
@@ -288,7 +288,7 @@ namespace BriraFen.Tests.Wohnbau
 			});
 		}
 
-		// W13: Löschen on a Beratung's node takes it out of the tree and, saved, the database; Schließen asks and saves the
+		// Löschen on a Beratung's node takes it out of the tree and, saved, the database; Schließen asks and saves the
 		// change; Löschen on the customer's node removes the customer with its projects and consultations.
 		[Fact]
 		public void SchliessenSpeichertUndLoeschenEntferntDenKunden()
@@ -371,7 +371,7 @@ namespace BriraFen.Tests.Wohnbau
 			Assert.Equal(1, Convert.ToInt32(p.Scalar("SELECT COUNT(*) FROM Beratung WHERE IdVorhaben=@p0", vorhaben.Id)));
 		}
 
-		// W9: "Neues Vorhaben" in the tree's menu adds the project under the customer also when the tree is scrolled down.
+		// "Neues Vorhaben" in the tree's menu adds the project under the customer also when the tree is scrolled down.
 		[Fact]
 		public void NeuesVorhabenImGescrolltenBaum()
 		{
