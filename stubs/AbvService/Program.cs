@@ -1,4 +1,4 @@
-// Stand-in of the Bausparkasse calculator (ABV) on a loopback address, for 012's AbvPro. The page
+// Stand-in of the Bausparkasse calculator (ABV) on a loopback address, for BriraFen.Wohnbau.Bll's AbvPro. The page
 // rechner?anfrageNr=&dabetrag=&laufzeit= (opened in DlgAbv) computes a building-society loan for the
 // amount and the term in months (annuity at the stand-in's nominal rate, with a processing fee added to
 // the debt) and keeps it under its request number; invoke/<anfrageNr> answers it as XML and

@@ -1,4 +1,4 @@
-// Stand-in of Aspose.Pdf.Kit (not the real product): the members 020 DlgReportManager calls to print
+// Stand-in of Aspose.Pdf.Kit (not the real product): the members BriraFen.Wohnbau.Report's DlgReportManager calls to print
 // the PDF of a Bauspar-VKI. PdfViewer hands the PDF to the system's print service (CUPS "lp") on the
 // printer chosen in the PrintDialog; License reads the licence the caller names but never licenses
 // (no key is made for the product), so the stand-in always runs unlicensed.

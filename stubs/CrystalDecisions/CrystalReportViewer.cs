@@ -1,5 +1,5 @@
 // Stand-in of Crystal Reports' Windows Forms viewer (CrystalDecisions.Windows.Forms), not the real product:
-// only what 009 ReportViewer calls. The viewer shows the report set as ReportSource: its title, then the tables of
+// only what BriraFen.Dallelio.Reports' ReportViewer calls. The viewer shows the report set as ReportSource: its title, then the tables of
 // the report's data source: the further one-row tables (parameters) and a table with images (byte[] columns) as
 // "field: value" lines with the images, the other tables (the report's rows) as read-only grids. The group tree lists
 // the tables; a button shows or hides it.

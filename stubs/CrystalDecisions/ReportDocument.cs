@@ -1,5 +1,5 @@
 // Stand-in of Crystal Reports' report engine (CrystalDecisions.CrystalReports.Engine), not the real product:
-// only what 009 ReportViewer calls. A report document holds the data source it is given (a DataSet or a
+// only what BriraFen.Dallelio.Reports' ReportViewer calls. A report document holds the data source it is given (a DataSet or a
 // DataTable); the typed reports of a program derive from it, and the viewer control shows its data.
 using System;
 using System.Data;

@@ -1,5 +1,5 @@
 // Stand-in of Dundas Chart for Windows Forms (Dundas.Charting.WinControl), not the real product: only the
-// members that 009 ChartGenerator calls. A chart holds chart areas (axes, background) and series of data
+// members that BriraFen.Dallelio.Reports' ChartGenerator calls. A chart holds chart areas (axes, background) and series of data
 // points bound from rows; SaveAsImage draws the first area with its line series by System.Drawing
 // (gradient background, grid, axis labels and titles, the chart title) into the stream in the given format.
 using System;

@@ -1,5 +1,5 @@
 // Stand-in of the online subsidy service (IFoerderService, SOAP 1.1 over plain HTTP) on a loopback
-// address, for 013's FoerderFacade. Query answers the offered subsidies of foerderungen.xml; Write keeps
+// address, for BriraFen.Wohnbau.Client's FoerderFacade. Query answers the offered subsidies of foerderungen.xml; Write keeps
 // the data of one consultation (transactionId) and subsidy (foerderId) as a file in the data folder;
 // Read answers it; Read_Basket answers all of one consultation. The web form wb-frd-wohnbau/Wohnbau.aspx
 // (GET ?transactionId=&foerderId=) edits that data: amount, term and interest of the subsidy loan and a

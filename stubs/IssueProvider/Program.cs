@@ -1,5 +1,5 @@
 // Stand-in of the error-report service (IssueProviderService, SOAP 1.1 over plain HTTP) on a loopback
-// address, for 004 ER.WF's Provider. It keeps every report it receives as one XML file in a folder and
+// address, for ER.WF's Provider. It keeps every report it receives as one XML file in a folder and
 // answers Provide with an IssueResponse. Usage: IssueProvider <port> <folder>
 using System.Net;
 using System.Text;

@@ -1,5 +1,5 @@
 /*
- * Stand-in of the AppLife Update controller that 025 MainForm uses for its LiveUpdate (not the vendor's
+ * Stand-in of the AppLife Update controller that BriraFen.Wohnbau's MainForm uses for its LiveUpdate (not the vendor's
  * library). The update location (http(s), file URL or folder, with basic-auth user and password and the
  * proxy settings) holds "update.xml": <Update Version="1.2.3.4" File="package.zip" />. CheckForUpdate
  * reads it and compares the version with the host assembly's; ShowDownloadUpdateDialog downloads the

@@ -1,5 +1,5 @@
 // Stand-in of the exchange and interest rate service (ServiceFacade.asmx, SOAP document/literal) on a
-// loopback address, for 008's RS.ServiceFacade and 012's VelmeLia.ServiceFacade. Execute takes the
+// loopback address, for BriraFen.Dallelio.Gui's RS.ServiceFacade and BriraFen.Wohnbau.Bll's VelmeLia.ServiceFacade. Execute takes the
 // request DataSet (table Parameter: Service, Kurs_Start, Kurs_Ende, Zins_Start, Zins_Ende) and answers
 // the tables tdKurs and tdZins: one row per working day of each range, with the rates of the newest
 // entry of kurse.csv / zinsen.csv (EUR base; interest in percent) on or before that day.

@@ -1,4 +1,4 @@
-// Stand-in of the mail server (SMTP) on a loopback address, for Dallelio's error report by mail (008 DlgError,
+// Stand-in of the mail server (SMTP) on a loopback address, for Dallelio's error report by mail (DlgError,
 // SmtpServer of the config). It takes every mail it is given (HELO/EHLO, MAIL FROM, RCPT TO, DATA, RSET, NOOP,
 // QUIT) and keeps it as one .eml file in its folder; there is no relaying and no login.
 // Usage: MailServer [port, default 25] [folder, default mails]
