@@ -12,7 +12,7 @@ namespace BriraFen.Tests.Abv
 	// dialog requests; AbvPro then fetches that offer with its password and the VKI, and the parser gives the rates.
 	public class AbvTests
 	{
-		// AbvPro reads AppSettings (the program's config, 025 App.config) once per process: it runs in a domain of its own.
+		// AbvPro reads AppSettings (the program's config, BriraFen.Wohnbau's App.config) once per process: it runs in a domain of its own.
 		private static AppDomain ProgramDomain(int port, string password, string folder)
 		{
 			string config = Path.Combine(folder, "Wohnbau.config");

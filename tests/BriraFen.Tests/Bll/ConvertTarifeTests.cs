@@ -4,7 +4,7 @@ using Xunit;
 
 namespace BriraFen.Tests.Bll
 {
-	// The one-off conversion of building-society loans (001 ConvertTarife run by the database update 23):
+	// The one-off conversion of building-society loans (BriraFen.Wohnbau.ConvertTarife run by the database update 23):
 	// every loan with a tariff gets its rate schedule from the tariff conditions, once.
 	public class ConvertTarifeTests
 	{

@@ -1,4 +1,4 @@
--- Tables of the Wohnbau database that the business layer reads and writes (test data for AdamTests; columns as the mappers of 012 use them).
+-- Tables of the Wohnbau database that the business layer reads and writes (test data for AdamTests; columns as the mappers of BriraFen.Wohnbau.Bll use them).
 CREATE TABLE [dbo].[KreditEndfaellig] ([Id] uniqueidentifier, [Verzinsung] int, [Kommission] decimal(6,3), [ZinsenRate] decimal(11,2), [Waehrung] nvarchar(3), [Kurs] decimal(8,5), [TTReserve] int, [TTRendite] decimal(6,3), [TTErlag] decimal(11,2), [TTARate] decimal(11,2));
 CREATE TABLE [dbo].[KreditKapitalraten] ([Id] uniqueidentifier, [Verzinsung] int, [Kommission] decimal(6,3), [RueckzahlungPeriode] int, [Waehrung] nvarchar(3), [Kurs] decimal(8,5));
 CREATE TABLE [dbo].[KreditAssistentEndfaellig] ([Id] uniqueidentifier, [Verzinsung] int, [Kommission] decimal(6,3), [Waehrung] nvarchar(3), [Kurs] decimal(8,5), [TTReserve] int, [TTRendite] decimal(6,3), [TTErlag] decimal(11,2), [TTARate] decimal(11,2));

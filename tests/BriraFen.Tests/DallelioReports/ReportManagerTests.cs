@@ -17,7 +17,7 @@ using Xunit;
 
 namespace BriraFen.Tests.DallelioReports
 {
-	// The report tree of the Dallelio report manager (009) and its outputs: CSV export, mail merge into RTF letters,
+	// The report tree of the Dallelio report manager and its outputs: CSV export, mail merge into RTF letters,
 	// the Crystal report behind each preview.
 	public class ReportManagerTests
 	{

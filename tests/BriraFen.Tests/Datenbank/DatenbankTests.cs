@@ -68,7 +68,7 @@ namespace BriraFen.Tests.Datenbank
 		}
 
 		// An older database (version 6, before the rate schedules) is brought up by the update: update 7 loads the
-		// loan and fee assistants, script 23 creates the rate schedules and its updater (001 ConvertTarife) converts the
+		// loan and fee assistants, script 23 creates the rate schedules and its updater (BriraFen.Wohnbau.ConvertTarife) converts the
 		// loans that have a tariff; the version becomes the newest.
 		[SqlServerFact]
 		public void UpdateBringsAnOlderDatabaseUp()
@@ -116,7 +116,7 @@ namespace BriraFen.Tests.Datenbank
 			Assert.Equal(new[] { "CREATE TABLE A (x int)", "INSERT A VALUES (1)\r\nINSERT A VALUES (2)".Replace("\r\n", Environment.NewLine), "SELECT 1" }, batches);
 		}
 
-		// Every creation script of 017 must parse (each ends with the mandatory --ENDE line) and every data set must be present.
+		// Every creation script of BriraFen.Wohnbau.Datenbank.Neu must parse (each ends with the mandatory --ENDE line) and every data set must be present.
 		[Fact]
 		public void CreationResourcesHoldEveryScriptAndDataSet()
 		{

@@ -12,7 +12,7 @@ using Xunit;
 namespace BriraFen.Tests.Foerderungen
 {
 	// A customer of the Mandant on the SQL Server stand-in, with the nine Bundesländer; each test opens a Vorhaben
-	// in one of them and a Beratung, and reaches the subsidy plug-in through Bundesland.FoerderStichtage as 012 does.
+	// in one of them and a Beratung, and reaches the subsidy plug-in through Bundesland.FoerderStichtage as BriraFen.Wohnbau.Bll does.
 	public sealed class FoerderungenFixture : IDisposable
 	{
 		private readonly StandIn server;
@@ -22,7 +22,7 @@ namespace BriraFen.Tests.Foerderungen
 
 		public FoerderungenFixture()
 		{
-			// 012 loads the plug-in from the folder of the business layer (the program folder); xunit runs a shadow copy of it
+			// BriraFen.Wohnbau.Bll loads the plug-in from the folder of the business layer (the program folder); xunit runs a shadow copy of it
 			string folder = Path.GetDirectoryName(typeof(Bundesland).Assembly.Location);
 			string plugin = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "BriraFen.Wohnbau.Foerderungen.dll");
 			File.Copy(plugin, Path.Combine(folder, Path.GetFileName(plugin)), true);
@@ -99,7 +99,7 @@ namespace BriraFen.Tests.Foerderungen
 			throw new ArgumentException(name);
 		}
 
-		// sets a property of the plug-in's classes, which 012 loads from the program folder itself
+		// sets a property of the plug-in's classes, which BriraFen.Wohnbau.Bll loads from the program folder itself
 		public static void Set(object o, string property, object value)
 		{
 			PropertyInfo p = o.GetType().GetProperty(property, BindingFlags.Public | BindingFlags.Instance | BindingFlags.FlattenHierarchy);

@@ -201,7 +201,7 @@ namespace BriraFen.Tests.Foerderungen
 			Assert.Equal(20000m, ((XNumericTextBox)Field(seite, "tbDarlehen")).Value);
 		}
 
-		// the loan field (023's number field): an amount pasted with leading blanks (right-click, "Einfügen") keeps its
+		// the loan field (BriraFen.Wohnbau.Utility.Windows' number field): an amount pasted with leading blanks (right-click, "Einfügen") keeps its
 		// decimal places, and Ctrl+X with nothing selected leaves the amount
 		[Fact]
 		public void LoanPastedWithLeadingBlanksAndCutWithNothingSelectedStaysRight()

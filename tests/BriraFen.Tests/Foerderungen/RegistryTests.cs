@@ -9,7 +9,7 @@ using Xunit;
 
 namespace BriraFen.Tests.Foerderungen
 {
-	// Choosing the Stichtag of a Bundesland: 012 loads the plug-in from the program folder and StichtagKonfigurator
+	// Choosing the Stichtag of a Bundesland: BriraFen.Wohnbau.Bll loads the plug-in from the program folder and StichtagKonfigurator
 	// hands out each region's Stichtage with their Vorlagen; the hosts then create the viewers the classes name.
 	[Collection("Foerderungen")]
 	public class RegistryTests

@@ -14,7 +14,7 @@ namespace BriraFen.Tests.OnlineFoerderung
 	// are filled in on the portal's form and read back into the consultation.
 	public class OnlineFoerderungTests
 	{
-		// The program's config as 025 App.config and MainForm's service model section give it, pointed at the stand-in.
+		// The program's config as BriraFen.Wohnbau's App.config and MainForm's service model section give it, pointed at the stand-in.
 		// Mono's WCF reads it once per process, so the facade runs in an application domain of its own with this config.
 		private static AppDomain ProgramDomain(int port, string folder)
 		{

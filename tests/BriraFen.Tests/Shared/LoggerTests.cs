@@ -5,7 +5,7 @@ using Xunit;
 
 namespace BriraFen.Tests.Shared
 {
-	// Logger (010) writes through log4net to the file that its configuration names, above the configured level only.
+	// Logger (BriraFen.Logging) writes through log4net to the file that its configuration names, above the configured level only.
 	public class LoggerTests
 	{
 		[Fact]

@@ -4,7 +4,7 @@ using Xunit;
 
 namespace BriraFen.Tests.Shared
 {
-	// The number fields of Dallelio (005) and Wohnbau (023): a right-click while the clipboard is empty (Mono's
+	// The number fields of Dallelio (BriraFen.Framework) and Wohnbau (BriraFen.Wohnbau.Utility.Windows): a right-click while the clipboard is empty (Mono's
 	// clipboard object is then null) offers the menu with "Einfügen" disabled, and no error.
 	public class NumberFieldTests
 	{
@@ -25,7 +25,7 @@ namespace BriraFen.Tests.Shared
 			Assert.False(EinfuegenNachRechtsklick(new BriraFen.Wohnbau.Utility.Windows.Gui.XNumericTextBox()));
 		}
 
-		// Dallelio's field (005) that showed a negative amount shows the positive amount its viewer sets next
+		// Dallelio's field (BriraFen.Framework) that showed a negative amount shows the positive amount its viewer sets next
 		[Fact]
 		public void PositiveValueAfterANegativeOneStaysPositive()
 		{

@@ -5,7 +5,7 @@ using Xunit;
 
 namespace BriraFen.Tests.Shared
 {
-	// XLog (022): the debug log Wohnbau.debug.xml that the client writes its errors to and the error report sends.
+	// XLog (BriraFen.Wohnbau.Utility): the debug log Wohnbau.debug.xml that the client writes its errors to and the error report sends.
 	public class XLogTests
 	{
 		[Fact]

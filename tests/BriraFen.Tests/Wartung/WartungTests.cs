@@ -16,7 +16,7 @@ using Xunit;
 
 namespace BriraFen.Tests.Wartung
 {
-	// The maintenance client (024), opened from the running Wohnbau program with the logged-in Adam
+	// The maintenance client, opened from the running Wohnbau program with the logged-in Adam
 	// as its Optionen command does (new WartungExplorer(adam), OnViewerLoad, show); each area is opened by selecting
 	// its node in the tree, the dialogs are answered as a user would.
 	[Collection("Wohnbau")]

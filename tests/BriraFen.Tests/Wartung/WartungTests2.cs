@@ -16,7 +16,7 @@ using Xunit;
 
 namespace BriraFen.Tests.Wartung
 {
-	// The maintenance client (024), opened from the running Wohnbau program as
+	// The maintenance client, opened from the running Wohnbau program as
 	// WartungTests does; each area is opened by selecting its node in the tree, the dialogs are answered as a user would.
 	[Collection("Wohnbau")]
 	public class WartungTests2 : IDisposable

@@ -15,7 +15,7 @@ using Xunit;
 
 namespace BriraFen.Tests.Wartung
 {
-	// The maintenance client (024), opened from the running Wohnbau program as its
+	// The maintenance client, opened from the running Wohnbau program as its
 	// Optionen command does; what is saved is read back by a new session, as the Wohnbau screens that use it read it.
 	[Collection("Wohnbau")]
 	public class WartungTests3
@@ -298,7 +298,7 @@ namespace BriraFen.Tests.Wartung
 			}
 		}
 
-		// The subsidy defaults of the first Bundesland's newest Stichtag are entered in its screen (019) and saved;
+		// The subsidy defaults of the first Bundesland's newest Stichtag are entered in its screen (BriraFen.Wohnbau.Foerderungen) and saved;
 		// they show again when the area is opened anew and are what a new session's Stichtag holds.
 		[Fact]
 		public void SubsidyDefaultsOfAStichtagAreSaved()
