@@ -16,11 +16,11 @@ namespace BriraFen.Tests.Finanzierung
 	// The finance screens under a Beratung, opened from the tree of the running
 	// Wohnbau program and worked through their commands and dialogs as a user does.
 	[Collection("Wohnbau")]
-	public class FinanzierungTests2 : IDisposable
+	public class FinanzierungEingabeTests : IDisposable
 	{
 		private readonly WohnbauProgramm p;
 
-		public FinanzierungTests2(WohnbauProgramm programm)
+		public FinanzierungEingabeTests(WohnbauProgramm programm)
 		{
 			p = programm;
 			// the program sets its number format at its start for every step of the UI thread (Splash.Main)
