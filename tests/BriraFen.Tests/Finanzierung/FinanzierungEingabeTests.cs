@@ -143,7 +143,7 @@ namespace BriraFen.Tests.Finanzierung
 				p.Explorer.OnSave();
 			});
 			Assert.Equal(1, Convert.ToInt32(Wert("SELECT COUNT(*) FROM Haushaltbudget WHERE IdBeratung=@p0", b)));
-			b = FinanzierungTests3.Neustart(p, b);
+			b = FoerderungUndBauspardarlehenTests.Neustart(p, b);
 			view = Oeffne(b, "ViewHaushaltsbudget");
 			p.Run(delegate { Assert.Equal(450m, WohnbauProgramm.Finde<XNumericTextBox>(view, "tbAusgaben").Value); });
 		}
@@ -196,7 +196,7 @@ namespace BriraFen.Tests.Finanzierung
 			Assert.Equal(30000m, Convert.ToDecimal(Wert("SELECT Betrag FROM Barmittel WHERE IdBeratung=@p0", b)));
 			Assert.Equal(1, Convert.ToInt32(Wert("SELECT COUNT(*) FROM Zwischenfinanzierung z, Barmittel m WHERE z.IdContext=m.Id AND m.IdBeratung=@p0", b)));
 			Assert.Equal(1, Convert.ToInt32(Wert("SELECT COUNT(*) FROM Eigenleistung WHERE IdBeratung=@p0", b)));
-			b = FinanzierungTests3.Neustart(p, b);
+			b = FoerderungUndBauspardarlehenTests.Neustart(p, b);
 			view = Oeffne(b, "ViewBarmittel");
 			p.Run(delegate
 			{
@@ -247,7 +247,7 @@ namespace BriraFen.Tests.Finanzierung
 				p.Explorer.OnSave();
 			});
 			Assert.Equal(1, Convert.ToInt32(Wert("SELECT COUNT(*) FROM Kredit WHERE IdBeratung=@p0", b)));
-			b = FinanzierungTests3.Neustart(p, b);
+			b = FoerderungUndBauspardarlehenTests.Neustart(p, b);
 			view = Oeffne(b, "ViewKredite");
 			p.Run(delegate
 			{
@@ -389,7 +389,7 @@ namespace BriraFen.Tests.Finanzierung
 				p.Explorer.OnSave();
 			});
 			Assert.Equal(1, Convert.ToInt32(Wert("SELECT COUNT(*) FROM SonstigeDZ WHERE IdBeratung=@p0", b)));
-			b = FinanzierungTests3.Neustart(p, b);
+			b = FoerderungUndBauspardarlehenTests.Neustart(p, b);
 			view = Oeffne(b, "ViewZuschuesse");
 			p.Run(delegate { Assert.Single(WohnbauProgramm.Finde<ListView>(view, "lvZuschuesse").Items); });
 		}

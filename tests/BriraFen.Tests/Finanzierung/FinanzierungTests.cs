@@ -116,7 +116,7 @@ namespace BriraFen.Tests.Finanzierung
 				p.Explorer.OnSave();
 			});
 			Assert.Contains("Gehalt", (string)Wert("SELECT Einkommen FROM Beratung WHERE Id=@p0", b));
-			b = FinanzierungTests3.Neustart(p, b);
+			b = FoerderungUndBauspardarlehenTests.Neustart(p, b);
 			view = Oeffne(b, "ViewEinkommen");
 			p.Run(delegate { Assert.Equal("Gehalt", WohnbauProgramm.Finde<ListView>(view, "lv").Items[0].Text); });
 		}
@@ -156,7 +156,7 @@ namespace BriraFen.Tests.Finanzierung
 			});
 			Assert.Equal(angebot > 0 ? 2 : 1, Convert.ToInt32(Wert("SELECT COUNT(*) FROM KostenItem a, KostenItemAbsolut b WHERE a.Id=b.Id AND a.IdBeratung=@p0", b)));
 			decimal summe = b.Projektkosten.Sanierungskosten.Value;
-			b = FinanzierungTests3.Neustart(p, b);
+			b = FoerderungUndBauspardarlehenTests.Neustart(p, b);
 			view = Oeffne(b, "ViewProjektkosten");
 			p.Run(delegate
 			{
@@ -205,7 +205,7 @@ namespace BriraFen.Tests.Finanzierung
 			});
 
 			Assert.Equal(1, Convert.ToInt32(Wert("SELECT COUNT(*) FROM Kreditreferat WHERE IdBeratung=@p0", b)));
-			b = FinanzierungTests3.Neustart(p, b);
+			b = FoerderungUndBauspardarlehenTests.Neustart(p, b);
 			view = Oeffne(b.Kreditreferat, "ViewKreditreferat");
 			p.Run(delegate
 			{
@@ -251,7 +251,7 @@ namespace BriraFen.Tests.Finanzierung
 			decimal[] betraege = { 300m, 250m, 120m };
 			Szenario.Item.Kategorie[] kategorien = { Szenario.Item.Kategorie.Einkommen, Szenario.Item.Kategorie.Ausgaben, Szenario.Item.Kategorie.Finanzierungsbelastung };
 			// the amount box reads its text in the program's number format
-			System.Globalization.CultureInfo.DefaultThreadCurrentCulture = FinanzierungTests3.Oesterreich();
+			System.Globalization.CultureInfo.DefaultThreadCurrentCulture = FoerderungUndBauspardarlehenTests.Oesterreich();
 			try
 			{
 				for (int i = 0; i < 3; i++)
@@ -275,7 +275,7 @@ namespace BriraFen.Tests.Finanzierung
 				p.Explorer.OnSave();
 			});
 			Assert.Equal(1, Convert.ToInt32(Wert("SELECT COUNT(*) FROM Szenario WHERE IdBeratung=@p0", b)));
-			b = FinanzierungTests3.Neustart(p, b);
+			b = FoerderungUndBauspardarlehenTests.Neustart(p, b);
 			view = Oeffne(b, "ViewSzenarien");
 			p.Run(delegate
 			{
@@ -294,7 +294,7 @@ namespace BriraFen.Tests.Finanzierung
 				for (int i = 0; i < 3; i++) Assert.Equal(Format.Betrag(betraege[i], 2), lv.Items[i].SubItems[1].Text);
 				for (int i = 0; i < 3; i++) Assert.Equal(kategorien[i], ((Szenario.Item)lv.Items[i].Tag).ItemKategorie);
 				using (p.Antworte("DlgZeitlinie", delegate(Form z) { erster = WohnbauProgramm.Finde<ListView>(z, "lvTimeline").Items[0].SubItems[1].Text; Klick(z, "pb_Ende"); }))
-					FinanzierungTests3.Klicke(WohnbauProgramm.Finde<Control>(view, "lbZeitlinie"));
+					FoerderungUndBauspardarlehenTests.Klicke(WohnbauProgramm.Finde<Control>(view, "lbZeitlinie"));
 			});
 			// the first month: the income item less the expense, the loan charge item and the loan's rate
 			Assert.Equal(Format.Betrag(betraege[0] - betraege[1] - betraege[2] - rate, 2), erster);

@@ -349,7 +349,7 @@ namespace BriraFen.Tests.Finanzierung
 					if (lv.Items.Count > 12) monate = new string[] { lv.Items[0].SubItems[1].Text, lv.Items[11].SubItems[1].Text, lv.Items[12].SubItems[1].Text };
 					Klick(z, "pb_Ende");
 				}))
-					FinanzierungTests3.Klicke(WohnbauProgramm.Finde<Control>(f, "lbZeitlinie"));
+					FoerderungUndBauspardarlehenTests.Klicke(WohnbauProgramm.Finde<Control>(f, "lbZeitlinie"));
 				using (p.Antworte("MessageBoxForm", delegate(Form m) { meldung = Texte(m); m.DialogResult = DialogResult.OK; }))
 					Klick(f, "pbOK");
 				if (f.DialogResult != DialogResult.OK) f.DialogResult = DialogResult.Cancel;

@@ -15,11 +15,11 @@ namespace BriraFen.Tests.Finanzierung
 	// The offline subsidy page and a Bauspardarlehen from a tariff, opened from the tree of the running
 	// Wohnbau program, worked through their dialogs, saved and shown again after logging out and in.
 	[Collection("Wohnbau")]
-	public class FinanzierungTests3 : IDisposable
+	public class FoerderungUndBauspardarlehenTests : IDisposable
 	{
 		private readonly WohnbauProgramm p;
 
-		public FinanzierungTests3(WohnbauProgramm programm)
+		public FoerderungUndBauspardarlehenTests(WohnbauProgramm programm)
 		{
 			p = programm;
 			// the program sets its number format at its start for every step of the UI thread (Splash.Main)
