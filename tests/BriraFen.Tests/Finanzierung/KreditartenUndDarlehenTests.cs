@@ -16,11 +16,11 @@ namespace BriraFen.Tests.Finanzierung
 	// movements of another loan: entered through the screens of the running Wohnbau program, saved, and shown again
 	// after a new login.
 	[Collection("Wohnbau")]
-	public class FinanzierungTests4 : IDisposable
+	public class KreditartenUndDarlehenTests : IDisposable
 	{
 		private readonly WohnbauProgramm p;
 
-		public FinanzierungTests4(WohnbauProgramm programm)
+		public KreditartenUndDarlehenTests(WohnbauProgramm programm)
 		{
 			p = programm;
 			CultureInfo.DefaultThreadCurrentCulture = CultureInfo.DefaultThreadCurrentUICulture = Oesterreich();
