@@ -19,12 +19,12 @@ namespace BriraFen.Tests.Wartung
 	// The maintenance client, opened from the running Wohnbau program as
 	// WartungTests does; each area is opened by selecting its node in the tree, the dialogs are answered as a user would.
 	[Collection("Wohnbau")]
-	public class WartungTests2 : IDisposable
+	public class WartungKreditUndBaukostenTests : IDisposable
 	{
 		private readonly WohnbauProgramm p;
 		private readonly List<WartungExplorer> offen = new List<WartungExplorer>();
 
-		public WartungTests2(WohnbauProgramm programm)
+		public WartungKreditUndBaukostenTests(WohnbauProgramm programm)
 		{
 			p = programm;
 			p.Anmelden();
