@@ -18,11 +18,11 @@ namespace BriraFen.Tests.Wartung
 	// The maintenance client, opened from the running Wohnbau program as its
 	// Optionen command does; what is saved is read back by a new session, as the Wohnbau screens that use it read it.
 	[Collection("Wohnbau")]
-	public class WartungTests3
+	public class WartungVorlagenTests
 	{
 		private readonly WohnbauProgramm p;
 
-		public WartungTests3(WohnbauProgramm programm)
+		public WartungVorlagenTests(WohnbauProgramm programm)
 		{
 			p = programm;
 			p.Anmelden();
