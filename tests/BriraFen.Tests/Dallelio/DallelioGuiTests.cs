@@ -20,7 +20,7 @@ namespace BriraFen.Tests.Dallelio
 		static DallelioGuiTests()
 		{
 			// log, settings and the resource assembly as the other Dallelio tests set them up
-			RuntimeHelpers.RunClassConstructor(typeof(DallelioTests2).TypeHandle);
+			RuntimeHelpers.RunClassConstructor(typeof(DokumentRestoreFehlerberichtUndUpgradeTests).TypeHandle);
 		}
 
 		// a factory on a new database, as DallelioExplorer.InitializeFactory sets it up

@@ -20,11 +20,11 @@ namespace BriraFen.Tests.Dallelio
 {
 	// More of the Dallelio program's jobs, through its screens and dialogs as the user works them: documents,
 	// restore of a backup, the error report by mail and the upgrade of an old install folder.
-	public class DallelioTests2
+	public class DokumentRestoreFehlerberichtUndUpgradeTests
 	{
 		private static readonly string Folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
 
-		static DallelioTests2()
+		static DokumentRestoreFehlerberichtUndUpgradeTests()
 		{
 			// log, per-user and machine-wide settings as DallelioTests (and the explorer at its start) set them up
 			RuntimeHelpers.RunClassConstructor(typeof(DallelioTests).TypeHandle);
