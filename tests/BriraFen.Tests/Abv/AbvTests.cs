@@ -8,11 +8,11 @@ using Xunit;
 
 namespace BriraFen.Tests.Abv
 {
-	// W20 (web part): the building-society calculator (here its stand-in) computes the loan of the page that the ABV
+	// The building-society calculator (here its stand-in) computes the loan of the page that the ABV
 	// dialog requests; AbvPro then fetches that offer with its password and the VKI, and the parser gives the rates.
 	public class AbvTests
 	{
-		// AbvPro reads AppSettings (the program's config, 025 App.config) once per process: it runs in a domain of its own.
+		// AbvPro reads AppSettings (the program's config, BriraFen.Wohnbau's App.config) once per process: it runs in a domain of its own.
 		private static AppDomain ProgramDomain(int port, string password, string folder)
 		{
 			string config = Path.Combine(folder, "Wohnbau.config");

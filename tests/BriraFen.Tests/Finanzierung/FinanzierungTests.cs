@@ -11,7 +11,7 @@ using Xunit;
 
 namespace BriraFen.Tests.Finanzierung
 {
-	// Jobs W14-W18 and W20-W27: the finance screens under a Beratung of the running Wohnbau program, each opened
+	// The finance screens under a Beratung of the running Wohnbau program, each opened
 	// from the tree and worked through its menu commands and dialogs as a user does.
 	[Collection("Wohnbau")]
 	public class FinanzierungTests
@@ -95,7 +95,7 @@ namespace BriraFen.Tests.Finanzierung
 			return p.Scalar(sql, (Guid)b.Id);
 		}
 
-		// W14: an income entered through the Einkommen screen's Neu is kept in the Beratung and shown in its list.
+		// An income entered through the Einkommen screen's Neu is kept in the Beratung and shown in its list.
 		[Fact]
 		public void EinkommenEingeben()
 		{
@@ -116,11 +116,11 @@ namespace BriraFen.Tests.Finanzierung
 				p.Explorer.OnSave();
 			});
 			Assert.Contains("Gehalt", (string)Wert("SELECT Einkommen FROM Beratung WHERE Id=@p0", b));
-			b = FinanzierungTests3.Neustart(p, b);
+			b = FoerderungUndBauspardarlehenTests.Neustart(p, b);
 			view = Oeffne(b, "ViewEinkommen");
 			p.Run(delegate { Assert.Equal("Gehalt", WohnbauProgramm.Finde<ListView>(view, "lv").Items[0].Text); });
 		}
-			// W16: renovation costs entered as a lump sum and taken over from the Sanierungskostenassistent; the Projektkosten
+			// Renovation costs entered as a lump sum and taken over from the Sanierungskostenassistent; the Projektkosten
 		// screen totals them and the costs are saved.
 		[Fact]
 		public void SanierungskostenPauschalUndAssistent()
@@ -156,7 +156,7 @@ namespace BriraFen.Tests.Finanzierung
 			});
 			Assert.Equal(angebot > 0 ? 2 : 1, Convert.ToInt32(Wert("SELECT COUNT(*) FROM KostenItem a, KostenItemAbsolut b WHERE a.Id=b.Id AND a.IdBeratung=@p0", b)));
 			decimal summe = b.Projektkosten.Sanierungskosten.Value;
-			b = FinanzierungTests3.Neustart(p, b);
+			b = FoerderungUndBauspardarlehenTests.Neustart(p, b);
 			view = Oeffne(b, "ViewProjektkosten");
 			p.Run(delegate
 			{
@@ -165,7 +165,7 @@ namespace BriraFen.Tests.Finanzierung
 			});
 		}
 
-		// W27: a Kreditreferat with a Sicherheit (Liegenschaft at its Belehnwert) and a Vorlast; the sums are shown and saved.
+		// A Kreditreferat with a Sicherheit (Liegenschaft at its Belehnwert) and a Vorlast; the sums are shown and saved.
 		[Fact]
 		public void KreditreferatMitSicherheitUndVorlast()
 		{
@@ -205,7 +205,7 @@ namespace BriraFen.Tests.Finanzierung
 			});
 
 			Assert.Equal(1, Convert.ToInt32(Wert("SELECT COUNT(*) FROM Kreditreferat WHERE IdBeratung=@p0", b)));
-			b = FinanzierungTests3.Neustart(p, b);
+			b = FoerderungUndBauspardarlehenTests.Neustart(p, b);
 			view = Oeffne(b.Kreditreferat, "ViewKreditreferat");
 			p.Run(delegate
 			{
@@ -215,7 +215,7 @@ namespace BriraFen.Tests.Finanzierung
 			});
 		}
 
-		// W25: the financing overview of a Beratung with an income draws its chart and shows the income.
+		// The financing overview of a Beratung with an income draws its chart and shows the income.
 		[Fact]
 		public void FinanzierungsuebersichtMitDiagramm()
 		{
@@ -232,7 +232,7 @@ namespace BriraFen.Tests.Finanzierung
 			});
 		}
 
-		// W26: Neu on the Szenarien screen adds a scenario of the Beratung (with a loan) to the tree, its items are entered
+		// Neu on the Szenarien screen adds a scenario of the Beratung (with a loan) to the tree, its items are entered
 		// through DlgSzenario and it is saved; reopened, the items keep their amounts and categories, and the scenario's
 		// Zeitlinie adds the income and takes off the expenses and the loan charge.
 		[Fact]
@@ -251,7 +251,7 @@ namespace BriraFen.Tests.Finanzierung
 			decimal[] betraege = { 300m, 250m, 120m };
 			Szenario.Item.Kategorie[] kategorien = { Szenario.Item.Kategorie.Einkommen, Szenario.Item.Kategorie.Ausgaben, Szenario.Item.Kategorie.Finanzierungsbelastung };
 			// the amount box reads its text in the program's number format
-			System.Globalization.CultureInfo.DefaultThreadCurrentCulture = FinanzierungTests3.Oesterreich();
+			System.Globalization.CultureInfo.DefaultThreadCurrentCulture = FoerderungUndBauspardarlehenTests.Oesterreich();
 			try
 			{
 				for (int i = 0; i < 3; i++)
@@ -275,7 +275,7 @@ namespace BriraFen.Tests.Finanzierung
 				p.Explorer.OnSave();
 			});
 			Assert.Equal(1, Convert.ToInt32(Wert("SELECT COUNT(*) FROM Szenario WHERE IdBeratung=@p0", b)));
-			b = FinanzierungTests3.Neustart(p, b);
+			b = FoerderungUndBauspardarlehenTests.Neustart(p, b);
 			view = Oeffne(b, "ViewSzenarien");
 			p.Run(delegate
 			{
@@ -294,7 +294,7 @@ namespace BriraFen.Tests.Finanzierung
 				for (int i = 0; i < 3; i++) Assert.Equal(Format.Betrag(betraege[i], 2), lv.Items[i].SubItems[1].Text);
 				for (int i = 0; i < 3; i++) Assert.Equal(kategorien[i], ((Szenario.Item)lv.Items[i].Tag).ItemKategorie);
 				using (p.Antworte("DlgZeitlinie", delegate(Form z) { erster = WohnbauProgramm.Finde<ListView>(z, "lvTimeline").Items[0].SubItems[1].Text; Klick(z, "pb_Ende"); }))
-					FinanzierungTests3.Klicke(WohnbauProgramm.Finde<Control>(view, "lbZeitlinie"));
+					FoerderungUndBauspardarlehenTests.Klicke(WohnbauProgramm.Finde<Control>(view, "lbZeitlinie"));
 			});
 			// the first month: the income item less the expense, the loan charge item and the loan's rate
 			Assert.Equal(Format.Betrag(betraege[0] - betraege[1] - betraege[2] - rate, 2), erster);

@@ -10,11 +10,11 @@ using Xunit;
 
 namespace BriraFen.Tests.OnlineFoerderung
 {
-	// W19: the online subsidies of a consultation's Bundesland come from the subsidy service (here its stand-in),
+	// The online subsidies of a consultation's Bundesland come from the subsidy service (here its stand-in),
 	// are filled in on the portal's form and read back into the consultation.
 	public class OnlineFoerderungTests
 	{
-		// The program's config as 025 App.config and MainForm's service model section give it, pointed at the stand-in.
+		// The program's config as BriraFen.Wohnbau's App.config and MainForm's service model section give it, pointed at the stand-in.
 		// Mono's WCF reads it once per process, so the facade runs in an application domain of its own with this config.
 		private static AppDomain ProgramDomain(int port, string folder)
 		{
