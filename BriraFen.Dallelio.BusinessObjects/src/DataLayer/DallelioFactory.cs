@@ -1169,7 +1169,7 @@ namespace BriraFen.Dallelio.BusinessObjects.DataLayer
 
 			t_waehrung = (string) dr ["Konto_Waehrung"];
 			t_kursspanne = (decimal) dr["Konto_Kursspanne"];
-			t_kurs = (kurs.GetKurs (t_waehrung)) - t_kursspanne;
+			t_kurs = kurs.GetKurs (t_waehrung) - t_kursspanne;
 
 			t_zinsartfw = (int) dr["Konto_ZinsartFW"];
 			t_rundungfw = (int) dr["Konto_RundungFW"];

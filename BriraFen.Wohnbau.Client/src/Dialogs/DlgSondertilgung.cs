@@ -404,7 +404,7 @@ namespace BriraFen.Wohnbau.Client.Dialogs
                 this.dtDatum.Value = context.Datum;
 
                 ressource = "BriraFen.Wohnbau.Resourcen.Images";
-                this.ico.Image = (Resourcer.GetBitmap(ressource, "sparbuch"));
+                this.ico.Image = Resourcer.GetBitmap(ressource, "sparbuch");
 
             }
             catch (Exception ex)

@@ -1606,7 +1606,7 @@ namespace BriraFen.Wohnbau.Client.Panes
 			bool enableRemove	    = false;
 			bool exitsKreditreferat = false;
 
-			menu = ((XContextMenu)(this.TV).ContextMenu);
+			menu = ((XContextMenu)this.TV.ContextMenu);
 
 			if(((ViewerInfo)this.TV.SelectedNode.Tag).EditObject is Vorhaben)
 			{

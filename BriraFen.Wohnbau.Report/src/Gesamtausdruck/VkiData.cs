@@ -122,7 +122,7 @@ namespace BriraFen.Wohnbau.Report.Gesamtausdruck
           {
             if (statusItems.Length==1) 
             { // nur eine Gültigkeit - Auswahl indizierbar
-              msgText = (statusItems[0]).Text;
+              msgText = statusItems[0].Text;
             } else {
               foreach (VerbraucherkreditInformation.StatusListItem item in statusItems)
               {

@@ -198,7 +198,7 @@ namespace BriraFen.Tests.Dallelio
 			Assert.Equal("Huber", konto.AnsprechPartner.Nachname);
 			Assert.Equal(1.6043m, konto.GetKurs(konto.Datum).GetKurs("CHF"));
 			Assert.Equal(25000m, wieder.Konten.TilgungstraegerBetrag);
-			Assert.Equal("Brief", (wieder.Kontakte[0]).KontaktArt);
+			Assert.Equal("Brief", wieder.Kontakte[0].KontaktArt);
 
 			konto.RollOvers.MakeNextRollOver();
 			wieder.Save();
@@ -236,7 +236,7 @@ namespace BriraFen.Tests.Dallelio
 			Assert.Null(gespeichert.KontoId);
 			gespeichert.KontoId = konto.ObjectID;
 			wieder.Save();
-			Assert.Equal(konto.ObjectID, (factory.OpenKunde(kunde.ObjectID).Kontakte[0]).KontoId);
+			Assert.Equal(konto.ObjectID, factory.OpenKunde(kunde.ObjectID).Kontakte[0].KontoId);
 		}
 
 		[SqlServerFact]

@@ -48,7 +48,7 @@ namespace BriraFen.Framework.UI.Controls
 				object val=null;
 				IViewer iv=null;
 
-				val=(this.TabPages[i]).Controls[0];
+				val=this.TabPages[i].Controls[0];
 				iv=val as IViewer;
 
 				if(iv==null)

@@ -559,7 +559,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Bll.Stichtage
             }
 
             eintraegeD = differenz / this.SprungEinkommen;
-            test = eintraegeD - (Decimal.Truncate(eintraegeD));
+            test = eintraegeD - Decimal.Truncate(eintraegeD);
 
             if (test > 0) {
                 eintraegeD++;

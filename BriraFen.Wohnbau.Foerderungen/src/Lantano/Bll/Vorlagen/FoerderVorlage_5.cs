@@ -224,7 +224,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Bll.Vorlagen
                 bool retValue = false;
 
                 if (Stichtag.Personen > 0)
-                    retValue = (Stichtag.Einkommen > (EinkommenCollection[Stichtag.Personen]).Grenze);
+                    retValue = (Stichtag.Einkommen > EinkommenCollection[Stichtag.Personen].Grenze);
 
                 return retValue;
             }

@@ -268,7 +268,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Gui.Controls
         /// </summary>
         private void cboGrundverbrauch_SelectedIndexChanged(object sender, EventArgs e)
         {
-            Vorlage.Grundverbrauch = (int)(cboGrundverbrauch).SelectedValue;
+            Vorlage.Grundverbrauch = (int)cboGrundverbrauch.SelectedValue;
             tbHoehe.Value = Vorlage.GetDarlehen();
 
             tbRate.Value = Vorlage.GetRate();

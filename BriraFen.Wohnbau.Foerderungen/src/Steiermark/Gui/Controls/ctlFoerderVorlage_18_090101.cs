@@ -155,7 +155,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Steiermark.Gui.Controls
 		{
 			// Unboxing to int requires each item's Tag to hold a boxed int; any other type throws
 			// InvalidCastException.
-			Vorlage.CurrentFoerderArt = (int)(cboFoerderung).SelectedValue;
+			Vorlage.CurrentFoerderArt = (int)cboFoerderung.SelectedValue;
 			if (checkMindestEinkommen())
 			{
 				MaxWohnbeihilfeBox.Value = Vorlage.MaxWBH;
