@@ -107,11 +107,10 @@ namespace BriraFen.Tests.Dallelio
 			Type[] handlers = (Type[])types.ToArray(typeof(Type));
 
 			ArrayList methods = new ArrayList();
-			using (DallelioExplorer explorer = new DallelioExplorer())
-			{
-				foreach (XMenuItem item in explorer.GetMenu("MainMenu")) Collect(item, methods);
-				foreach (XMenuItem item in explorer.GetMenu("TreeviewMain")) Collect(item, methods);
-			}
+			// the main window the other Dallelio tests share: a second one would take over DallelioExplorer.Instance
+			DallelioExplorer explorer = WizardTests.Start();
+			foreach (XMenuItem item in explorer.GetMenu("MainMenu")) Collect(item, methods);
+			foreach (XMenuItem item in explorer.GetMenu("TreeviewMain")) Collect(item, methods);
 			System.Xml.XmlDocument toolbar = new System.Xml.XmlDocument();
 			toolbar.LoadXml(Resourcer.GetStringFromBinary("BriraFen.Dallelio.Resourcen.System", "Toolbar"));
 			foreach (System.Xml.XmlElement button in toolbar.SelectNodes("//toolbar[@name='main_toolbar']/buttons/button"))
