@@ -533,12 +533,12 @@ namespace BriraFen.Dallelio.Gui
 			{
 				if( diffDays == 0 ) 
 				{						
-					lvi.StateImageIndex	= 1;
+					lvi.StateImageIndex	= state_warning;
 					dateStr = "(heute)";
 				}
 				else if (diffDays < 0)
 				{						
-					lvi.StateImageIndex	= 0;
+					lvi.StateImageIndex	= state_bad;
 					if(diffDays == -1)
 					{
 						dateStr = "(gestern)";
@@ -550,7 +550,7 @@ namespace BriraFen.Dallelio.Gui
 				}
 				else if(diffDays > 0)
 				{
-					lvi.StateImageIndex	= 2;
+					lvi.StateImageIndex	= state_good;
 					if(diffDays == 1)
 					{
 						dateStr = "(morgen)";
@@ -565,7 +565,7 @@ namespace BriraFen.Dallelio.Gui
 			if(konto.Status == "G"  || isLeerkonto)
 			{
 				lvi.ForeColor = Color.LightSlateGray;
-				lvi.StateImageIndex = 3;
+				lvi.StateImageIndex = state_deleted;
 			}
 			else
 			{

@@ -52,7 +52,7 @@ namespace BriraFen.Dallelio.Gui.Core
 				if (h != null) {
 					// context-help for control found in lookup table
 					                               
-					HtmlHelp(c.Handle, h.HelpFile.FileName, 15, h.Mapid);
+					HtmlHelp(c.Handle, h.HelpFile.FileName, HH_HELP_CONTEXT, h.Mapid);
 					
 					e.Handled = true;
 				} else {
@@ -64,7 +64,7 @@ namespace BriraFen.Dallelio.Gui.Core
 						if (id != string.Empty) {
 							h = HelpManager.Instance[id];
 							if (h != null) {
-								HtmlHelp(c.Handle, h.HelpFile.FileName, 15, h.Mapid);
+								HtmlHelp(c.Handle, h.HelpFile.FileName, HH_HELP_CONTEXT, h.Mapid);
 								break;
 							}
 						}
@@ -73,7 +73,7 @@ namespace BriraFen.Dallelio.Gui.Core
 				}
                 if (h == null)
                 {
-                    HtmlHelp(IntPtr.Zero, HelpManager.Instance.DefaultHelpFile.FileName, 1, 0);
+                    HtmlHelp(IntPtr.Zero, HelpManager.Instance.DefaultHelpFile.FileName, HH_DISPLAY_TOC, 0);
                 }
 				e.Handled = true;
 			}
