@@ -389,27 +389,27 @@ namespace BriraFen.Wohnbau.Client.Controls
 		
 		public void OnNewLiegenschaft()
 		{
-			this.NewSicherheit(0);
+			this.NewSicherheit(Kreditreferat.Collection.Sicherheit.ID_LIEGENSCHAFT);
 		}
 		public void OnNewSparbuch()
 		{
-			this.NewSicherheit(1);
+			this.NewSicherheit(Kreditreferat.Collection.Sicherheit.ID_SPARBUCH);
 		}
 		public void OnNewBausparkasse()
 		{
-			this.NewSicherheit(2);
+			this.NewSicherheit(Kreditreferat.Collection.Sicherheit.ID_BAUSPARKASSE);
 		}
 		public void OnNewVersicherung()
 		{
-			this.NewSicherheit(3);
+			this.NewSicherheit(Kreditreferat.Collection.Sicherheit.ID_VERSICHERUNG);
 		}
 		public void OnNewWertpapiere()
 		{
-			this.NewSicherheit(4);
+			this.NewSicherheit(Kreditreferat.Collection.Sicherheit.ID_WERTPAPIERE);
 		}
 		public void OnNewSonstiges()
 		{
-			this.NewSicherheit(5);
+			this.NewSicherheit(Kreditreferat.Collection.Sicherheit.ID_SONSTIGE);
 		}
 		private void NewSicherheit(int art)
 		{
