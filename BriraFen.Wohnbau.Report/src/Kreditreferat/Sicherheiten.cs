@@ -101,31 +101,31 @@ namespace BriraFen.Wohnbau.Report.Kreditreferat
 		{
 			ArrayList list = null;											
 			
-			list = EditObject.Items.GetSicherheitenByArt(1);
+			list = EditObject.Items.GetSicherheitenByArt(Bll.Kreditreferat.Collection.Sicherheit.ID_SPARBUCH);
 			if(list.Count > 0)
 			{
 				RenderKat("Sparbuch", list);
 			}
 			
-			list = EditObject.Items.GetSicherheitenByArt(2);
+			list = EditObject.Items.GetSicherheitenByArt(Bll.Kreditreferat.Collection.Sicherheit.ID_BAUSPARKASSE);
 			if(list.Count > 0)				
 			{
 				RenderKat("Bausparkasse", list);
 			}
 			
-			list = EditObject.Items.GetSicherheitenByArt(3);
+			list = EditObject.Items.GetSicherheitenByArt(Bll.Kreditreferat.Collection.Sicherheit.ID_VERSICHERUNG);
 			if(list.Count > 0)
 			{
 				RenderKat("Versicherung", list);
 			}
 			
-			list = EditObject.Items.GetSicherheitenByArt(4);
+			list = EditObject.Items.GetSicherheitenByArt(Bll.Kreditreferat.Collection.Sicherheit.ID_WERTPAPIERE);
 			if(list.Count > 0)
 			{
 				RenderKat("Wertpapiere", list);
 			}
 			
-			list = EditObject.Items.GetSicherheitenByArt(5);
+			list = EditObject.Items.GetSicherheitenByArt(Bll.Kreditreferat.Collection.Sicherheit.ID_SONSTIGE);
 			if(list.Count > 0)
 			{
 				RenderKat("sonstige Sicherheiten", list);
