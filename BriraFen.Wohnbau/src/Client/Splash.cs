@@ -181,7 +181,7 @@ namespace BriraFen.Wohnbau.Client
 			argu.Add("owner", null);
 			argu.Add("proxy", iwp);
 			argu.Add("errorvisible", Bll.AppSettings.DelegateErrorToEndUser);
-			argu.Add("product", 2);	// wohnbau
+			argu.Add("product", Bll.ProductId.Wohnbau);	// wohnbau
 			argu.Add("logfile", XLog.FileName);
 			argu.Add("email", string.Empty);
 			argu.Add("exception", ex);
