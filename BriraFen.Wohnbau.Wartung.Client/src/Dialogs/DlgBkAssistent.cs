@@ -225,9 +225,9 @@ namespace BriraFen.Wohnbau.Wartung.Client.Dialogs
 					item.Text = tvp.Text;					
 					item.Tag  = tvp;
 					
-					item.SubItems.Add(Baukostenassistent.GetAusstattung(new Guid(tvp.Tag.ToString()), 1).ToString());
-					item.SubItems.Add(Baukostenassistent.GetAusstattung(new Guid(tvp.Tag.ToString()), 2).ToString());
-					item.SubItems.Add(Baukostenassistent.GetAusstattung(new Guid(tvp.Tag.ToString()), 3).ToString());
+					item.SubItems.Add(Baukostenassistent.GetAusstattung(new Guid(tvp.Tag.ToString()), Baukostenassistent.SehrGut).ToString());
+					item.SubItems.Add(Baukostenassistent.GetAusstattung(new Guid(tvp.Tag.ToString()), Baukostenassistent.Gut).ToString());
+					item.SubItems.Add(Baukostenassistent.GetAusstattung(new Guid(tvp.Tag.ToString()), Baukostenassistent.Einfach).ToString());
 					item.ImageIndex = 0;
 					this.lvFlaeche.Items.Add(item);
 				}
@@ -253,9 +253,9 @@ namespace BriraFen.Wohnbau.Wartung.Client.Dialogs
 					item.Text = tvp.Text;					
 					item.Tag  = tvp;
 					
-					item.SubItems.Add(Baukostenassistent.GetAusstattung(new Guid(tvp.Tag.ToString()), 1).ToString());
-					item.SubItems.Add(Baukostenassistent.GetAusstattung(new Guid(tvp.Tag.ToString()), 2).ToString());
-					item.SubItems.Add(Baukostenassistent.GetAusstattung(new Guid(tvp.Tag.ToString()), 3).ToString());
+					item.SubItems.Add(Baukostenassistent.GetAusstattung(new Guid(tvp.Tag.ToString()), Baukostenassistent.SehrGut).ToString());
+					item.SubItems.Add(Baukostenassistent.GetAusstattung(new Guid(tvp.Tag.ToString()), Baukostenassistent.Gut).ToString());
+					item.SubItems.Add(Baukostenassistent.GetAusstattung(new Guid(tvp.Tag.ToString()), Baukostenassistent.Einfach).ToString());
 					item.ImageIndex = 0;
 					this.lvKubaturwerte.Items.Add(item);
 				}
@@ -281,9 +281,9 @@ namespace BriraFen.Wohnbau.Wartung.Client.Dialogs
 					item.Text = tvp.Text;					
 					item.Tag  = tvp;
 					
-					item.SubItems.Add(Baukostenassistent.GetAusstattung(new Guid(tvp.Tag.ToString()), 1).ToString());
-					item.SubItems.Add(Baukostenassistent.GetAusstattung(new Guid(tvp.Tag.ToString()), 2).ToString());
-					item.SubItems.Add(Baukostenassistent.GetAusstattung(new Guid(tvp.Tag.ToString()), 3).ToString());
+					item.SubItems.Add(Baukostenassistent.GetAusstattung(new Guid(tvp.Tag.ToString()), Baukostenassistent.SehrGut).ToString());
+					item.SubItems.Add(Baukostenassistent.GetAusstattung(new Guid(tvp.Tag.ToString()), Baukostenassistent.Gut).ToString());
+					item.SubItems.Add(Baukostenassistent.GetAusstattung(new Guid(tvp.Tag.ToString()), Baukostenassistent.Einfach).ToString());
 					item.ImageIndex = 0;
 					this.lvVerbauteFlaeche.Items.Add(item);
 				}
