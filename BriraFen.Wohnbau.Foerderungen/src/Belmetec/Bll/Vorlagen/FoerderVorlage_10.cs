@@ -61,7 +61,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Belmetec.Bll.Vorlagen
 			set
 			{
 				Context.WriteString("FoerderVorlage", "LaufzeitBankdarlehen", value.ToString());
-				BrokenRules.Assert("InvalidLaufzeit", "Ungültige Laufzeit beim Bankdarlehen!", FinanzierungsTyp == 1 && LaufzeitBankdarlehen <= 0);
+				BrokenRules.Assert("InvalidLaufzeit", "Ungültige Laufzeit beim Bankdarlehen!", FinanzierungsTyp == Wohnbau.Bll.FinanzierungsTyp.ID_Bankdarlehen && LaufzeitBankdarlehen <= 0);
 			}
 		}
 		public decimal ProzentPromillesatz
@@ -70,7 +70,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Belmetec.Bll.Vorlagen
 			set
 			{
 				Context.WriteString("FoerderVorlage", "ProzentPromillesatz", value.ToString());
-				BrokenRules.Assert("InvalidProzentsatz", "Ungültiger Zinssatz beim Bankdarlehen!", FinanzierungsTyp == 1 && ProzentPromillesatz <= 0);
+				BrokenRules.Assert("InvalidProzentsatz", "Ungültiger Zinssatz beim Bankdarlehen!", FinanzierungsTyp == Wohnbau.Bll.FinanzierungsTyp.ID_Bankdarlehen && ProzentPromillesatz <= 0);
 			}
 		}
 		public decimal Rueckzahlungsrate

@@ -854,7 +854,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Belmetec.Bll.Vorlagen
 			{
 				this.Context.WriteString ("FoerderVorlage_18", "LaufzeitBankdarlehen", value.ToString());
 				this.BrokenRules.Assert("InvalidLaufzeit", "Ungültige Laufzeit beim Bankdarlehen!", 
-					this.FinanzierungsTyp == 1 &&
+					this.FinanzierungsTyp == BriraFen.Wohnbau.Bll.FinanzierungsTyp.ID_Bankdarlehen &&
 					this.LaufzeitBankdarlehen <= 0);
 			}
 		}
@@ -987,7 +987,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Belmetec.Bll.Vorlagen
 			{
 				this.Context.WriteString ("FoerderVorlage_18", "ProzentPromillesatz", value.ToString());
 				this.BrokenRules.Assert("InvalidProzentsatz", "Ungültiger Zinssatz beim Bankdarlehen!", 
-					this.FinanzierungsTyp == 1 && ProzentPromillesatz <= 0);
+					this.FinanzierungsTyp == BriraFen.Wohnbau.Bll.FinanzierungsTyp.ID_Bankdarlehen && ProzentPromillesatz <= 0);
 			}
 		}
 
