@@ -28,7 +28,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Bll.Vorlagen
 				IPrintableItem[] result = null;
 				StringBuilder inp = null;
 				PrintableItem prItem = null;
-				if((CurrentFoerderTyp == 0) && (GetRate() > 0M))
+				if((CurrentFoerderTyp == FoerderTypes.ANNUITAETENZUSCHUSS) && (GetRate() > 0M))
 				{
 					result = new IPrintableItem[1];
 					inp = new StringBuilder();

@@ -149,8 +149,8 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Bll.Vorlagen
 				if(auswahl == null)
 				{
 					auswahl = new ArrayList();
-					auswahl.Add(new TextValuePair("Annuitätenzuschuss", 0));
-					auswahl.Add(new TextValuePair("Einmaliger Zuschuss", 1));
+					auswahl.Add(new TextValuePair("Annuitätenzuschuss", FoerderTypes.ANNUITAETENZUSCHUSS));
+					auswahl.Add(new TextValuePair("Einmaliger Zuschuss", FoerderTypes.EINMALZUSCHUSS));
 				}
 				return auswahl;
 			}
@@ -413,7 +413,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Bll.Vorlagen
 			{
 				IPrintableItem[] result = null;
 				PrintableItem prItem = null;
-				if((CurrentFoerderTyp == 0) && (GetBasis() > 0M))
+				if((CurrentFoerderTyp == FoerderTypes.ANNUITAETENZUSCHUSS) && (GetBasis() > 0M))
 				{
 					result = new IPrintableItem[1];
 					prItem = new PrintableItem("Förderbares Darlehen", string.Empty, GetBasis());
@@ -434,7 +434,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Bll.Vorlagen
 				IPrintableItem[] result = null;
 				StringBuilder inp = null;
 				PrintableItem prItem = null;
-				if((CurrentFoerderTyp == 0) && (GetRate() > 0M))
+				if((CurrentFoerderTyp == FoerderTypes.ANNUITAETENZUSCHUSS) && (GetRate() > 0M))
 				{
 					result = new IPrintableItem[1];
 					inp = new StringBuilder();
@@ -457,7 +457,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Bll.Vorlagen
 				IPrintableItem[] result = null;
 				StringBuilder inp = null;
 				PrintableItem prItem = null;
-				if((CurrentFoerderTyp == 0) && (GetZuschuss() > 0M))
+				if((CurrentFoerderTyp == FoerderTypes.ANNUITAETENZUSCHUSS) && (GetZuschuss() > 0M))
 				{
 					result = new IPrintableItem[1];
 					inp = new StringBuilder(string.Format("{0} Jahre Laufzeit", LaufzeitZuschuss.ToString()));
@@ -478,7 +478,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Bll.Vorlagen
 			{
 				IPrintableItem[] result = null;
 				PrintableItem prItem = null;
-				if((CurrentFoerderTyp == 1) && (GetEinmalZuschuss() > 0M))
+				if((CurrentFoerderTyp == FoerderTypes.EINMALZUSCHUSS) && (GetEinmalZuschuss() > 0M))
 				{
 					prItem = new PrintableItem("Einmalzuschuss Tiroler WBF", string.Empty, GetEinmalZuschuss());
 					if(Solaranlage > 0M)
@@ -622,7 +622,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Bll.Vorlagen
 			Zeitlinie.Monat startMonat = null;
 			Zeitlinie.Monat endMonat = null;
 			result = new Zeitlinie(Bezeichnung);
-			if(CurrentFoerderTyp == 0)
+			if(CurrentFoerderTyp == FoerderTypes.ANNUITAETENZUSCHUSS)
 			{
 				startMonat = new Zeitlinie.Monat(Stichtag.Beratung.Fertigstellungsdatum);
 				endMonat = startMonat.AddMonths((Laufzeit*12) - 1);

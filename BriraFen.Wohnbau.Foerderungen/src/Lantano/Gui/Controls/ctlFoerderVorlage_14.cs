@@ -161,7 +161,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Gui.Controls
 
         public void SetControlsFoerderTyp()
         {
-            if (Vorlage.CurrentFoerderTyp == 0)
+            if (Vorlage.CurrentFoerderTyp == Bll.FoerderTypes.ANNUITAETENZUSCHUSS)
             {
                 cboZuschusshoehe.DataSource = Vorlage.A_Zuschusswerte;
                 tbDarlehen.Value = Vorlage.EigenFremdmittel;
@@ -214,7 +214,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Gui.Controls
 
         private void Calculate()
         {
-            if (Vorlage.CurrentFoerderTyp == 0)
+            if (Vorlage.CurrentFoerderTyp == Bll.FoerderTypes.ANNUITAETENZUSCHUSS)
             {
                 tbRate.Value = Vorlage.GetRate();
                 tbZuschuss.Value = Vorlage.GetZuschuss();

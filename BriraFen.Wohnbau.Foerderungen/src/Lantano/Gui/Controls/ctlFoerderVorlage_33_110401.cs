@@ -110,7 +110,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Gui.Controls
             // cost shares and percentages, and the results are added. In any other mode, the whole
             // cost sum is taken at a flat 25 percent. Example: share 100 and a rate of 400 give
             // 100.
-            if (Vorlage.CurrentSanierungsArt == 0)
+            if (Vorlage.CurrentSanierungsArt == Bll.Sanierungsart.WAERME_SCHALLSCHUTZ)
             {
                 zuschuss = CalculateMonatlichenZuschuss(Vorlage.SanierungskostenSchallWaerme, Vorlage.FoerderbareKostenSchallWaerme, Vorlage.ProzentSchallWaerme, monatlicheRate);
                 zuschuss = zuschuss + CalculateMonatlichenZuschuss(Vorlage.SanierungskostenHeizung, Vorlage.FoerderbareKostenHeizung, Vorlage.ProzentHeizung, monatlicheRate);
@@ -129,7 +129,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Gui.Controls
         /// </summary>
         public void SetControlsFoerderTyp()
         {
-            bool isAnnuitaet = Vorlage.CurrentFoerderTyp == 0;
+            bool isAnnuitaet = Vorlage.CurrentFoerderTyp == Bll.FoerderTypes.ANNUITAETENZUSCHUSS;
             decimal monatlicheRate = 0;
             // Resets the financed amount to the full renovation costs on every refresh. Calculate
             // and CalculateAnnuitätenzuschuss may have set it to the eligible costs before this.
@@ -226,7 +226,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Gui.Controls
             // can be edited.
             tbFlaeche.TabStop = Vorlage.CurrentSanierungsArt == 1;
 
-            if (Vorlage.CurrentSanierungsArt == 0)
+            if (Vorlage.CurrentSanierungsArt == Bll.Sanierungsart.WAERME_SCHALLSCHUTZ)
             {
                 lbErweiterungFlaeche.Text = "Nutzfläche";
                 lbDarlehen.Text = "Kosten für Sanierung";
@@ -534,8 +534,8 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Gui.Controls
             // In renovation mode (0), costs come from the measures dialog, so the cost box is
             // read-only and the dialog button is enabled. In extension mode, costs are typed in
             // directly.
-            pbUmfassendeMassnahmen.Enabled = Vorlage.CurrentSanierungsArt == 0;
-            tbDarlehen.ReadOnly = Vorlage.CurrentSanierungsArt == 0;
+            pbUmfassendeMassnahmen.Enabled = Vorlage.CurrentSanierungsArt == Bll.Sanierungsart.WAERME_SCHALLSCHUTZ;
+            tbDarlehen.ReadOnly = Vorlage.CurrentSanierungsArt == Bll.Sanierungsart.WAERME_SCHALLSCHUTZ;
             tbDarlehen.TabStop = Vorlage.CurrentSanierungsArt == 1;
             // Recalculates before relabelling and refilling the area box for the new type.
             Calculate();
@@ -607,7 +607,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Gui.Controls
                     }
                     SetControlsOekobonus();
                     // Only annuity mode needs the rate and burden refreshed for the new costs.
-                    if (Vorlage.CurrentFoerderTyp == 0)
+                    if (Vorlage.CurrentFoerderTyp == Bll.FoerderTypes.ANNUITAETENZUSCHUSS)
                     {
                         SetControlsFoerderTyp();
                     }
@@ -699,7 +699,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Gui.Controls
         {
             // Annuity mode (0) is computed here in the control; one-off mode is computed by the
             // Vorlage itself.
-            if (Vorlage.CurrentFoerderTyp == 0)
+            if (Vorlage.CurrentFoerderTyp == Bll.FoerderTypes.ANNUITAETENZUSCHUSS)
             {
                 CalculateAnnuitätenzuschuss();
             }

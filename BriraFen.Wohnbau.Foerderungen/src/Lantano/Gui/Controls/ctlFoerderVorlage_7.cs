@@ -138,7 +138,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Gui.Controls
 		{
 
 			//Wohnhauswirksamkeit
-			if(this.Vorlage.CurrentFoerderTyp == 0)
+			if(this.Vorlage.CurrentFoerderTyp == Bll.FoerderTypes.ANNUITAETENZUSCHUSS)
 			{
 				this.tbDarlehen.Value = this.Vorlage.EigenFremdmittel;
 				this.lbLaufzeit.Visible = true;
@@ -184,7 +184,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Gui.Controls
 		private void Calculate()
 		{
 			//Wohnhauswirksamkeit
-			if(this.Vorlage.CurrentFoerderTyp == 0)
+			if(this.Vorlage.CurrentFoerderTyp == Bll.FoerderTypes.ANNUITAETENZUSCHUSS)
 			{
 				this.tbRate.Value = this.Vorlage.GetRate();
 				this.tbZuschuss.Value = this.Vorlage.GetZuschuss();
