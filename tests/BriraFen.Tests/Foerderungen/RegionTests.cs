@@ -7,7 +7,7 @@ using static BriraFen.Tests.Foerderungen.FoerderungenFixture;
 
 namespace BriraFen.Tests.Foerderungen
 {
-	// One Vorlage of the newest Stichtag of a region, computed from the household data of a Beratung (W18).
+	// One Vorlage of the newest Stichtag of a region, computed from the household data of a Beratung.
 	[Collection("Foerderungen")]
 	public class RegionTests
 	{
@@ -303,7 +303,7 @@ namespace BriraFen.Tests.Foerderungen
 			Set(v, eingabe, wert);
 			Set(v, gespeichert, betrag);
 			Seite(v);
-			Assert.Equal((decimal)betrag, Convert.ToDecimal(Get(v, gespeichert)));
+			Assert.Equal(betrag, Convert.ToDecimal(Get(v, gespeichert)));
 		}
 
 			[Fact]
