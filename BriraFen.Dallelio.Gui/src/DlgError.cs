@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using System.Diagnostics;
 using System.Web.Mail;
 using System.Text;
+using System.Text.RegularExpressions;
 //
 using BriraFen.Framework;
 using BriraFen.Framework.Java;
@@ -179,7 +180,7 @@ namespace BriraFen.Dallelio.Gui
 				
 				errorBuilder.Append("--------- *** Applikationsbezogene Daten *** ---------");
 				errorBuilder.Append(Environment.NewLine);		
-				errorBuilder.Append("Connectionstring: " + AppSettings.Connectionstring);
+				errorBuilder.Append("Connectionstring: " + Regex.Replace(AppSettings.Connectionstring, @"(pwd|password)\s*=[^;]*", "$1=***", RegexOptions.IgnoreCase));
 				errorBuilder.Append(Environment.NewLine);		
 				msg.From								= tbEMail.Text.ToString().Trim(); 
 				msg.To									= "support@vendor.example";

@@ -222,6 +222,8 @@ namespace BriraFen.Tests.Dallelio
 			AppDomain d = AppDomain.CurrentDomain;
 			XLog.FileName = (string)d.GetData("log");
 			XLog.WriteLine("Fehler beim Speichern des Kontos");
+			new AppSettings(Path.Combine(Path.GetDirectoryName(XLog.FileName), "Dallelio.Settings.xml"));
+			AppSettings.Connectionstring = "server=db;database=Dallelio;uid=sa;pwd=geheim;";
 			DlgError dlg = new DlgError();
 			dlg.Title = "Dallelio";
 			dlg.EMail = "kunde@example.org";
@@ -266,6 +268,9 @@ namespace BriraFen.Tests.Dallelio
 			Assert.Contains("X-Envelope-To: <support@vendor.example>", mail);
 			Assert.Contains("Das Konto lässt sich nicht speichern.", mail);
 			Assert.Contains("Dallelio.debug.xml", mail);
+			// the connection string without its password
+			Assert.Contains("Connectionstring: server=db;database=Dallelio;uid=sa;pwd=***;", mail);
+			Assert.DoesNotContain("geheim", mail);
 		}
 
 		[Fact]
