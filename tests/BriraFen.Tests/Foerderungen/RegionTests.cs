@@ -542,6 +542,24 @@ namespace BriraFen.Tests.Foerderungen
 			Assert.Equal(65000m, (decimal)Get(v, "GetFoerderBetrag"));
 		}
 
+		// 130 of 200 m² count once: 130.000 of the cost of 200.000, cut to the cap of 130 x 550
+		[Fact]
+		public void NiederoesterreichRenovationAbove130SquareMetresReachesTheCapOf130()
+		{
+			Beratung b = fixture.Beratung(Bundesland.Niederoesterreich, 2000m);
+			FoerderStichtag st = Stichtag(b, "FoerderStichtag_1");
+			Set(st, "Nutzflaeche", 200m);
+			FoerderVorlage v = Vorlage(st, "FoerderVorlage_5");
+			Set(v, "Kosten100", 200000m);
+			Assert.Equal(130m * 550m, (decimal)Get(v, "GetDarlehen"));
+
+			// the Eigenheimsanierung of Stichtag 2 pays half of it without an energy certificate
+			st = Stichtag(b, "FoerderStichtag_2");
+			v = Vorlage(st, "FoerderVorlage_8");
+			Set(v, "Sanierungskosten", 200000m);
+			Assert.Equal(130m * 550m / 2m, (decimal)Get(v, "GetFoerderBetrag"));
+		}
+
 		[Fact]
 		public void NiederoesterreichWohnzuschussTimelineEndsWithItsRemovedLoan()
 		{

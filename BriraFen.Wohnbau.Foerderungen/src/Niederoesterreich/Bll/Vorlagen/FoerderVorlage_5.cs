@@ -207,13 +207,13 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Bll.Vorlagen
 			darlehen += Kosten60*0.6m;
 			darlehen += Kosten70*0.7m;
 			darlehen += Kosten100;
-			if (darlehen > MaxFoerderung)
-			{
-				darlehen = MaxFoerderung;
-			}
 			if (Stichtag.Nutzflaeche > 130.0m)
 			{
 				darlehen = (darlehen/Stichtag.Nutzflaeche)*130.0m;
+			}
+			if (darlehen > MaxFoerderung)
+			{
+				darlehen = MaxFoerderung;
 			}
 			return darlehen;
 		}

@@ -373,18 +373,14 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Bll.Vorlagen
 				public virtual decimal GetFoerderBetrag()
 				{
 					decimal result = 0.0M;
-					decimal sanierungsKosten = 0.0M;
-					if (Sanierungskosten <= MaxSanierungskosten)
-					{
-						sanierungsKosten = this.Sanierungskosten;
-					}
-					else
+					decimal sanierungsKosten = this.Sanierungskosten;
+					if (Stichtag.Nutzflaeche > 130)
+						sanierungsKosten = sanierungsKosten * 130 / Stichtag.Nutzflaeche;
+				
+					if (sanierungsKosten > MaxSanierungskosten)
 					{
 						sanierungsKosten = MaxSanierungskosten;
 					}
-				
-					if (Stichtag.Nutzflaeche > 130)
-						sanierungsKosten = sanierungsKosten * 130 / Stichtag.Nutzflaeche;
 					if (Behindertenmassnahmen)
 					{
 						result = sanierungsKosten;
