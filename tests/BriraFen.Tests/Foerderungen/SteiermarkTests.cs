@@ -51,6 +51,22 @@ namespace BriraFen.Tests.Foerderungen
 			Assert.Equal(0m, (decimal)Get(v, "GetDarlehen"));
 		}
 
+		// the Wohnbauscheck of the first Stichtage: two children add nothing where the income is too high for the loan
+		[Theory]
+		[InlineData("FoerderStichtag_1", "FoerderVorlage_3")]
+		[InlineData("FoerderStichtag_2", "FoerderVorlage_8")]
+		public void SteiermarkWohnbauscheckGivesNoChildAmountAboveTheIncomeLimit(string stichtag, string vorlage)
+		{
+			Beratung b = fixture.Beratung(Bundesland.Steiermark, 20000m);
+			FoerderStichtag st = Stichtag(b, stichtag);
+			Set(st, "Personen", 4);
+			Set(st, "Kinder", 2);
+			Set(st, "Nutzflaeche", 100m);
+			FoerderVorlage v = Vorlage(st, vorlage);
+
+			Assert.Equal(0m, (decimal)Get(v, "GetDarlehen"));
+		}
+
 		[Fact]
 		public void SteiermarkSanierungWithoutAreaYetComputesTheRate()
 		{
