@@ -75,6 +75,22 @@ namespace BriraFen.Tests.Foerderungen
 		}
 
 		[Fact]
+		public void PurchaseOfASubsidisedFlatTakesTheLoanTypedIntoItsPage()
+		{
+			// Stichtag 5, Kauf einer objektgeförderten Wohnung: the loan box is open for input, and the rate follows it
+			Beratung b = fixture.Beratung(Bundesland.Lantano, 2000m);
+			FoerderStichtag st = Stichtag(b, "FoerderStichtag_5");
+			Set(st, "Personen", 4);
+			Set(st, "Nutzflaeche", 100m);
+			FoerderVorlage v = Vorlage(st, "FoerderVorlage_29");
+			Control seite = Seite(v);
+			Assert.NotEqual(5000m, (decimal)Get(v, "GetDarlehen"));
+			Set(Field(seite, "tbHoehe"), "Value", 5000m);
+			Assert.Equal(5000m, (decimal)Get(v, "GetDarlehen"));
+			Assert.Equal(Math.Round((decimal)Get(v, "GetRate"), 2, MidpointRounding.AwayFromZero), (decimal)Get(Field(seite, "tbRate"), "Value"));
+		}
+
+		[Fact]
 		public void ScheduleFollowsTheLoanOnceItIsReset()
 		{
 			// the loan of 7.500 is stored with the first schedule; at the limit and reset it is 10.000 again, and so are the rates

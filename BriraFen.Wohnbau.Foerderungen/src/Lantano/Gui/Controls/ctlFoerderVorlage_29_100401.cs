@@ -103,6 +103,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Lantano.Gui.Controls
             this.tbWohnstarthilfe.TextChanged += new System.EventHandler(this.tbWohnstarthilfe_TextChanged);
             this.tbBehinderteneinrichtung.TextChanged += new System.EventHandler(this.tbBehinderteneinrichtung_TextChanged);
             this.tbOeko.TextChanged += new System.EventHandler(this.tbOeko_TextChanged);
+            this.tbHoehe.TextChanged += new System.EventHandler(this.tbHoehe_TextChanged);
 
             return true;
         }
