@@ -600,6 +600,25 @@ namespace BriraFen.Tests.Foerderungen
 			Assert.Equal(0m, (decimal)Get(v, "GetDarlehen"));
 		}
 
+		// Ticking the comprehensive energy renovation keeps the chosen funding stage, in the list as in the Vorlage.
+		[Theory]
+		[InlineData("FoerderStichtag_7", "FoerderVorlage_28")]
+		[InlineData("FoerderStichtag_8", "FoerderVorlage_34")]
+		public void BrimetroRenovationPageKeepsTheShownStageWhenTickingTheComprehensiveRenovation(string stichtag, string vorlage)
+		{
+			Beratung b = fixture.Beratung(Bundesland.Brimetro, 2000m);
+			FoerderStichtag st = Stichtag(b, stichtag);
+			Set(st, "Personen", 2);
+			Set(st, "Nutzflaeche", 100m);
+			FoerderVorlage v = Vorlage(st, vorlage);
+			Control seite = Seite(v);
+			ComboBox stufe = (ComboBox)Field(seite, "cboFoerderstufe");
+			stufe.SelectedIndex = 2;
+			((CheckBox)Field(seite, "chkUmfassendeEnergetischeSanierung")).Checked = true;
+			Assert.Equal(2, (int)Get(v, "CurrentFoerderstufe"));
+			Assert.Equal(2, stufe.SelectedIndex);
+		}
+
 		// Meldatia's renovation pages: above 150 m² only 150 m² count unless the house is a farmhouse, so ticking it raises the loan shown at once.
 		[Theory]
 		[InlineData("FoerderStichtag_1", "FoerderVorlage_5")]

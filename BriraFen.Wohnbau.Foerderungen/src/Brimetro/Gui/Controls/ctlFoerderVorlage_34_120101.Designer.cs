@@ -193,6 +193,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Gui.Controls
 			cboFoerderstufe.DisplayMember="Foerderstufe";
 			cboFoerderstufe.ValueMember="Id";
 			Vorlage.CurrentFoerderstufe = Vorlage.UmfassendeEnergetischeSanierung ? curFoerderstufe : 0;
+			cboFoerderstufe.SelectedIndex = Vorlage.CurrentFoerderstufe;
 			SetControls();
 			
 		}
