@@ -377,6 +377,26 @@ namespace BriraFen.Tests.Foerderungen
 		}
 
 		[Fact]
+		public void BelmetecParkingAddsTheAmountOfOneSpaceNotOneForEachSquareMetre()
+		{
+			Beratung b = fixture.Beratung(Bundesland.Belmetec, 2500m);
+			FoerderStichtag st = Stichtag(b, "FoerderStichtag_4");
+			Set(st, "Personen", 4);
+			FoerderVorlage v = (FoerderVorlage)st.GetType().Assembly.CreateInstance("BriraFen.Wohnbau.Foerderungen.Belmetec.Bll.Vorlagen.FoerderVorlage_25");
+			v.ObjectFactory = Vorlage(st, "FoerderVorlage_22").ObjectFactory;
+			v.FoerderStichtag = st;
+			v.CreateFoerderung().Beratung = b;
+			decimal ohne = (decimal)Get(v, "GetFoerderung");
+
+			// 640 for an above-ground and 350 for an underground space, not times the 95 m² of four persons
+			Set(v, "OberirdischeEinstellplaetze", true);
+			Assert.Equal(ohne + 640m, (decimal)Get(v, "GetFoerderung"));
+			Set(v, "OberirdischeEinstellplaetze", false);
+			Set(v, "UnterirdischeEinstellplaetze", true);
+			Assert.Equal(ohne + 350m, (decimal)Get(v, "GetFoerderung"));
+		}
+
+		[Fact]
 		public void NiederoesterreichWohnbeihilfeRecognisesFourPerSquareMetreOfTheHouseholdArea()
 		{
 			Beratung b = fixture.Beratung(Bundesland.Niederoesterreich, 1500m);

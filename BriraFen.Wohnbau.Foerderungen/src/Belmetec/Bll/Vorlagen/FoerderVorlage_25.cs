@@ -434,7 +434,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Belmetec.Bll.Vorlagen
 		public decimal GetFoerderungOberirdischeEinstellplaetze()
 		{
 			decimal result = 0.0M;
-			result = this.FoerderungOberirdischeEinstellplaetze * this.Stichtag.FoerderNutzflaeche;
+			result = this.FoerderungOberirdischeEinstellplaetze;
 			return result;
 		}
 
@@ -501,7 +501,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Belmetec.Bll.Vorlagen
 		public decimal GetFoerderungUnterirdischeEinstellplaetze()
 		{
 			decimal result = 0.0M;
-			result = this.FoerderungUnterirdischeEinstellplaetze * this.Stichtag.FoerderNutzflaeche;
+			result = this.FoerderungUnterirdischeEinstellplaetze;
 			return result;
 		}
 
