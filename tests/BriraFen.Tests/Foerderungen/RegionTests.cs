@@ -377,6 +377,26 @@ namespace BriraFen.Tests.Foerderungen
 		}
 
 		[Fact]
+		public void BelmetecParkingAddsTheAmountOfOneSpaceNotOneForEachSquareMetre()
+		{
+			Beratung b = fixture.Beratung(Bundesland.Belmetec, 2500m);
+			FoerderStichtag st = Stichtag(b, "FoerderStichtag_4");
+			Set(st, "Personen", 4);
+			FoerderVorlage v = (FoerderVorlage)st.GetType().Assembly.CreateInstance("BriraFen.Wohnbau.Foerderungen.Belmetec.Bll.Vorlagen.FoerderVorlage_25");
+			v.ObjectFactory = Vorlage(st, "FoerderVorlage_22").ObjectFactory;
+			v.FoerderStichtag = st;
+			v.CreateFoerderung().Beratung = b;
+			decimal ohne = (decimal)Get(v, "GetFoerderung");
+
+			// 640 for an above-ground and 350 for an underground space, not times the 95 m² of four persons
+			Set(v, "OberirdischeEinstellplaetze", true);
+			Assert.Equal(ohne + 640m, (decimal)Get(v, "GetFoerderung"));
+			Set(v, "OberirdischeEinstellplaetze", false);
+			Set(v, "UnterirdischeEinstellplaetze", true);
+			Assert.Equal(ohne + 350m, (decimal)Get(v, "GetFoerderung"));
+		}
+
+		[Fact]
 		public void NiederoesterreichWohnbeihilfeRecognisesFourPerSquareMetreOfTheHouseholdArea()
 		{
 			Beratung b = fixture.Beratung(Bundesland.Niederoesterreich, 1500m);
@@ -616,6 +636,25 @@ namespace BriraFen.Tests.Foerderungen
 			Assert.Equal(darlehen * 0.8m, (decimal)Get(v, "GetDarlehen"));
 			b.Einkommen.Betrag = 20000m;
 			Assert.Equal(0m, (decimal)Get(v, "GetDarlehen"));
+		}
+
+		// Ticking the comprehensive energy renovation keeps the chosen funding stage, in the list as in the Vorlage.
+		[Theory]
+		[InlineData("FoerderStichtag_7", "FoerderVorlage_28")]
+		[InlineData("FoerderStichtag_8", "FoerderVorlage_34")]
+		public void BrimetroRenovationPageKeepsTheShownStageWhenTickingTheComprehensiveRenovation(string stichtag, string vorlage)
+		{
+			Beratung b = fixture.Beratung(Bundesland.Brimetro, 2000m);
+			FoerderStichtag st = Stichtag(b, stichtag);
+			Set(st, "Personen", 2);
+			Set(st, "Nutzflaeche", 100m);
+			FoerderVorlage v = Vorlage(st, vorlage);
+			Control seite = Seite(v);
+			ComboBox stufe = (ComboBox)Field(seite, "cboFoerderstufe");
+			stufe.SelectedIndex = 2;
+			((CheckBox)Field(seite, "chkUmfassendeEnergetischeSanierung")).Checked = true;
+			Assert.Equal(2, (int)Get(v, "CurrentFoerderstufe"));
+			Assert.Equal(2, stufe.SelectedIndex);
 		}
 
 		// Meldatia's renovation pages: above 150 m² only 150 m² count unless the house is a farmhouse, so ticking it raises the loan shown at once.
