@@ -540,7 +540,10 @@ namespace BriraFen.Wohnbau.Bll
 		public Benutzer OpenBenutzer(Guid id)
 		{
 			Benutzer obj = ObjectFactory.OpenObject(typeof(Benutzer),new Key(id)) as Benutzer;
-			obj.Mandant = this;
+			if(obj!=null && obj.Mandant!=this)
+			{
+				throw new NotSupportedException("Es kann kein Benutzer eines anderen Mandanten geöffnet werden!");
+			}
 			return obj;
 		}
 		

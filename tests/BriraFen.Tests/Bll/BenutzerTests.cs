@@ -1,3 +1,4 @@
+using System;
 using BriraFen.Wohnbau.Bll;
 using Xunit;
 
@@ -30,6 +31,30 @@ namespace BriraFen.Tests.Bll
 
 			Assert.NotEqual("geheim", stored);
 			Assert.Equal("geheim", Benutzer.Decrypt(stored));
+		}
+
+		// A Mandant opens its own users (the user search of the administration), but not a user of another Mandant.
+		[Fact]
+		public void UserOfAnotherMandantIsNotOpened()
+		{
+			using (StandIn server = new StandIn("SqlServer"))
+			{
+				string master = "Data Source=127.0.0.1," + server.Port + ";User ID=sa;Password=x;Pooling=false";
+				string connection = master + ";Initial Catalog=Wohnbau";
+				Guid andererMandant = Guid.NewGuid(), eigener = Guid.NewGuid(), fremder = Guid.NewGuid();
+				AdamTests.Execute(master, "CREATE DATABASE Wohnbau");
+				AdamTests.Execute(connection, AdamTests.Schema());
+				AdamTests.Execute(connection, "INSERT INTO [dbo].[Mandant]([Id],[Name],[InstitutDaten]) VALUES ('" + Mandant.Default + "','Bank','');" +
+					"INSERT INTO [dbo].[Mandant]([Id],[Name],[InstitutDaten]) VALUES ('" + andererMandant + "','Andere Bank','');" +
+					"INSERT INTO [dbo].[Benutzer]([Id],[IdMandant],[Name],[LoginName],[Passwort],[Rollen],[InstitutDaten]) VALUES ('" + eigener + "','" + Mandant.Default + "','Administrator','Admin','" + Benutzer.DefaultAdminPasswort + "','4','');" +
+					"INSERT INTO [dbo].[Benutzer]([Id],[IdMandant],[Name],[LoginName],[Passwort],[Rollen],[InstitutDaten]) VALUES ('" + fremder + "','" + andererMandant + "','Berater','Berater','" + Benutzer.DefaultAdminPasswort + "','1','')");
+				Adam adam = new Adam();
+				adam.ConnectionString = connection;
+				Mandant mandant = adam.Login(Mandant.Default, "Admin", Benutzer.DefaultAdminPasswort).Mandant;
+
+				Assert.Same(mandant, mandant.OpenBenutzer(eigener).Mandant);
+				Assert.Throws<NotSupportedException>(() => mandant.OpenBenutzer(fremder));
+			}
 		}
 	}
 }
