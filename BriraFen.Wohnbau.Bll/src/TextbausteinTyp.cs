@@ -14,12 +14,12 @@ namespace BriraFen.Wohnbau.Bll
 		static TextbausteinTyp()
 		{
 			list = null;
-			current = TextbausteinTyp.GetTextbausteinTyp(TextbausteinTyp.Id_Vorspann) ;
 			list = new ArrayList();
 			List.Add(new TextbausteinTyp("Vorspann", Id_Vorspann));
 			List.Add(new TextbausteinTyp("Nachspann", Id_Nachspann));
 			List.Add(new TextbausteinTyp("Stellungnahme", Id_Stellungnahme));
 			List.Add(new TextbausteinTyp("Kredit", Id_Kredit));
+			current = TextbausteinTyp.GetTextbausteinTyp(TextbausteinTyp.Id_Vorspann) ;
 		}
 		public TextbausteinTyp(string text, Guid tag)
 		{
