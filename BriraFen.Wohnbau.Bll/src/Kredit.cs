@@ -249,8 +249,8 @@ namespace BriraFen.Wohnbau.Bll
         }
 
         /// <summary>
-        /// Returns the step phrase for the precision; None and unknown tags give an empty string,
-        /// so only a real step is described.
+        /// Returns the step phrase for the precision; None, unknown tags and the rounding mode Keine
+        /// give an empty string, so only a step the rate is rounded to is described.
         /// </summary>
         public string GenauigkeitForAusdruck
         {
@@ -273,6 +273,11 @@ namespace BriraFen.Wohnbau.Bll
                 else if (this.Genauigkeit.Tag == Rundung.Genauigkeit.Halb)
                 {
                     result = " auf den nächsten Halbprozentpunkt";
+                }
+
+                if (this.ZinsRundung.Tag == Rundung.Keine)
+                {
+                    result = "";
                 }
 
                 return result;
@@ -1594,7 +1599,7 @@ namespace BriraFen.Wohnbau.Bll
                 // Rounds a rate in percent to a step of faktor / 1000 percent: 125 gives 0.125,
                 // 250 gives 0.25, 500 gives 0.5 and 100 gives 0.1. decimals is the number of
                 // places kept after rounding. With None, the rate is returned unchanged whatever
-                // the mode.
+                // the mode, and with the mode Keine whatever the step.
                 int faktor = 0;
                 int decimals = 0;
                 decimal multi1000_genauigkeit = 0.0M;
@@ -1636,10 +1641,10 @@ namespace BriraFen.Wohnbau.Bll
                                                                     genauigkeit.Tag.ToString()));
                 }
 
-                if (genauigkeit.Tag != Rundung.Genauigkeit.None)
+                if (genauigkeit.Tag != Rundung.Genauigkeit.None && rundung.Tag != Kredit.Rundung.Keine)
                 {
-                    // Aufrunden goes up to the next step; every other mode, Keine included, takes
-                    // the nearest-step branch below.
+                    // Aufrunden goes up to the next step; Kaufmaennisch takes the nearest-step
+                    // branch below.
                     if (rundung.Tag == Kredit.Rundung.Aufrunden)
                     {
                         // Builds the step as text with the current culture's separator and parses

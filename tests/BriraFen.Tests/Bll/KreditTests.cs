@@ -101,5 +101,27 @@ namespace BriraFen.Tests.Bll
 			Assert.Equal(833.33m, engine.Ansparrate);
 			Assert.Equal(250m + 833.33m, engine.MonatlicheBelastung);
 		}
+
+		[Fact]
+		public void RateWithRoundingModeKeineIsNotRounded()
+		{
+			// base 2.3 and margin 0.75 give 3.05; the default (kaufmännisch, Achtel) rounds it to 3.000
+			KreditAnnuitaet k = new KreditAnnuitaet();
+			k.Zinssatz = 2.3m;
+			k.Zinsmarge = 0.75m;
+			Assert.Equal(3.000m, k.ZinssatzGerundet);
+
+			// "keine Rundung" keeps 3.05 although the step is still Achtel, and the description names no step
+			k.ZinsRundung = Kredit.Rundung.GetRundung(Kredit.Rundung.Keine);
+			Assert.Equal(3.05m, k.ZinssatzGerundet);
+			Assert.DoesNotContain("Achtel", k.ZinsBeschreibung);
+		}
+
+		// The text block type the text block dialog starts with (Current) is one of the types it offers (List).
+		[Fact]
+		public void CurrentTextbausteinTypIsOneOfTheList()
+		{
+			Assert.Contains(TextbausteinTyp.Current, TextbausteinTyp.List.ToArray());
+		}
 	}
 }
