@@ -106,7 +106,7 @@ namespace BriraFen.Tests.Bll
 		public void RateWithRoundingModeKeineIsNotRounded()
 		{
 			// base 2.3 and margin 0.75 give 3.05; the default (kaufmännisch, Achtel) rounds it to 3.000
-			KreditAnnuitaet k = new KreditAnnuitaet();
+			KreditKapitalraten k = new KreditKapitalraten();
 			k.Zinssatz = 2.3m;
 			k.Zinsmarge = 0.75m;
 			Assert.Equal(3.000m, k.ZinssatzGerundet);
