@@ -65,6 +65,8 @@ namespace BriraFen.Wohnbau.Bll.Mapper
 					nodeEinkommen.Attributes.Append( attrET );
 					nodeEinkommen.Attributes.Append( attrBetrag );
 
+					this.EinkommenBetrag = 0.0M;
+					
 					nodeContent.AppendChild( nodeEinkommen );
 					einkommen.Content = einkommen.XmlDoc.InnerXml;
 				}

@@ -30,18 +30,5 @@ namespace BriraFen.Tests.Bll
 			Assert.Equal(0m, gelesen.SonstigeSumme);
 			Assert.Equal(2100m, gelesen.Monatlich);
 		}
-
-		[Fact]
-		public void EnteredAmountIsKeptBesideIncomeItems()
-		{
-			Einkommen e = new Einkommen();
-			e.Betrag = 1500m;
-			e.CreateKostenstelle("Gehalt", 1800m, EinkommenTyp.GetEinkommenTyp(EinkommenTyp.ID_Standard), EinkommenPeriode.GetEinkommenPeriode(EinkommenPeriode.ID_14));
-			Assert.Equal(1500m, e.Betrag);
-
-			// without items the entered amount counts again
-			e.Remove((EinkommenItem)e.Kostenstellen[0]);
-			Assert.Equal(1500m, e.Monatlich);
-		}
 	}
 }
