@@ -488,7 +488,6 @@ namespace BriraFen.Wohnbau.Client.Controls
 			this.tbZinsmarge.Value				= this.Context.Zinsmarge;
 			this.tbEffektivzins.Value			= this.Context.Effektivzins;
             this.chkAutoCalc.Checked            = this.Context.AutomatischBerechnen;
-            chkAutoCalc.Checked = false;
 			// Rückrechnung
 
 			Guid guid = this.Context.Current.Id;
