@@ -3,8 +3,9 @@
  * interest period. The caller sets Waehrung, Periode and Datum before showing the dialog, and
  * reads Kurs and Zins afterwards. When the form loads, it wires the buttons and puts Datum into
  * the date picker. Laden asks KurseZinsenWrapper for values, starting at the picked date and
- * stepping back one day at a time until both values are nonzero. Übernehmen is enabled only after
- * a successful load and closes the dialog with OK. Changing the date disables it again.
+ * stepping back one day at a time over weekends until both values are nonzero; a working day
+ * without them ends it as a failure. Übernehmen is enabled only after a successful load and closes
+ * the dialog with OK. Changing the date disables it again.
  */
 using System;
 using System.Windows.Forms;
@@ -161,14 +162,14 @@ namespace BriraFen.Wohnbau.Client.Common.Dialogs
         // if previous is unavailable
         datum                      = dtPicker.Value;
         // One day is added because the loop subtracts a day before its first query, so the first
-        // query uses the picked date itself. For example, picking 2 March queries 2 March, then 1
-        // March, then 28 February, and so on.
+        // query uses the picked date itself. For example, picking Sunday 8 March 2026 queries 8
+        // March, then 7 March, then Friday 6 March.
         datum                      = datum.AddDays(1);
         objKurseZinsenWrap.Kurs_Am = datum;
         objKurseZinsenWrap.Zins_Am = datum;
 
         // The only ways out are both values being nonzero or an exception. Any exception from
-        // Execute, GetKurs or GetZins goes to the catch below.
+        // Execute, GetKurs or GetZins, or a working day without values, goes to the catch below.
         while (kurs == 0 || zins == 0)
         {
           // go back
@@ -190,6 +191,11 @@ namespace BriraFen.Wohnbau.Client.Common.Dialogs
           }
           
           zins = objKurseZinsenWrap.GetZins(Waehrung, Periode);         
+
+          // The service answers every working day from its first rates on, so a working day without
+          // them has no earlier day with rates either.
+          if ((kurs == 0 || zins == 0) && datum.DayOfWeek != DayOfWeek.Saturday && datum.DayOfWeek != DayOfWeek.Sunday)
+            throw new Exception(string.Format("Keine Kurse und Zinsen bis {0}", datum.ToShortDateString()));
         }
 
         // The date shown is the one where the values were found, which may be earlier than the

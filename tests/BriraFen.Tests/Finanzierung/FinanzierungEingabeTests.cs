@@ -1,5 +1,8 @@
 using System;
+using System.Configuration;
 using System.Globalization;
+using System.IO;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using BriraFen.Wohnbau.Bll;
@@ -254,6 +257,96 @@ namespace BriraFen.Tests.Finanzierung
 				Assert.Single(WohnbauProgramm.Finde<ListView>(view, "lv").Items);
 				foreach (Kredit x in b.Kredite) Assert.Equal(rate, ((KreditAnnuitaet)x).Rate);
 			});
+		}
+
+		// An annuity loan saved with "automatisch rechnen" on opens again with it on (Öffnen of the Kredite screen).
+		[Fact]
+		public void AnnuitaetenkreditAutomatischRechnenBleibt()
+		{
+			Beratung b = NeueBeratung("F21A");
+			Control view = Oeffne(b, "ViewKredite");
+			bool? wieder = null;
+			using (p.Antworte("DlgKredit", delegate(Form f)
+			{
+				Control data = WohnbauProgramm.Finde<Control>(f, "data");
+				WohnbauProgramm.Finde<CheckBox>(data, "chkAutoCalc").Checked = true;
+				WohnbauProgramm.Finde<TextBox>(data, "tbBezeichnung").Text = "Wohnkredit";
+				Tippe(WohnbauProgramm.Finde<XNumericTextBox>(data, "tbAuszahlung"), 100000m);
+				Tippe(WohnbauProgramm.Finde<XNumericTextBox>(data, "tbZinssatz1"), 3m);
+				Tippe(WohnbauProgramm.Finde<XNumericTextBox>(data, "tbLaufzeit"), 120m);
+				using (p.AntworteMessageBox(DialogResult.OK))
+					Klick(f, "pbOK");
+				if (f.DialogResult != DialogResult.OK) f.DialogResult = DialogResult.Cancel;
+			}))
+			{
+				p.Run(delegate { Prober.Send(WohnbauProgramm.Finde<Control>(view, "ctlKredite"), "OnNew", null); });
+			}
+			using (p.Antworte("DlgKredit", delegate(Form f)
+			{
+				wieder = WohnbauProgramm.Finde<CheckBox>(WohnbauProgramm.Finde<Control>(f, "data"), "chkAutoCalc").Checked;
+				f.DialogResult = DialogResult.Cancel;
+			}))
+			{
+				p.Run(delegate
+				{
+					WohnbauProgramm.Finde<ListView>(view, "lv").Items[0].Selected = true;
+					Prober.Send(WohnbauProgramm.Finde<Control>(view, "ctlKredite"), "OnOpen", null);
+				});
+			}
+			Assert.True(wieder);
+		}
+
+		// Laden of the rates dialog (the Zinsen link of DlgKredit) for a Sunday finds the rates of the Friday before; for a
+		// day before the first rates of the service (stubs/KurseZinsenService: from 2 January 2026) it says that none
+		// can be loaded, and Übernehmen stays disabled.
+		[Fact]
+		public void KurseZinsenVorDenErstenKursen()
+		{
+			Beratung b = NeueBeratung("F21Z");
+			Control view = Oeffne(b, "ViewKredite");
+			string gefunden = null, info = null;
+			bool uebernehmen = true;
+			// System.Web.Services puts a configuration system of its own in place when its first client is made (without
+			// ServiceFacadeUrl that fails); the program's settings (appSettings) are then kept in memory
+			try { new BriraFen.Wohnbau.Bll.VelmeLia.ServiceFacade(); } catch (ArgumentNullException) { }
+			IAsyncResult laden;
+			using (StandIn dienst = new StandIn("KurseZinsenService"))
+			{
+				string root = AppDomain.CurrentDomain.BaseDirectory;
+				while (!Directory.Exists(Path.Combine(root, "stubs"))) root = Path.GetDirectoryName(root);
+				Directory.CreateDirectory(dienst.Folder);
+				foreach (string csv in new[] { "kurse.csv", "zinsen.csv" })
+					File.Copy(Path.Combine(root, "bin", "stubs", "KurseZinsenService", csv), Path.Combine(dienst.Folder, csv));
+				ConfigurationManager.AppSettings.Set("ServiceFacadeUrl", dienst.Url + "services/servicefacade.asmx");
+				using (p.Antworte("DlgKredit", delegate(Form f)
+				{
+					using (p.Antworte("DlgKurseZinsen", delegate(Form d)
+					{
+						DateTimePicker datum = WohnbauProgramm.Finde<DateTimePicker>(d, "dtPicker");
+						datum.Value = new DateTime(2026, 3, 8);
+						Klick(d, "pbLaden");
+						gefunden = WohnbauProgramm.Finde<Label>(d, "lbInformation").Text;
+						datum.Value = new DateTime(2025, 12, 10);
+						Klick(d, "pbLaden");
+						info = WohnbauProgramm.Finde<Label>(d, "lbInformation").Text;
+						uebernehmen = WohnbauProgramm.Finde<Button>(d, "pbUebernehmen").Enabled;
+						Klick(d, "pbAbbruch");
+					}))
+						typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(WohnbauProgramm.Finde<LinkLabel>(f, "lbZinsen"), new object[] { EventArgs.Empty });
+					f.DialogResult = DialogResult.Cancel;
+				}))
+				{
+					laden = p.Explorer.BeginInvoke((MethodInvoker)delegate { Prober.Send(WohnbauProgramm.Finde<Control>(view, "ctlKredite"), "OnNew", null); });
+					// a Laden that does not end holds the UI thread until the service is gone
+					Assert.True(laden.AsyncWaitHandle.WaitOne(TimeSpan.FromSeconds(60)), "Laden endet nicht");
+				}
+				ConfigurationManager.AppSettings.Remove("ServiceFacadeUrl");
+			}
+			laden.AsyncWaitHandle.WaitOne();
+			// a Sunday: the rates of the Friday before
+			Assert.StartsWith("Datenermittlung zum " + new DateTime(2026, 3, 6).ToShortDateString(), gefunden);
+			Assert.StartsWith("Kurse und Zinsen können nicht geladen werden!", info);
+			Assert.False(uebernehmen);
 		}
 
 		// A new one-off fee of a loan whose dialog (DlgSpesen) is closed without OK is taken out of the loan again;
