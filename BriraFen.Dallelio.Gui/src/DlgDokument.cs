@@ -2,10 +2,10 @@
  * Edits a document's title and short description, replaces its content from a chosen file, then
  * saves it through a Dokumentenmanager. The caller must set Dokument, Dokumentenmanager and
  * IdContext, plus IsNew for a new entry, before the dialog loads, because their getters throw when
- * unset. Assigning Dokument snapshots its current content. Loading a file overwrites
- * Dokument.Content directly, and Cancel writes the snapshot back. For a new document OK stays
- * disabled until a file has loaded; OK then either raises DocumentAdded and adds the document, or
- * updates it.
+ * unset. Assigning Dokument snapshots its current content and type. Loading a file overwrites
+ * Dokument.Content and its type directly (a file that fails to load leaves both), and Cancel writes
+ * the snapshot back. For a new document OK stays disabled until a file has loaded; OK then either
+ * raises DocumentAdded and adds the document, or updates it.
  */
 using System;
 using System.Windows.Forms;
@@ -40,6 +40,11 @@ namespace BriraFen.Dallelio.Gui
         /// any file loaded in between.
         /// </summary>
         private byte[] content = null;
+        /// <summary>
+        /// Snapshot of the type taken when Dokument was assigned; Cancel restores it together with
+        /// the content.
+        /// </summary>
+        private Dokument.Typ docTyp = null;
 
         #region Tooltips
         private ToolTip tt = new ToolTip(); 
@@ -72,6 +77,7 @@ namespace BriraFen.Dallelio.Gui
                 // The assigned value must not be null, since its Content is read here; this is
                 // where the snapshot for Cancel is taken.
                 Content = dokument.Content;
+                docTyp = dokument.DocTyp;
             }
         }
 
@@ -179,9 +185,10 @@ namespace BriraFen.Dallelio.Gui
 
         private void pb_Abbruch_Click(object sender, EventArgs e)
         {
-            // Restores the content snapshot, discarding any file loaded in this session. Title and
-            // description need no undo, because they are only copied to the document on OK.
+            // Restores the content and type snapshot, discarding any file loaded in this session.
+            // Title and description need no undo, because they are only copied to the document on OK.
             Dokument.Content = Content;
+            Dokument.DocTyp = docTyp;
             DialogResult = DialogResult.Abort;
         }
 
@@ -189,6 +196,7 @@ namespace BriraFen.Dallelio.Gui
         {
             OpenFileDialog dlg = null;
             string fileName = string.Empty;
+            Dokument.Typ typ = Dokument.DocTyp;
             
             dlg = new OpenFileDialog();
             dlg.Filter = "pdf files (*.pdf)|*.pdf|" +
@@ -225,6 +233,11 @@ namespace BriraFen.Dallelio.Gui
                         pb_OK.Enabled = true;
                     }
                     lbMessage.Text = "Dokument erfolgreich geladen!";
+                }
+                else
+                {
+                    // the content was not replaced, so the type it had stays
+                    Dokument.DocTyp = typ;
                 }
             }
         }

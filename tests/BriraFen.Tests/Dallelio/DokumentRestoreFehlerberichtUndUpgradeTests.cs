@@ -163,6 +163,52 @@ namespace BriraFen.Tests.Dallelio
 		}
 
 		[SqlServerFact]
+		public void Dokument_FileLoadedThenCancelled_KeepsItsType()
+		{
+			// A listed picture is opened with "Bearbeiten" (the list's context menu), a file is loaded with the filter
+			// "pdf", and the dialog is left with Abbruch: the document keeps its type
+			string database;
+			DallelioFactory factory = NewFactory(out database);
+			Kunde kunde = factory.NewKunde();
+			kunde.Nachname = "Huber";
+			string bild = Path.Combine(Folder, "ansicht.bmp");
+			string pdf = Path.Combine(Folder, "ansicht.pdf");
+			using (Bitmap bitmap = new Bitmap(2, 2)) bitmap.Save(bild, ImageFormat.Bmp);
+			File.WriteAllText(pdf, "%PDF-1.4");
+			using (Form form = new Form())
+			{
+				tabDokumente tab = new tabDokumente();
+				form.Controls.Add(tab);
+				tab.EditObject = kunde;
+				Assert.True(tab.OnViewerLoad());
+				form.Show();
+				Assert.True(tab.OnViewerActivate());
+				ListView lv = Feld<ListView>(Feld<ctlDokumente>(tab, "ctlDokumente"), "lv");
+				using (Antworte("DlgDokument", delegate(Form dlg)
+				{
+					using (AntworteDatei(bild, 5)) Klick(Feld<LinkLabel>(dlg, "lbDateiladen"));
+					Feld<Button>(dlg, "pb_OK").PerformClick();
+				}))
+				{
+					tab.OnNew();
+				}
+				Dokument dokument = (Dokument)lv.Items[0].Tag;
+				lv.Items[0].Selected = true;
+				using (Antworte("DlgDokument", delegate(Form dlg)
+				{
+					using (AntworteDatei(pdf, 1)) Klick(Feld<LinkLabel>(dlg, "lbDateiladen"));
+					Feld<Button>(dlg, "pb_Abbruch").PerformClick();
+				}))
+				{
+					typeof(ContextMenu).GetMethod("OnPopup", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(lv.ContextMenu, new object[] { EventArgs.Empty });
+					Assert.True(lv.ContextMenu.MenuItems[3].Enabled);
+					lv.ContextMenu.MenuItems[3].PerformClick();
+				}
+				Assert.Equal("bmp", dokument.DocTyp.Bezeichnung);
+			}
+		}
+
+		[SqlServerFact]
 		public void Restore_ThroughItsDialog_BringsBackTheBackup()
 		{
 			// "Datenbank sichern" writes the backup, "Datenbank wiederherstellen" reads the chosen file's contents
