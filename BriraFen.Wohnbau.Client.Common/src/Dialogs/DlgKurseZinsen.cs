@@ -3,9 +3,9 @@
  * interest period. The caller sets Waehrung, Periode and Datum before showing the dialog, and
  * reads Kurs and Zins afterwards. When the form loads, it wires the buttons and puts Datum into
  * the date picker. Laden asks KurseZinsenWrapper for values, starting at the picked date and
- * stepping back one day at a time over weekends until both values are nonzero; a working day
- * without them ends it as a failure. Übernehmen is enabled only after a successful load and closes
- * the dialog with OK. Changing the date disables it again.
+ * stepping back one day at a time until both values are nonzero; a week without them ends it as a
+ * failure. Übernehmen is enabled only after a successful load and closes the dialog with OK.
+ * Changing the date disables it again.
  */
 using System;
 using System.Windows.Forms;
@@ -169,7 +169,7 @@ namespace BriraFen.Wohnbau.Client.Common.Dialogs
         objKurseZinsenWrap.Zins_Am = datum;
 
         // The only ways out are both values being nonzero or an exception. Any exception from
-        // Execute, GetKurs or GetZins, or a working day without values, goes to the catch below.
+        // Execute, GetKurs or GetZins, or a week without values, goes to the catch below.
         while (kurs == 0 || zins == 0)
         {
           // go back
@@ -192,9 +192,9 @@ namespace BriraFen.Wohnbau.Client.Common.Dialogs
           
           zins = objKurseZinsenWrap.GetZins(Waehrung, Periode);         
 
-          // The service answers every working day from its first rates on, so a working day without
-          // them has no earlier day with rates either.
-          if ((kurs == 0 || zins == 0) && datum.DayOfWeek != DayOfWeek.Saturday && datum.DayOfWeek != DayOfWeek.Sunday)
+          // The service's gaps (weekends, the month change) last a few days; a week without values
+          // means it has none for this currency and period.
+          if ((kurs == 0 || zins == 0) && datum <= dtPicker.Value.AddDays(-7))
             throw new Exception(string.Format("Keine Kurse und Zinsen bis {0}", datum.ToShortDateString()));
         }
 
