@@ -196,7 +196,6 @@ namespace BriraFen.Dallelio.Gui
         {
             OpenFileDialog dlg = null;
             string fileName = string.Empty;
-            Dokument.Typ typ = Dokument.DocTyp;
             
             dlg = new OpenFileDialog();
             dlg.Filter = "pdf files (*.pdf)|*.pdf|" +
@@ -223,21 +222,16 @@ namespace BriraFen.Dallelio.Gui
             if(dlg.ShowDialog() == DialogResult.OK)
             {
                 fileName = dlg.FileName;
-                // The type comes from the filter position chosen, not from the file's extension.
-                // For example, picking the Excel filter at index 6 assigns the type with id 6.
-                Dokument.DocTyp = Dokument.Typ.GetTypById(dlg.FilterIndex);
                 if (LoadDocument(fileName))
                 {
+                    // The type comes from the filter position chosen, not from the file's extension.
+                    // For example, picking the Excel filter at index 6 assigns the type with id 6.
+                    Dokument.DocTyp = Dokument.Typ.GetTypById(dlg.FilterIndex);
                     if (IsNew)
                     {
                         pb_OK.Enabled = true;
                     }
                     lbMessage.Text = "Dokument erfolgreich geladen!";
-                }
-                else
-                {
-                    // the content was not replaced, so the type it had stays
-                    Dokument.DocTyp = typ;
                 }
             }
         }
