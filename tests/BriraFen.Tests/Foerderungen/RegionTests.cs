@@ -271,6 +271,17 @@ namespace BriraFen.Tests.Foerderungen
 		}
 
 		[Fact]
+		public void SydanoBaseAmountOfNinePersonsFallsWithTheIncome()
+		{
+			// nine persons in the table of 2009: after 37.000 come 35.000 and 22.000, as in the rows of eight and ten persons
+			Beratung b = fixture.Beratung(Bundesland.Sydano, 2500m);
+			FoerderStichtag st = Stichtag(b, "FoerderStichtag_2");
+			Set(st, "Personen", 9);
+			Assert.Equal(35000m, (decimal)Get(st, "GetFoerderGrundbetrag", 68000m));
+			Assert.Equal(22000m, (decimal)Get(st, "GetFoerderGrundbetrag", 71000m));
+		}
+
+		[Fact]
 		public void SydanoNewBuildAreaGrowsTenSquareMetresPerPersonAboveFour()
 		{
 			Beratung b = fixture.Beratung(Bundesland.Sydano, 2500m);

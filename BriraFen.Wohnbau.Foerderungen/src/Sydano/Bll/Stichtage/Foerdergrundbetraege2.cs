@@ -240,8 +240,8 @@ namespace BriraFen.Wohnbau.Foerderungen.Sydano.Bll.Stichtage
 					tabelle.Add(new Foerdergrundbetrag(9,60000.01m,62500.0m,39000.0m));
 					tabelle.Add(new Foerdergrundbetrag(9,62500.01m,65000.0m,38000.0m));
 					tabelle.Add(new Foerdergrundbetrag(9,65000.01m,67500.0m,37000.0m));
-					tabelle.Add(new Foerdergrundbetrag(9,67500.01m,70000.0m,22000.0m));
-					tabelle.Add(new Foerdergrundbetrag(9,70000.01m,72500.0m,25000.0m));
+					tabelle.Add(new Foerdergrundbetrag(9,67500.01m,70000.0m,35000.0m));
+					tabelle.Add(new Foerdergrundbetrag(9,70000.01m,72500.0m,22000.0m));
 					tabelle.Add(new Foerdergrundbetrag(9,72500.01m,75000.0m,20000.0m));
 					tabelle.Add(new Foerdergrundbetrag(9,75000.01m,77500.0m,18000.0m));
 					tabelle.Add(new Foerdergrundbetrag(9,77500.01m,80000.0m,15000.0m));
