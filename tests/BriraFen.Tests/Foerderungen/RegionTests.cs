@@ -317,6 +317,19 @@ namespace BriraFen.Tests.Foerderungen
 			Assert.Equal(betrag, Convert.ToDecimal(Get(v, gespeichert)));
 		}
 
+		[Fact]
+		public void SydanoSolarHotWaterGrantIsProposedAtTheRenewableRate()
+		{
+			// 30 % of the cost typed in, as for the other solar rows
+			Beratung b = fixture.Beratung(Bundesland.Sydano, 2500m);
+			FoerderStichtag st = Stichtag(b, "FoerderStichtag_2");
+			FoerderVorlage v = Vorlage(st, "FoerderVorlage_12");
+			Control seite = Seite(v);
+			Set(Field(seite, "tbKostenWarmwasserSolar"), "Value", 2000m);
+			Assert.Equal(600m, (decimal)Get(Field(seite, "tbZuschussWarmwasserSolar"), "Value"));
+			Assert.Equal(600m, (decimal)Get(v, "ZuschussWarmwasserSolar"));
+		}
+
 			[Fact]
 		public void BelmetecRenovationGrantIsInterestOnTheSubsidisedCostShares()
 		{

@@ -1038,7 +1038,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Sydano.Gui.Controls
 			this.Calculate();
 		}
 		/// <summary>
-		/// Cost change for solar hot water; this row passes ProzentEnergieEffizient.
+		/// Cost change for solar hot water, using ProzentErneuerbar like the other solar rows.
 		/// </summary>
 		private void tbKostenWarmwasserSolar_TextChanged(object sender, EventArgs e)
 		{
@@ -1046,13 +1046,13 @@ namespace BriraFen.Wohnbau.Foerderungen.Sydano.Gui.Controls
 			if(this.fuelltBoxen) return;
 			this.Vorlage.ZuschussWarmwasserSolar = 
 				this.Vorlage.Stichtag.GetZuschuss(this.Vorlage.KostenWarmwasserSolar, 
-				this.Vorlage.ProzentEnergieEffizient, 
+				this.Vorlage.ProzentErneuerbar, 
 				this.Vorlage.MaximalerZuschussWarmwasserSolar);
 			this.tbZuschussWarmwasserSolar.Value = this.Vorlage.ZuschussWarmwasserSolar;
 			this.Calculate();
 		}
 		/// <summary>
-		/// Cost change for heat-pump hot water, which passes ProzentErneuerbar, unlike the solar
+		/// Cost change for heat-pump hot water, which passes ProzentErneuerbar like the solar
 		/// hot-water row above it.
 		/// </summary>
 		private void tbKostenWarmwasserWaermepumpe_TextChanged(object sender, EventArgs e)
