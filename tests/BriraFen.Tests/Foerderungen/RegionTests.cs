@@ -327,11 +327,25 @@ namespace BriraFen.Tests.Foerderungen
 			Assert.Equal(120, z.TimeLine.Count);
 			Assert.Equal(100m, z.TimeLine[new Zeitlinie.Monat(2021, 5)].Wert);
 
-			// 180 m² count as 144, and the share is cut by the fifth the area lies above 150 m²
+			// 180 m² x 300 lie above the cap as well, and the share is cut by the fifth the area lies above 150 m²
 			Set(st, "Nutzflaeche", 180m);
 			Assert.Equal(94m, (decimal)Get(v, "GetMtlZuschuss"));
 			Set(v, "Alter", 19);
 			Assert.Equal(0m, (decimal)Get(v, "GetMtlZuschuss"));
+		}
+
+		[Fact]
+		public void BelmetecRenovationCutsTheShareForTheAreaAbove150OnlyOnce()
+		{
+			Beratung b = fixture.Beratung(Bundesland.Belmetec, 2500m);
+			FoerderStichtag st = Stichtag(b, "FoerderStichtag_5");
+			Set(st, "Nutzflaeche", 240m);
+			FoerderVorlage v = Vorlage(st, "FoerderVorlage_24");
+			Set(v, "Alter", 30);
+			Set(v, "Betrag100", 40000m);
+
+			// 240 m² x 300 reach the cap of 36.000, which is cut by the 60 % the area lies above 150 m²: 5 % of 14.400 a year
+			Assert.Equal(60m, (decimal)Get(v, "GetMtlZuschuss"));
 		}
 
 		[Fact]

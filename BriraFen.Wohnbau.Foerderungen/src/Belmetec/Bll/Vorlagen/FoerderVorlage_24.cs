@@ -144,7 +144,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Belmetec.Bll.Vorlagen
             {
                 decimal maxBetrag = 0;
 
-                maxBetrag = (FoerderbareNutzflaeche) * AnerkennbareKosten;
+                maxBetrag = (Stichtag.Nutzflaeche) * AnerkennbareKosten;
 
                 if (maxBetrag > MaxFoerderBetrag)
                 {
