@@ -657,6 +657,34 @@ namespace BriraFen.Tests.Foerderungen
 			Assert.Equal(2, stufe.SelectedIndex);
 		}
 
+		// Renovation costs below the loan limit and no energy certificate: the one-off grant the page shows is on the printout too.
+		[Theory]
+		[InlineData("FoerderStichtag_3", "FoerderVorlage_14")]
+		[InlineData("FoerderStichtag_4", "FoerderVorlage_16")]
+		[InlineData("FoerderStichtag_5", "FoerderVorlage_20")]
+		[InlineData("FoerderStichtag_6", "FoerderVorlage_27")]
+		[InlineData("FoerderStichtag_7", "FoerderVorlage_28")]
+		public void BrimetroRenovationPrintoutListsTheGrantThePageShowsWithoutALoan(string stichtag, string vorlage)
+		{
+			Beratung b = fixture.Beratung(Bundesland.Brimetro, 2000m);
+			FoerderStichtag st = Stichtag(b, stichtag);
+			Set(st, "Personen", 2);
+			Set(st, "Nutzflaeche", 100m);
+			FoerderVorlage v = Vorlage(st, vorlage);
+			if (vorlage == "FoerderVorlage_28")
+			{
+				Set(v, "Alter", 30);
+			}
+			Set(v, "Sanierungskosten", 10000m);
+			Control seite = Seite(v);
+			Assert.Equal("Einmalzuschuss", ((Control)Field(seite, "lbDarlehen")).Text);
+			decimal zuschuss = (decimal)Get(Field(seite, "tbDarlehen"), "Value");
+			Assert.True(zuschuss > 0m);
+			IPrintableItem[] einmalig = ((IPrintableZuschuesseEinmalig)v).ZuschuesseEinmalig;
+			Assert.Single(einmalig);
+			Assert.Equal(zuschuss, einmalig[0].Betrag);
+		}
+
 		// Meldatia's renovation pages: above 150 m² only 150 m² count unless the house is a farmhouse, so ticking it raises the loan shown at once.
 		[Theory]
 		[InlineData("FoerderStichtag_1", "FoerderVorlage_5")]

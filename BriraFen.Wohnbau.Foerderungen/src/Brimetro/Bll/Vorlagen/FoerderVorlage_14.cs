@@ -37,7 +37,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Bll.Vorlagen
                 IPrintableItem[] its = null;
                 PrintableItem it = null;
                 StringBuilder sb = new StringBuilder();
-                if (this.GetsDarlehen == true)
+                if (this.GetZuschuss() > 0)
                 {
                     if (this.Energieausweis)
                     {

@@ -160,11 +160,11 @@ namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Bll.Vorlagen
                 PrintableItem item = null;
                 StringBuilder text = new StringBuilder();
 
-                if(this.Energieausweis)
+                if(this.Energieausweis || this.GetZuschuss() > 0)
                 {
                     item = new PrintableItem(this.Bezeichnung + " Gesamtsanierungskonzept"
                         , string.Empty
-                        , this.EnergieausweisBetrag);
+                        , this.GetZuschuss() + (this.Energieausweis ? this.EnergieausweisBetrag : 0));
 
                     result = new IPrintableItem[1];
                     result[0] = item;
