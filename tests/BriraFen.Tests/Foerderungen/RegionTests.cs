@@ -685,6 +685,35 @@ namespace BriraFen.Tests.Foerderungen
 			Assert.Equal(zuschuss, einmalig[0].Betrag);
 		}
 
+		// A loan typed into the new-build or purchase page shows its instalment with the monthly administration cost the Vorlage's rate has.
+		[Theory]
+		[InlineData("FoerderStichtag_6", "FoerderVorlage_21")]
+		[InlineData("FoerderStichtag_7", "FoerderVorlage_29")]
+		[InlineData("FoerderStichtag_7", "FoerderVorlage_30")]
+		[InlineData("FoerderStichtag_8", "FoerderVorlage_33")]
+		public void BrimetroLoanPageShowsTheInstalmentOfATypedLoanWithTheAdministrationCost(string stichtag, string vorlage)
+		{
+			Beratung b = fixture.Beratung(Bundesland.Brimetro, 2000m);
+			FoerderStichtag st = Stichtag(b, stichtag);
+			Set(st, "Personen", 2);
+			Set(st, "Nutzflaeche", 90m);
+			FoerderVorlage v = Vorlage(st, vorlage);
+			Control seite = Seite(v);
+			TextBox darlehen = (TextBox)Field(seite, "tbDarlehensbetrag");
+			darlehen.Focus();
+			darlehen.SelectAll();
+			foreach (char ziffer in "100000")
+			{
+				// the key as the field receives it (WM_CHAR)
+				Message taste = Message.Create(darlehen.Handle, 0x102, (IntPtr)ziffer, IntPtr.Zero);
+				typeof(Control).GetMethod("WndProc", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(darlehen, new object[] { taste });
+			}
+			Assert.Equal(100000m, (decimal)Get(darlehen, "Value"));
+
+			// 1,5 % a year of 100.000 over twelve months and 7,20 a year
+			Assert.Equal(125.6m, (decimal)Get(Field(seite, "tbMonatlicheRate"), "Value"));
+		}
+
 		// Meldatia's renovation pages: above 150 m² only 150 m² count unless the house is a farmhouse, so ticking it raises the loan shown at once.
 		[Theory]
 		[InlineData("FoerderStichtag_1", "FoerderVorlage_5")]

@@ -430,7 +430,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Bll.Vorlagen
 		/// <summary>
 		/// Monatliche Verwaltungskosten aus dem jährlichen Pauschalbetrag.
 		/// </summary>
-		private decimal GetMonatlicheVerwaltungskosten()
+		public decimal GetMonatlicheVerwaltungskosten()
 		{		
 			return this.verwaltungskostenProJahr / 12M;
 		}

@@ -385,7 +385,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Bll.Vorlagen
             return ergebnis;
         }
 
-        private decimal GetMonatlicheVerwaltungskosten()
+        public decimal GetMonatlicheVerwaltungskosten()
         {
             return verwaltungskostenProJahr / 12M;
         }

@@ -371,7 +371,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Bll.Vorlagen
             return kuerzung;
         }
 
-        private decimal GetMonatlicheVerwaltungskosten()
+        public decimal GetMonatlicheVerwaltungskosten()
         {
             return this.verwaltungskostenProJahr / 12;
         }

@@ -298,7 +298,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Bll.Vorlagen
 
             return kuerzungInZehntel;
         }
-        private decimal GetMonatlicheVerwaltungskosten()
+        public decimal GetMonatlicheVerwaltungskosten()
         {
             return (this.verwaltungskostenProJahr / 12M);
         }

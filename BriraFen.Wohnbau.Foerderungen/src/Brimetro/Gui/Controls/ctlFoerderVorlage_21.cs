@@ -291,12 +291,13 @@ namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Gui.Controls
         }
 
         /// <summary>
-        /// Derives the instalment on the screen as 1.5 percent a year spread over 12 months, e.g.
-        /// 120.000,00 × 1,5 / 100 / 12 = 150,00.
+        /// Derives the instalment on the screen as 1.5 percent a year spread over 12 months plus
+        /// the template's monthly administration cost, as in its GetRate, e.g.
+        /// 120.000,00 × 1,5 / 100 / 12 + 7,20 / 12 = 150,60.
         /// </summary>
         private void tbDarlehensbetrag_TextChanged(object sender, EventArgs e)
         {
-            this.tbMonatlicheRate.Value = this.tbDarlehensbetrag.Value * ((decimal) 1.5) / 100 / 12;
+            this.tbMonatlicheRate.Value = this.tbDarlehensbetrag.Value * ((decimal) 1.5) / 100 / 12 + this.Vorlage.GetMonatlicheVerwaltungskosten();
         }
 
         /// <summary>

@@ -186,10 +186,10 @@ namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Gui.Controls
         /// </summary>
         private void tbDarlehensbetrag_TextChanged(object sender, EventArgs e)
         {
-            // A flat 1.5% per year spread over 12 months, e.g. 100000 → 100000 × 1.5 / 100 / 12 =
-            // 125. It stays until the next ReCalculateDarlehen replaces it with the template's
-            // rate.
-            this.tbMonatlicheRate.Value = this.tbDarlehensbetrag.Value * 1.5M / 100 / 12;
+            // 1.5% per year spread over 12 months plus the template's monthly administration cost,
+            // as in its GetRate, e.g. 100000 → 100000 × 1.5 / 100 / 12 + 7.2 / 12 = 125.60. It
+            // stays until the next ReCalculateDarlehen replaces it with the template's rate.
+            this.tbMonatlicheRate.Value = this.tbDarlehensbetrag.Value * 1.5M / 100 / 12 + Vorlage.GetMonatlicheVerwaltungskosten();
         }
 
         private void tbNutzflaechenzahl_TextChanged(object sender, EventArgs e)

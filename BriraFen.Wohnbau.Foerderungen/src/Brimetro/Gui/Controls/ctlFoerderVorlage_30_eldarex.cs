@@ -118,9 +118,9 @@ namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Gui.Controls
 
 		void tbDarlehensbetrag_TextChanged(object sender, EventArgs e)
 		{
-			// Fixed 1.5 % a year over twelve months, bypassing the template: 120.000,00 gives
-			// 120000 × 1.5 / 100 / 12 = 150,00.
-			tbMonatlicheRate.Value = tbDarlehensbetrag.Value * (decimal)1.5 / 100 / 12;
+			// 1.5 % a year over twelve months plus the template's monthly administration cost, as
+			// in its GetRate: 120.000,00 gives 120000 × 1.5 / 100 / 12 + 7.2 / 12 = 150,60.
+			tbMonatlicheRate.Value = tbDarlehensbetrag.Value * (decimal)1.5 / 100 / 12 + Vorlage.GetMonatlicheVerwaltungskosten();
 		}
 
 		void tbNutzflaechenzahl_TextChanged(object sender, EventArgs e)

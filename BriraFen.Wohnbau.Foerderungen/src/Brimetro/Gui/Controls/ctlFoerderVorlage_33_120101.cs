@@ -176,9 +176,10 @@ namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Gui.Controls
         }
         private void tbDarlehensbetrag_TextChanged(object sender, EventArgs e)
         {
-            // Instalment as 1.5 % a year spread over 12 months, in decimal: a loan of 120000 gives
-            // 120000 * 1.5 / 100 = 1800, then 1800 / 12 = 150; a zero loan gives zero.
-            tbMonatlicheRate.Value = ((tbDarlehensbetrag.Value*1.5M)/100)/12;
+            // Instalment as 1.5 % a year spread over 12 months plus the template's monthly
+            // administration cost, as in its GetRate: a loan of 120000 gives 120000 * 1.5 / 100 =
+            // 1800, then 1800 / 12 = 150, plus 7.2 / 12 = 0.60; a zero loan gives 0.60.
+            tbMonatlicheRate.Value = ((tbDarlehensbetrag.Value*1.5M)/100)/12 + Vorlage.GetMonatlicheVerwaltungskosten();
 
         }
         private void tbNutzflaechenzahl_TextChanged(object sender, EventArgs e)
