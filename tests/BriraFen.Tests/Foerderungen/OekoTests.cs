@@ -91,6 +91,33 @@ namespace BriraFen.Tests.Foerderungen
 			}
 		}
 
+		// Niederösterreich Eigenheimsanierung of Stichtag 3: ticking the ventilation without heat recovery in its points
+		// dialog stores it and adds its 3 points
+		[Fact]
+		public void NiederoesterreichRenovationDialogCountsTheVentilationWithoutHeatRecovery()
+		{
+			Beratung b = fixture.Beratung(Bundesland.Niederoesterreich, 2000m);
+			FoerderStichtag st = Stichtag(b, "FoerderStichtag_3");
+			Set(st, "Personen", 3);
+			Set(st, "Nutzflaeche", 100m);
+			FoerderVorlage v = Vorlage(st, "FoerderVorlage_12");
+			int punkte = (int)Get(v, "GetPunkte");
+
+			Form dlg = (Form)v.GetType().Assembly.CreateInstance("BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Dialogs.DlgOekoSanierung_090101");
+			Set(dlg, "Vorlage", v);
+			dlg.Show();
+			try
+			{
+				((CheckBox)Field(dlg, "chkWohnraumlueftungOhneWrg")).Checked = true;
+				Assert.True((bool)Get(v, "WohnraumlueftungOhneWrg"));
+				Assert.Equal(string.Format("Summe Punkte: {0}", punkte + 3), ((Control)Field(dlg, "lbSummePunkte")).Text);
+			}
+			finally
+			{
+				dlg.Dispose();
+			}
+		}
+
 		// Niederösterreich Errichtung Eigenheim of Stichtag 7: a measure already ticked opens with its points box editable
 		[Fact]
 		public void NiederoesterreichHousePointsDialogUnlocksTheBoxOfATickedMeasure()

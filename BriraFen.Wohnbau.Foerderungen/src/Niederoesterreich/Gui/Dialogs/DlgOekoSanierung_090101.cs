@@ -139,6 +139,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Dialogs
 			this.chkSolaranlage.Checked = this.Vorlage.Solaranlage;
 			this.chkWaermepumpe.Checked = this.Vorlage.Waermepumpe;
 			this.chkWohnraumlueftung.Checked = this.Vorlage.Wohnraumlueftung;
+			this.chkWohnraumlueftungOhneWrg.Checked = this.Vorlage.WohnraumlueftungOhneWrg;
 			// The numeric boxes take decimal values, so each int point value from the template is
 			// widened here.
 			this.tbBerechnung.Value = this.Vorlage.BerechnungWert;
@@ -148,6 +149,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Dialogs
 			this.tbSicherheitspaket.Value = this.Vorlage.SicherheitspaketWert;
 			this.tbWaermepumpe.Value = this.Vorlage.WaermepumpeWert;
 			this.tbWohnraumlueftung.Value = this.Vorlage.WohnraumlueftungWert;
+			this.tbWohnraumlueftungOhneWrg.Value = this.Vorlage.WohnraumlueftungOhneWrgWert;
 			this.tbBegruentesDach.Value = this.Vorlage.GruenesDachWert;
 			this.tbOekoBaustoffe.Value = this.Vorlage.OekoBaustoffeWert;
 
@@ -162,6 +164,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Dialogs
 			this.chkSolaranlage.CheckedChanged += new EventHandler(this.chkSolaranlage_CheckedChanged);
 			this.chkWaermepumpe.CheckedChanged += new EventHandler(this.chkWaermepumpe_CheckedChanged);
 			this.chkWohnraumlueftung.CheckedChanged += new EventHandler(this.chkWohnraumlueftung_CheckedChanged);
+			this.chkWohnraumlueftungOhneWrg.CheckedChanged += new EventHandler(this.chkWohnraumlueftungOhneWrg_CheckedChanged);
 			this.cboEnergieItem.SelectedIndexChanged += new EventHandler(this.cboEnergieItem_SelectedIndexChanged);
 			this.tbBegruentesDach.TextChanged += new EventHandler(this.tbBegruentesDach_TextChanged);
 			this.tbOekoBaustoffe.TextChanged += new EventHandler(this.tbOekoBaustoffe_TextChanged);
@@ -271,6 +274,13 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Dialogs
 		private void chkWohnraumlueftung_CheckedChanged(object sender, EventArgs e)
 		{
 			this.Vorlage.Wohnraumlueftung = this.chkWohnraumlueftung.Checked;
+			
+			Calculate();
+		}
+
+		private void chkWohnraumlueftungOhneWrg_CheckedChanged(object sender, EventArgs e)
+		{
+			this.Vorlage.WohnraumlueftungOhneWrg = this.chkWohnraumlueftungOhneWrg.Checked;
 			
 			Calculate();
 		}
