@@ -455,6 +455,20 @@ namespace BriraFen.Tests.Foerderungen
 			Assert.Equal(3000m, (decimal)Get(v, "BonusLagequalitaet"));
 		}
 
+		// a passive house of flats (Wohnungen im Geschossbau) reckons its eco points, so its page offers the eco dialog
+		[Theory]
+		[InlineData("FoerderStichtag_8", "FoerderVorlage_34")]
+		[InlineData("FoerderStichtag_7", "FoerderVorlage_27")]
+		public void NiederoesterreichPassiveHouseOfFlatsOffersTheEcoDialog(string stichtag, string vorlage)
+		{
+			Beratung b = fixture.Beratung(Bundesland.Niederoesterreich, 2500m);
+			FoerderVorlage v = Vorlage(Stichtag(b, stichtag), vorlage);
+			Set(v, "CurrentFoerderTyp", 1);
+			Set(v, "Av", 0.7m);
+			Set(v, "Ekz", 8);
+			Assert.True(((Control)Field(Seite(v), "pb_Oeko")).Enabled);
+		}
+
 		[Fact]
 		public void NiederoesterreichSanierungPageTakesTheAgeAndTheEmigrationMunicipality()
 		{

@@ -230,7 +230,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Controls
 		/// <summary>
 		/// Bands by Ekz: up to 10, 11 to 36, 37 to 50, and above 50. Example: Ekz 8 enables both
 		/// location-bonus controls and the Abwanderungsgemeinde combo, disables income, and enables
-		/// pb_Oeko only for FoerderTyp 2 or higher. Ekz 0 takes the same branch but disables the
+		/// pb_Oeko only for FoerderTyp 1 (flats). Ekz 0 takes the same branch but disables the
 		/// bonus controls.
 		/// </summary>
 		private void SetVisibilities()
@@ -250,7 +250,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Controls
 				this.tbEinkommen.Enabled = false;
 				// Overrides the line two above, so the checkbox ends disabled in this band.
 				this.chkNiedrigenergie.Enabled = false;
-				this.pb_Oeko.Enabled = (Vorlage.CurrentFoerderTyp < 2 ? false : true);
+				this.pb_Oeko.Enabled = (Vorlage.CurrentFoerderTyp < 1 ? false : true);
 			}
 			else if (v_EKZ <= 36)
 			{

@@ -199,7 +199,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Controls
 
     /// <summary>
     /// Bands by energy index. At 0 and below or above 10, the location-bonus inputs are disabled.
-    /// Up to 10, income is locked and the eco button needs subsidy type 2 or higher. From 11 to 36,
+    /// Up to 10, income is locked and the eco button needs subsidy type 1 (flats). From 11 to 36,
     /// everything is enabled. Above 36, the low-energy bonus is switched off both in the template
     /// and on the checkbox.
     /// </summary>
@@ -217,7 +217,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Niederoesterreich.Gui.Controls
         chkNiedrigenergie.Enabled = true;
         tbEinkommen.Enabled = false;
         chkNiedrigenergie.Enabled = false;
-        pb_Oeko.Enabled = (Vorlage.CurrentFoerderTyp >= 2);
+        pb_Oeko.Enabled = (Vorlage.CurrentFoerderTyp >= 1);
       }
       else
       {
