@@ -694,6 +694,26 @@ namespace BriraFen.Tests.Foerderungen
 			Assert.True((decimal)Get(darlehen, "Value") > gedeckelt);
 		}
 
+		// The heating chosen for a first central heating stays when the renovation page opens again.
+		[Theory]
+		[InlineData("FoerderStichtag_3", "FoerderVorlage_10")]
+		[InlineData("FoerderStichtag_5", "FoerderVorlage_17")]
+		[InlineData("FoerderStichtag_6", "FoerderVorlage_39")]
+		public void MeldatiaRenovationPageKeepsTheStoredHeating(string stichtag, string vorlage)
+		{
+			Beratung b = fixture.Beratung(Bundesland.Meldatia, 2000m);
+			FoerderStichtag st = Stichtag(b, stichtag);
+			Set(st, "Personen", 3);
+			Set(st, "Nutzflaeche", 100m);
+			FoerderVorlage v = Vorlage(st, vorlage);
+			Set(v, "CurrentGebaeudeTyp", 0);
+			Set(v, "EinbauZentralHeizungOhneFw", true);
+			Set(v, "CurrentZentralHeizung", 2);
+			Control seite = Seite(v);
+			Assert.Equal(2, (int)Get(v, "CurrentZentralHeizung"));
+			Assert.Equal(2, ((ComboBox)Field(seite, "cboZentralheizung")).SelectedValue);
+		}
+
 		// A measure stored in the Vorlage shows ticked when its page opens again.
 		[Theory]
 		[InlineData("FoerderStichtag_3", "FoerderVorlage_10", "Dachsanierung", "chkDachsanierung")]

@@ -141,6 +141,8 @@ namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Gui.Controls
 
         public bool OnViewerActivate()
         {
+            // Detached while the heating list is bound, so binding it does not write its first item over the stored heating.
+            cboZentralheizung.SelectedIndexChanged -= new EventHandler(cboZentralheizung_SelectedIndexChanged);
             if (Vorlage.CurrentGebaeudeTyp == 0)
             {
                 cboZentralheizung.DataSource = Vorlage.EinbauZentralHeizungHausList;
@@ -149,6 +151,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Meldatia.Gui.Controls
             {
                 cboZentralheizung.DataSource = Vorlage.EinbauZentralHeizungWohnungList;
             }
+            cboZentralheizung.SelectedIndexChanged += new EventHandler(cboZentralheizung_SelectedIndexChanged);
 
             cboGebaeudeTyp.SelectedValue = Vorlage.CurrentGebaeudeTyp;
             cboWaermedaemmungAussenwand.SelectedValue = Vorlage.CurrentDaemmungAussenwand;
