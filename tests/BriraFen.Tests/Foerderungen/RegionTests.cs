@@ -493,6 +493,20 @@ namespace BriraFen.Tests.Foerderungen
 			Assert.Equal(3000m, (decimal)Get(v, "BonusLagequalitaet"));
 		}
 
+		// a passive house of flats (Wohnungen im Geschossbau) reckons its eco points, so its page offers the eco dialog
+		[Theory]
+		[InlineData("FoerderStichtag_8", "FoerderVorlage_34")]
+		[InlineData("FoerderStichtag_7", "FoerderVorlage_27")]
+		public void NiederoesterreichPassiveHouseOfFlatsOffersTheEcoDialog(string stichtag, string vorlage)
+		{
+			Beratung b = fixture.Beratung(Bundesland.Niederoesterreich, 2500m);
+			FoerderVorlage v = Vorlage(Stichtag(b, stichtag), vorlage);
+			Set(v, "CurrentFoerderTyp", 1);
+			Set(v, "Av", 0.7m);
+			Set(v, "Ekz", 8);
+			Assert.True(((Control)Field(Seite(v), "pb_Oeko")).Enabled);
+		}
+
 		[Fact]
 		public void NiederoesterreichSanierungPageTakesTheAgeAndTheEmigrationMunicipality()
 		{
@@ -773,6 +787,26 @@ namespace BriraFen.Tests.Foerderungen
 			((CheckBox)Field(seite, "chkBauernhaus")).Checked = true;
 			Assert.Equal(Math.Round((decimal)Get(v, "GetFoerderhoehe"), 2, MidpointRounding.AwayFromZero), (decimal)Get(darlehen, "Value"));
 			Assert.True((decimal)Get(darlehen, "Value") > gedeckelt);
+		}
+
+		// The heating chosen for a first central heating stays when the renovation page opens again.
+		[Theory]
+		[InlineData("FoerderStichtag_3", "FoerderVorlage_10")]
+		[InlineData("FoerderStichtag_5", "FoerderVorlage_17")]
+		[InlineData("FoerderStichtag_6", "FoerderVorlage_39")]
+		public void MeldatiaRenovationPageKeepsTheStoredHeating(string stichtag, string vorlage)
+		{
+			Beratung b = fixture.Beratung(Bundesland.Meldatia, 2000m);
+			FoerderStichtag st = Stichtag(b, stichtag);
+			Set(st, "Personen", 3);
+			Set(st, "Nutzflaeche", 100m);
+			FoerderVorlage v = Vorlage(st, vorlage);
+			Set(v, "CurrentGebaeudeTyp", 0);
+			Set(v, "EinbauZentralHeizungOhneFw", true);
+			Set(v, "CurrentZentralHeizung", 2);
+			Control seite = Seite(v);
+			Assert.Equal(2, (int)Get(v, "CurrentZentralHeizung"));
+			Assert.Equal(2, ((ComboBox)Field(seite, "cboZentralheizung")).SelectedValue);
 		}
 
 		// A measure stored in the Vorlage shows ticked when its page opens again.
