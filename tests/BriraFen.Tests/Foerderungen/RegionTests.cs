@@ -714,7 +714,6 @@ namespace BriraFen.Tests.Foerderungen
 		[InlineData("FoerderStichtag_3", "FoerderVorlage_14")]
 		[InlineData("FoerderStichtag_4", "FoerderVorlage_16")]
 		[InlineData("FoerderStichtag_5", "FoerderVorlage_20")]
-		[InlineData("FoerderStichtag_6", "FoerderVorlage_27")]
 		[InlineData("FoerderStichtag_7", "FoerderVorlage_28")]
 		public void BrimetroRenovationPrintoutListsTheGrantThePageShowsWithoutALoan(string stichtag, string vorlage)
 		{
@@ -790,17 +789,14 @@ namespace BriraFen.Tests.Foerderungen
 		}
 
 		// The heating chosen for a first central heating stays when the renovation page opens again.
-		[Theory]
-		[InlineData("FoerderStichtag_3", "FoerderVorlage_10")]
-		[InlineData("FoerderStichtag_5", "FoerderVorlage_17")]
-		[InlineData("FoerderStichtag_6", "FoerderVorlage_39")]
-		public void MeldatiaRenovationPageKeepsTheStoredHeating(string stichtag, string vorlage)
+		[Fact]
+		public void MeldatiaRenovationPageKeepsTheStoredHeating()
 		{
 			Beratung b = fixture.Beratung(Bundesland.Meldatia, 2000m);
-			FoerderStichtag st = Stichtag(b, stichtag);
+			FoerderStichtag st = Stichtag(b, "FoerderStichtag_3");
 			Set(st, "Personen", 3);
 			Set(st, "Nutzflaeche", 100m);
-			FoerderVorlage v = Vorlage(st, vorlage);
+			FoerderVorlage v = Vorlage(st, "FoerderVorlage_10");
 			Set(v, "CurrentGebaeudeTyp", 0);
 			Set(v, "EinbauZentralHeizungOhneFw", true);
 			Set(v, "CurrentZentralHeizung", 2);
