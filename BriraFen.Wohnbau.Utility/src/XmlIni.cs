@@ -74,7 +74,7 @@ namespace BriraFen.Wohnbau.Utility
           {
             doc.Load(this.fileName);
           }
-          catch (Exception) // maybe this says no "document Root element"
+          catch (XmlException) // maybe this says no "document Root element"
           {
             // A file that exists but cannot be parsed, for example an empty one, is replaced by an
             // empty sections document, and the save below overwrites the file on disk.

@@ -78,11 +78,11 @@ namespace BriraFen.Framework.Utility
 				}
 			}
 			// Fehler -> Neue XML-Datei anlegen
-			catch( Exception )
+			catch( XmlException )
 			{
-				// Any failure while loading, such as malformed XML, discards the file's contents
-				// by overwriting it with an empty root. If this Save fails too, the exception
-				// leaves the constructor.
+				// Malformed XML discards the file's contents by overwriting it with an empty
+				// root. Any other failure, such as a file that cannot be read or written, leaves
+				// the constructor, and so does a failure of this Save.
 				doc.LoadXml( "<?xml version=\"1.0\" encoding=\"Windows-1252\"?><sections></sections>" );
 				doc.Save( this.fileName );
 			}
