@@ -463,6 +463,8 @@ namespace BriraFen.Wohnbau.Wartung.Client.Dialogs
 							"Ungültige Eingabe", 
 							System.Windows.Forms.MessageBoxButtons.OK, 
 							System.Windows.Forms.MessageBoxIcon.Stop);
+
+						bomb_it = false;
 					}
 				}
 

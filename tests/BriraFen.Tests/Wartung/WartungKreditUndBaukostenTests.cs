@@ -435,6 +435,42 @@ namespace BriraFen.Tests.Wartung
 			Schliesse(ex);
 		}
 
+		// A garage type without an amount is refused as well: DlgBkAssistent names it, stays open and saves nothing.
+		[Fact]
+		public void BuildingCostAssistantWithoutAGarageAmountIsRefused()
+		{
+			WartungExplorer ex = Oeffne();
+			ViewBkAssistent view = Zeige<ViewBkAssistent>(ex, "Baukostenassistent");
+			string name = "Ohne Garage " + Guid.NewGuid().ToString("N").Substring(0, 6);
+			List<string> meldungen = new List<string>();
+			bool offen = false;
+			string ohneBetrag = null;
+			using (p.Antworte("MessageBoxForm", delegate(Form m) { meldungen.Add(Meldung(m)); m.DialogResult = DialogResult.OK; }))
+			using (p.Antworte("DlgBkAssistent", delegate(Form f)
+			{
+				Oesterreich();
+				WohnbauProgramm.Finde<TextBox>(f, "tbBezeichnung").Text = name;
+				Ausstattungen((DlgBkAssistent)f, 1600m);
+				// only the first garage type is given its amount
+				XNumericTextBox garage = WohnbauProgramm.Finde<XNumericTextBox>(f, "tbEinzelgarage");
+				ComboBox garagen = WohnbauProgramm.Finde<ComboBox>(f, "cboGarage");
+				garagen.SelectedIndex = 0;
+				garage.Value = 15000m;
+				Verlasse(garage);
+				ohneBetrag = ((TextValuePair)garagen.Items[1]).Text;
+				WohnbauProgramm.Finde<Button>(f, "pb_OK").PerformClick();
+				offen = f.DialogResult == DialogResult.None;
+				f.Close();
+			}))
+			{
+				p.Run(delegate { view.OnNew(); });
+			}
+			Assert.True(offen);
+			Assert.Equal("Ungültige Eingabe:  Für " + ohneBetrag + " wurde kein gültiger Betrag eingegeben!", meldungen[0]);
+			Assert.Equal(0, (int)p.Scalar("SELECT COUNT(*) FROM [dbo].[Baukostenassistent] WHERE [Bezeichnung] = @p0", name));
+			Schliesse(ex);
+		}
+
 		// The WBF building-cost assistant's two choices and garage amounts are saved; the Baukosten screen's
 		// WBF assistant reads them from the Mandant.
 		[Fact]
