@@ -1906,8 +1906,12 @@ namespace BriraFen.Dallelio.Gui
 				try
 				{
 					this.treeView.BeginUpdate();
-					ObjectFactory.PersistentObjectMap.Clear();
-					factory.Kunde = null;
+					// a viewer that was not left or a customer that was not saved stays as it is shown
+					if (viewer == null || eo != null)
+					{
+						ObjectFactory.PersistentObjectMap.Clear();
+						factory.Kunde = null;
+					}
 
 					if (kontoID != Guid.Empty)
 					{
@@ -2121,7 +2125,10 @@ namespace BriraFen.Dallelio.Gui
 			}
 			finally
 			{
-				factory.Kunde = null;
+				if (this.treeView.Nodes.Count == 0)
+				{
+					factory.Kunde = null;
+				}
 			}
 		}
 	

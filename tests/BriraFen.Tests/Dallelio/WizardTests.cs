@@ -292,5 +292,34 @@ namespace BriraFen.Tests.Dallelio
 			Assert.Empty(errors);
 			Assert.Equal(konto.ObjectID, (Guid)explorer.Factory.ExecuteScalar("SELECT History FROM tdKonto WHERE KtoNr='CHF-1'"));
 		}
+
+		[SqlServerFact]
+		public void CloseAndPrint_RefusedForAMissingAccountNumber_KeepTheCustomerWhoseNumberIsSavedOnPrinting()
+		{
+			// "Schließen" and "Drucken" with the account number left empty are refused by the account page; the number
+			// typed then is saved when "Drucken" runs again (the report manager is closed as it opens)
+			DallelioExplorer explorer = Start();
+			Konto konto = OpenKonto(explorer);
+			string nummer = "FW-" + Guid.NewGuid().ToString("N").Substring(0, 6);
+			ArrayList errors = new ArrayList();
+			TextBox ktoNr = Control<TextBox>(explorer, "tbKtoNr");
+			using (Answer("none", delegate(Form f) { }, errors))
+			{
+				ktoNr.Text = "";
+				Menu(explorer, "OnClose");
+				Menu(explorer, "OnPrint");
+			}
+			Assert.Equal(2, errors.Count);
+			Assert.Contains("Keine Kontonummer eingetragen", (string)errors[0]);
+			errors.Clear();
+			using (Answer("DlgReportManager", delegate(Form f) { f.Close(); }, errors))
+			{
+				ktoNr.Text = nummer;
+				Menu(explorer, "OnPrint");
+				Assert.Equal(1, (int)explorer.Factory.ExecuteScalar("SELECT COUNT(*) FROM tdKonto WHERE KtoNr='" + nummer + "'"));
+				Menu(explorer, "OnClose");
+			}
+			Assert.Empty(errors);
+		}
 	}
 }
