@@ -88,6 +88,7 @@ namespace BriraFen.Wohnbau.Datenbank.Core
 				if(Before!=null) {Before(this,new DatabaseVersionEventArgs(this));}
 				foreach(Step step in this)
 				{
+					if(Stop) {break;}
 					step.Before	+= new StepEventHandler(Step_Before);
 					step.After	+= new StepEventHandler(Step_After);
 					step.Error	+= new StepErrorEventHandler(Step_Error);
@@ -140,6 +141,7 @@ namespace BriraFen.Wohnbau.Datenbank.Core
 		}
 		private void Step_Error(object sender, StepErrorEventArgs e)
 		{
+			Stop = true;
 			if(Error!=null) 
 			{	Error(this,e);}
 			else

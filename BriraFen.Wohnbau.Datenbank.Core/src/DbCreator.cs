@@ -173,6 +173,7 @@ namespace BriraFen.Wohnbau.Datenbank.Core
 		{
 			foreach(DatabaseVersion v in Versions)
 			{
+				if(Stop) {break;}
 				v.Execute();
 			}
 		}

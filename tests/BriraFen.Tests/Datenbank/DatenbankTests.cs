@@ -105,6 +105,56 @@ namespace BriraFen.Tests.Datenbank
 			Assert.Equal(0, (int)Scalar(connection, "SELECT COUNT(*) FROM [dbo].[Spesen]"));
 		}
 
+		// A step of the creation that records its name, or fails
+		private sealed class Schritt : Step
+		{
+			private readonly List<string> lauf;
+			private readonly bool fehler;
+
+			public Schritt(string name, List<string> lauf, bool fehler) : base(name)
+			{
+				this.lauf = lauf;
+				this.fehler = fehler;
+			}
+
+			public override event ScriptEventHandler BeforeScriptRun;
+
+			public override void Run()
+			{
+				if (fehler) throw new InvalidOperationException(Name + " schlug fehl");
+				lauf.Add(Name);
+			}
+		}
+
+		private sealed class Datenbankversion : DatabaseVersion
+		{
+			public Datenbankversion(params Step[] steps) : base(null)
+			{
+				foreach (Step step in steps) Add(step);
+			}
+
+			public override int Id
+			{
+				get { return 1; }
+			}
+		}
+
+		// A failing step ends the creation where an Error handler is attached (as CreateDatabase attaches one): the
+		// handler is told, and neither the later steps of its version nor the later versions run.
+		[Fact]
+		public void AFailingStepEndsTheCreation()
+		{
+			List<string> lauf = new List<string>();
+			DbCreator creator = new DbCreator(Server, "Wohnbau", WohnbauEngine.DefaultMandant);
+			creator.Error += delegate(object sender, StepErrorEventArgs e) { lauf.Add(e.Exception.Message); };
+			creator.Add(new Datenbankversion(new Schritt("CreateDb", lauf, true), new Schritt("StructureDb", lauf, false)));
+			creator.Add(new Datenbankversion(new Schritt("MandantDb", lauf, false)));
+
+			creator.Execute();
+
+			Assert.Equal(new[] { "CreateDb schlug fehl" }, lauf);
+		}
+
 		[Fact]
 		public void ScriptParserSplitsOnGoLinesUpToTheEndMarker()
 		{
