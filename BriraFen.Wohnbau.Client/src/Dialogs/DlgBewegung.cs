@@ -211,6 +211,7 @@ namespace BriraFen.Wohnbau.Client.Dialogs
 			{
 				tbBetrag.Size = new Size(108,20);
 				tbBetrag.CurrencyDecimalDigits = 2;
+				tbBetrag.NumberDigits = 9;
 				tbBetrag.MaxLength = 11;
 				lbProzent.Visible = false;
 			}

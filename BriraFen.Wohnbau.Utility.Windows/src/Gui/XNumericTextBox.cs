@@ -163,7 +163,7 @@ namespace BriraFen.Wohnbau.Utility.Windows.Gui
 		public int NumberDigits
 		{
 		    get{return numberDigitsValue;}
-			set{if(value < MaxNumberLength)
+			set{if(value <= MaxNumberLength)
 				{
 					numberDigitsValue = value;
 				}

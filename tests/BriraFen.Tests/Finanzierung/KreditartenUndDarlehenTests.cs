@@ -325,6 +325,35 @@ namespace BriraFen.Tests.Finanzierung
 			Assert.Equal(Format.Betrag(150m, 2), bewegung[2]);
 		}
 
+		// A movement whose type is switched to "Prozent" and back to "Absolut" in DlgBewegung takes an amount of
+		// more than three digits again.
+		[Fact]
+		public void BewegungNachProzentWiederAbsolut()
+		{
+			Beratung b = NeueBeratung("F24E");
+			Control view = Oeffne(b, "ViewZuschuesse");
+			string betrag = null;
+			using (p.Antworte("DlgDarlehen", delegate(Form f)
+			{
+				using (p.Antworte("DlgBewegung", delegate(Form d)
+				{
+					ComboBox typ = WohnbauProgramm.Finde<ComboBox>(d, "cboTyp");
+					typ.SelectedIndex = 1;
+					typ.SelectedIndex = 0;
+					Tippe(WohnbauProgramm.Finde<XNumericTextBox>(d, "tbBetrag"), 1500m);
+					Klick(d, "pbOk");
+				}))
+					Prober.Send(WohnbauProgramm.Finde<Control>(f, "ctlZuschuesseKondition"), "OnNew", null);
+				ListView lv = WohnbauProgramm.Finde<ListView>(f, "lvKondition");
+				if (lv.Items.Count == 1) betrag = lv.Items[0].SubItems[3].Text;
+				f.DialogResult = DialogResult.Cancel;
+			}))
+			{
+				p.Run(delegate { Prober.Send(view, "OnDarlehen", null); });
+			}
+			Assert.Equal(Format.Betrag(1500m, 2), betrag);
+		}
+
 		// A loan with grant (Darlehen mit Zuschuss) entered in DlgDarlehen: its time line ("Zeitlinie") holds the
 		// grant for the grant's term of 12 months, and the loan is saved.
 		[Fact]
