@@ -159,12 +159,13 @@ namespace BriraFen.Wohnbau.Foerderungen.Brimetro.Bll.Vorlagen
                 IPrintableItem[]  result = null;
                 PrintableItem item = null;
                 StringBuilder text = new StringBuilder();
+                decimal zuschuss = this.GetZuschuss();
 
-                if(this.Energieausweis || this.GetZuschuss() > 0)
+                if(this.Energieausweis || zuschuss > 0)
                 {
                     item = new PrintableItem(this.Bezeichnung + " Gesamtsanierungskonzept"
                         , string.Empty
-                        , this.GetZuschuss() + (this.Energieausweis ? this.EnergieausweisBetrag : 0));
+                        , zuschuss + (this.Energieausweis ? this.EnergieausweisBetrag : 0));
 
                     result = new IPrintableItem[1];
                     result[0] = item;
