@@ -181,6 +181,26 @@ namespace BriraFen.Tests.Foerderungen
 		}
 
 		[Fact]
+		public void SanierungAnnuitySubsidyIsThePercentageOfTheRateThatTheNezGives()
+		{
+			Beratung b = Haushalt(2000m);
+			FoerderStichtag st = Stichtag(b, "FoerderStichtag_8");
+			Set(st, "Personen", 2);
+			Set(st, "Nutzflaeche", 100m);
+			FoerderVorlage v = Vorlage(st, "FoerderVorlage_57");
+			Set(v, "KostenSanierung", 30000m);
+			Set(v, "Zinssatz", 3m);
+
+			// a house with up to 3 flats, "35% (NEZ <= 65)"
+			Control seite = Seite(v);
+			((ComboBox)Field(seite, "cboSanierungsart")).SelectedIndex = 1;
+			((ComboBox)Field(seite, "cboNez")).SelectedIndex = 2;
+			decimal rate = ((XNumericTextBox)Field(seite, "tbRate")).Value;
+			Assert.True(rate > 0m);
+			Assert.Equal(Math.Round(rate * 0.35m, 2), Math.Round(((XNumericTextBox)Field(seite, "tbZuschuss")).Value, 2));
+		}
+
+		[Fact]
 		public void ChosenLoanOfTheSecondDwellingStaysWhenTheCaseIsShownAgain()
 		{
 			Beratung b = Haushalt(4800m);

@@ -673,14 +673,14 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Bll.Vorlagen
             }
         }
         /// <summary>
-        /// Gibt den Zuschuss für die Sanierung eines Eigenheimes in Prozent pro 1000€ zurück.
+        /// Gibt den Zuschuss für die Sanierung eines Eigenheimes in Prozent der Rate zurück.
         /// </summary>
         protected decimal ZuschussEinzelneWohnung
         {
-            get { return 25.0M; } //2.5%
+            get { return 25.0M; } //25%
         }
         /// <summary>
-        /// Gibt den Zuschuss für die Sanierung eines Mietshauses in Prozent pro 1000€ mit bist zu 3 Wohnungen zurück.
+        /// Gibt den Zuschuss für die Sanierung eines Mietshauses in Prozent der Rate mit bist zu 3 Wohnungen zurück.
         /// </summary>
         protected decimal ZuschussBis3Wohnungen
         {
@@ -691,7 +691,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Bll.Vorlagen
             }
         }
         /// <summary>
-        /// Gibt den Zuschuss für die Sanierung eines Mietshauses in Prozent pro 1000€ mit mehr als 3 Wohnungen zurück.
+        /// Gibt den Zuschuss für die Sanierung eines Mietshauses in Prozent der Rate mit mehr als 3 Wohnungen zurück.
         /// </summary>
         protected decimal ZuschussMehrAls3Wohnungen
         {
@@ -846,7 +846,7 @@ namespace BriraFen.Wohnbau.Foerderungen.Oberoesterreich.Bll.Vorlagen
             {
                 minusProzentGesamt = ZuschussMehrAls3Wohnungen;
             }
-            result = (GetRueckzahlungAnnuitaetenKredit() / 1000.0M) * minusProzentGesamt;
+            result = (GetRueckzahlungAnnuitaetenKredit() / 100.0M) * minusProzentGesamt;
             return result;
         }
 
