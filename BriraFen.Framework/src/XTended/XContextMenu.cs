@@ -16,7 +16,7 @@ namespace BriraFen.Framework.XTended
 	[ToolboxBitmap(@"C:\daten\dotnet\projekte\dallelio\framework\resourcen\toolbox\XContextMenu.bmp")]
 	public class XContextMenu : System.Windows.Forms.ContextMenu
 	{
-    private static ArrayList itemList = new ArrayList();
+    private ArrayList itemList = new ArrayList();
 
     /// <summary>
     /// Standard constructor
@@ -40,7 +40,7 @@ namespace BriraFen.Framework.XTended
 		}
 
     
-		public static void AddXMenuItem(XMenuItem item)
+		public void AddXMenuItem(XMenuItem item)
 		{
 			itemList.Add(item);
 		}

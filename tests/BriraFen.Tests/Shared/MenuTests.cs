@@ -94,6 +94,22 @@ namespace BriraFen.Tests.Shared
 			Assert.Throws<NotImplementedException>(() => Prober.Send(explorer, "OnMissing"));
 		}
 
+		// Dallelio's context menus (BriraFen.Framework): each menu sets the states of its own items
+		[Fact]
+		public void FrameworkContextMenuSetsTheStatesOfItsOwnItems()
+		{
+			BriraFen.Framework.XTended.XMenuItem first = new BriraFen.Framework.XTended.XMenuItem("Neu") { MethodName = "OnNew" };
+			BriraFen.Framework.XTended.XMenuItem second = new BriraFen.Framework.XTended.XMenuItem("Neu") { MethodName = "OnNew" };
+			new BriraFen.Framework.XTended.XContextMenu(new BriraFen.Framework.XTended.XMenuItem[] { first });
+			BriraFen.Framework.XTended.XContextMenu menu = new BriraFen.Framework.XTended.XContextMenu(new BriraFen.Framework.XTended.XMenuItem[] { second });
+
+			menu.SetMenuItemStateVirtual(0);
+			Assert.Equal(1, first.Status);
+			menu.SetMenuItemStateVirtual("OnNew", 1);
+			menu.SetMenuItemState();
+			Assert.True(second.Enabled);
+		}
+
 		[Fact]
 		public void ToolBarButtonsFollowTheirMethodNamesIgnoringCase()
 		{
